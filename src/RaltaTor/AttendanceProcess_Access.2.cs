@@ -1,0 +1,3023 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Data;
+using System.Data.OleDb;
+using Microsoft.VisualBasic;
+using TelreVo;
+using Zaltezo._7;
+
+namespace RaltaTor
+{
+    public static partial class AttendanceProcess_Access
+    {
+        public static void CalculateAttendance(double eEmpId, DateTime mNDate, DateTime MxDate, string con, DataTable dtShift)
+        {
+            DataTable dtshift2 = dtShift;
+            DataTable Tab;
+            DateTime rDate = DateTime.Today;
+            DataTable pay;
+            DateTime sTime = default(DateTime);
+            DateTime eTime = default(DateTime);
+            DateTime b1sTime = default(DateTime);
+            DateTime b1eTime = default(DateTime);
+            DateTime b2sTime = default(DateTime);
+            DateTime b2eTime = default(DateTime);
+            string intime1 = "null";
+            string outtime1 = "null";
+            string finalOutTime = "null";
+            string eSArr = "null";
+            string eSDept = "null";
+            string S1 = "null";
+            string S2 = "null";
+            string inManuala = "N";
+            string inManual = "N";
+            string outManuala = "N";
+            string outManual = "N";
+            string Status = "A";
+            long presentTime = 0;
+            string punchRemark = "";
+            long excLunchHours = 0;
+            long isOTNew = 0;
+            long isOTFormulaOverStay = 0;
+            double isRateperminut = 0;
+            long earlyarrivalTime = 0;
+            long earlyDeptTime = 0;
+            long isLateShow = 0;
+            int singlePunchFlag = 0;
+            long lunchEarlyDeparture = 0;
+            long lunchLateArrival = 0;
+            double totalLoss = 0;
+            double calcPresentTime = 0;
+            double tleave = 0;
+            double thresholdMinutes = 0;
+            double PresentValue = 0;
+            double AbsentValue = 0;
+            double Holiday = 0;
+            int WOvaludy = 0;
+            int outWorkDuration = 0;
+            string ishift = "";
+            bool IsHoliday1 = false;
+            long shiftDuration = 0;
+            long outDiff = 0;
+            string leaveRemark = "";
+            string sin = "";
+            string latel = "";
+            string remark = "";
+            string allpunchs = "";
+            string earlyIgnore = "";
+            string duplicateMin = "";
+            string inTemp = "";
+            string outTemp = "";
+            rDate = mNDate;
+            DataRow[] drr = null;
+            query = "select b.LateArrival,b.EarlyDept,b.Showforlate , EnableShowLunchAsOt, a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
+            try
+            {
+                string frdate = "yyyy-MM-dd";
+                string frhod = "yyyy-MM-dd";
+                string hod = frhod + " HH:mm";
+                Tab = GetDataTable(query, con);
+
+                OleDbConnection Conn = new OleDbConnection(con);
+                try
+                {
+                    string strdateoffice = "";
+                    if (Zaltezo._7.Program.devicemodel == 4)
+                    {
+                        strdateoffice = "select distinct Ot1,OT2,OT3,LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Reason from  Tran_Attendance where empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and    (format(dateoffice,'" + Database.dateformat + "'))  between   (Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  (Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "     and      month(dateoffice)=" + mNDate.Month + "     and month( dateoffice)=" + MxDate.Month + "      order by dateoffice";
+                    }
+                    else if (Zaltezo._7.Program.devicemodel == 2)
+                    {
+                        strdateoffice = "select distinct Ot1,OT2,OT3, LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO, mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,a.Remark,Reason from Tran_Attendance a  left join  tran_machinerawpunch b  on  (format(a.dateoffice,'" + Database.dateformat + "'))=(format(b.punchdatetime,'" + Database.dateformat + "'))  where a.empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and    cdate(format(dateoffice,'" + Database.dateformat + "'))  between   cdate(Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  cdate(Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "    and  (b.cardno = '" + Tab.Rows[0]["cardno"].ToString() + "' or (shift='OFF'    or HOLIDAY_VALUE>0   or  WO_VALUE>0    or  LeaveValue>0))  and      month(a.dateoffice)=" + mNDate.Month + "     and month( a.dateoffice)=" + MxDate.Month + "   order by dateoffice";
+                    }
+                    else
+                    {
+                        string dateRange = "   dateoffice Between  DateSerial(" + mNDate.Year + ", " + mNDate.Month + ", " + mNDate.Day + ") + TimeSerial(0,0, 0)  and DateSerial(" + MxDate.Year + ", " + MxDate.Month + ", " + MxDate.Day + ") +TimeSerial(0,0, 0)";
+
+                        strdateoffice = "select distinct  Ot1,OT2,OT3, LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Reason from  Tran_Attendance where empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and  " + dateRange + "         order by dateoffice";
+                    }
+
+                    OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(strdateoffice, Conn);
+                    DataSet myDataSet = new DataSet();
+                    myDataAdapter.Fill(myDataSet, "Tran");
+                    pay = myDataSet.Tables["Tran"];
+
+                    for (int i = 0; i <= pay.Rows.Count - 1; i++)
+                    {
+                        intime1 = "null";
+                        outtime1 = "null";
+                        finalOutTime = "null";
+                        eSArr = "null";
+                        eSDept = "null";
+                        S1 = "null";
+                        S2 = "null";
+                        inTemp = "";
+                        outTemp = "";
+                        inManuala = "N";
+                        inManual = "N";
+                        outManuala = "N";
+                        outManual = "N";
+                        allpunchs = "";
+                        Status = "A";
+                        excLunchHours = 0;
+                        isOTNew = 0;
+                        isOTFormulaOverStay = 0;
+                        earlyIgnore = "";
+                        isRateperminut = 0;
+                        calcPresentTime = 0;
+                        earlyarrivalTime = 0;
+                        earlyDeptTime = 0;
+                        isLateShow = 0;
+                        lunchEarlyDeparture = 0;
+                        lunchLateArrival = 0;
+                        totalLoss = 0;
+                        tleave = 0;
+                        PresentValue = 0;
+                        AbsentValue = 0;
+                        Holiday = 0;
+                        WOvaludy = 0;
+                        outWorkDuration = 0;
+                        shiftDuration = 0;
+                        outDiff = 0;
+                        presentTime = 0;
+                        sin = "";
+                        latel = "";
+                        remark = "";
+                        string tie = "";
+                        if (pay.Rows.Count > 0)
+                        {
+                            ishift = pay.Rows[i]["ShiftAttended"].ToString();
+                            if (pay.Rows[i]["ShiftAttended"] != DBNull.Value)
+                            {
+                                if (pay.Rows[i]["ShiftAttended"].ToString().Trim().Equals(""))
+                                {
+                                    ishift = pay.Rows[i]["Shift"].ToString();
+                                }
+                            }
+                            ishift = ishift.Trim();
+                        }
+
+                        rDate = DateTime.Parse(pay.Rows[i]["DateOffice"].ToString());
+
+                        if (ishift == "OFF" || ishift == "IGN" || ishift == "WO")
+                        {
+                            if (dtShift.Rows.Count > 0)
+                            {
+                                drr = dtShift.Select("Shiftcode='" + dtShift.Rows[0]["Shiftcode"].ToString() + "'");
+                            }
+                        }
+                        else
+                        {
+                            if (dtShift.Rows.Count > 0)
+                            {
+                                try
+                                {
+                                    dtShift = dtshift2;
+                                    drr = dtShift.Select("Shiftcode='" + ishift + "'");
+                                    ishift = drr[0]["Shiftcode"].ToString();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+
+                        int cm = 0;
+                        DateTime nextday;
+                        nextday = rDate;
+                        nextday = nextday.AddDays(-1.0);
+                        string finalout = "";
+                        string prevOutFilter = "";
+                        //Get the Out of Previous Day Start 
+                        try
+                        {
+                            if (i > 1)
+                            {
+                                finalout = pay.Rows[i - 1]["out2"].ToString();
+                            }
+                            else
+                            {
+                                string fromdates = " DateSerial(" + nextday.Year + ", " + nextday.Month + ", " + nextday.Day + ") ";
+
+                                string sada = "select out2 from Tran_Attendance where empid = " + Tab.Rows[0]["empid"].ToString() + " and  DateOFFICE = " + fromdates;
+                                DataTable asdas = Zaltezo._7.AccessDataBase.GetDataTable(sada);
+                                if (asdas.Rows.Count > 0)
+                                {
+                                    finalout = asdas.Rows[0]["Out2"].ToString();
+                                }
+                            }
+                            if (finalout.Length > 5)
+                            {
+                                string y1 = "and  punchdatetime  >  DateSerial(" + DateTime.Parse(finalout).Year + ", " + DateTime.Parse(finalout).Month + ", " + DateTime.Parse(finalout).Day + ") + TimeSerial(" + DateTime.Parse(finalout).Hour + "," + DateTime.Parse(finalout).Minute + "," + 59 + ") ";
+                                finalout = y1;
+                                prevOutFilter = finalout;
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        //Get the Out of Previous Day End 
+
+                        if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True" || ishift.Trim() == "OFF")
+                        {
+                            DataTable rfd = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
+
+                            if (rfd.Rows.Count == 0)
+                            {
+                                rfd = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
+                            }
+
+                            if (rfd.Rows.Count > 0)
+                            {
+                                TimeSpan timeer = TimeSpan.Parse(rfd.Rows[0]["intime"].ToString());
+                                int noon = (timeer.Hours * 60);
+                                timeer = TimeSpan.Parse(rfd.Rows[0]["intime"].ToString());
+
+                                cm = noon + (timeer.Minutes);
+                            }
+
+                            DataTable shiftList;
+                            if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
+                            {
+                                shiftList = GetDataTable("Select * from  Mst_shift Where ShiftId in(" + Tab.Rows[0]["Auto_Shifts"].ToString() + ")", con);
+                            }
+                            else
+                            {
+                                shiftList = GetDataTable("Select * from  Mst_shift Where ShiftId in(" + Tab.Rows[0]["shiftid"].ToString() + ")", con);
+                            }
+
+                            int[] ruleArray = new int[shiftList.Rows.Count];
+
+                            for (int u = 0; u <= shiftList.Rows.Count - 1; u++)
+                            {
+                                string ssd = TelreVo.CommonFunctions.FmtTime(shiftList.Rows[u]["StartTime"].ToString());
+
+                                ruleArray[u] = ((TimeSpan.Parse(ssd).Hours * 60) + (TimeSpan.Parse(ssd).Minutes));
+                            }
+
+                            intime1 = "null";
+                            outtime1 = "null";
+                            try
+                            {
+                                if (ishift.Trim() == "OFF")
+                                {
+                                    int closest = 0;
+                                    closest = ClosestTo(ruleArray, cm);
+
+                                    if ((closest - cm) > 240)
+                                    {
+                                        closest = ClosestTo(ruleArray, (1440 - 50));
+                                    }
+
+                                    int iIndex = Array.IndexOf(ruleArray, closest);
+                                    string iShift = shiftList.Rows[iIndex]["ShiftCode"].ToString();
+                                    dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + iShift.Trim() + "'", con);
+                                    drr = dtShift.Select("Shiftcode='" + iShift + "'");
+                                }
+                                else
+                                {
+                                    try
+                                    {
+                                        int closest = 0;
+                                        closest = ClosestTo(ruleArray, cm);
+                                        if ((closest - cm) > 240)
+                                        {
+                                            closest = ClosestTo(ruleArray, (1440 - 50));
+                                        }
+                                        int iIndex = Array.IndexOf(ruleArray, closest);
+                                        string iShift = shiftList.Rows[iIndex]["ShiftCode"].ToString();
+
+                                        dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + iShift + "'", con);
+
+                                        ishift = iShift.Trim();
+                                        drr = dtShift.Select("Shiftcode='" + iShift + "'");
+                                    }
+                                    catch (Exception)
+                                    {
+                                        dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + ishift + "'", con);
+
+                                        drr = dtShift.Select("Shiftcode='" + ishift + "'");
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        DataTable myDataReader2 = null;
+                        if (dtShift.Rows.Count > 0)
+                        {
+                            try
+                            {
+                                earlyIgnore = drr[0]["Earlyignore"].ToString();
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (drr[0]["shiftcode"].ToString() == "OFF")
+                            {
+                                try
+                                {
+                                    myDataReader2 = Zaltezo._7.AccessDataBase.GetDataTable("select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  order by  Shiftid");
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                            else
+                            {
+                                try
+                                {
+                                    myDataReader2 = Zaltezo._7.AccessDataBase.GetDataTable("select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + drr[0]["shiftcode"].ToString() + "'");
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["StartTime"].ToString());
+                            latel = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            sTime = DateTime.Parse(latel);
+                            eSArr = latel;
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming"].ToString());
+                            sTime = sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
+                            sTime = sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["EndTime"].ToString());
+                            latel = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            eTime = DateTime.Parse(latel);
+                            if (decimal.Parse(drr[0]["EndTime"].ToString()) < decimal.Parse(drr[0]["StartTime"].ToString()))
+                            {
+                                eTime = eTime.AddDays(1.0);
+                            }
+                            eSDept = eTime.ToString(Database.dateformatwithtime);
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing"].ToString());
+                            eTime = eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
+                            eTime = eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            if (eTime < sTime)
+                            {
+                                eTime = eTime.AddDays(1.0);
+                            }
+
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
+                            S1 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
+                            S2 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+
+                            if (decimal.Parse(drr[0]["Break1End"].ToString()) < decimal.Parse(drr[0]["Break1Begun"].ToString()))
+                            {
+                                S2 = DateTime.Parse(S2).AddDays(1.0).ToString(Database.dateformatwithtime);
+                            }
+
+                            shiftDuration = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(eSArr), DateTime.Parse(eSDept), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
+                            S1 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+
+                            b1sTime = DateTime.Parse(S1);
+                            try
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+                            b1sTime = b1sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
+                            b1sTime = b1sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
+                            S2 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            b1eTime = DateTime.Parse(S2);
+                            try
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+                            b1eTime = b1eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
+                            b1eTime = b1eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
+
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2Begun"].ToString());
+                            S1 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            b2sTime = DateTime.Parse(S1);
+                            try
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+                            S1 = b1sTime.ToString(Database.dateformatwithtime);
+                            S2 = b1eTime.ToString(Database.dateformatwithtime);
+                            b2sTime = b2sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
+                            b2sTime = b2sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2End"].ToString());
+
+                            b2eTime = DateTime.Parse(S2);
+
+                            try
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+
+                            b2eTime = b2eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
+                            b2eTime = b2eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                        }
+
+                        DataTable Execcurw1 = null;
+                        DataTable Execcurw2 = null;
+
+                        if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
+                        {
+                            string premi = "and  punchdatetime  Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + "," + sTime.Minute + "," + sTime.Second + ")  and  DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") + TimeSerial(" + eTime.Hour + "," + eTime.Minute + "," + eTime.Second + ") " + finalout;
+                            Execcurw1 = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + premi, con);
+
+                            Execcurw2 = GetDataTable("select temp   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + premi + "  and len(temp)>0 order by punchdatetime ", con);
+                        }
+                        else
+                        {
+                            string premi = "and  punchdatetime  Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + "," + sTime.Minute + "," + sTime.Second + ")  and  DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") + TimeSerial(" + eTime.Hour + "," + eTime.Minute + "," + eTime.Second + ") " + finalout;
+                            Execcurw1 = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + premi, con);
+                            Execcurw2 = GetDataTable("select temp  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + premi + "  and len(temp)>0 order by punchdatetime ", con);
+                        }
+
+                        allpunchs = "";
+
+                        if (Execcurw2.Rows.Count > 0)
+                        {
+                            try
+                            {
+                                if (Execcurw2.Rows.Count == 1)
+                                {
+                                    inTemp = Execcurw2.Rows[0]["temp"].ToString();
+                                    outTemp = "";
+                                    if (inTemp.Length >= 2)
+                                    {
+                                        string hemmp1 = inTemp.Trim().Substring(0, 4);
+                                        double duogree = double.Parse(hemmp1);
+                                        if (Zaltezo._7.Program.calcius == 1)
+                                        {
+                                            inTemp = duogree.ToString() + " C";
+                                        }
+                                        else
+                                        {
+                                            double times = (duogree * 9 / 5) + 32;
+                                            string values = times.ToString();
+                                            inTemp = values + " F";
+                                        }
+                                    }
+                                }
+
+                                if (Execcurw2.Rows.Count > 1)
+                                {
+                                    inTemp = Execcurw2.Rows[0]["temp"].ToString();
+                                    if (inTemp.Length > 2)
+                                    {
+                                        string hemmp1 = inTemp.Trim().Substring(0, 4);
+                                        double duogree = double.Parse(hemmp1);
+                                        if (Zaltezo._7.Program.calcius == 1)
+                                        {
+                                            inTemp = duogree.ToString() + " C";
+                                        }
+                                        else
+                                        {
+                                            double times = (duogree * 9 / 5) + 32;
+                                            string values = times.ToString();
+                                            inTemp = values + " F";
+                                        }
+                                    }
+                                    outTemp = Execcurw2.Rows[Execcurw2.Rows.Count - 1]["temp"].ToString();
+                                    if (outTemp.Length > 2)
+                                    {
+                                        string hemmp1 = outTemp.Trim().Substring(0, 4);
+                                        double duogree = double.Parse(hemmp1);
+                                        if (Zaltezo._7.Program.calcius == 1)
+                                        {
+                                            outTemp = duogree.ToString() + " C";
+                                        }
+                                        else
+                                        {
+                                            double times = (duogree * 9 / 5) + 32;
+                                            string values = times.ToString();
+                                            outTemp = values + " F";
+                                        }
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        try
+                        {
+                            if (Execcurw1.Rows[0]["intime"] != DBNull.Value)
+                            {
+                                try
+                                {
+                                    string nullValue = "NULL";
+
+                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1=" + nullValue + ",Punch2=" + nullValue + " ,Punch3=" + nullValue + " ,Punch4=" + nullValue + ",Punch5=" + nullValue + " ,Punch6=" + nullValue + ",Punch7=" + nullValue + ",Punch8=" + nullValue + "  ,Punch9=" + nullValue + ",Punch10=" + nullValue + " ,Punch11=" + nullValue + " ,Punch12=" + nullValue + " ,Punch13=" + nullValue + ",Punch14=" + nullValue + " ,Punch15=" + nullValue + " ,Punch16=" + nullValue + "        where RowId=" + pay.Rows[i]["RowId"]);
+                                }
+                                catch (Exception)
+                                {
+                                }
+
+                                string y1 = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
+                                DataTable imt = GetDataTable("select  Distinct  Format(punchdatetime,'hh:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + y1 + "  " + prevOutFilter + " order by  Format(punchdatetime,'hh:mm')  ", con);
+
+                                if (imt.Rows.Count > 0)
+                                {
+                                    for (int ij = 0; ij < imt.Rows.Count - 1; ij++)
+                                    {
+                                        try
+                                        {
+                                            int in1, cmm;
+                                            string testmin = "";
+                                            try
+                                            {
+                                                testmin = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                            }
+                                            catch (Exception)
+                                            {
+                                                testmin = "00:01";
+                                            }
+                                            TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij]["punchdatetime1"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij + 1]["punchdatetime1"].ToString()).ToString("HH:mm:ss"));
+
+                                            TimeSpan oduration = TimeSpan.Parse(testmin);
+                                            int i1 = (oduration.Hours * 60) + oduration.Minutes;
+                                            in1 = (cd.Hours * 60) + cd.Minutes;
+                                            cmm = (cd1.Hours * 60) + cd1.Minutes;
+
+                                            if ((cmm) - (in1) < (i1) && (cmm) - (in1) > 0)
+                                            {
+                                                if (ij > 0 && DateTime.Parse(imt.Rows[ij - 1]["punchdatetime1"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(imt.Rows[ij]["punchdatetime1"].ToString()).ToString("yyyyMMdd"))
+                                                {
+                                                    DataRow rowToDelete = imt.Rows[ij];
+                                                    imt.Rows.Remove(rowToDelete);
+                                                    imt.AcceptChanges();
+                                                    ij = 0;
+                                                }
+                                                else
+                                                {
+                                                    DataRow rowToDelete = imt.Rows[ij + 1];
+                                                    imt.Rows.Remove(rowToDelete);
+                                                    imt.AcceptChanges();
+                                                    ij = 0;
+                                                }
+                                            }
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
+                                    }
+
+                                    Zaltezo._7.AccessDataBase.InsertData("update Tran_Attendance set  ");
+                                    string filter = "Update Tran_Attendance Set ";
+
+                                    for (int i1 = 0; i1 <= imt.Rows.Count - 1; i1++)
+                                    {
+                                        allpunchs = allpunchs + imt.Rows[i1]["punchdatetime1"].ToString() + " ";
+                                        if (imt.Rows.Count > 16)
+                                        {
+                                            if (i1 < 15)
+                                            {
+                                                filter = filter + " punch" + (i1 + 1) + "='" + imt.Rows[i1]["punchdatetime1"].ToString() + "',";
+                                            }
+                                            else if (i1 == 15)
+                                            {
+                                                filter = filter + " punch" + (i1 + 1) + "='" + imt.Rows[imt.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (i1 < 16)
+                                            {
+                                                filter = filter + " punch" + (i1 + 1) + "='" + imt.Rows[i1]["punchdatetime1"].ToString() + "',";
+                                            }
+                                        }
+                                    }
+
+                                    string y = filter.Remove(filter.Length - 1, 1) + "  where RowId=" + pay.Rows[i]["RowId"];
+                                    filter = y;
+                                    Zaltezo._7.AccessDataBase.InsertData(filter);
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (Execcurw1.Rows[0]["intime"] != DBNull.Value)
+                        {
+                            intime1 = DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()).ToString(Database.dateformatwithtime);
+                            if (DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()) != DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()))
+                            {
+                                outtime1 = DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()).ToString(Database.dateformatwithtime);
+
+                                TimeSpan checkinfromtime = TimeSpan.Parse(DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()).ToString("HH:mm"));
+
+                                TimeSpan checkintime = TimeSpan.Parse(DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()).ToString("HH:mm"));
+
+                                if ((checkintime < checkinfromtime))
+                                {
+                                }
+                                else
+                                {
+                                    TimeSpan oduration;
+                                    int min, min1, ststt1;
+
+                                    string testmin1 = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(";", ":").Replace(".", ":");
+
+                                    oduration = TimeSpan.Parse(testmin1);
+                                    ststt1 = (oduration.Hours * 60) + oduration.Minutes;
+
+                                    min = (checkinfromtime.Hours * 60) + checkinfromtime.Minutes;
+                                    min1 = (checkintime.Hours * 60) + checkintime.Minutes;
+                                    if ((min1 - min) <= ststt1)
+                                    {
+                                        outtime1 = "null";
+                                        remark = "Mis Punch";
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                outtime1 = "null";
+                                remark = "Mis Punch";
+                            }
+
+                            if (Execcurw1.Rows[0]["remark"].ToString().Length > 0)
+                            {
+                                punchRemark = Execcurw1.Rows[0]["remark"].ToString();
+                                pay.Rows[i]["Remark"] = punchRemark;
+                                remark = punchRemark;
+                            }
+                            else
+                            {
+                                punchRemark = "";
+                            }
+                        }
+
+                        try
+                        {
+                            if (earlyIgnore == "1" && Execcurw1.Rows[0]["intime"] != DBNull.Value)
+                            {
+                                if (DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()) < DateTime.Parse(eSArr))
+                                {
+                                    intime1 = eSArr;
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        earlyIgnore = "";
+
+                        if (Tab.Rows[0]["Requiredpunch"].ToString().Trim().Equals("0") || Tab.Rows[0]["Requiredpunch"].ToString().Trim().Equals("1"))
+                        {
+                            if (intime1 == "null")
+                            {
+                                intime1 = eSArr;
+                                finalOutTime = eSDept;
+                            }
+                            if (intime1 != "null" && finalOutTime == "null")
+                            {
+                                if (DateTime.Parse(intime1) > DateTime.Parse(eSDept))
+                                {
+                                    finalOutTime = intime1;
+                                    intime1 = eSArr;
+                                }
+                                else
+                                {
+                                    finalOutTime = eSDept;
+                                }
+                            }
+                        }
+
+                        if (finalOutTime == "null" && outtime1 != "null")
+                        {
+                            finalOutTime = outtime1;
+                            outtime1 = "null";
+                        }
+
+                        if (Database.SalCalMode == "1")
+                        {
+                            if (finalOutTime != "null")
+                            {
+                                if (DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()) > DateTime.Parse(eSDept))
+                                {
+                                    Random rnd = new Random();
+                                    int s1 = rnd.Next(-7, 7);
+
+                                    DateTime adjustedOut = DateTime.Parse(eSDept).AddMinutes((double)s1);
+                                    finalOutTime = adjustedOut.ToString("yyyy-MM-dd HH:mm:ss");
+                                }
+                            }
+                        }
+
+                        int stt1 = 0;
+                        int stt2 = 0;
+                        int stt3 = 0;
+                        int catchminus = 0;
+                        string sly = "";
+                        string s11 = "";
+                        if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
+                        {
+                            if (myDataReader2.Rows.Count > 0)
+                            {
+                                sly = myDataReader2.Rows[0]["WorkHrCalc"].ToString();
+
+                                try
+                                {
+                                    Tab.Rows[0]["lunchdeduct"] = myDataReader2.Rows[0]["lunchdeduct"].ToString();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                s11 = myDataReader2.Rows[0]["DuplidatePunchMin"].ToString();
+
+                                duplicateMin = myDataReader2.Rows[0]["DuplidatePunchMin"].ToString();
+                            }
+                        }
+                        else
+                        {
+                            try
+                            {
+                                Tab.Rows[0]["lunchdeduct"] = myDataReader2.Rows[0]["lunchdeduct"].ToString();
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            sly = Tab.Rows[0]["WorkHrCalc"].ToString();
+
+                            s11 = Tab.Rows[0]["DuplidatePunchMin"].ToString();
+
+                            duplicateMin = Tab.Rows[0]["DuplidatePunchMin"].ToString();
+                        }
+
+                        try
+                        {
+                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && sly == "3")
+                            {
+                                TimeSpan breakBegin = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan breakEnd = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                stt1 = (breakBegin.Hours * 60) + breakBegin.Minutes;
+                                stt2 = (breakEnd.Hours * 60) + breakEnd.Minutes;
+                                stt3 = stt2 - stt1;
+
+                                try
+                                {
+                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToShortDateString() + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToShortDateString() + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                }
+                                catch
+                                {
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        try
+                        {
+                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && sly == "3")
+                            {
+                                TimeSpan breakBegin = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan breakEnd = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                stt1 = (breakBegin.Hours * 60) + breakBegin.Minutes;
+                                stt2 = (breakEnd.Hours * 60) + breakEnd.Minutes;
+                                stt3 = stt2 - stt1;
+
+                                DateTime FirstTime1 = DateTime.Parse(S1);
+                                DateTime secondTime2 = DateTime.Parse(S2);
+
+                                string query123123 = "and  punchdatetime  Between  DateSerial(" + FirstTime1.Year + ", " + FirstTime1.Month + ", " + FirstTime1.Day + ") + TimeSerial(" + FirstTime1.Hour + "," + FirstTime1.Minute + "," + FirstTime1.Second + ")  and  DateSerial(" + secondTime2.Year + ", " + secondTime2.Month + ", " + secondTime2.Day + ") + TimeSerial(" + secondTime2.Hour + "," + secondTime2.Minute + "," + secondTime2.Second + ") ";
+
+                                DataTable Execcurw1214 = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + query123123, con);
+
+                                string outt1to = "null";
+                                string outt1to1 = "null";
+                                if (Execcurw1214.Rows[0]["intime"] != DBNull.Value)
+                                {
+                                    outt1to = DateTime.Parse(Execcurw1214.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                                    if (DateTime.Parse(Execcurw1214.Rows[0]["intime"].ToString()) != DateTime.Parse(Execcurw1214.Rows[0]["outtime"].ToString()))
+                                    {
+                                        outt1to1 = DateTime.Parse(Execcurw1214.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+
+                                        S1 = outt1to;
+
+                                        S2 = outt1to1;
+
+                                        TimeSpan checkinfromtime = TimeSpan.Parse(outt1to.Substring(11, 5));
+
+                                        TimeSpan checkintime = TimeSpan.Parse(outt1to1.Substring(11, 5));
+
+                                        if ((checkintime < checkinfromtime))
+                                        {
+                                        }
+                                        else
+                                        {
+                                            TimeSpan oduration;
+                                            int min, min1, ststt1;
+
+                                            string testmin1 = "00:01";
+
+                                            oduration = TimeSpan.Parse(testmin1);
+                                            ststt1 = (oduration.Hours * 60) + oduration.Minutes;
+
+                                            min = (checkinfromtime.Hours * 60) + checkinfromtime.Minutes;
+                                            min1 = (checkintime.Hours * 60) + checkintime.Minutes;
+                                            if ((min1 - min) <= ststt1)
+                                            {
+                                                outt1to1 = "null";
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        outt1to1 = "null";
+                                    }
+                                }
+
+                                int min123 = 0;
+
+                                if (outt1to1.Length > 7)
+                                {
+                                    min123 = 0;
+                                    try
+                                    {
+                                        DateTime inactivityStart2 = DateTime.Parse(outt1to1);
+
+                                        TimeSpan start5 = TimeSpan.Parse(inactivityStart2.ToString("HH:mm"));
+                                        start5 = start5.Subtract(TimeSpan.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")));
+                                        int ohours = (start5.Hours * 60);
+
+                                        inactivityStart2 = DateTime.Parse(outt1to1);
+
+                                        start5 = TimeSpan.Parse(inactivityStart2.ToString("HH:mm"));
+                                        start5 = start5.Subtract(TimeSpan.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")));
+
+                                        min123 = (ohours + start5.Minutes);
+                                        if (min123 > 0)
+                                        {
+                                            excLunchHours = min123;
+                                        }
+                                        else
+                                        {
+                                            min123 = 0;
+                                            excLunchHours = 0;
+                                        }
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                }
+
+                                try
+                                {
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToShortDateString() + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToShortDateString() + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                }
+                                catch
+                                {
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (sly == "1")
+                        {
+                            long bb = 0;
+
+                            string y1 = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
+                            DataTable imt = GetDataTable("select  Distinct   format(punchdatetime,'" + hod + "') as  punchdatetime   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + y1 + "  " + prevOutFilter + "  order by  format(punchdatetime,'" + hod + "') ", con);
+
+                            if (imt.Rows.Count > 0)
+                            {
+                                try
+                                {
+                                    if (imt.Rows.Count >= 2)
+                                    {
+                                        for (int ij = 0; ij < imt.Rows.Count - 1; ij++)
+                                        {
+                                            try
+                                            {
+                                                int in1, cmm;
+                                                string testmin = "";
+                                                try
+                                                {
+                                                    testmin = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                                }
+                                                catch (Exception)
+                                                {
+                                                    testmin = "00:01";
+                                                }
+                                                TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                                TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+
+                                                TimeSpan oduration = TimeSpan.Parse(testmin);
+                                                int i1 = (oduration.Hours * 60) + oduration.Minutes;
+                                                in1 = (cd.Hours * 60) + cd.Minutes;
+                                                cmm = (cd1.Hours * 60) + cd1.Minutes;
+
+                                                if ((cmm) - (in1) < (i1) && (cmm) - (in1) > 0)
+                                                {
+                                                    if (ij > 0 && DateTime.Parse(imt.Rows[ij - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(imt.Rows[ij]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
+                                                    {
+                                                        DataRow rowToDelete = imt.Rows[ij];
+                                                        imt.Rows.Remove(rowToDelete);
+                                                        imt.AcceptChanges();
+                                                        ij = 0;
+                                                    }
+                                                    else
+                                                    {
+                                                        DataRow rowToDelete = imt.Rows[ij + 1];
+                                                        imt.Rows.Remove(rowToDelete);
+                                                        imt.AcceptChanges();
+                                                        ij = 0;
+                                                    }
+                                                }
+                                            }
+                                            catch (Exception)
+                                            {
+                                            }
+                                        }
+                                        for (int j = 0; j < imt.Rows.Count - 1; j += 2)
+                                        {
+                                            int x, y0, y;
+                                            string testmin = s11.ToString().Replace(".", ":");
+
+                                            TimeSpan duration;
+                                            TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+
+                                            duration = TimeSpan.Parse(testmin);
+                                            x = (duration.Hours * 60) + duration.Minutes;
+                                            y0 = (cd.Hours * 60) + cd.Minutes;
+                                            y = (cd1.Hours * 60) + cd1.Minutes;
+
+                                            if ((y) - (y0) < (x) && (y) - (y0) > 0)
+                                            {
+                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                if (j == 0)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 2)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 4)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 6)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 8)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 10)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 12)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 14)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                j++;
+                                            }
+                                            else
+                                            {
+                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod)), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+
+                                                if (j == 0)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 2)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 4)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 6)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 8)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 10)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 12)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 14)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+
+                                if (imt.Rows.Count == 1)
+                                {
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                }
+                            }
+                            presentTime = bb;
+                            presentTime += catchminus;
+
+                            if (presentTime > 0)
+                            {
+                                try
+                                {
+                                    calcPresentTime = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(finalOutTime), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+
+                                    if (calcPresentTime > presentTime)
+                                    {
+                                        calcPresentTime = calcPresentTime - presentTime;
+                                    }
+                                    else
+                                    {
+                                        calcPresentTime = 0;
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+
+                        if (sly == "3")
+                        {
+                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
+                            {
+                                try
+                                {
+                                    DataTable dsf1s = null;
+
+                                    string timeIntime1 = "";
+                                    string tmeOuttime1 = "";
+                                    TimeSpan intTimeStext1 = default(TimeSpan);
+
+                                    if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
+                                    {
+                                        string breakQuery = "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(punchdatetime) Between  cdate('" + b1sTime.ToString(Database.dateformatwithtimenew) + "') and  cdate('" + b1eTime.ToString(Database.dateformatwithtimenew) + "')  " + prevOutFilter;
+
+                                        dsf1s = GetDataTable(breakQuery, con);
+                                    }
+
+                                    if (dsf1s.Rows[0]["intime"] != DBNull.Value)
+                                    {
+                                        TimeSpan intTime1 = TimeSpan.Parse(DateTime.Parse(dsf1s.Rows[0]["intime"].ToString()).ToString("HH:mm:ss"));
+                                        TimeSpan outTime1 = TimeSpan.Parse(DateTime.Parse(dsf1s.Rows[0]["outtime"].ToString()).ToString("HH:mm:ss"));
+                                        timeIntime1 = dsf1s.Rows[0]["intime"].ToString();
+                                        tmeOuttime1 = dsf1s.Rows[0]["outtime"].ToString();
+                                        if (timeIntime1.Trim() == tmeOuttime1.Trim())
+                                        {
+                                        }
+                                        else
+                                        {
+                                            intTimeStext1 = outTime1.Subtract(intTime1);
+                                            stt3 = intTimeStext1.Minutes;
+                                        }
+
+                                        if (timeIntime1.Trim() == tmeOuttime1.Trim())
+                                        {
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                            Zaltezo._7.AccessDataBase.InsertData(tie);
+                                        }
+                                        else
+                                        {
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                            Zaltezo._7.AccessDataBase.InsertData(tie);
+                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + tmeOuttime1 + "#,Break1Out='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                            Zaltezo._7.AccessDataBase.InsertData(tie);
+                                        }
+                                    }
+                                }
+                                catch
+                                {
+                                }
+                            }
+
+                            if (finalOutTime != "null")
+                            {
+                                try
+                                {
+                                    DateTime.Parse(intime1);
+                                    presentTime = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(finalOutTime), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+
+                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
+                            {
+                                if (presentTime > stt3)
+                                {
+                                    if (stt3 > 0)
+                                    {
+                                        presentTime = presentTime - stt3;
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                TimeSpan check1a = TimeSpan.Parse(DateTime.Parse(S1).ToString("HH:mm"));
+                                TimeSpan check2b = TimeSpan.Parse(DateTime.Parse(S2).ToString("HH:mm"));
+                                TimeSpan ts = (check2b.Subtract(check1a));
+                                int hms = (ts.Hours * 60);
+                                ts = (check2b.Subtract(check1a));
+                                catchminus = (hms + ts.Minutes);
+                                if (presentTime > catchminus)
+                                {
+                                    if (catchminus > 0)
+                                    {
+                                        if (presentTime > 300)
+                                        {
+                                            presentTime = presentTime - catchminus;
+                                        }
+                                    }
+                                }
+                            }
+                        }
+
+                        if (sly == "2")
+                        {
+                            if (finalOutTime != "null")
+                            {
+                                try
+                                {
+                                    presentTime = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(finalOutTime), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+
+                        if (intime1 != "null")
+                        {
+                            if (intime1 != "null" && finalOutTime == "null")
+                            {
+                                earlyarrivalTime = 0;
+                                earlyDeptTime = 0;
+                                Status = "P";
+                                PresentValue = 1;
+                                AbsentValue = 0;
+                                long gyt = 0;
+                                long gyt1 = 0;
+
+                                if (ishift != "IGN" || ishift != "OFF")
+                                {
+                                    gyt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    try
+                                    {
+                                        gyt1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(eSDept), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    }
+                                    catch
+                                    {
+                                    }
+
+                                    if (gyt > 0)
+                                    {
+                                        earlyarrivalTime = (gyt);
+                                    }
+                                    else if (Math.Abs(gyt) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
+                                    {
+                                        isLateShow = Math.Abs(gyt);
+                                    }
+
+                                    if (gyt1 > 0)
+                                    {
+                                        earlyDeptTime = (gyt1);
+                                    }
+                                }
+                            }
+
+                            if (finalOutTime != "null" && intime1 != "null")
+                            {
+                                long yt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long t1a1 = 0;
+                                try
+                                {
+                                    t1a1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(eSDept), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                }
+                                catch
+                                {
+                                }
+                                if (yt > 0)
+                                {
+                                    earlyarrivalTime = (yt);
+                                }
+
+                                if (t1a1 > 0)
+                                {
+                                    earlyDeptTime = (t1a1);
+                                }
+                            }
+
+                            try
+                            {
+                                string presentduration = Tab.Rows[0]["PresentDuration"].ToString();
+                                string halfworday = Tab.Rows[0]["HalfDayWorkHour"].ToString();
+                                string halfAbsetnt = Tab.Rows[0]["HalfDayAbsentHour"].ToString();
+                                halfworday = halfAbsetnt;
+                                halfworday = halfworday.Replace(".", ":");
+                                halfAbsetnt = halfAbsetnt.Replace(".", ":");
+                                presentduration = presentduration.Replace(".", ":");
+                                TimeSpan timess2 = TimeSpan.Parse(halfworday);
+                                TimeSpan timess3 = TimeSpan.Parse(halfAbsetnt);
+                                int halfday = (timess2.Hours * 60) + timess2.Minutes;
+                                TimeSpan timess1 = TimeSpan.Parse(presentduration);
+                                int fullday = (timess1.Hours * 60) + timess1.Minutes;
+                                try
+                                {
+                                    if (pay.Rows[i]["ShiftType"].ToString().Trim() == "Half")
+                                    {
+                                        fullday = fullday / 2;
+
+                                        if (fullday < 0)
+                                        {
+                                            fullday = 0;
+                                        }
+
+                                        halfday = halfday / 2;
+
+                                        if (halfday < 0)
+                                        {
+                                            halfday = 0;
+                                        }
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                if (presentTime >= fullday && ishift != "OFF")
+                                {
+                                    Status = "P";
+                                    PresentValue = 1;
+                                    AbsentValue = 0;
+                                }
+                                else if (presentTime < fullday && presentTime >= halfday && ishift != "OFF")
+                                {
+                                    Status = "P/2";
+                                    PresentValue = .5;
+                                    AbsentValue = .5;
+                                }
+                                else if (presentTime < fullday && ishift != "OFF")
+                                {
+                                    Status = "A";
+                                    PresentValue = 0;
+                                    AbsentValue = 1;
+                                }
+
+                                if (Status == "A")
+                                {
+                                    remark = "";
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+
+                            if (intime1 != "null" && finalOutTime == "null")
+                            {
+                                if (Tab.Rows[0]["absentonsinglePunch"].ToString() == "1")
+                                {
+                                    PresentValue = 0;
+                                    AbsentValue = 1;
+                                    Status = "A";
+
+                                    remark = "Absent Due to Single Punch";
+                                    singlePunchFlag = 1;
+                                    isLateShow = 0;
+                                }
+                                else if (Tab.Rows[0]["absentonsinglePunch"].ToString() == "2")
+                                {
+                                    PresentValue = 0.5;
+                                    singlePunchFlag = 1;
+                                    AbsentValue = 0.5;
+
+                                    Status = "P/2";
+                                    isLateShow = 0;
+
+                                    remark = "Halfday Due to Single Punch";
+                                }
+                                else
+                                {
+                                    earlyarrivalTime = 0;
+
+                                    Status = "P";
+                                    remark = "MIS";
+                                    PresentValue = 1;
+
+                                    AbsentValue = 0;
+                                }
+                                long gyt2 = 0;
+                                if (ishift != "IGN")
+                                {
+                                    gyt2 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    if (gyt2 > 0)
+                                    {
+                                        earlyarrivalTime = (gyt2);
+                                    }
+                                    else if (Math.Abs(gyt2) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
+                                    {
+                                        isLateShow = Math.Abs(gyt2);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if (ishift != "IGN")
+                                {
+                                    if (presentTime >= TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["PresentDuration"].ToString()))
+                                    {
+                                        long inDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.System, FirstWeekOfYear.System);
+
+                                        if (inDiff > 0)
+                                        {
+                                            earlyarrivalTime = (inDiff);
+                                        }
+                                        else if (Math.Abs(inDiff) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["latehour"].ToString()))
+                                        {
+                                            isLateShow = Math.Abs(inDiff);
+                                        }
+
+                                        outDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(eSDept), DateTime.Parse(finalOutTime), FirstDayOfWeek.System, FirstWeekOfYear.System);
+
+                                        if (outDiff < 0 && Math.Abs(outDiff) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["EarlyHour"].ToString()))
+                                        {
+                                            earlyDeptTime = Math.Abs(outDiff);
+                                        }
+
+                                        long shortfall = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(eSArr), DateTime.Parse(eSDept), FirstDayOfWeek.System, FirstWeekOfYear.System) - presentTime;
+
+                                        if (S1 != "null")
+                                        {
+                                            shortfall = shortfall - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(S1), DateTime.Parse(S2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        }
+                                        if (shortfall > 0)
+                                        {
+                                            if (Tab.Rows[0]["HalfDay"].ToString().Trim().ToUpper().Equals("TRUE") && (presentTime <= TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["HalfDayWorkHour"].ToString())) && (shortfall > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["HalfDayAbsentHour"].ToString())))
+                                            {
+                                                Status = "HLF";
+
+                                                PresentValue = .5;
+
+                                                AbsentValue = .5;
+
+                                                earlyDeptTime = 0;
+
+                                                totalLoss = 0;
+                                            }
+                                        }
+
+                                        if (Tab.Rows[0]["OverTime"].ToString().Trim().ToUpper().Equals("TRUE"))
+                                        {
+                                            if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
+                                            {
+                                                isOTNew = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSDept)), (DateTime.Parse(finalOutTime)), (FirstDayOfWeek.System), (FirstWeekOfYear.System));
+                                            }
+                                            else if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("2"))
+                                            {
+                                                isOTNew = presentTime - shiftDuration;
+
+                                                if (isOTNew < 0)
+                                                {
+                                                    isOTNew = 0;
+                                                }
+                                            }
+                                            else if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("3"))
+                                            {
+                                                isOTNew = earlyarrivalTime + DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSDept)), (DateTime.Parse(finalOutTime)), (FirstDayOfWeek.System), (FirstWeekOfYear.System)) - excLunchHours;
+                                            }
+
+                                            if (isOTNew < 0)
+                                            {
+                                                isOTNew = 0;
+                                            }
+
+                                            isRateperminut = double.Parse(isOTNew.ToString()) * (double.Parse(Tab.Rows[0]["otrate"].ToString()) / 60);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+
+                        string shiftStartText = "";
+                        string shiftEndText = "";
+                        string lunchStartText = "";
+                        string lunchEndText = "";
+                        if (ishift.Trim() != "OFF")
+                        {
+                            shiftStartText = DateTime.Parse(eSArr).ToString(hod);
+                            shiftEndText = DateTime.Parse(eSDept).ToString(hod);
+                            lunchStartText = DateTime.Parse(S1).ToString(hod);
+                            lunchEndText = S2;
+                            shiftStartText = "'" + shiftStartText + "'";
+                            shiftEndText = "'" + shiftEndText + "'";
+                            lunchStartText = "'" + lunchStartText + "'";
+                            lunchEndText = "'" + lunchEndText + "'";
+                        }
+                        else
+                        {
+                            shiftStartText = "null";
+                            shiftEndText = "null";
+                            lunchStartText = "null";
+                            lunchEndText = "null";
+                        }
+
+                        string inText = "";
+                        string outText = "";
+
+                        if (intime1 != "null")
+                        {
+                            inText = DateTime.Parse(intime1).ToString(hod);
+                            inText = "'" + inText + "'";
+                        }
+                        else
+                        {
+                            inText = "null";
+                        }
+
+                        if (finalOutTime != "null")
+                        {
+                            outText = DateTime.Parse(finalOutTime).ToString(hod);
+                            outText = "'" + outText + "'";
+                        }
+                        else
+                        {
+                            outText = "null";
+                        }
+
+                        if (outtime1.Length > 5)
+                        {
+                            outtime1 = "'" + outtime1 + "'";
+                        }
+                        else
+                        {
+                            outtime1 = "null";
+                        }
+                        if (tleave == 0 && PresentValue == 0 && Holiday == 0 && WOvaludy == 0)
+                        {
+                            AbsentValue = 1;
+                        }
+
+                        totalLoss = isLateShow + earlyDeptTime + lunchLateArrival + lunchEarlyDeparture;
+
+                        if (eSArr != "null")
+                        {
+                            eSArr = "'" + eSArr + "'";
+                        }
+                        if (eSDept != "null")
+                        {
+                            eSDept = "'" + eSDept + "'";
+                        }
+                        if (S1 != "null")
+                        {
+                            S1 = "'" + S1 + "'";
+                        }
+                        if (S2 != "null")
+                        {
+                            S2 = "'" + S2 + "'";
+                        }
+                        if (intime1 != "null")
+                        {
+                            intime1 = "'" + intime1 + "'";
+                        }
+                        if (outtime1 != "null")
+                        {
+                            outtime1 = "'" + outtime1 + "'";
+                        }
+                        if (finalOutTime != "null")
+                        {
+                            finalOutTime = "'" + finalOutTime + "'";
+                        }
+
+                        if (intime1 != "null")
+                        {
+                            try
+                            {
+                                latel = DateTime.Parse(eSArr.Replace("'", "")).ToString("HH:mm");
+                                string latem = DateTime.Parse(intime1.Replace("'", "")).ToString("HH:mm");
+
+                                string lateh = Tab.Rows[0]["LateHour"].ToString().Replace(".", ":");
+                                string earlyh = Tab.Rows[0]["EarlyHour"].ToString().Replace(".", ":");
+                                TimeSpan sd = TimeSpan.Parse(lateh);
+                                int h2 = sd.Minutes;
+                                TimeSpan sd1 = TimeSpan.Parse(earlyh);
+                                int h4 = sd1.Minutes;
+
+                                if (TimeSpan.Parse(latem) > TimeSpan.Parse(latel))
+                                {
+                                    TimeSpan origin3 = TimeSpan.Parse(latem);
+                                    TimeSpan origin4 = TimeSpan.Parse(latel);
+
+                                    TimeSpan result0 = (origin3.Subtract(origin4));
+                                    int h = (result0.Hours * 60);
+                                    TimeSpan result01 = (origin3.Subtract(origin4));
+                                    isLateShow = (h + (result01.Minutes));
+                                }
+
+                                int finallate = System.Convert.ToInt32(isLateShow);
+
+                                TimeSpan qwert = TimeSpan.Parse(lateh);
+                                int qwert1 = System.Convert.ToInt32(qwert.Minutes);
+
+                                qwert = TimeSpan.Parse(lateh);
+                                if (finallate > qwert1 + (qwert.Hours * 60))
+                                {
+                                    TimeSpan origin3 = TimeSpan.Parse(latem);
+                                    TimeSpan origin4 = TimeSpan.Parse(latel);
+
+                                    TimeSpan result0 = (origin3.Subtract(origin4));
+                                    int h = (result0.Hours * 60);
+                                    TimeSpan result01 = (origin3.Subtract(origin4));
+                                    isLateShow = (h + (result01.Minutes));
+                                }
+                                else
+                                {
+                                    isLateShow = 0;
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (ishift.Trim() == "OFF")
+                        {
+                            isLateShow = 0;
+                            earlyDeptTime = 0;
+                            AbsentValue = 1;
+                            PresentValue = 0;
+                            WOvaludy = 1;
+                            isOTNew = (presentTime);
+                            isOTFormulaOverStay = (presentTime);
+                            Status = "WO";
+                            remark = "Week OFF";
+
+                            if (intime1 != "null")
+                            {
+                                Status = "POW";
+                            }
+                        }
+                        DataTable holidayTable = Zaltezo._7.AccessDataBase.GetDataTable("select   holidaydate as holidaydate1 ,empid ,HolidayName from Mst_holiday where  holidaydate  Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ")   and  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") ");
+
+                        if (holidayTable.Rows.Count > 0)
+                        {
+                            if (holidayTable.Rows[0]["empid"].ToString().Contains(ishift))
+                            {
+                                IsHoliday1 = true;
+                            }
+                        }
+                        else
+                        {
+                            IsHoliday1 = false;
+                        }
+
+                        if (IsHoliday1 == true)
+                        {
+                            Holiday = 1;
+                            AbsentValue = 0;
+                            Status = "HLD";
+
+                            remark = pay.Rows[i]["remark"].ToString();
+
+                            if (intime1 != "null")
+                            {
+                                Holiday = 1;
+                                PresentValue = 0;
+                                AbsentValue = 0;
+                                Status = "POH";
+
+                                if (finalOutTime != "null")
+                                {
+                                    try
+                                    {
+                                        presentTime = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(finalOutTime), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                }
+                            }
+                        }
+
+                        if (intime1 == "null")
+                        {
+                            try
+                            {
+                                tleave = double.Parse(pay.Rows[i]["LEAVEVALUE"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                tleave = 0;
+                            }
+                            string s = "  Fromdate  <=  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") and todate>=DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ")   ";
+                            DataTable reder2 = Zaltezo._7.AccessDataBase.GetDataTable("select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where  " + s + "       and empid=" + eEmpId + "");
+                            tleave = 0;
+                            leaveRemark = "";
+                            if (reder2.Rows.Count > 0)
+                            {
+                                leaveRemark = reder2.Rows[0]["LTypeCode"].ToString();
+                                if (reder2.Rows.Count > 0)
+                                {
+                                    remark = reder2.Rows[0]["Reason"].ToString();
+                                    pay.Rows[i]["Reason"] = remark;
+
+                                    punchRemark = "";
+
+                                    remark = reder2.Rows[0]["LTypeCode"].ToString();
+
+                                    pay.Rows[i]["LEAVECODE"] = reder2.Rows[0]["LTypeCode"];
+                                    if (reder2.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
+                                    {
+                                        tleave = .25;
+
+                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                    }
+                                    if (reder2.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
+                                    {
+                                        tleave = .5;
+                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                    }
+                                    if (reder2.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
+                                    {
+                                        tleave = .75;
+                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                    }
+                                    if (reder2.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
+                                    {
+                                        tleave = 1;
+                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                    }
+                                }
+                            }
+                            if (tleave > 0)
+                            {
+                                if (tleave == .25)
+                                {
+                                    tleave = .25;
+                                    AbsentValue = .75;
+                                    PresentValue = 0;
+                                    if (presentTime > 0)
+                                    {
+                                        tleave = .25;
+                                        AbsentValue = .25;
+                                        PresentValue = .75;
+                                    }
+                                    else
+                                    {
+                                        tleave = .25;
+                                        AbsentValue = .75;
+                                        PresentValue = 0;
+                                    }
+                                    string y = "Absent";
+                                    if (PresentValue > 0)
+                                    {
+                                        y = "Present";
+                                    }
+                                    else
+                                    {
+                                        y = "Absent";
+                                    }
+                                    remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                }
+                                else if (tleave == .5)
+                                {
+                                    tleave = .5;
+                                    if (presentTime > 0)
+                                    {
+                                        AbsentValue = 0;
+                                        PresentValue = .5;
+                                    }
+                                    else
+                                    {
+                                        AbsentValue = .5;
+                                        PresentValue = 0;
+                                    }
+
+                                    string y = "Absent";
+                                    if (PresentValue > 0)
+                                    {
+                                        y = "Present";
+                                    }
+                                    else
+                                    {
+                                        y = "Absent";
+                                    }
+
+                                    remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                }
+                                else if (tleave == .75)
+                                {
+                                    tleave = .75;
+                                    AbsentValue = .25;
+                                    PresentValue = 0;
+                                    if (presentTime > 0)
+                                    {
+                                        tleave = .75;
+                                        AbsentValue = 0;
+                                        PresentValue = .25;
+                                    }
+                                    else
+                                    {
+                                        tleave = .75;
+                                        AbsentValue = .25;
+                                        PresentValue = 0;
+                                    }
+
+                                    string y = "Absent";
+                                    if (PresentValue > 0)
+                                    {
+                                        y = "Present";
+                                    }
+                                    else
+                                    {
+                                        y = "Absent";
+                                    }
+
+                                    remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                }
+                                else
+                                {
+                                    if (intime1 == "null")
+                                    {
+                                        tleave = 1;
+                                        AbsentValue = 0;
+                                        PresentValue = 0;
+                                        remark = pay.Rows[i]["LEAVECODE"].ToString();
+                                        Status = pay.Rows[i]["LEAVECODE"].ToString();
+                                        string y = "Absent";
+                                        if (PresentValue > 0)
+                                        {
+                                            y = "Present";
+                                        }
+                                        else
+                                        {
+                                            y = "Absent";
+                                        }
+
+                                        remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    }
+                                }
+                            }
+                        }
+
+                        if (ishift.Trim() == "OFF")
+                        {
+                            try
+                            {
+                                decimal ol1 = decimal.Parse(Tab.Rows[0]["MinPresentForWO"].ToString().Trim());
+                                int ol = System.Convert.ToInt32((ol1));
+
+                                if (Database.wocount >= (decimal)ol1)
+                                {
+                                    remark = "";
+                                    AbsentValue = 0;
+                                    PresentValue = 0;
+                                    WOvaludy = 1;
+                                    Status = "WO";
+
+                                    if (intime1 != "null")
+                                    {
+                                        Status = "POW";
+                                    }
+                                }
+                                else
+                                {
+                                    remark = "Due to Max Absent in this Week";
+                                    AbsentValue = 1;
+                                    PresentValue = 0;
+                                    WOvaludy = 0;
+                                    Status = "A";
+                                }
+                                Database.wocount = 0;
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (Tab.Rows[0]["AWAasAAA"].ToString() == "True")   //Absent before and after week off
+                        {
+                            try
+                            {
+                                if (ishift == "OFF")
+                                {
+                                    DateTime doquery6 = rDate;
+                                    DateTime doquery7 = rDate;
+
+                                    string y1 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(-1).ToShortDateString() + "#  and #" + rDate.ToString() + "#";
+
+                                    DataTable tabkj = Zaltezo._7.AccessDataBase.GetDataTable(y1);
+
+                                    if (tabkj.Rows.Count > 0)
+                                    {
+                                        doquery6 = doquery6.AddDays(-2);
+                                    }
+                                    else
+                                    {
+                                        doquery6 = doquery6.AddDays(-1);
+                                    }
+
+                                    string y2 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(1).ToShortDateString() + "#  and #" + rDate.ToString() + "#";
+
+                                    DataTable abck = Zaltezo._7.AccessDataBase.GetDataTable(y2);
+
+                                    if (abck.Rows.Count > 0)
+                                    {
+                                        doquery7 = doquery7.AddDays(2);
+                                    }
+                                    else
+                                    {
+                                        doquery7 = doquery7.AddDays(1);
+                                    }
+
+                                    string okpp = "  and  punchdatetime Between  DateSerial(" + sTime.Year + ", " + doquery6.Month + ", " + doquery6.Day + ") + TimeSerial(" + doquery6.Hour + ", " + doquery6.Minute + ", 1)  and DateSerial(" + doquery7.Year + ", " + doquery7.Month + ", " + doquery7.Day + ") +TimeSerial(23,59,59)";
+
+                                    DataTable selecprunchre = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + okpp + " ");
+
+                                    if (selecprunchre.Rows.Count > 0)
+                                    {
+                                        if (selecprunchre.Rows[0]["empid"].ToString().Trim() == "0")
+                                        {
+                                            remark = "Due to Absent Before and after WO";
+                                            AbsentValue = 1;
+                                            PresentValue = 0;
+                                            WOvaludy = 0;
+                                            Status = "A";
+                                        }
+                                        else
+                                        {
+                                            remark = "";
+                                            AbsentValue = 0;
+                                            PresentValue = 0;
+                                            WOvaludy = 1;
+                                            Status = "WO";
+
+                                            if (isOTNew > 0)
+                                            {
+                                                Status = "POW";
+                                            }
+                                        }
+                                    }
+                                    else
+                                    {
+                                        remark = "Due to Absent Before and after WO";
+                                        AbsentValue = 1;
+                                        PresentValue = 0;
+                                        WOvaludy = 0;
+                                        Status = "A";
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (Tab.Rows[0]["HLAasAAA"].ToString() == "True" && ishift == "OFF")
+                        {
+                            try
+                            {
+                                DateTime doquery6;
+
+                                DateTime doquery7;
+
+                                doquery6 = rDate;
+
+                                doquery6 = doquery6.AddDays(-1);
+
+                                doquery7 = rDate;
+
+                                doquery7 = doquery7.AddDays(1);
+
+                                DataTable selecprunchre = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + doquery6.ToString("MM/dd/yyyy HH:mm") + "' and '" + doquery7.ToString("MM/dd/yyyy 23:59") + "' ");
+                                if (selecprunchre.Rows.Count > 0)
+                                {
+                                    if (selecprunchre.Rows[0]["empid"].ToString().Trim() == "0")
+                                    {
+                                        remark = "Due to Leave Before After WO";
+                                        AbsentValue = 1;
+                                        PresentValue = 0;
+                                        WOvaludy = 0;
+                                        Status = "A";
+                                    }
+                                    else
+                                    {
+                                        remark = "";
+                                        AbsentValue = 0;
+                                        PresentValue = 0;
+                                        WOvaludy = 1;
+                                        Status = "WO";
+
+                                        if (isOTNew > 0)
+                                        {
+                                            Status = "POW";
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    remark = "Due to Leave Before After Leave";
+                                    AbsentValue = 1;
+                                    PresentValue = 0;
+                                    WOvaludy = 0;
+                                    Status = "A";
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (presentTime > 0 && WOvaludy == 0 && Holiday < 1 && Status != "HLD")
+                        {
+                            if (Tab.Rows[0]["EnableShowLunchAsOt"].ToString().Trim() == "True")
+                            {
+                                try
+                                {
+                                    TimeSpan oduration;
+                                    oduration = TimeSpan.Parse(Tab.Rows[0]["IgnoreOTSetting"].ToString());
+                                    int ss = (oduration.Hours * 60) + oduration.Minutes;
+
+                                    if (!(isOTNew > ss))
+                                    {
+                                        isOTNew = 0;
+
+                                        isOTFormulaOverStay = 0;
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+
+                        if (Status == "POH")
+                        {
+                            if (presentTime > 0)
+                            {
+                                isOTNew = (presentTime);
+
+                                isOTFormulaOverStay = (presentTime);
+                            }
+                        }
+
+                        if (Tab.Rows.Count > 0 && ishift != "OFF" && Holiday == 0 && Status != "HLD")
+                        {
+                            try
+                            {
+                                long lat1 = 0;
+                                long ert1 = 0;
+                                TimeSpan n1 = TimeSpan.Parse(Tab.Rows[0]["LateArrival"].ToString());
+                                TimeSpan n3 = TimeSpan.Parse(Tab.Rows[0]["EarlyDept"].ToString());
+                                lat1 = (n1.Hours * 60) + (n1.Minutes);
+                                ert1 = (n3.Hours * 60) + (n3.Minutes);
+
+                                if (isLateShow > lat1)
+                                {
+                                    if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "1" && ishift != "OFF" && IsHoliday1 == false)
+                                    {
+                                        PresentValue = .5;
+
+                                        AbsentValue = 0.5;
+                                        Status = "P/2";
+
+                                        remark = "Due to late Arrival";
+                                    }
+                                    else if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "2" && ishift != "OFF" && IsHoliday1 == false)
+                                    {
+                                        PresentValue = 0;
+
+                                        AbsentValue = 1;
+                                        Status = "A";
+
+                                        remark = "Due to late Arrival";
+                                    }
+                                }
+                                else
+                                {
+                                    if (earlyDeptTime > ert1)
+                                    {
+                                        if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "1" && ishift != "OFF" && IsHoliday1 == false)
+                                        {
+                                            PresentValue = .5;
+
+                                            AbsentValue = 0.5;
+                                            Status = "P/2";
+
+                                            remark = "Due to Ealry Dept";
+                                        }
+                                        else if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "2" && ishift != "OFF" && IsHoliday1 == false)
+                                        {
+                                            PresentValue = 0;
+
+                                            AbsentValue = 1;
+                                            Status = "A";
+
+                                            remark = "Due to Ealry Dept";
+                                        }
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (isOTNew > 0 && ishift != "OFF")
+                        {
+                            if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
+                            {
+                                if (earlyarrivalTime > 0)
+                                {
+                                    presentTime = presentTime - earlyarrivalTime;
+                                }
+                            }
+                        }
+
+                        if (isLateShow < 0)
+                        {
+                            isLateShow = 0;
+                        }
+                        string errormessage = "";
+
+                        if (outDiff < 0)
+                        {
+                            try
+                            {
+                                errormessage = outDiff.ToString().Replace("-", "");
+                                earlyDeptTime = int.Parse(errormessage);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (isOTNew < 0)
+                        {
+                            isOTNew = 0;
+                        }
+
+                        if (Zaltezo._7.Program.devicemodel == 4 && WOvaludy != 1 && Holiday != 1)
+                        {
+                            if (PresentValue == 1)
+                            {
+                                totalLoss = 0;
+                            }
+
+                            if (PresentValue == 0.5)
+                            {
+                                totalLoss = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSArr.Replace("'", ""))), (DateTime.Parse(eSDept.Replace("'", ""))), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                totalLoss = totalLoss / 2;
+                            }
+                            if (PresentValue == 0)
+                            {
+                                totalLoss = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSArr.Replace("'", ""))), (DateTime.Parse(eSDept.Replace("'", ""))), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            }
+                        }
+
+                        if (punchRemark.Length > 1)
+                        {
+                            remark = punchRemark;
+                            punchRemark = "";
+                        }
+
+                        if (Zaltezo._7.Program.devicemodel == 4 && Tab.Rows[0]["WorkHrCalc"].ToString() != "1")
+                        {
+                            DataTable rfdf = GetDataTable("select  format(punchdatetime,'" + hod + "') as  punchdatetime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(format(punchdatetime,'" + hod + "')) Between  cdate('" + sTime.ToString(hod) + "') and cdate('" + eTime.ToString(hod) + "')  Order by  punchdatetime  ", con);
+                            if (rfdf.Rows.Count > 0)
+                            {
+                                try
+                                {
+                                    if (rfdf.Rows.Count >= 2)
+                                    {
+                                        for (int j = 0; j < rfdf.Rows.Count - 1; j += 2)
+                                        {
+                                            int x, y0, y;
+                                            string testmin = duplicateMin.ToString().Replace(".", ":");
+
+                                            TimeSpan duration;
+                                            TimeSpan cd = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+
+                                            duration = TimeSpan.Parse(testmin);
+                                            x = (duration.Hours * 60) + duration.Minutes;
+                                            y0 = (cd.Hours * 60) + cd.Minutes;
+                                            y = (cd1.Hours * 60) + cd1.Minutes;
+
+                                            if ((y) - (y0) < (x) && (y) - (y0) > 0)
+                                            {
+                                                if (j == 0)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 2)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 4)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 6)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 8)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 10)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 12)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 14)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                            }
+                                            else
+                                            {
+                                                if (j == 0)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 2)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 4)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 6)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 8)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 10)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 12)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                                if (j == 14)
+                                                {
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                                }
+                                            }
+                                        }
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                if (rfdf.Rows.Count == 1)
+                                {
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    Zaltezo._7.AccessDataBase.InsertData(tie);
+                                }
+                            }
+                        }
+                        if (Zaltezo._7.Program.devicemodel == 4)
+                        {
+                            if (singlePunchFlag == 1)
+                            {
+                                isLateShow = 0;
+                            }
+                            if (Holiday > 0)
+                            {
+                                shiftStartText = rDate.ToString(Database.dateformatwithtime);
+                                pay.Rows[i]["ShiftStartTime"] = shiftStartText;
+                                shiftEndText = rDate.ToString(Database.dateformatwithtime);
+                                pay.Rows[i]["ShiftEndTime"] = shiftEndText;
+                            }
+                        }
+                        singlePunchFlag = 0;
+                        pay.Rows[i]["LEAVECODE"] = pay.Rows[i]["LEAVECODE"];
+                        pay.Rows[i]["allpunchs"] = allpunchs;
+                        pay.Rows[i]["OutWorkDuration"] = outWorkDuration;
+                        pay.Rows[i]["Wo_Value"] = WOvaludy;
+                        pay.Rows[i]["Holiday_Value"] = Holiday;
+                        pay.Rows[i]["AbsentValue"] = AbsentValue;
+                        pay.Rows[i]["PresentValue"] = PresentValue;
+
+                        shiftStartText = shiftStartText.Replace("'", "");
+                        if (shiftStartText == "null")
+                        {
+                            shiftStartText = rDate.ToString(Database.dateformat);
+                        }
+
+                        if (shiftStartText.Length > 2)
+                        {
+                            pay.Rows[i]["ShiftStartTime"] = shiftStartText;
+                        }
+
+                        shiftEndText = shiftEndText.Replace("'", "");
+                        if (shiftEndText == "null")
+                        {
+                            shiftEndText = rDate.ToString(Database.dateformat);
+                        }
+                        if (shiftEndText.Length > 2)
+                        {
+                            pay.Rows[i]["ShiftEndTime"] = shiftEndText;
+                        }
+
+                        lunchEndText = lunchEndText.Replace("'", "");
+                        if (lunchEndText == "null")
+                        {
+                            lunchEndText = rDate.ToString(Database.dateformatwithtime);
+                        }
+
+                        lunchStartText = lunchStartText.Replace("'", "");
+                        if (lunchStartText == "null")
+                        {
+                            lunchStartText = rDate.ToString(Database.dateformat);
+                        }
+
+                        if (lunchStartText.Length > 2)
+                        {
+                            pay.Rows[i]["LUNCHSTARTTIME"] = lunchStartText;
+                        }
+
+                        if (lunchEndText.Length > 2)
+                        {
+                            pay.Rows[i]["LunchEndTime"] = lunchEndText;
+                        }
+
+                        pay.Rows[i]["HoursWorked"] = presentTime;
+
+                        pay.Rows[i]["ExcLunchHours"] = excLunchHours;
+                        pay.Rows[i]["OtDuration"] = isOTNew;
+
+                        pay.Rows[i]["OsDuration"] = isOTFormulaOverStay;
+                        pay.Rows[i]["OtAmount"] = isRateperminut;
+
+                        pay.Rows[i]["EarlyArrival"] = earlyarrivalTime;
+                        pay.Rows[i]["LateArrival"] = isLateShow;
+
+                        pay.Rows[i]["LunchEarlyDeparture"] = lunchEarlyDeparture;
+                        pay.Rows[i]["LunchLateArrival"] = lunchLateArrival;
+
+                        pay.Rows[i]["Status"] = Status;
+
+                        pay.Rows[i]["ShiftAttended"] = ishift;
+
+                        inText = inText.Replace("'", "");
+                        try
+                        {
+                            pay.Rows[i]["In1"] = DBNull.Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (inText.Length > 5)
+                        {
+                            pay.Rows[i]["In1"] = inText;
+                        }
+
+                        try
+                        {
+                            pay.Rows[i]["out1"] = DBNull.Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        outtime1 = outtime1.Replace("'", "");
+                        if (outtime1.Length > 5)
+                        {
+                            pay.Rows[i]["out1"] = outtime1;
+                        }
+
+                        try
+                        {
+                            pay.Rows[i]["Out2"] = DBNull.Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        outText = outText.Replace("'", "");
+                        if (outText.Length > 5)
+                        {
+                            pay.Rows[i]["Out2"] = outText;
+                        }
+
+                        pay.Rows[i]["In1Mannual"] = inManuala;
+
+                        pay.Rows[i]["In2Mannual"] = inManual;
+                        if (inText.Length > 6)
+                        {
+                            Database.wocount = Database.wocount + 1;
+                        }
+
+                        double newminfrom = 0;
+                        double newmin = 0;
+                        try
+                        {
+                            DateTime f = DateTime.Parse(lunchEndText);
+
+                            TimeSpan ts = f.Subtract(DateTime.Parse(lunchStartText));
+                            newminfrom = ts.TotalMinutes;
+
+                            pay.Rows[i]["mGatePass"] = newminfrom.ToString();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        try
+                        {
+                            DateTime f = DateTime.Parse(shiftEndText);
+
+                            TimeSpan ts = f.Subtract(DateTime.Parse(shiftStartText));
+                            newmin = ts.TotalMinutes;
+                            newmin = newmin - newminfrom;
+                            if (newmin < 0)
+                            {
+                                newmin = 0;
+                            }
+                            pay.Rows[i]["VOUCHER_NO"] = newmin.ToString();
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        totalLoss = totalLoss - newminfrom;
+
+                        if (totalLoss < 0)
+                        {
+                            totalLoss = 0;
+                        }
+                        if (inText.Length > 7 && outText.Length > 7)
+                        {
+                            string yt = inText;
+                            if (DateTime.Parse(inText) < DateTime.Parse(shiftStartText))
+                            {
+                                yt = shiftStartText;
+                            }
+
+                            string yt1 = outText;
+
+                            if (DateTime.Parse(outText) > DateTime.Parse(shiftEndText))
+                            {
+                                yt1 = shiftEndText;
+                            }
+
+                            TimeSpan ts = DateTime.Parse(yt1).Subtract(DateTime.Parse(yt));
+
+                            double newmin1 = ts.TotalMinutes;
+
+                            if (newmin1 > thresholdMinutes)
+                            {
+                                if (Tab.Rows[0]["WorkHrCalc"].ToString() == "3")
+                                {
+                                    newmin1 = newmin1 - newminfrom;
+                                }
+                            }
+
+                            if (newmin1 < 0)
+                            {
+                                newmin1 = 0;
+                            }
+                            pay.Rows[i]["OTHalfProcess"] = newmin1.ToString();
+
+                            ts = DateTime.Parse(outText).Subtract(DateTime.Parse(inText));
+                            double testtime1 = ts.TotalMinutes;
+
+                            if (testtime1 > 400)
+                            {
+                                testtime1 -= newminfrom;
+                            }
+
+                            totalLoss = 0;
+                            if (testtime1 <= newmin)
+                            {
+                                totalLoss = newmin - testtime1;
+                            }
+
+                            if (testtime1 >= thresholdMinutes)
+                            {
+                                totalLoss = 0;
+                            }
+                            pay.Rows[i]["TotalLossHrs"] = totalLoss;
+                            pay.Rows[i]["MOtDuration"] = isOTNew;
+
+                            pay.Rows[i]["ReasonCode"] = testtime1.ToString();
+                            try
+                            {
+                                if (double.Parse(pay.Rows[i]["LEAVEAMOUNT"].ToString()) == .5)
+                                {
+                                    pay.Rows[i]["flag"] = (newmin / 2);
+
+                                    pay.Rows[i]["TotalLossHrs"] = 0;
+                                    tleave = .5;
+
+                                    earlyDeptTime = 0;
+
+                                    remark = Status + " With " + tleave + " Leave";
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        else
+                        {
+                            pay.Rows[i]["OTHalfProcess"] = 0;
+                        }
+
+                        if (tleave == 1 && inText == "null")
+                        {
+                            pay.Rows[i]["flag"] = newmin;
+                            pay.Rows[i]["TotalLossHrs"] = 0;
+                        }
+
+                        if (tleave == .5 && inText == "null")
+                        {
+                            pay.Rows[i]["flag"] = (newmin / 2);
+                            pay.Rows[i]["TotalLossHrs"] = (newmin / 2);
+                        }
+
+                        pay.Rows[i]["Remark"] = remark;
+                        pay.Rows[i]["EarlyDeparture"] = earlyDeptTime;
+                        pay.Rows[i]["LeaveValue"] = tleave;
+
+                        pay.Rows[i]["leaveamount"] = tleave;
+
+                        pay.Rows[i]["Out2Mannual"] = outManual;
+                        pay.Rows[i]["Out1Mannual"] = outManuala;
+
+                        pay.Rows[i]["in_temp"] = inTemp;
+
+                        pay.Rows[i]["out_temp"] = outTemp;
+
+                        newminfrom = 0;
+                        totalLoss = 0;
+                        inTemp = "";
+                        outTemp = "";
+                        dtShift = dtshift2;
+
+                        try
+                        {
+                            double lateFactor = 0;
+                            double earlyFactor = 0;
+                            string selt = "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + Tab.Rows[0]["OTimePoliceID"].ToString();
+
+                            DataTable selosa = Zaltezo._7.AccessDataBase.GetDataTable(selt);
+                            int Lateactive = 0;
+
+                            try
+                            {
+                                Lateactive = int.Parse(selosa.Rows[0]["chkativelate"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                Lateactive = 0;
+                            }
+
+                            int EarlyActive = 0;
+
+                            try
+                            {
+                                EarlyActive = int.Parse(selosa.Rows[0]["chkActiveEralygoing"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                EarlyActive = 0;
+                            }
+
+                            int lateshow = 0;
+                            if (isLateShow > 0 && ishift != "OFF")
+                            {
+                                lateshow = 1;
+
+                                lateFactor = 1;
+                            }
+                            else
+                            {
+                                if (Lateactive == 1 && ishift == "OFF")
+                                {
+                                    lateshow = 1;
+                                    lateFactor = 1;
+                                }
+                                else
+                                {
+                                    lateshow = 0;
+                                    lateFactor = PresentValue;
+                                }
+                            }
+
+                            if (earlyDeptTime > 0 && ishift != "OFF")
+                            {
+                                earlyFactor = 1;
+                            }
+                            else
+                            {
+                                if (EarlyActive == 1 && ishift == "OFF")
+                                {
+                                    earlyFactor = 1;
+                                }
+                                else
+                                {
+                                    earlyFactor = PresentValue;
+                                }
+                            }
+
+                            if (isLateShow > 0 && PresentValue > .5)
+                            {
+                                if (Tab.Rows.Count > 0 && lateshow == 1)
+                                {
+                                    try
+                                    {
+                                        long result3gt = 0;
+                                        long result3gt1 = 0;
+                                        long result3gt2 = 0;
+                                        long result3gt3 = 0;
+
+                                        TimeSpan n211 = TimeSpan.Parse(selosa.Rows[0]["txtLate1"].ToString());
+                                        TimeSpan n2g11 = TimeSpan.Parse(selosa.Rows[0]["txtLate2"].ToString());
+                                        TimeSpan n2l11 = TimeSpan.Parse(selosa.Rows[0]["txtLate3"].ToString());
+                                        TimeSpan n1a11 = TimeSpan.Parse(selosa.Rows[0]["txtLate4"].ToString());
+
+                                        result3gt = (n211.Hours * 60) + (n211.Minutes);
+                                        result3gt1 = (n2g11.Hours * 60) + (n2g11.Minutes);
+                                        result3gt2 = (n2l11.Hours * 60) + (n2l11.Minutes);
+                                        result3gt3 = (n1a11.Hours * 60) + (n1a11.Minutes);
+
+                                        if (isLateShow > result3gt && lateFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g1 = 100;
+                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/LT";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-LT";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-LT";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-LT";
+                                                }
+
+                                                remark = "Due to late Arrival";
+                                            }
+                                        }
+
+                                        if (isLateShow > result3gt1 && lateFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g1 = 100;
+                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/LT";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-LT";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-LT";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-LT";
+                                                }
+
+                                                remark = "Due to late Arrival";
+                                            }
+                                        }
+
+                                        if (isLateShow > result3gt2 && lateFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g1 = 100;
+                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/LT";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-LT";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-LT";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-LT";
+                                                }
+
+                                                remark = "Due to late Arrival";
+                                            }
+                                        }
+
+                                        if (isLateShow > result3gt3 && lateFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && ishift != "OFF" && IsHoliday1 == false)
+                                            {
+                                                int qwe1g1 = 100;
+                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/LT";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-LT";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-LT";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-LT";
+                                                }
+
+                                                remark = "Due to late Arrival";
+                                            }
+                                        }
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                }
+                            }
+
+                            if (earlyDeptTime > 0 && PresentValue > .5)
+                            {
+                                if (Tab.Rows.Count > 0 && earlyFactor == 1)
+                                {
+                                    try
+                                    {
+                                        long result3gt = 0;
+                                        long result3gt1 = 0;
+                                        long result3gt2 = 0;
+                                        long result3gt3 = 0;
+
+                                        TimeSpan n211 = TimeSpan.Parse(selosa.Rows[0]["txtEalry1"].ToString());
+                                        TimeSpan n2g11 = TimeSpan.Parse(selosa.Rows[0]["txtEalry2"].ToString());
+                                        TimeSpan n2l11 = TimeSpan.Parse(selosa.Rows[0]["txtEalry3"].ToString());
+                                        TimeSpan n1a11 = TimeSpan.Parse(selosa.Rows[0]["txtEalry4"].ToString());
+
+                                        result3gt = (n211.Hours * 60) + (n211.Minutes);
+                                        result3gt1 = (n2g11.Hours * 60) + (n2g11.Minutes);
+                                        result3gt2 = (n2l11.Hours * 60) + (n2l11.Minutes);
+                                        result3gt3 = (n1a11.Hours * 60) + (n1a11.Minutes);
+
+                                        if (earlyDeptTime > result3gt && earlyFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g111 = 100;
+                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/EG";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-EG";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-EG";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-EG";
+                                                }
+
+                                                remark = "Due to Early Going";
+                                            }
+                                        }
+
+                                        if (earlyDeptTime > result3gt1 && earlyFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g111 = 100;
+                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/EG";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-EG";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-EG";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-EG";
+                                                }
+
+                                                remark = "Due to Early Going";
+                                            }
+                                        }
+
+                                        if (earlyDeptTime > result3gt2 && earlyFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g111 = 100;
+                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/EG";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-EG";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-EG";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-EG";
+                                                }
+
+                                                remark = "Due to Early Going";
+                                            }
+                                        }
+
+                                        if (earlyDeptTime > result3gt3 && earlyFactor == 1)
+                                        {
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            {
+                                                int qwe1g111 = 100;
+                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()));
+                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                AbsentValue = 1 - PresentValue;
+                                                Status = "P/EG";
+
+                                                if (PresentValue > .5)
+                                                {
+                                                    Status = "P-EG";
+                                                }
+                                                else if (PresentValue <= .5 && PresentValue > 0)
+                                                {
+                                                    Status = "P/2-EG";
+                                                }
+                                                else
+                                                {
+                                                    Status = "A-EG";
+                                                }
+
+                                                remark = "Due to Early Going";
+                                            }
+                                        }
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                }
+                            }
+
+                            if (punchRemark.Length > 0)
+                            {
+                                remark = punchRemark;
+                                pay.Rows[i]["Remark"] = remark;
+                                punchRemark = "";
+                            }
+
+                            if (tleave > 0)
+                            {
+                                pay.Rows[i]["Status"] = Status + "-" + leaveRemark;
+                                Status = Status + "-" + leaveRemark;
+                            }
+
+                            pay.Rows[i]["Status"] = Status;
+                            pay.Rows[i]["AbsentValue"] = AbsentValue;
+                            pay.Rows[i]["PresentValue"] = PresentValue;
+                            pay.Rows[i]["Remark"] = remark;
+                            pay.Rows[i]["LEAVETYPE2"] = calcPresentTime;
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (PresentValue > 0 && WOvaludy > 0)
+                        {
+                            PresentValue = 0;
+                        }
+
+                        double othrim1 = 0;
+                        double othrim2 = 0;
+                        double othrim3 = 0;
+
+                        if (Holiday == 0 && WOvaludy == 0)
+                        {
+                            if (isOTNew > 0)
+                            {
+                                othrim1 = (int)isOTNew;
+                            }
+                        }
+                        if (WOvaludy == 1)
+                        {
+                            if (isOTNew > 0)
+                            {
+                                othrim2 = (int)isOTNew;
+                            }
+                        }
+                        if (Holiday == 1)
+                        {
+                            if (isOTNew > 0)
+                            {
+                                othrim3 = (int)isOTNew;
+                            }
+                        }
+
+                        if (Zaltezo._7.Program.devicemodel == 10)
+                        {
+                            if (Status == "POH")
+                            {
+                                Status = "HLD";
+                            }
+                        }
+
+                        pay.Rows[i]["OT1"] = othrim1;
+                        pay.Rows[i]["OT2"] = othrim2;
+                        pay.Rows[i]["OT3"] = othrim3;
+
+                        thresholdMinutes = 0;
+                        if (Zaltezo._7.Program.devicemodel == 1)
+                        {
+                            if (pay.Rows[i]["TotalLossHrs"].ToString().Trim() == "")
+                            {
+                                pay.Rows[i]["TotalLossHrs"] = "0";
+                            }
+                            if (pay.Rows[i]["IN1"].ToString().Trim() == "")
+                            {
+                                pay.Rows[i]["IN1"] = "1990-01-01";
+                            }
+                            if (pay.Rows[i]["IN2"].ToString().Trim() == "")
+                            {
+                                pay.Rows[i]["IN2"] = "1990-01-01";
+                            }
+                            if (pay.Rows[i]["OUT1"].ToString().Trim() == "")
+                            {
+                                pay.Rows[i]["OUT1"] = "1990-01-01";
+                            }
+                            if (pay.Rows[i]["OUT2"].ToString().Trim() == "")
+                            {
+                                pay.Rows[i]["OUT2"] = "1990-01-01";
+                            }
+
+                            tie = "   Update Tran_Attendance Set  Ot1=" + othrim1 + ",Ot2=" + othrim2 + ",Ot3=" + othrim3 + ", LeaveCode = ?, in_temp = ?,out_temp = ? , ShiftStartTime = '" + pay.Rows[i]["ShiftStartTime"] + "', ShiftEndTime='" + pay.Rows[i]["ShiftEndTime"] + "',LunchStartTime='" + pay.Rows[i]["LunchStartTime"] + "', LunchEndTime='" + pay.Rows[i]["LunchEndTime"] + "', HoursWorked=" + pay.Rows[i]["HoursWorked"] + ",ExcLunchHours=" + pay.Rows[i]["ExcLunchHours"] + ",OtDuration=" + pay.Rows[i]["OtDuration"] + ", OsDuration=" + pay.Rows[i]["OsDuration"] + ",OtAmount=" + pay.Rows[i]["OtAmount"] + ", EarlyArrival=" + pay.Rows[i]["EarlyArrival"] + ",EarlyDeparture=" + pay.Rows[i]["EarlyDeparture"] + ",LateArrival=" + pay.Rows[i]["LateArrival"] + ", LunchEarlyDeparture=" + pay.Rows[i]["LunchEarlyDeparture"] + ", LunchLateArrival=" + pay.Rows[i]["LunchLateArrival"] + ",TotalLossHrs=" + pay.Rows[i]["TotalLossHrs"] + ",Status=?,ShiftAttended=?,In1='" + pay.Rows[i]["In1"] + "',In2='" + pay.Rows[i]["In2"] + "',out1='" + pay.Rows[i]["Out1"] + "',Out2='" + pay.Rows[i]["Out2"] + "',In1Mannual='" + pay.Rows[i]["In1Mannual"] + "',In2Mannual='" + pay.Rows[i]["In2Mannual"] + "',Out1Mannual='" + pay.Rows[i]["Out1Mannual"] + "',Out2Mannual='" + pay.Rows[i]["Out2Mannual"] + "', leaveamount=" + pay.Rows[i]["leaveamount"] + ", LeaveValue=" + pay.Rows[i]["LeaveValue"] + ",PresentValue=" + pay.Rows[i]["PresentValue"] + ",AbsentValue=" + pay.Rows[i]["AbsentValue"] + ",Holiday_Value=" + pay.Rows[i]["Holiday_Value"] + ",Wo_Value=" + pay.Rows[i]["Wo_Value"] + ",OutWorkDuration=" + pay.Rows[i]["OutWorkDuration"] + ",Remark=?,allpunchs=? ,LEAVETYPE2='" + pay.Rows[i]["LEAVETYPE2"] + "' where RowId=" + pay.Rows[i]["RowId"];
+                            using (OleDbCommand updateCommand = new OleDbCommand(tie, Conn))
+                            {
+                                updateCommand.Parameters.AddWithValue("@LeaveCode", pay.Rows[i]["LeaveCode"].ToString());
+                                updateCommand.Parameters.AddWithValue("@in_temp", pay.Rows[i]["in_temp"].ToString());
+                                updateCommand.Parameters.AddWithValue("@out_temp", pay.Rows[i]["out_temp"].ToString());
+                                updateCommand.Parameters.AddWithValue("@Status", pay.Rows[i]["Status"].ToString());
+                                updateCommand.Parameters.AddWithValue("@ShiftAttended", pay.Rows[i]["ShiftAttended"].ToString());
+                                updateCommand.Parameters.AddWithValue("@Remark", pay.Rows[i]["Remark"].ToString());
+                                updateCommand.Parameters.AddWithValue("@allpunchs", pay.Rows[i]["allpunchs"].ToString());
+                                bool openedHere = false;
+                                if (Conn.State != ConnectionState.Open)
+                                {
+                                    Conn.Open();
+                                    openedHere = true;
+                                }
+                                try
+                                {
+                                    updateCommand.ExecuteNonQuery();
+                                }
+                                finally
+                                {
+                                    if (openedHere)
+                                    {
+                                        Conn.Close();
+                                    }
+                                }
+                            }
+                        }
+                    }
+
+                    if (pay.Rows.Count > 0)
+                    {
+                        if (Zaltezo._7.Program.devicemodel != 1)
+                        {
+                            OleDbCommandBuilder xyt = new OleDbCommandBuilder(myDataAdapter);
+                            xyt.ConflictOption = ConflictOption.CompareRowVersion;
+                            myDataAdapter.UpdateCommand = xyt.GetUpdateCommand();
+                            myDataAdapter.Update(myDataSet, "Tran");
+                        }
+                    }
+
+                    pay.Clear();
+                    myDataSet.Clear();
+                }
+                finally
+                {
+                    if (Conn != null) ((System.IDisposable)Conn).Dispose();
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

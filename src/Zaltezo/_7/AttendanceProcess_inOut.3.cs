@@ -1,0 +1,2161 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using TelreVo;
+using Microsoft.VisualBasic;
+
+namespace Zaltezo._7
+{
+    public static partial class AttendanceProcess_inOut
+    {
+        public static void CalculateAttendanceFast(double eEmpId, DateTime mNDate, DateTime MxDate, String con, DataTable dtShift, DataTable dtcheckapi)
+        {
+            DataTable dttttt = dtShift;
+            DataTable dt;
+            DataTable dtAttB;
+            TimeSpan ts;
+            DateTime suball = DateTime.Today;
+
+            DateTime tranedt = default(DateTime), transtdt = default(DateTime), LunchBegun = default(DateTime), LunchEnd = default(DateTime), LunchBegun2 = default(DateTime), LunchEnd2 = default(DateTime);
+            DateTime qq1;
+
+            string up_In1 = "null";
+            string up_In2 = "null";
+            string up_Out1 = "null";
+            string up_Out2 = "null";
+            string ret2 = "null";
+            string ret3 = "null";
+            string ret = "null";
+            string ret1 = "null";
+
+            string mloss = "N", munderstay = "N", moverstay = "N", mlunchhrout = "N";
+
+            string Status = "A";
+            Int64 hWrk = 0;
+            Int64 exc_lunch = 0;
+            Int64 ot = 0;
+            Int64 os = 0;
+            double ot_amt = 0.0;
+            Int64 early_arr = 0;
+            Int64 early_dept = 0;
+            Int64 late_arr = 0;
+            Int64 lunch_early = 0;
+            Int64 lunch_late = 0;
+            Int64 loss = 0;
+            string Loss = "";
+            double leavetype = 0;
+            double mpre = 0.0;
+            double mabs = 0.0;
+            double holiday = 0;
+            int wk_off = 0;
+            int outworkmin = 0;
+            string _dupdata1 = "";
+            bool isHoliday = false;
+            Int64 diffMin = 0;
+            Int64 early_diff = 0;
+            Int64 late_diff = 0;
+            Int64 lunch_late_diff = 0;
+            Int64 lunch_early_diff = 0;
+            Int64 final_diff1 = 0;
+            Int64 lunch_min = 0;
+            Int64 lunch_diff = 0;
+            Int64 lunch_plan = 0;
+            string leave_Code = "";
+            string _new = "";
+            string _new1 = "";
+            string _dupdata = "";
+            string ShftFrom = "";
+            string n = "";
+            string xquery = "";
+
+            suball = mNDate;
+            string iii = "";
+            string jjj = "";
+            string kkk = "";
+            string lll = "";
+            string in1_temp = "";
+            string out2_temp = "";
+
+            DataRow[] _dataRow = null;
+
+            query = "select b.LateArrival,b.EarlyDept,b.Showforlate , a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,s1.WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,'' as HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
+            try
+            {
+                string _d, _d1, _d2;
+
+                _d = "yyyy-MM-dd";
+                _d1 = _d + " HH:mm";
+                _d2 = "yyyy-MM-dd HH:mm";
+                dt = Database.ExecuteTextDataTable(con, query);
+                using (SqlConnection cn = new SqlConnection(con))
+                {
+                    string qq = "";
+                    if (Program.devicemodel == 4)
+                    {
+                        qq = @"select distinct ShiftType,Sms1,Sms2,latesms1,Sms3,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =@empid   and    convert(varchar, dateoffice,112)  between   @fromdate   and   @todate   and  year(dateoffice)=@year    order by dateoffice";
+                    }
+                    else
+                    {
+                        qq = @"select distinct ShiftType,Sms1,Sms2,latesms1,Sms3,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =@empid   and    convert(varchar, dateoffice,112)  between   @fromdate   and   @todate   and  year(dateoffice)=@year    order by dateoffice";
+                    }
+                    SqlDataAdapter ad = new SqlDataAdapter(qq, cn);
+                    ad.SelectCommand.Parameters.AddWithValue("@empid", dt.Rows[0]["EmpId"].ToString());
+                    ad.SelectCommand.Parameters.AddWithValue("@fromdate", mNDate.ToString("yyyyMMdd"));
+                    ad.SelectCommand.Parameters.AddWithValue("@todate", MxDate.ToString("yyyyMMdd"));
+                    ad.SelectCommand.Parameters.AddWithValue("@year", mNDate.Year);
+                    DataSet ds = new DataSet();
+                    ad.Fill(ds, "Tran");
+                    ds.Tables["Tran"].PrimaryKey = new DataColumn[] { ds.Tables["Tran"].Columns["rowid"] };
+
+                    for (int I = 0; !(I > (ds.Tables["Tran"].Rows.Count - 1)); I += 1)
+                    {
+                        up_In1 = "null";
+                        up_In2 = "null";
+                        up_Out1 = "null";
+                        up_Out2 = "null";
+                        ret2 = "null";
+                        Loss = "";
+                        string _m1 = "";
+                        string pyq = "";
+                        ret3 = "null";
+                        ret = "null";
+                        mloss = "N";
+                        munderstay = "N";
+                        moverstay = "N";
+                        mlunchhrout = "N";
+                        Status = "A";
+                        exc_lunch = 0;
+                        ot = 0;
+                        os = 0;
+                        ot_amt = 0.0;
+                        early_arr = 0;
+                        early_dept = 0;
+                        n = "";
+                        leave_Code = "";
+                        late_arr = 0;
+                        lunch_early = 0;
+                        lunch_late = 0;
+                        loss = 0;
+                        leavetype = 0;
+                        mpre = 0.0;
+                        mabs = 0.0;
+                        holiday = 0;
+                        wk_off = 0;
+                        outworkmin = 0;
+                        diffMin = 0;
+                        early_diff = 0;
+                        late_diff = 0;
+                        lunch_late_diff = 0;
+                        lunch_early_diff = 0;
+                        final_diff1 = 0;
+                        lunch_min = 0;
+                        lunch_diff = 0;
+                        lunch_plan = 0;
+                        hWrk = 0;
+                        _new = "";
+                        _new1 = "";
+                        _dupdata = "";
+
+                        if (ds.Tables["Tran"].Rows.Count > 0)
+                        {
+                            _dupdata1 = ds.Tables["Tran"].Rows[I]["ShiftAttended"].ToString();
+                            if (!(ds.Tables["Tran"].Rows[I]["ShiftAttended"] == DBNull.Value))
+                            {
+                                if (ds.Tables["Tran"].Rows[I]["ShiftAttended"].ToString().Trim().Equals(""))
+                                {
+                                    _dupdata1 = ds.Tables["Tran"].Rows[I]["Shift"].ToString();
+                                }
+                            }
+                            _dupdata1 = _dupdata1.Trim();
+                        }
+                        suball = DateTime.Parse(ds.Tables["Tran"].Rows[I]["DateOffice"].ToString());
+                        if (_dupdata1 == "OFF" || _dupdata1 == "IGN" || _dupdata1 == "WO")
+                        {
+                            if (dtShift.Rows.Count > 0)
+                            {
+                                int pockk1 = 0;
+                                DataTable mstdt = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + suball.ToString("yyyyMMdd") + "'  " + ShftFrom + "   order by  punchdatetime  ");
+                                if (mstdt.Rows.Count > 0)
+                                {
+                                    ts = TimeSpan.Parse(mstdt.Rows[0]["intime"].ToString());
+                                    pockk1 = ts.Hours * 60 + ts.Minutes;
+                                }
+                                DataTable OShift = Database.ExecuteTextDataTable(con, "Select * from  Mst_shift ");
+                                int[] indexs = new int[OShift.Rows.Count];
+                                for (int doo = 0; !(doo > (OShift.Rows.Count - 1)); doo += 1)
+                                {
+                                    string yyy = TelreVo.CommonFunctions.FmtTime(OShift.Rows[doo]["StartTime"].ToString());
+                                    indexs[doo] = (TimeSpan.Parse(yyy).Hours * 60 + TimeSpan.Parse(yyy).Minutes);
+                                }
+                                int closest = ClosestTo(indexs, pockk1);
+                                int intindex = Array.IndexOf(indexs, closest);
+                                string yyy1 = OShift.Rows[intindex]["ShiftCode"].ToString();
+                                dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyy1.Trim() + "'");
+                                _dataRow = dtShift.Select("Shiftcode='" + yyy1.Trim() + "'");
+                            }
+                        }
+                        else
+                        {
+                            if (dtShift.Rows.Count > 0)
+                            {
+                                try
+                                {
+                                    dtShift = dttttt;
+                                    _dataRow = dtShift.Select("Shiftcode='" + _dupdata1 + "'");
+                                    _dupdata1 = _dataRow[0]["Shiftcode"].ToString();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+
+                        int closest1 = 0;
+
+                        DateTime dateeofffff = suball;
+                        dateeofffff = dateeofffff.AddDays(-1);
+                        string edot = "";
+                        try
+                        {
+                            DataTable dy = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select out2 from Tran_Attendance where empid = " + dt.Rows[0]["empid"].ToString() + " and convert(char(10), DateOFFICE, 112) = '" + dateeofffff.ToString("yyyyMMdd") + "'");
+                            if (dy.Rows.Count > 0)
+                            {
+                                edot = dy.Rows[0]["Out2"].ToString();
+                                if (edot.Length > 5)
+                                {
+                                    DateTime t2 = DateTime.Parse(edot);
+                                    string dddffffffe = t2.ToString("MMM dd yyyy HH:mm:59");
+                                    ShftFrom = "and  punchdatetime > '" + dddffffffe + "'";
+                                    edot = ShftFrom;
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
+                        {
+                            DataTable dttp = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + suball.ToString("yyyyMMdd") + "'  " + ShftFrom + "    order by  punchdatetime ");
+                            if (dttp.Rows.Count > 0)
+                            {
+                                ts = TimeSpan.Parse(dttp.Rows[0]["intime"].ToString());
+                                closest1 = ts.Hours * 60 + ts.Minutes;
+                            }
+                            DataTable OShift = Database.ExecuteTextDataTable(con, "Select * from  Mst_shift Where ShiftId in(" + dt.Rows[0]["Auto_Shifts"].ToString() + ")");
+                            int[] indexs = new int[OShift.Rows.Count];
+                            for (int doo = 0; !(doo > (OShift.Rows.Count - 1)); doo += 1)
+                            {
+                                string yyy = TelreVo.CommonFunctions.FmtTime(OShift.Rows[doo]["StartTime"].ToString());
+                                indexs[doo] = (TimeSpan.Parse(yyy).Hours * 60 + TimeSpan.Parse(yyy).Minutes);
+                            }
+
+                            up_In1 = "null";
+                            up_Out1 = "null";
+
+                            try
+                            {
+                                if (_dupdata1.Trim() == "OFF")
+                                {
+                                    int processes1 = ClosestTo(indexs, closest1);
+                                    int intindex = Array.IndexOf(indexs, processes1);
+                                    string yyyy = OShift.Rows[intindex]["ShiftCode"].ToString();
+
+                                    dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyyy.Trim() + "'");
+                                    _dataRow = dtShift.Select("Shiftcode='" + yyyy + "'");
+                                }
+                                else
+                                {
+                                    try
+                                    {
+                                        int processes1 = 0;
+                                        processes1 = ClosestTo(indexs, closest1);
+                                        int intindex = Array.IndexOf(indexs, processes1);
+                                        string yyyy = OShift.Rows[intindex]["ShiftCode"].ToString();
+
+                                        dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyyy + "'");
+                                        _dupdata1 = yyyy.Trim();
+                                        _dataRow = dtShift.Select("Shiftcode='" + yyyy + "'");
+                                    }
+                                    catch (Exception)
+                                    {
+                                        dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + _dupdata1 + "'");
+                                        _dataRow = dtShift.Select("Shiftcode='" + _dupdata1 + "'");
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        dtAttB = null;
+                        if (dtShift.Rows.Count > 0)
+                        {
+                            try
+                            {
+                                Loss = _dataRow[0]["Earlyignore"].ToString();
+                            }
+                            catch (Exception)
+                            {
+                            }
+                            if (_dataRow[0]["shiftcode"].ToString() == "OFF")
+                            {
+                                try
+                                {
+                                    dtAttB = Database.ExecuteTextDataTable(con, "select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift   order by  Shiftid");
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                            else
+                            {
+                                try
+                                {
+                                    dtAttB = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + _dataRow[0]["shiftcode"].ToString() + "'");
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["StartTime"].ToString());
+                            qq1 = suball.Date;
+                            _new1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            transtdt = DateTime.Parse(_new1);
+                            ret2 = _new1;
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxEarlyComming"].ToString());
+                            transtdt = transtdt.AddHours(-(Double.Parse(_new.ToString().Trim().Substring(0, 2))));
+                            transtdt = transtdt.AddMinutes(-(Double.Parse(_new.ToString().Trim().Substring(3, 2))));
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["EndTime"].ToString());
+                            qq1 = suball.Date;
+                            _new1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            tranedt = DateTime.Parse(_new1);
+                            if (decimal.Parse(_dataRow[0]["EndTime"].ToString()) < decimal.Parse(_dataRow[0]["StartTime"].ToString()))
+                            {
+                                tranedt = tranedt.AddDays(1);
+                            }
+                            ret3 = tranedt.ToString("yyyy-MM-dd HH:mm:ss");
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxLateGoing"].ToString());
+                            tranedt = tranedt.AddHours(Double.Parse(_new.ToString().Trim().Substring(0, 2)));
+                            tranedt = tranedt.AddMinutes(Double.Parse(_new.ToString().Trim().Substring(3, 2)));
+                            if (tranedt < transtdt)
+                            {
+                                tranedt = tranedt.AddDays(1);
+                            }
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString());
+                            qq1 = suball.Date;
+                            ret = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString());
+                            qq1 = suball.Date;
+                            ret1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            if (decimal.Parse(_dataRow[0]["Break1End"].ToString()) < decimal.Parse(_dataRow[0]["Break1Begun"].ToString()))
+                            {
+                                qq1 = DateTime.Parse(ret1);
+                                qq1 = qq1.AddDays(1);
+                                ret1 = qq1.ToString("yyyy-MM-dd HH:mm:ss");
+                            }
+
+                            lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret), DateTime.Parse(ret1), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            lunch_plan = lunch_diff;
+                            lunch_min = TelreVo.CommonFunctions.GetTotMin(_dataRow[0]["Break1Duration"].ToString().Trim());
+                            lunch_min += TelreVo.CommonFunctions.GetTotMin(_dataRow[0]["Break2Duration"].ToString().Trim());
+
+                            diffMin = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2), DateTime.Parse(ret3), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString());
+                            qq1 = suball.Date;
+                            ret = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            LunchBegun = DateTime.Parse(ret);
+                            try
+                            {
+                                _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxEarlyComming2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                _new = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+                            LunchBegun = LunchBegun.AddHours(-(Double.Parse(_new.ToString().Trim().Substring(0, 2))));
+                            LunchBegun = LunchBegun.AddMinutes(-(Double.Parse(_new.ToString().Trim().Substring(3, 2))));
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString());
+                            qq1 = suball.Date;
+                            ret1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            LunchEnd = DateTime.Parse(ret1);
+                            try
+                            {
+                                _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxLateGoing2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                _new = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+                            LunchEnd = LunchEnd.AddHours(Double.Parse(_new.ToString().Trim().Substring(0, 2)));
+                            LunchEnd = LunchEnd.AddMinutes(Double.Parse(_new.ToString().Trim().Substring(3, 2)));
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2Begun"].ToString());
+                            qq1 = suball.Date;
+                            ret = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            LunchBegun2 = DateTime.Parse(ret);
+                            try
+                            {
+                                _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxEarlyComming2"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                _new = TelreVo.CommonFunctions.FmtTime("0.00");
+                            }
+                            ret = LunchBegun.ToString(Database.dateformatwithtime);
+                            ret1 = LunchEnd.ToString(Database.dateformatwithtime);
+                            LunchBegun2 = LunchBegun2.AddHours(-(Double.Parse(_new.ToString().Trim().Substring(0, 2))));
+                            LunchBegun2 = LunchBegun2.AddMinutes(-(Double.Parse(_new.ToString().Trim().Substring(3, 2))));
+                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2End"].ToString());
+                            qq1 = suball.Date;
+                            ret1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
+                            LunchEnd2 = DateTime.Parse(ret1);
+                        }
+
+                        DataTable dtIn = null;
+                        if (ShftFrom == "and  dbo.FORMAT1(punchdatetime,'MM/dd/yyyy HH:mm')> '01/01/1900 00:00:00'")
+                        {
+                            ShftFrom = "";
+                        }
+                        try
+                        {
+                            if (I > 0)
+                            {
+                                edot = ds.Tables["Tran"].Rows[I - 1]["Out2"].ToString();
+                                if (edot.Length > 5)
+                                {
+                                    qq1 = DateTime.Parse(edot);
+                                    string ddddeee = qq1.ToString("MMM dd yyyy HH:mm:59");
+                                    ShftFrom = "and  punchdatetime > '" + ddddeee + "'";
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        DataTable ddddt = null;
+                        string outFrom = "";
+                        DataTable dttt = null;
+                        if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
+                        {
+                            dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + "  and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where   in_Out1 in('In','In/Out') )");
+                            if (dtIn.Rows[0]["intime"] != DBNull.Value)
+                            {
+                                outFrom = "and  punchdatetime>  '" +
+                                    DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("MMM dd yyyy HH:mm:59") + "'";
+                            }
+
+                            dttt = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + outFrom + "    and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
+                            ddddt = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'    and len(temp)>0 order by punchdatetime  ");
+                        }
+                        else
+                        {
+                            dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + "   and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('In','In/Out'))");
+
+                            if (dtIn.Rows[0]["intime"] != DBNull.Value)
+                            {
+                                outFrom = "and  punchdatetime>  '" +
+                                    DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("MMM dd yyyy HH:mm:59") + "'";
+                            }
+
+                            dttt = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'      and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
+                            ddddt = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + "  and len(temp)>0 order by punchdatetime  ");
+                        }
+
+                        if (dtIn.Rows[0]["intime"] != DBNull.Value && dttt.Rows[0]["outtime"] != DBNull.Value)
+                        {
+                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) > DateTime.Parse(dttt.Rows[0]["outtime"].ToString()))
+                            {
+                                string swap = dtIn.Rows[0]["intime"].ToString();
+                                dtIn.Rows[0]["intime"] = dttt.Rows[0]["outtime"].ToString();
+                                dttt.Rows[0]["outtime"] = swap;
+                            }
+                        }
+
+                        if (ddddt.Rows.Count > 0)
+                        {
+                            if (ddddt.Rows.Count == 1)
+                            {
+                                _m1 = ddddt.Rows[0]["temp"].ToString();
+                                pyq = "";
+                                if (_m1.Length >= 2)
+                                {
+                                    string _dn = _m1.Trim().Substring(0, 4);
+                                    double mac = double.Parse(_dn);
+                                    if (Program.calcius == 1)
+                                    {
+                                        _m1 = mac.ToString() + " C";
+                                    }
+                                    else
+                                    {
+                                        string dd1 = ((mac * 9 / 5) + 32).ToString();
+                                        _m1 = dd1 + " F";
+                                    }
+                                }
+                            }
+                            if (ddddt.Rows.Count > 1)
+                            {
+                                _m1 = ddddt.Rows[0]["temp"].ToString();
+                                if (_m1.Length > 2)
+                                {
+                                    string _dn = _m1.Trim().Substring(0, 4);
+                                    double mac = double.Parse(_dn);
+                                    if (Program.calcius == 1)
+                                    {
+                                        _m1 = mac.ToString() + " C";
+                                    }
+                                    else
+                                    {
+                                        string dd1 = ((mac * 9 / 5) + 32).ToString();
+                                        _m1 = dd1 + " F";
+                                    }
+                                }
+                                pyq = ddddt.Rows[ddddt.Rows.Count - 1]["temp"].ToString();
+                                if (pyq.Length > 2)
+                                {
+                                    string _dn = pyq.Trim().Substring(0, 4);
+                                    double mac = double.Parse(_dn);
+                                    if (Program.calcius == 1)
+                                    {
+                                        pyq = mac.ToString() + " C";
+                                    }
+                                    else
+                                    {
+                                        string dd1 = ((mac * 9 / 5) + 32).ToString();
+                                        pyq = dd1 + " F";
+                                    }
+                                }
+                            }
+                        }
+
+                        n = "";
+                        try
+                        {
+                            if (dtIn.Rows[0]["intime"] != DBNull.Value)
+                            {
+                                DataTable fg = Database.ExecuteTextDataTable(con, "select  Distinct  dbo.FORMAT1(punchdatetime,'HH:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + " order by  dbo.FORMAT1(punchdatetime,'HH:mm')");
+                                String dd2 = "";
+                                if (fg.Rows.Count > 0)
+                                {
+                                    dd2 = "Update Tran_Attendance Set ";
+                                    for (int dd = 0; !(dd > (fg.Rows.Count - 1)); dd += 1)
+                                    {
+                                        n = n + fg.Rows[dd]["punchdatetime1"].ToString() + " ";
+                                        if (fg.Rows.Count > 16)
+                                        {
+                                            if (dd < 15)
+                                            {
+                                                dd2 = dd2 + " punch" + (dd + 1) + "='" + fg.Rows[dd]["punchdatetime1"].ToString() + "',";
+                                            }
+                                            else if (dd == 15)
+                                            {
+                                                dd2 = dd2 + " punch" + (dd + 1) + "='" + fg.Rows[fg.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
+                                            }
+                                        }
+                                        else
+                                        {
+                                            if (dd < 16)
+                                            {
+                                                dd2 = dd2 + " punch" + (dd + 1) + "='" + fg.Rows[dd]["punchdatetime1"].ToString() + "',";
+                                            }
+                                        }
+                                    }
+                                }
+                                string upco = dd2.Remove(dd2.Length - 1, 1) + "  where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
+                                Database.ExecuteText(con, upco);
+                            }
+                        }
+                        catch
+                        {
+                        }
+
+                        if (dtIn.Rows[0]["intime"] != DBNull.Value)
+                        {
+                            up_In1 = DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                            if (dttt.Rows[0]["outtime"].ToString().Trim() == "")
+                            {
+                                dttt.Rows[0]["outtime"] = dtIn.Rows[0]["intime"].ToString();
+                            }
+                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) != DateTime.Parse(dttt.Rows[0]["outtime"].ToString()))
+                            {
+                                up_Out1 = DateTime.Parse(dttt.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                                TimeSpan ts1 = TimeSpan.Parse(up_In1.Substring(11, 5));
+                                TimeSpan ts2 = TimeSpan.Parse(up_Out1.Substring(11, 5));
+                                if (ts2 >= ts1)
+                                {
+                                    int dao;
+                                    int min1, min3;
+                                    String t1 = dt.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                    TimeSpan time = TimeSpan.Parse(t1);
+                                    dao = time.Hours * 60 + time.Minutes;
+                                    min1 = ts1.Hours * 60 + ts1.Minutes;
+                                    min3 = ts2.Hours * 60 + ts2.Minutes;
+                                    if (!(min3 - min1 > dao))
+                                    {
+                                        up_Out1 = "null";
+                                        _dupdata = "Mis Punch";
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                up_Out1 = "null";
+                                _dupdata = "Mis Punch";
+                            }
+                        }
+
+                        try
+                        {
+                            if (Loss == "1" && dtIn.Rows[0]["intime"] != DBNull.Value)
+                            {
+                                if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) < DateTime.Parse(ret2))
+                                {
+                                    up_In1 = ret2 + ":00";
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        Loss = "";
+
+                        if (dt.Rows[0]["Requiredpunch"].ToString().Trim().Equals("0") || dt.Rows[0]["Requiredpunch"].ToString().Trim().Equals("1"))
+                        {
+                            if (up_In1 == "null")
+                            {
+                                up_In1 = ret2;
+                                up_Out2 = ret3;
+                            }
+                            if (up_In1 != "null" && up_Out2 == "null")
+                            {
+                                if (DateTime.Parse(up_In1) > DateTime.Parse(ret3))
+                                {
+                                    up_Out2 = up_In1;
+                                    up_In1 = ret2;
+                                }
+                                else
+                                {
+                                    up_Out2 = ret3;
+                                }
+                            }
+                        }
+
+                        if (up_Out2 == "null" && up_Out1 != "null" && up_In2 == "null")
+                        {
+                            up_Out2 = up_Out1;
+                            up_Out1 = "null";
+                        }
+
+                        int lunchBeginMin = 0;
+                        int lunchEndMin = 0;
+                        int lunchMinutes = 0;
+                        int breakMin = 0;
+                        string workhrcalc = "";
+                        string dupPunchMin = "";
+                        if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
+                        {
+                            if (dtAttB.Rows.Count > 0)
+                            {
+                                workhrcalc = dtAttB.Rows[0]["WorkHrCalc"].ToString();
+                                try
+                                {
+                                    dt.Rows[0]["lunchdeduct"] = dtAttB.Rows[0]["lunchdeduct"].ToString();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                dupPunchMin = dtAttB.Rows[0]["DuplidatePunchMin"].ToString();
+                            }
+                        }
+                        else
+                        {
+                            if (dtAttB.Rows.Count > 0)
+                            {
+                                workhrcalc = dtAttB.Rows[0]["WorkHrCalc"].ToString();
+                                try
+                                {
+                                    dt.Rows[0]["lunchdeduct"] = dtAttB.Rows[0]["lunchdeduct"].ToString();
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                dupPunchMin = dtAttB.Rows[0]["DuplidatePunchMin"].ToString();
+                            }
+                        }
+
+                        try
+                        {
+                            if (dt.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
+                            {
+                                qq1 = DateTime.Parse(_dataRow[0]["Break1Begun"].ToString().Replace(".", ":"));
+                                TimeSpan b1Begin = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                qq1 = DateTime.Parse(_dataRow[0]["Break1End"].ToString().Replace(".", ":"));
+                                TimeSpan b1End = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                lunchBeginMin = b1Begin.Hours * 60 + b1Begin.Minutes;
+                                lunchEndMin = b1End.Hours * 60 + b1End.Minutes;
+                                lunchMinutes = lunchEndMin - lunchBeginMin;
+                                try
+                                {
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + _dataRow[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + _dataRow[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                }
+                                catch
+                                {
+                                }
+                                try
+                                {
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + _dataRow[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + _dataRow[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                }
+                                catch
+                                {
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        try
+                        {
+                            if (dt.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
+                            {
+                                qq1 = DateTime.Parse(_dataRow[0]["Break1Begun"].ToString().Replace(".", ":"));
+                                TimeSpan b1Begin = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                qq1 = DateTime.Parse(_dataRow[0]["Break1End"].ToString().Replace(".", ":"));
+                                TimeSpan b1End = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                lunchBeginMin = b1Begin.Hours * 60 + b1Begin.Minutes;
+                                lunchEndMin = b1End.Hours * 60 + b1End.Minutes;
+                                lunchMinutes = lunchEndMin - lunchBeginMin;
+                                try
+                                {
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + _dataRow[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + _dataRow[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                }
+                                catch
+                                {
+                                }
+                                try
+                                {
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + _dataRow[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + _dataRow[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                }
+                                catch
+                                {
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (workhrcalc == "1")
+                        {
+                            long punchMin = 0;
+                            DataTable dtPunch = Database.ExecuteTextDataTable(con, "select  dbo.FORMAT1(punchdatetime,'" + _d1 + "') as  punchdatetime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  cast(dbo.FORMAT1(punchdatetime,'" + _d1 + "') as datetime) Between cast( '" + transtdt.ToString(_d1) + "' as datetime) and  cast('" + tranedt.ToString(_d1) + "' as datetime)  Order by  punchdatetime");
+                            if (dtPunch.Rows.Count > 0)
+                            {
+                                Database.ExecuteText(con, "Update Tran_Attendance Set Punch1=NULL,Punch2=NULL ,Punch3=NULL ,Punch4=NULL,Punch5=NULL ,Punch6=NULL,Punch7=NULL,Punch8=NULL  ,Punch9=NULL,Punch10=NULL ,Punch11=NULL ,Punch12=NULL ,Punch13=NULL,Punch14=NULL ,Punch15=NULL ,Punch16=NULL        where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                if (!(dtPunch.Rows.Count < 2))
+                                {
+                                    int k = 0;
+                                    while (k < dtPunch.Rows.Count - 1)
+                                    {
+                                        try
+                                        {
+                                            string dupText = "";
+                                            try
+                                            {
+                                                dupText = dt.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                            }
+                                            catch (Exception)
+                                            {
+                                                dupText = "00:01";
+                                            }
+                                            qq1 = DateTime.Parse(dtPunch.Rows[k]["punchdatetime"].ToString());
+                                            TimeSpan p1 = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                            qq1 = DateTime.Parse(dtPunch.Rows[k + 1]["punchdatetime"].ToString());
+                                            TimeSpan p2 = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                            TimeSpan dup = TimeSpan.Parse(dupText);
+                                            int dupMin = dup.Hours * 60 + dup.Minutes;
+                                            int m1 = p1.Hours * 60 + p1.Minutes;
+                                            int m2 = p2.Hours * 60 + p2.Minutes;
+                                            if (m2 - m1 < dupMin && m2 - m1 > 0)
+                                            {
+                                                DataRow row = dtPunch.Rows[k + 1];
+                                                dtPunch.Rows.Remove(row);
+                                                dtPunch.AcceptChanges();
+                                            }
+                                        }
+                                        catch (Exception)
+                                        {
+                                        }
+                                        k += 1;
+                                    }
+                                    for (int p = 0; p < dtPunch.Rows.Count - 1; p += 2)
+                                    {
+                                        string dupText = dupPunchMin.ToString().Replace(".", ":");
+                                        qq1 = DateTime.Parse(dtPunch.Rows[p]["punchdatetime"].ToString());
+                                        TimeSpan first = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                        qq1 = DateTime.Parse(dtPunch.Rows[p + 1]["punchdatetime"].ToString());
+                                        TimeSpan second = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                        TimeSpan dup = TimeSpan.Parse(dupText);
+                                        int dupMin = dup.Hours * 60 + dup.Minutes;
+                                        int firstMin = first.Hours * 60 + first.Minutes;
+                                        int secondMin = second.Hours * 60 + second.Minutes;
+                                        string punchFrom = DateTime.Parse(dtPunch.Rows[p]["punchdatetime"].ToString()).ToString(_d1);
+                                        string punchTo = DateTime.Parse(dtPunch.Rows[p + 1]["punchdatetime"].ToString()).ToString(_d1);
+                                        string punchQuery = "Update Tran_Attendance Set Punch" + (p + 1) + "='" + punchFrom + "', Punch" + (p + 2) + "='" + punchTo + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
+                                        if (secondMin - firstMin < dupMin && secondMin - firstMin > 0)
+                                        {
+                                            punchMin = punchMin + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunch.Rows[p]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(dtPunch.Rows[p + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            if (p <= 14)
+                                            {
+                                                Database.ExecuteText(con, punchQuery);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            punchMin = punchMin + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(punchFrom), DateTime.Parse(punchTo), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            if (p <= 2)
+                                            {
+                                                Database.ExecuteText(con, punchQuery);
+                                            }
+                                            else if (p <= 14)
+                                            {
+                                                Database.ExecuteTextDataTable(con, punchQuery);
+                                            }
+                                        }
+                                    }
+                                }
+                                if (dtPunch.Rows.Count == 1)
+                                {
+                                    qq1 = DateTime.Parse(dtPunch.Rows[0]["punchdatetime"].ToString());
+                                    Database.ExecuteTextDataTable(con, "Update Tran_Attendance Set Punch1='" + qq1.ToString(_d1) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                }
+                            }
+                            hWrk = punchMin;
+                            hWrk += breakMin;
+                        }
+
+                        if (workhrcalc == "3")
+                        {
+                            if (dt.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
+                            {
+                                try
+                                {
+                                    DataTable dtLunch = null;
+                                    string lunchIn = "";
+                                    string lunchOut = "";
+                                    if (dt.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
+                                    {
+                                        dtLunch = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   cast(dbo.format1(punchdatetime,'" + _d1 + "') as datetime) Between   cast('" + LunchBegun.ToString(_d1) + "' as datetime) and  cast('" + LunchEnd.ToString(_d1) + "' as datetime)  " + ShftFrom);
+                                    }
+                                    if (dtLunch.Rows[0]["intime"] != DBNull.Value)
+                                    {
+                                        qq1 = DateTime.Parse(dtLunch.Rows[0]["intime"].ToString());
+                                        TimeSpan lin = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                        qq1 = DateTime.Parse(dtLunch.Rows[0]["outtime"].ToString());
+                                        TimeSpan lout = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                        lunchIn = dtLunch.Rows[0]["intime"].ToString();
+                                        lunchOut = dtLunch.Rows[0]["outtime"].ToString();
+                                        if (lunchIn.Trim() == lunchOut.Trim())
+                                        {
+                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + lunchIn + "',Break1in='" + suball.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                        }
+                                        else
+                                        {
+                                            int inMin = lin.Hours * 60 + lin.Minutes;
+                                            int outMin = lout.Hours * 60 + lout.Minutes;
+                                            lunchMinutes = outMin - inMin;
+                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + lunchIn + "',Break1in='" + suball.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + lunchOut + "',Break1Out='" + suball.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                        }
+                                    }
+                                }
+                                catch
+                                {
+                                }
+                            }
+                            if (up_Out2 != "null")
+                            {
+                                try
+                                {
+                                    hWrk = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                            if (dt.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
+                            {
+                                if (hWrk > lunchMinutes)
+                                {
+                                    if (lunchMinutes > 0)
+                                    {
+                                        hWrk -= lunchMinutes;
+                                    }
+                                }
+                            }
+                            else if (dt.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
+                            {
+                                if (hWrk > lunchMinutes)
+                                {
+                                    if (lunchMinutes > 0)
+                                    {
+                                        hWrk -= lunchMinutes;
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                TimeSpan breakStart = TimeSpan.Parse(ret.Substring(11, 5));
+                                TimeSpan breakEnd = TimeSpan.Parse(ret1.Substring(11, 5));
+                                ts = breakEnd.Subtract(breakStart);
+                                breakMin = ts.Hours * 60 + ts.Minutes;
+                                if (hWrk > breakMin)
+                                {
+                                    if (breakMin > 0)
+                                    {
+                                        hWrk -= breakMin;
+                                    }
+                                }
+                            }
+                        }
+                        if (workhrcalc == "2")
+                        {
+                            if (up_Out2 != "null")
+                            {
+                                try
+                                {
+                                    hWrk = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                        }
+
+                        if (_dupdata1 == "OFF")
+                        {
+                            wk_off = 1;
+                            Status = "WO";
+                            if (up_In1 != "null")
+                            {
+                                Status = "POW";
+                                if (up_Out2 != "null")
+                                {
+                                    hWrk = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                    if (up_In2 != "null")
+                                    {
+                                        lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        if (lunch_diff < lunch_min)
+                                        {
+                                            lunch_diff = lunch_min;
+                                        }
+                                        hWrk -= lunch_diff;
+                                    }
+                                }
+                            }
+                        }
+                        else if (up_In1 != "null")
+                        {
+                            if (up_In1 != "null" && up_Out2 == "null")
+                            {
+                                early_arr = 0;
+                                early_dept = 0;
+                                Status = "P";
+                                mpre = 1;
+                                mabs = 0;
+                                long late_arrhalf = 0;
+                                long earlyarrhalf = 0;
+                                if (_dupdata1 != "IGN" || _dupdata1 != "OFF")
+                                {
+                                    late_arrhalf = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    try
+                                    {
+                                        earlyarrhalf = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(ret3), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    }
+                                    catch
+                                    {
+                                    }
+                                    if (late_arrhalf > 0)
+                                    {
+                                        early_arr = late_arrhalf;
+                                    }
+                                    else if (Math.Abs(late_arrhalf) > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["LateHour"].ToString()))
+                                    {
+                                        late_arr = Math.Abs(late_arrhalf);
+                                    }
+                                    if (earlyarrhalf > 0)
+                                    {
+                                        early_dept = earlyarrhalf;
+                                    }
+                                }
+                            }
+
+                            if (up_Out2 != "null" && up_In1 != "null")
+                            {
+                                long m = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long erl = 0;
+                                try
+                                {
+                                    erl = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(ret3), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                }
+                                catch
+                                {
+                                }
+                                if (m > 0)
+                                {
+                                    early_arr = m;
+                                }
+                                if (erl > 0)
+                                {
+                                    early_dept = erl;
+                                }
+                                if (up_In2 != "null")
+                                {
+                                    lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                    if (lunch_diff < lunch_min)
+                                    {
+                                        lunch_diff = lunch_min;
+                                    }
+                                    hWrk -= lunch_diff;
+                                }
+                            }
+
+                            try
+                            {
+                                string presentText = dt.Rows[0]["PresentDuration"].ToString();
+                                string halfText = dt.Rows[0]["HalfDayWorkHour"].ToString();
+                                string halfAbsentText = dt.Rows[0]["HalfDayAbsentHour"].ToString();
+                                halfText = halfAbsentText;
+                                halfText = halfText.Replace(".", ":");
+                                halfAbsentText = halfAbsentText.Replace(".", ":");
+                                presentText = presentText.Replace(".", ":");
+                                TimeSpan halfSpan = TimeSpan.Parse(halfText);
+                                int halfAbsentMin = 0;
+                                TimeSpan halfAbsentSpan = TimeSpan.Parse(halfAbsentText);
+                                halfAbsentMin = halfAbsentSpan.Hours * 60 + halfAbsentSpan.Minutes;
+                                int halfDayMin = halfSpan.Hours * 60 + halfSpan.Minutes;
+                                TimeSpan presentSpan = TimeSpan.Parse(presentText);
+                                int presentMin = presentSpan.Hours * 60 + presentSpan.Minutes;
+                                try
+                                {
+                                    if (ds.Tables["Tran"].Rows[I]["ShiftType"].ToString().Trim() == "Half")
+                                    {
+                                        presentMin /= 2;
+                                        if (presentMin < 0)
+                                        {
+                                            presentMin = 0;
+                                        }
+                                        halfDayMin /= 2;
+                                        if (halfDayMin < 0)
+                                        {
+                                            halfDayMin = 0;
+                                        }
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                                if (hWrk >= presentMin && _dupdata1 != "OFF")
+                                {
+                                    Status = "P";
+                                    mpre = 1;
+                                    mabs = 0;
+                                }
+                                if (hWrk <= presentMin && presentMin >= halfDayMin && halfDayMin >= 0 && _dupdata1 != "OFF")
+                                {
+                                    Status = "P/2";
+                                    mpre = 0.5;
+                                    mabs = 0.5;
+                                }
+                                if (hWrk < halfDayMin && _dupdata1 != "OFF")
+                                {
+                                    Status = "A";
+                                    mpre = 0;
+                                    mabs = 1;
+                                }
+                                if (hWrk < halfAbsentMin && _dupdata1 != "OFF")
+                                {
+                                    Status = "A";
+                                    mpre = 0;
+                                    mabs = 1;
+                                }
+                                if (Status == "A")
+                                {
+                                    _dupdata = "";
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+
+                            if (up_In1 != "null" && up_Out2 == "null")
+                            {
+                                if (dt.Rows[0]["absentonsinglePunch"].ToString() == "1")
+                                {
+                                    mpre = 0;
+                                    mabs = 1;
+                                    Status = "A";
+                                    _dupdata = "Due to Single Punch";
+                                }
+                                else if (dt.Rows[0]["absentonsinglePunch"].ToString() == "2")
+                                {
+                                    mpre = 0.5;
+                                    mabs = 0.5;
+                                    Status = "P/2";
+                                    _dupdata = "Due to Single Punch";
+                                }
+                                else
+                                {
+                                    early_arr = 0;
+                                    Status = "P";
+                                    _dupdata = "MIS";
+                                    mpre = 1;
+                                    mabs = 0;
+                                }
+                                long late_arrsingle = 0;
+
+                                if (_dupdata1 != "IGN")
+                                {
+                                    late_arrsingle = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    if (late_arrsingle > 0)
+                                    {
+                                        early_arr = late_arrsingle;
+                                    }
+                                    else if (Math.Abs(late_arrsingle) > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["LateHour"].ToString()))
+                                    {
+                                        late_arr = Math.Abs(late_arrsingle);
+                                    }
+                                }
+                            }
+                            else
+                            {
+                                if (up_Out2 != "null" && up_In1 != "null")
+                                {
+                                    if (up_In2 != "null")
+                                    {
+                                        lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        if (lunch_diff < lunch_min)
+                                        {
+                                            lunch_diff = lunch_min;
+                                        }
+                                    }
+                                }
+                                if (_dupdata1 != "IGN")
+                                {
+                                    if (hWrk >= TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["PresentDuration"].ToString()))
+                                    {
+                                        if (up_In2 != "null" && up_Out1 != "null" && ret != "null")
+                                        {
+                                            lunch_early_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(ret), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            if (lunch_early_diff > 0)
+                                            {
+                                                lunch_early = lunch_early_diff;
+                                            }
+                                            lunch_late_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret1), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            if (lunch_late_diff > 0)
+                                            {
+                                                lunch_late = lunch_late_diff;
+                                            }
+                                            if (lunch_diff > lunch_plan)
+                                            {
+                                                exc_lunch = lunch_diff - lunch_plan;
+                                            }
+                                        }
+                                        late_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        if (late_diff > 0)
+                                        {
+                                            early_arr = late_diff;
+                                        }
+                                        else if (Math.Abs(late_diff) > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["latehour"].ToString()))
+                                        {
+                                            late_arr = Math.Abs(late_diff);
+                                        }
+                                        early_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret3), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        if (early_diff < 0 && Math.Abs(early_diff) > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["EarlyHour"].ToString()))
+                                        {
+                                            early_dept = Math.Abs(early_diff);
+                                        }
+                                        Status = "P";
+                                        mpre = 1;
+                                        final_diff1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2), DateTime.Parse(ret3), FirstDayOfWeek.System, FirstWeekOfYear.System) - hWrk;
+                                        if (ret != "null")
+                                        {
+                                            final_diff1 = final_diff1 - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret), DateTime.Parse(ret1), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        }
+                                        if (final_diff1 > 0)
+                                        {
+                                            if ((dt.Rows[0]["HalfDay"].ToString().Trim().ToUpper().Equals("TRUE")) && (hWrk <= TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["HalfDayWorkHour"].ToString())) && (final_diff1 > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["HalfDayAbsentHour"].ToString())))
+                                            {
+                                                Status = "HLF";
+                                                mpre = 0.5;
+                                                mabs = 0.5;
+                                                early_dept = 0;
+                                                loss = 0;
+                                            }
+                                        }
+                                        if (dt.Rows[0]["OverTime"].ToString().Trim().ToUpper().Equals("TRUE"))
+                                        {
+                                            if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
+                                            {
+                                                ot = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret3), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            }
+                                            else if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("2"))
+                                            {
+                                                ot = hWrk - diffMin;
+                                                if (ot < 0)
+                                                {
+                                                    ot = 0;
+                                                }
+                                            }
+                                            else if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("3"))
+                                            {
+                                                ot = early_arr + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret3), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System) - exc_lunch;
+                                            }
+                                            if (ot < 0)
+                                            {
+                                                ot = 0;
+                                            }
+                                            ot_amt = double.Parse(ot.ToString()) * (double.Parse(dt.Rows[0]["otrate"].ToString()) / 60);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+
+                        iii = "";
+                        jjj = "";
+                        kkk = "";
+                        lll = "";
+                        if (_dupdata1.Trim() != "OFF")
+                        {
+                            qq1 = DateTime.Parse(ret2);
+                            iii = qq1.ToString(_d2);
+                            qq1 = DateTime.Parse(ret3);
+                            jjj = qq1.ToString(_d2);
+                            qq1 = DateTime.Parse(ret);
+                            kkk = qq1.ToString(_d2);
+                            qq1 = DateTime.Parse(ret1);
+                            lll = qq1.ToString(ret1);
+                            iii = "'" + iii + "'";
+                            jjj = "'" + jjj + "'";
+                            kkk = "'" + kkk + "'";
+                            lll = "'" + lll + "'";
+                        }
+                        else
+                        {
+                            iii = "null";
+                            jjj = "null";
+                            kkk = "null";
+                            lll = "null";
+                        }
+
+                        in1_temp = "";
+                        out2_temp = "";
+                        if (up_In1 != "null")
+                        {
+                            in1_temp = DateTime.Parse(up_In1).ToString(_d2);
+                            in1_temp = "'" + in1_temp + "'";
+                        }
+                        else
+                        {
+                            in1_temp = "null";
+                        }
+
+                        if (up_Out2 != "null")
+                        {
+                            out2_temp = DateTime.Parse(up_Out2).ToString(_d2);
+                            out2_temp = "'" + out2_temp + "'";
+                        }
+                        else
+                        {
+                            out2_temp = "null";
+                        }
+
+                        if (up_Out1.Length > 5)
+                        {
+                            up_Out1 = "'" + up_Out1 + "'";
+                        }
+                        else
+                        {
+                            up_Out1 = "null";
+                        }
+
+                        if (leavetype == 0 && mpre == 0 && holiday == 0 && wk_off == 0)
+                        {
+                            mabs = 1;
+                        }
+
+                        loss = late_arr + early_dept + lunch_late + lunch_early;
+                        if (ret2 != "null")
+                        {
+                            ret2 = "'" + ret2 + "'";
+                        }
+                        if (ret3 != "null")
+                        {
+                            ret3 = "'" + ret3 + "'";
+                        }
+                        if (ret != "null")
+                        {
+                            ret = "'" + ret + "'";
+                        }
+                        if (ret1 != "null")
+                        {
+                            ret1 = "'" + ret1 + "'";
+                        }
+                        if (up_In1 != "null")
+                        {
+                            up_In1 = "'" + up_In1 + "'";
+                        }
+                        if (up_Out1 != "null")
+                        {
+                            up_Out1 = "'" + up_Out1 + "'";
+                        }
+                        if (up_In2 != "null")
+                        {
+                            up_In2 = "'" + up_In2 + "'";
+                        }
+                        if (up_Out2 != "null")
+                        {
+                            up_Out2 = "'" + up_Out2 + "'";
+                        }
+
+                        if (up_In1 != "null")
+                        {
+                            try
+                            {
+                                string shiftIn = ret2.Substring(12, 5);
+                                string punchIn = up_In1.Substring(12, 5);
+                                string lateHour = dt.Rows[0]["LateHour"].ToString().Replace(".", ":");
+                                string earlyHour = dt.Rows[0]["EarlyHour"].ToString().Replace(".", ":");
+                                int lateMin = TimeSpan.Parse(lateHour).Minutes;
+                                int earlyMin = TimeSpan.Parse(earlyHour).Minutes;
+                                if (TimeSpan.Parse(punchIn) > TimeSpan.Parse(shiftIn))
+                                {
+                                    ts = TimeSpan.Parse(punchIn).Subtract(TimeSpan.Parse(shiftIn));
+                                    late_arr = ts.Hours * 60 + ts.Minutes;
+                                }
+                                if (Convert.ToInt32(late_arr) > TimeSpan.Parse(lateHour).Minutes + TimeSpan.Parse(lateHour).Hours * 60)
+                                {
+                                    ts = TimeSpan.Parse(punchIn).Subtract(TimeSpan.Parse(shiftIn));
+                                    late_arr = ts.Hours * 60 + ts.Minutes;
+                                }
+                                else
+                                {
+                                    late_arr = 0;
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+
+                        if (_dupdata1.Trim() == "OFF")
+                        {
+                            late_arr = 0;
+                            early_dept = 0;
+                            mabs = 1;
+                            mpre = 0;
+                            wk_off = 1;
+                            ot = hWrk;
+                            os = hWrk;
+                            Status = "WO";
+                            _dupdata = "Week OFF";
+                            if (up_In1 != "null")
+                            {
+                                Status = "POW";
+                            }
+                        }
+
+                        if (ds.Tables["Tran"].Rows[I]["Holiday_Value"].ToString() != "0.00")
+                        {
+                            isHoliday = true;
+                        }
+                        else
+                        {
+                            isHoliday = false;
+                        }
+                        if (isHoliday)
+                        {
+                            holiday = 1;
+                            mabs = 0;
+                            Status = "HLD";
+                            _dupdata = "Holiday";
+                            if (up_In1 != "null")
+                            {
+                                holiday = 0;
+                                mpre = 1;
+                                mabs = 0;
+                                Status = "POH";
+                                _dupdata = "POH";
+                                if (up_Out2 != "null")
+                                {
+                                    try
+                                    {
+                                        hWrk = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                    if (up_In2 != "null")
+                                    {
+                                        lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        hWrk -= lunch_diff;
+                                        if (dt.Rows[0]["OverStay"].ToString().Trim().ToUpper().Equals("TRUE"))
+                                        {
+                                            os = hWrk;
+                                        }
+                                        if (dt.Rows[0]["OverTime"].ToString().Trim().ToUpper().Equals("TRUE"))
+                                        {
+                                            ot = hWrk;
+                                            ot_amt = double.Parse(ot.ToString()) * (double.Parse(dt.Rows[0]["otrate"].ToString()) / 60);
+                                        }
+                                    }
+                                }
+                            }
+                        }
+
+                        if (up_In1 == "null")
+                        {
+                            DataTable dtLeave = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where (convert(char(10),Fromdate,112) between '" + suball.ToString("yyyyMMdd") + "'  and'" + suball.ToString("yyyyMMdd") + "'  or convert(char(10),todate,112) between '" + suball.ToString("yyyyMMdd") + "'  and '" + suball.ToString("yyyyMMdd") + "') and empid=" + eEmpId);
+                            leavetype = 0;
+                            leave_Code = "";
+                            if (dtLeave.Rows.Count > 0)
+                            {
+                                leave_Code = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                Status = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                ds.Tables["Tran"].Rows[I]["LEAVECODE"] = dtLeave.Rows[0]["LTypeCode"];
+                                if (dtLeave.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
+                                {
+                                    leavetype = 0.25;
+                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                }
+                                if (dtLeave.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
+                                {
+                                    leavetype = 0.5;
+                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                }
+                                if (dtLeave.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
+                                {
+                                    leavetype = 0.75;
+                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                }
+                                if (dtLeave.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
+                                {
+                                    leavetype = 1;
+                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                }
+                            }
+                            if (leavetype > 0)
+                            {
+                                if (leavetype == 0.25)
+                                {
+                                    leavetype = 0.25;
+                                    mabs = 0.75;
+                                    mpre = 0;
+                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                }
+                                else if (leavetype == 0.5)
+                                {
+                                    leavetype = 0.5;
+                                    mabs = 0.5;
+                                    mpre = 0;
+                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                }
+                                else if (leavetype == 0.75)
+                                {
+                                    leavetype = 0.75;
+                                    mabs = 0.25;
+                                    mpre = 0;
+                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                }
+                                else
+                                {
+                                    leavetype = 1;
+                                    mabs = 0;
+                                    mpre = 0;
+                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                }
+                            }
+                        }
+
+                        try
+                        {
+                            if (dtcheckapi.Rows.Count > 0)
+                            {
+                                if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "1" || dtcheckapi.Rows[0]["Active"].ToString().Trim() == "2")
+                                {
+                                    try
+                                    {
+                                        if (up_In1 != "null")
+                                        {
+                                            if (ds.Tables["Tran"].Rows[0]["latesms1"].ToString() == "0" && dtcheckapi.Rows[0]["LateStat"].ToString() == "1" && late_arr > 0 && ds.Tables["Tran"].Rows[0]["Sms3"].ToString() == "0")
+                                            {
+                                                string api = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
+                                                api = api.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
+                                                api = api.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim());
+                                                api = api.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                string msg = dtcheckapi.Rows[0]["Latesms"].ToString().Trim();
+                                                msg = msg.Replace("Name#", " " + dt.Rows[0]["Empname"].ToString());
+                                                msg = msg.Replace("Date#", " " + up_In1.Substring(1, 10));
+                                                msg = msg.Replace("Time#", " " + up_In1.Substring(12, 5));
+                                                api = api.Replace("MSG", msg);
+                                                api = api.Replace("MNO", dt.Rows[0]["PhoneNo"].ToString());
+                                                if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "1")
+                                                {
+                                                    if (dt.Rows[0]["PhoneNo"].ToString().Length > 9)
+                                                    {
+                                                        SendSms.Late_Sms(api, "", ds.Tables["Tran"].Rows[0]["RowId"].ToString(), con, msg);
+                                                        ds.Tables["Tran"].Rows[0]["latesms1"] = "1";
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    if (dt.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
+                                                    {
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set latesms1=1 WHere RowId=" + ds.Tables["Tran"].Rows[0]["RowId"].ToString());
+                                                        sendemail.sendmail(dt.Rows[0]["EmailAddress"].ToString().Trim(), msg, "In Attendance Of : " + dt.Rows[0]["Empname"].ToString());
+                                                    }
+                                                }
+                                            }
+                                            if (ds.Tables["Tran"].Rows[0]["Sms1"].ToString() == "0" && dtcheckapi.Rows[0]["inStat"].ToString() == "1" && ds.Tables["Tran"].Rows[0]["Sms3"].ToString() == "0")
+                                            {
+                                                string api = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
+                                                api = api.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
+                                                api = api.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim());
+                                                api = api.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                string msg = dtcheckapi.Rows[0]["InSms"].ToString().Trim();
+                                                msg = msg.Replace("Name#", " " + dt.Rows[0]["Empname"].ToString());
+                                                msg = msg.Replace("Date#", " " + up_In1.Substring(1, 10));
+                                                msg = msg.Replace("Time#", " " + up_In1.Substring(12, 5));
+                                                api = api.Replace("MSG", msg);
+                                                api = api.Replace("MNO", dt.Rows[0]["PhoneNo"].ToString());
+                                                if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "1")
+                                                {
+                                                    if (dt.Rows[0]["PhoneNo"].ToString().Length > 9)
+                                                    {
+                                                        if (ds.Tables["Tran"].Rows[0]["latesms1"].ToString() == "0")
+                                                        {
+                                                            SendSms.Present_inSms(api, "", ds.Tables["Tran"].Rows[0]["RowId"].ToString(), con, msg);
+                                                        }
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    if (dt.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
+                                                    {
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms1=1 WHere RowId=" + ds.Tables["Tran"].Rows[0]["RowId"].ToString());
+                                                        sendemail.sendmail(dt.Rows[0]["EmailAddress"].ToString().Trim(), msg, "In Attendance Of : " + dt.Rows[0]["Empname"].ToString());
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                    try
+                                    {
+                                        if (up_Out2 != "null")
+                                        {
+                                            if (ds.Tables["Tran"].Rows[0]["Sms2"].ToString() == "0" && dtcheckapi.Rows[0]["OutStat"].ToString() == "1" && ds.Tables["Tran"].Rows[0]["Sms3"].ToString() == "0")
+                                            {
+                                                string api = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
+                                                api = api.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
+                                                api = api.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim());
+                                                api = api.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                string msg = dtcheckapi.Rows[0]["OutSms"].ToString().Trim();
+                                                msg = msg.Replace("Name#", " " + dt.Rows[0]["Empname"].ToString());
+                                                msg = msg.Replace("Date#", " " + up_Out2.Substring(1, 10));
+                                                msg = msg.Replace("Time#", " " + up_Out2.Substring(12, 5));
+                                                api = api.Replace("MSG", msg);
+                                                api = api.Replace("MNO", dt.Rows[0]["PhoneNo"].ToString());
+                                                if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "1")
+                                                {
+                                                    if (dt.Rows[0]["PhoneNo"].ToString().Length > 9)
+                                                    {
+                                                        SendSms.Present_OutSms(api, "", ds.Tables["Tran"].Rows[0]["RowId"].ToString(), con, msg);
+                                                    }
+                                                }
+                                                else
+                                                {
+                                                    if (dt.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
+                                                    {
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms2=1 WHere RowId=" + ds.Tables["Tran"].Rows[0]["RowId"].ToString());
+                                                        sendemail.sendmail(dt.Rows[0]["EmailAddress"].ToString().Trim(), msg, "Out Attendance Of : " + dt.Rows[0]["Empname"].ToString());
+                                                    }
+                                                }
+                                            }
+                                        }
+                                    }
+                                    catch (Exception)
+                                    {
+                                    }
+                                }
+                            }
+                        }
+                        catch (Exception)
+                        {
+                        }
+
+                        if (_dupdata1.Trim() == "OFF")
+                        {
+                            decimal minPresent = decimal.Parse(dt.Rows[0]["MinPresentForWO"].ToString().Trim());
+                            if ((decimal)Database.wocount >= minPresent)
+                            {
+                                _dupdata = "";
+                                mabs = 0;
+                                mpre = 0;
+                                wk_off = 1;
+                                Status = "WO";
+                                if (up_In1 != "null")
+                                {
+                                    Status = "POW";
+                                }
+                            }
+                            else
+                            {
+                                _dupdata = "Due to Max Absent in this Week";
+                                mabs = 0;
+                                mpre = 0;
+                                wk_off = 0;
+                                Status = "A";
+                            }
+                            Database.wocount = 0;
+                        }
+
+                        if (dt.Rows[0]["AWAasAAA"].ToString() == "True")
+                        {
+                            if (_dupdata1 == "OFF")
+                            {
+                                DateTime dayBefore = suball;
+                                dayBefore = dayBefore.AddDays(-1);
+                                DateTime dayAfter = suball;
+                                dayAfter = dayAfter.AddDays(1);
+                                DataTable dtAround = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and convert(char(10), punchdatetime,112) Between  '" + dayBefore.ToString("yyyyMMdd") + "' and '" + dayAfter.ToString("yyyyMMdd") + "' ");
+                                if (dtAround.Rows.Count > 0)
+                                {
+                                    if (dtAround.Rows[0]["empid"].ToString().Trim() == "0")
+                                    {
+                                        _dupdata = "Due to Absent Before and after WO";
+                                        mabs = 1;
+                                        mpre = 0;
+                                        wk_off = 0;
+                                        Status = "A";
+                                    }
+                                    else
+                                    {
+                                        _dupdata = "";
+                                        mabs = 0;
+                                        mpre = 0;
+                                        wk_off = 1;
+                                        Status = "WO";
+                                        if (ot > 0)
+                                        {
+                                            Status = "POW";
+                                        }
+                                    }
+                                }
+                                else
+                                {
+                                    _dupdata = "Due to Absent Before and after WO";
+                                    mabs = 1;
+                                    mpre = 0;
+                                    wk_off = 0;
+                                    Status = "A";
+                                }
+                            }
+                        }
+
+                        if (hWrk > 0 && wk_off == 0 && holiday == 0)
+                        {
+                            try
+                            {
+                                TimeSpan ignore = TimeSpan.Parse(dt.Rows[0]["IgnoreOTSetting"].ToString());
+                                int ignoreMin = ignore.Hours * 60 + ignore.Minutes;
+                                if (!(ot > ignoreMin))
+                                {
+                                    ot = 0;
+                                    os = 0;
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        if (Status == "POH" && hWrk > 0)
+                        {
+                            ot = hWrk;
+                            os = hWrk;
+                        }
+                        if (dt.Rows.Count > 0 && _dupdata1 != "OFF" && holiday == 0 && Status != "HLD")
+                        {
+                            try
+                            {
+                                long lateLimit = 0;
+                                long earlyLimit = 0;
+                                TimeSpan lateLimitSpan = TimeSpan.Parse(dt.Rows[0]["LateArrival"].ToString());
+                                TimeSpan earlyLimitSpan = TimeSpan.Parse(dt.Rows[0]["EarlyDept"].ToString());
+                                lateLimit = lateLimitSpan.Hours * 60 + lateLimitSpan.Minutes;
+                                earlyLimit = earlyLimitSpan.Hours * 60 + earlyLimitSpan.Minutes;
+                                if (late_arr > lateLimit)
+                                {
+                                    if (dt.Rows[0]["Showforlate"].ToString().Trim() == "1" && _dupdata1 != "OFF" && !isHoliday)
+                                    {
+                                        mpre = 0.5;
+                                        mabs = 0.5;
+                                        Status = "P/2";
+                                        _dupdata = "Due to late Arrival";
+                                    }
+                                    else if (dt.Rows[0]["Showforlate"].ToString().Trim() == "2" && _dupdata1 != "OFF" && !isHoliday)
+                                    {
+                                        mpre = 0;
+                                        mabs = 1;
+                                        Status = "A";
+                                        _dupdata = "Due to late Arrival";
+                                    }
+                                }
+                                else if (early_dept > earlyLimit)
+                                {
+                                    if (dt.Rows[0]["Showforealry"].ToString().Trim() == "1" && _dupdata1 != "OFF" && !isHoliday)
+                                    {
+                                        mpre = 0.5;
+                                        mabs = 0.5;
+                                        Status = "P/2";
+                                        _dupdata = "Due to Ealry Dept";
+                                    }
+                                    else if (dt.Rows[0]["Showforealry"].ToString().Trim() == "2" && _dupdata1 != "OFF" && !isHoliday)
+                                    {
+                                        mpre = 0;
+                                        mabs = 1;
+                                        Status = "A";
+                                        _dupdata = "Due to Ealry Dept";
+                                    }
+                                }
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        if (ot > 0 && _dupdata1 != "OFF")
+                        {
+                            if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
+                            {
+                                if (early_arr > 0)
+                                {
+                                    hWrk -= early_arr;
+                                }
+                            }
+                        }
+                        if (late_arr < 0)
+                        {
+                            late_arr = 0;
+                        }
+                        string earlyText = "";
+                        if (early_diff < 0)
+                        {
+                            try
+                            {
+                                earlyText = early_diff.ToString().Replace("-", "");
+                                early_dept = int.Parse(earlyText);
+                            }
+                            catch (Exception)
+                            {
+                            }
+                        }
+                        if (ot < 0)
+                        {
+                            ot = 0;
+                        }
+                        if (Program.devicemodel == 4 && wk_off != 1 && !(holiday == 1))
+                        {
+                            if (mpre == 1)
+                            {
+                                loss = 0;
+                            }
+                            if (mpre == 0.5)
+                            {
+                                loss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2.Replace("'", "")), DateTime.Parse(ret3.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                loss /= 2;
+                            }
+                            if (mpre == 0)
+                            {
+                                loss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2.Replace("'", "")), DateTime.Parse(ret3.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            }
+                        }
+
+                        ds.Tables["Tran"].Rows[I]["LEAVECODE"] = leave_Code;
+                        ds.Tables["Tran"].Rows[I]["allpunchs"] = n;
+                        ds.Tables["Tran"].Rows[I]["OutWorkDuration"] = outworkmin;
+                        ds.Tables["Tran"].Rows[I]["Wo_Value"] = wk_off;
+                        ds.Tables["Tran"].Rows[I]["Holiday_Value"] = holiday;
+                        ds.Tables["Tran"].Rows[I]["AbsentValue"] = mabs;
+                        ds.Tables["Tran"].Rows[I]["PresentValue"] = mpre;
+                        ds.Tables["Tran"].Rows[I]["Remark"] = _dupdata;
+                        ds.Tables["Tran"].Rows[I]["LeaveValue"] = leavetype;
+                        ds.Tables["Tran"].Rows[I]["leaveamount"] = leavetype;
+                        ds.Tables["Tran"].Rows[I]["Out2Mannual"] = mlunchhrout;
+                        ds.Tables["Tran"].Rows[I]["Out1Mannual"] = moverstay;
+                        iii = iii.Replace("'", "");
+                        if (iii == "null")
+                        {
+                            iii = suball.ToString("yyyy-MM-dd");
+                        }
+                        if (iii.Length > 2)
+                        {
+                            ds.Tables["Tran"].Rows[I]["ShiftStartTime"] = iii;
+                        }
+                        jjj = jjj.Replace("'", "");
+                        if (jjj == "null")
+                        {
+                            jjj = suball.ToString("yyyy-MM-dd");
+                        }
+                        if (jjj.Length > 2)
+                        {
+                            ds.Tables["Tran"].Rows[I]["ShiftEndTime"] = jjj;
+                        }
+                        ret = ret.Replace("'", "");
+                        if (ret == "null")
+                        {
+                            ret = suball.ToString(Database.dateformatwithtime);
+                        }
+                        if (ret.Length > 2)
+                        {
+                            ds.Tables["Tran"].Rows[I]["LunchStartTime"] = ret;
+                        }
+                        lll = lll.Replace("'", "");
+                        if (lll == "null")
+                        {
+                            lll = suball.ToString(Database.dateformatwithtime);
+                        }
+                        if (lll.Length > 2)
+                        {
+                            ds.Tables["Tran"].Rows[I]["LunchEndTime"] = lll;
+                        }
+                        ds.Tables["Tran"].Rows[I]["HoursWorked"] = hWrk;
+                        ds.Tables["Tran"].Rows[I]["ExcLunchHours"] = exc_lunch;
+                        ds.Tables["Tran"].Rows[I]["OtDuration"] = ot;
+                        ds.Tables["Tran"].Rows[I]["OsDuration"] = os;
+                        ds.Tables["Tran"].Rows[I]["OtAmount"] = ot_amt;
+                        ds.Tables["Tran"].Rows[I]["EarlyArrival"] = early_arr;
+                        ds.Tables["Tran"].Rows[I]["EarlyDeparture"] = early_dept;
+                        ds.Tables["Tran"].Rows[I]["LateArrival"] = late_arr;
+                        ds.Tables["Tran"].Rows[I]["LunchEarlyDeparture"] = lunch_early;
+                        ds.Tables["Tran"].Rows[0]["LunchLateArrival"] = lunch_late;
+                        ds.Tables["Tran"].Rows[I]["TotalLossHrs"] = loss;
+                        ds.Tables["Tran"].Rows[I]["Status"] = Status;
+                        ds.Tables["Tran"].Rows[I]["ShiftAttended"] = _dupdata1;
+                        in1_temp = in1_temp.Replace("'", "");
+                        try
+                        {
+                            ds.Tables["Tran"].Rows[I]["In1"] = DBNull.Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (in1_temp.Length > 5)
+                        {
+                            ds.Tables["Tran"].Rows[I]["In1"] = in1_temp;
+                        }
+                        up_Out1 = up_Out1.Replace("'", "");
+                        try
+                        {
+                            ds.Tables["Tran"].Rows[I]["out1"] = DBNull.Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (up_Out1.Length > 5)
+                        {
+                            ds.Tables["Tran"].Rows[I]["out1"] = up_Out1;
+                        }
+                        try
+                        {
+                            ds.Tables["Tran"].Rows[I]["Out2"] = DBNull.Value;
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        out2_temp = out2_temp.Replace("'", "");
+                        if (out2_temp.Length > 5)
+                        {
+                            ds.Tables["Tran"].Rows[I]["Out2"] = out2_temp;
+                        }
+                        ds.Tables["Tran"].Rows[I]["In1Mannual"] = mloss;
+                        ds.Tables["Tran"].Rows[I]["In2Mannual"] = munderstay;
+                        up_In1 = up_In1.Replace("'", "");
+                        if (up_In1 != "null")
+                        {
+                            up_In1 = "'" + up_In1 + "'";
+                        }
+                        up_Out1 = up_Out1.Replace("'", "");
+                        if (up_Out1 != "null")
+                        {
+                            up_Out1 = "'" + up_Out1 + "'";
+                        }
+                        up_In2 = up_In2.Replace("'", "");
+                        if (up_In2 != "null")
+                        {
+                            up_In2 = "'" + up_In2 + "'";
+                        }
+                        up_Out2 = up_Out2.Replace("'", "");
+                        if (up_Out2 != "null")
+                        {
+                            up_Out2 = "'" + up_Out2 + "'";
+                        }
+                        in1_temp = in1_temp.Replace("'", "");
+                        if (in1_temp != "null")
+                        {
+                            in1_temp = "'" + in1_temp + "'";
+                        }
+                        out2_temp = out2_temp.Replace("'", "");
+                        if (out2_temp != "null")
+                        {
+                            out2_temp = "'" + out2_temp + "'";
+                        }
+                        if (in1_temp.Length > 6)
+                        {
+                            Database.wocount++;
+                        }
+                        ret = ret.Replace("'", "");
+                        qq1 = DateTime.Parse(ret);
+                        ret = qq1.ToString(Database.dateformatwithtimesqlinsert);
+                        if (lll != "null")
+                        {
+                            lll = lll.Replace("'", "");
+                            qq1 = DateTime.Parse(lll);
+                            lll = qq1.ToString(Database.dateformatwithtimesqlinsert);
+                        }
+
+                        try
+                        {
+                            double lateBase = 0;
+                            double earlyBase = 0;
+                            DataTable helo = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + dt.Rows[0]["OTimePoliceID"].ToString());
+                            int chkativelate = 0;
+                            try
+                            {
+                                chkativelate = int.Parse(helo.Rows[0]["chkativelate"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                chkativelate = 0;
+                            }
+
+                            int chkActiveEralygoing = 0;
+                            try
+                            {
+                                chkActiveEralygoing = int.Parse(helo.Rows[0]["chkActiveEralygoing"].ToString());
+                            }
+                            catch (Exception)
+                            {
+                                chkActiveEralygoing = 0;
+                            }
+                            int chk_late = 0;
+                            if (late_arr > 0 && _dupdata1 != "OFF")
+                            {
+                                chk_late = 1;
+                                lateBase = 1;
+                            }
+                            else if (chkativelate == 1 && _dupdata1 == "OFF")
+                            {
+                                chk_late = 1;
+                                lateBase = 1;
+                            }
+                            else
+                            {
+                                chk_late = 0;
+                                lateBase = mpre;
+                            }
+                            if (early_dept > 0 && _dupdata1 != "OFF")
+                            {
+                                earlyBase = 1;
+                            }
+                            else if (chkActiveEralygoing == 1 && _dupdata1 == "OFF")
+                            {
+                                earlyBase = 1;
+                            }
+                            else
+                            {
+                                earlyBase = mpre;
+                            }
+
+                            if (dt.Rows.Count > 0 && chk_late == 1)
+                            {
+                                try
+                                {
+                                    long liDeduct1 = 0;
+                                    long liDeduct2 = 0;
+                                    long liDeduct3 = 0;
+                                    long liDeduct4 = 0;
+                                    TimeSpan lsetting1 = TimeSpan.Parse(helo.Rows[0]["txtLate1"].ToString());
+                                    TimeSpan lsetting2 = TimeSpan.Parse(helo.Rows[0]["txtLate2"].ToString());
+                                    TimeSpan lsetting3 = TimeSpan.Parse(helo.Rows[0]["txtLate3"].ToString());
+                                    TimeSpan lsetting4 = TimeSpan.Parse(helo.Rows[0]["txtLate4"].ToString());
+                                    liDeduct1 = (long)lsetting1.Hours * 60 + (long)lsetting1.Minutes;
+                                    liDeduct2 = (long)lsetting2.Hours * 60 + (long)lsetting2.Minutes;
+                                    liDeduct3 = (long)lsetting3.Hours * 60 + (long)lsetting3.Minutes;
+                                    liDeduct4 = (long)lsetting4.Hours * 60 + (long)lsetting4.Minutes;
+                                    if (late_arr > liDeduct1 && lateBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded1"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/LT";
+                                            _dupdata = "Due to late Arrival";
+                                        }
+                                    }
+                                    if (late_arr > liDeduct2 && lateBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded2"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/LT";
+                                            _dupdata = "Due to late Arrival";
+                                        }
+                                    }
+                                    if (late_arr > liDeduct3 && lateBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded3"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/LT";
+                                            _dupdata = "Due to late Arrival";
+                                        }
+                                    }
+                                    if (late_arr > liDeduct4 && lateBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && _dupdata1 != "OFF" && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/LT";
+                                            _dupdata = "Due to late Arrival";
+                                        }
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+
+                            if (dt.Rows.Count > 0 && earlyBase == 1)
+                            {
+                                try
+                                {
+                                    long eldeduct1 = 0;
+                                    long eldeduct2 = 0;
+                                    long eldeduct3 = 0;
+                                    long eldeduct4 = 0;
+                                    TimeSpan elsetting1 = TimeSpan.Parse(helo.Rows[0]["txtEalry1"].ToString());
+                                    TimeSpan elsetting2 = TimeSpan.Parse(helo.Rows[0]["txtEalry2"].ToString());
+                                    TimeSpan elsetting3 = TimeSpan.Parse(helo.Rows[0]["txtEalry3"].ToString());
+                                    TimeSpan elsetting4 = TimeSpan.Parse(helo.Rows[0]["txtEalry4"].ToString());
+                                    eldeduct1 = (long)elsetting1.Hours * 60 + (long)elsetting1.Minutes;
+                                    eldeduct2 = (long)elsetting2.Hours * 60 + (long)elsetting2.Minutes;
+                                    eldeduct3 = (long)elsetting3.Hours * 60 + (long)elsetting3.Minutes;
+                                    eldeduct4 = (long)elsetting4.Hours * 60 + (long)elsetting4.Minutes;
+                                    if (early_dept > eldeduct1 && earlyBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded1"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/EG";
+                                            _dupdata = "Due to Early Going";
+                                        }
+                                    }
+                                    if (early_dept > eldeduct2 && earlyBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded2"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/EG";
+                                            _dupdata = "Due to Early Going";
+                                        }
+                                    }
+                                    if (early_dept > eldeduct3 && earlyBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded3"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/EG";
+                                            _dupdata = "Due to Early Going";
+                                        }
+                                    }
+                                    if (early_dept > eldeduct4 && earlyBase == 1)
+                                    {
+                                        if (int.Parse(helo.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !isHoliday)
+                                        {
+                                            int perce = 100;
+                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded4"].ToString().Trim());
+                                            mpre = double.Parse("." + perce.ToString());
+                                            mabs = 1 - mpre;
+                                            Status = "P/EG";
+                                            _dupdata = "Due to Early Going";
+                                        }
+                                    }
+                                }
+                                catch (Exception)
+                                {
+                                }
+                            }
+                            ds.Tables["Tran"].Rows[I]["Status"] = Status;
+                            ds.Tables["Tran"].Rows[I]["AbsentValue"] = mabs;
+                            ds.Tables["Tran"].Rows[I]["PresentValue"] = mpre;
+                            ds.Tables["Tran"].Rows[I]["Remark"] = _dupdata;
+                        }
+                        catch (Exception)
+                        {
+                        }
+                        if (mpre > 0 && wk_off > 0)
+                        {
+                            mpre = 0;
+                        }
+
+                        string upp1 = "   Update Tran_Attendance Set  LeaveCode= '" + leave_Code + "', in_temp ='" + _m1 + "',out_temp ='" + pyq + "' , ShiftStartTime = '" + iii + "', ShiftEndTime='" + jjj + "',LunchStartTime='" + ret + "', LunchEndTime='" + lll + "', HoursWorked=" + ds.Tables["Tran"].Rows[I]["HoursWorked"] + ",ExcLunchHours=" + ds.Tables["Tran"].Rows[I]["ExcLunchHours"] + ",OtDuration=" + ds.Tables["Tran"].Rows[I]["OtDuration"] + ", OsDuration=" + ds.Tables["Tran"].Rows[I]["OsDuration"] + ",OtAmount=" + ds.Tables["Tran"].Rows[I]["OtAmount"] + ", EarlyArrival=" + ds.Tables["Tran"].Rows[I]["EarlyArrival"] + ",EarlyDeparture=" + ds.Tables["Tran"].Rows[I]["EarlyDeparture"] + ",LateArrival=" + ds.Tables["Tran"].Rows[I]["LateArrival"] + ", LunchEarlyDeparture=" + ds.Tables["Tran"].Rows[I]["LunchEarlyDeparture"] + ", LunchLateArrival=" + lunch_late + ",TotalLossHrs=" + ds.Tables["Tran"].Rows[I]["TotalLossHrs"] + ",Status='" + ds.Tables["Tran"].Rows[I]["Status"] + "',ShiftAttended='" + ds.Tables["Tran"].Rows[I]["ShiftAttended"] + "',In1=" + in1_temp + ",In2=" + up_In2 + ",out1=" + up_Out1 + ",Out2=" + out2_temp + ",In1Mannual='" + ds.Tables["Tran"].Rows[I]["In1Mannual"] + "',In2Mannual='" + ds.Tables["Tran"].Rows[I]["In2Mannual"] + "',Out1Mannual='" + ds.Tables["Tran"].Rows[I]["Out1Mannual"] + "',Out2Mannual='" + ds.Tables["Tran"].Rows[I]["Out2Mannual"] + "', leaveamount=" + ds.Tables["Tran"].Rows[I]["leaveamount"] + ", LeaveValue=" + ds.Tables["Tran"].Rows[I]["LeaveValue"] + ",PresentValue=" + ds.Tables["Tran"].Rows[I]["PresentValue"] + ",AbsentValue=" + ds.Tables["Tran"].Rows[I]["AbsentValue"] + ",Holiday_Value=" + ds.Tables["Tran"].Rows[I]["Holiday_Value"] + ",Wo_Value=" + ds.Tables["Tran"].Rows[I]["Wo_Value"] + ",OutWorkDuration=" + ds.Tables["Tran"].Rows[I]["OutWorkDuration"] + ",Remark='" + ds.Tables["Tran"].Rows[I]["Remark"] + "',allpunchs='" + n + "' where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
+                        dtShift = dttttt;
+                        xquery = xquery + "  " + upp1;
+                    }
+                    if (xquery.Length > 4)
+                    {
+                        Database.ExecuteText(Database._WF_APPLICATION, xquery);
+                    }
+                    xquery = "";
+                }
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+}

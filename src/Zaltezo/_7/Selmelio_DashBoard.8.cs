@@ -1,0 +1,767 @@
+using System;
+using System.Data;
+using System.Data.OleDb;
+using System.Data.SqlClient;
+using System.Drawing;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Threading;
+using System.Windows.Forms;
+
+using DataMonitoring.Model;
+
+using DoNetDrive.Core.Command;
+using DoNetDrive.Core.Connector;
+
+using DoNetDrive.Protocol.Door.Door8800.Data;
+
+using Newtonsoft.Json.Linq;
+
+using RaltaTor;
+
+
+namespace Zaltezo._7
+{
+    public partial class Selmelio_DashBoard : Form, DoNetDrive.Protocol.Fingerprint.Test.INMain
+    {
+        private void axRealSvrOcxTcp1_OnReceiveGLogTextOnDoorOpen(object sender, AxRealSvrOcxTcpLib._DRealSvrOcxTcpEvents_OnReceiveGLogTextOnDoorOpenEvent e)
+        {
+            int EnrollNumber = 0;
+            string cardnoout = "";
+            string res = "";
+
+            var jsonObj = JObject.Parse(e.astrLogText);
+
+            string strLogID = jsonObj["log_id"].ToString();
+
+            EnrollNumber = int.Parse(jsonObj.Value<string>("user_id"));
+
+            cardnoout = jsonObj.Value<string>("fk_device_id"); //Machine No
+
+            var iotime = jsonObj.Value<string>("io_time");
+
+            string termprature = jsonObj["verify_mode"].ToString();
+
+            string format = "yyyyMMddHHmmss"; //"20211111151745"
+
+            DateTime punchtime = DateTime.ParseExact(iotime, format,null);
+
+            string temprature = "";
+
+            if (termprature != "0.0")
+            {
+
+                if (Program.ERPID == 7)
+                {
+                    Database.Beehive_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                }
+                if (Program.ERPID == 6)
+                {
+                    Database.Ascent_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                }
+
+                if (Program.ERPID == 5)
+                {
+                    Database.Spine_HRMS(EnrollNumber, punchtime, cardnoout.ToString());
+                }
+
+                if (Program.ERPID == 1)
+                {
+                    Database.KEKA_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                }
+
+                if (Program.ERPID == 9)
+                {
+                    Database.greytHR_API(EnrollNumber, int.Parse(cardnoout), punchtime);
+                }
+
+                if (Program.ERPID == 10)
+                {
+                    Database.ZOHO_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                }
+
+
+                if (Program.ERPID == 11)
+                {
+                    string erppass = "101";
+                    DataTable dterp = null;
+                    if (Database.dbtype == "MS ACCESS")
+                    {
+                        dterp = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MachineNo='" + cardnoout.ToString().Replace("'", "''") + "'");
+                    }
+                    else
+                    {
+                        dterp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MachineNo='" + cardnoout.ToString().Replace("'", "''") + "'");
+                    }
+
+                    if (dterp.Rows.Count > 0)
+                    {
+                        erppass = dterp.Rows[0]["pwd"].ToString();
+                    }
+                    Database.Next_Erp(erppass, int.Parse(EnrollNumber.ToString()), punchtime, cardnoout.ToString());
+                }
+
+
+                try
+                {
+                    try
+                    {
+                        double value;
+                        try
+                        {
+                            value = double.Parse(jsonObj["temperature"].ToString());
+                            value = value / 10;
+                        }
+                        catch (Exception ex)
+                        {
+                            value = double.Parse(termprature);
+                        }
+
+                        if (value > 65)
+                        {
+                            Database.temp = string.Format("{0:0.00}", (value - 32.0) * 5 / 9);
+                            Database.temp = Database.temp + " C";
+                            temprature = Database.temp;
+                        }
+                        else
+                        {
+                            Database.temp = string.Format("{0:0.00}", value);
+                            temprature = Database.temp + " C";
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+
+                    string enroll = sReplicate1(EnrollNumber.ToString(), 8);
+                    byte[] SampleBytes = null;
+                    try
+                    {
+                        SampleBytes = StringToByteArray(e.astrLogImage);
+                        object Buffer;
+
+                        if (SampleBytes.Length < 1)
+                            Buffer = new VariantWrapper(SampleBytes);
+
+
+                        MemoryStream ms = new MemoryStream(SampleBytes);
+                        Image returnImage = Image.FromStream(ms);
+                        pictureBox57.Image = returnImage;
+                        Database.photodata1 = Convert.ToBase64String(SampleBytes);
+                        Database.RealtimeEvent = 1;
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+
+
+                    Database.punchtime = punchtime.ToString("dd-MM-yyyy HH:mm:ss");
+                    Database.deviceid = cardnoout.ToString();
+                    Database.enrollid = enroll;
+                    Database.deviceid = cardnoout;
+                    string dtquery = Database._WF_APPLICATION;
+                    string sn = cardnoout;
+                    Application.DoEvents();
+                    sn = cardnoout.ToString();
+
+
+                    Database.RealtimeEvent = 1;
+                    Application.DoEvents();
+
+                    if (Program.devicemodel == 8)
+                    {
+                        Database.Amt(cardnoout.ToString(), enroll, punchtime);
+                    }
+
+                    DataTable dt2 = null;
+
+                    if (Database.dbtype == "MS ACCESS")
+                    {
+                        dt2 = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enroll + "' and punchdatetime= #" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                    }
+                    else
+                    {
+                        dt2 = Database.ExecuteTextDataTable(dtquery, "Select cardno from  Tran_MachineRawPunch Where cardno='" + enroll + "' and punchdatetime= '" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "' ");
+                    }
+
+
+
+
+                    if (dt2.Rows.Count == 0)
+                    {
+                        DataTable dt = null;
+                        if (Database.dbtype == "MS ACCESS")
+                        {
+
+                        }
+                        else
+                        {
+                            dt = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                        }
+
+                        string reportstatus = "";
+
+
+                        DataTable dtiddett = null;
+                        if (Database.dbtype == "MS ACCESS")
+                        {
+                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enroll.Trim() + "','" + punchtime.ToString(Database.dateformatwithtime) + "'," + int.Parse(sn.Trim()).ToString() + ",'N','" + reportstatus + "','" + temprature + "')");
+                            dtiddett = AccessDataBase.GetDataTable("select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId  from Tran_MachineRawPunch where cardno= '" + enroll + "'");
+                        }
+                        else
+                        {
+
+                            Database.ExecuteTextDataTable(dtquery, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enroll + "','" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "','" + sn.Replace("'", "''") + "','N','" + reportstatus + "','" + temprature + "')");
+                            dtiddett = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId   from Tran_MachineRawPunch where cardno= '" + enroll + "'");
+                        }
+
+
+
+
+                        try
+                        {
+                            string namedevice = "";
+                            string devicename = "";
+                            DataTable dtdev = null;
+                            if (Database.dbtype == "MS ACCESS")
+                            {
+                                dtdev = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + sn.ToString().Replace("'", "''") + "'");
+                            }
+                            else
+                            {
+                                dtdev = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + sn.ToString().Replace("'", "''") + "'");
+                            }
+
+                            if (dtdev.Rows.Count > 0)
+                            {
+                                devicename = dtdev.Rows[0]["Devicesrno"].ToString();
+                                namedevice = dtdev.Rows[0]["Machineip"].ToString();
+                            }
+
+                            if (dtdev.Rows.Count > 0)
+                            {
+                                ERPtable.insert_DatainERP(enroll, sn, namedevice, devicename, punchtime);
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+
+                        }
+
+                        Database.index = 9;
+                        if (dtiddett.Rows.Count > 0)
+                        {
+                            string geid = dtiddett.Rows[0]["Tran_MachineRawPunchId"].ToString();
+                            if (Database.dbtype == "MS ACCESS")
+                            {
+                                string folder = Path.Combine(Application.StartupPath, "Photo");
+                                Directory.CreateDirectory(folder);
+                                if (Database.dbtype == "MS ACCESS")
+                                {
+
+                                    folder = folder + "\\" + geid + ".jpg";
+                                    try
+                                    {
+                                        File.WriteAllBytes(folder, SampleBytes);
+                                    }
+                                    catch (Exception ex)
+                                    {
+
+                                    }
+
+                                }
+                            }
+                            else
+                            {
+                                Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(SampleBytes) + "'," + geid + ")");
+
+                            }
+                        }
+
+                        DataTable dtemp = null;
+                        if (Database.dbtype == "MS ACCESS")
+                        {
+                            dtemp = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enroll.Trim() + "'");
+                        }
+                        else
+                        {
+                            dtemp = Database.ExecuteTextDataTable(dtquery, "Select Empid from  Mst_Employee Where cardno='" + enroll.Trim() + "'");
+                        }
+
+
+
+                        string empcodenew = enroll;
+
+                        if (dtemp.Rows.Count == 0) // Empid not Found
+                        {
+                            if (Database.dbtype == "MS ACCESS")
+                            {
+                                AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + empcodenew.Trim() + "' ,'' ,'" + empcodenew.Trim() + "','" + empcodenew.Trim() + "' ,'" + sReplicate1(empcodenew.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                            }
+                            else
+                            {
+
+                                try
+                                {
+                                    Database.ExecuteText(dtquery, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + empcodenew.Trim() + "' ,'' ,'" + empcodenew.Trim() + "','" + empcodenew.Trim() + "' ,'" + sReplicate1(empcodenew.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                }
+                                catch (Exception ex)
+                                {
+                                }
+                            }
+
+                            if (Database.dbtype == "MS ACCESS")
+                            {
+                                dtemp = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + enroll.Trim() + "'");
+                            }
+                            else
+                            {
+                                dtemp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + enroll.Trim() + "'");
+                            }
+                        }
+
+                        try
+                        {
+                            DataTable dtvscib = null;
+                            if (Database.dbtype == "MS ACCESS")
+                            {
+                                dtvscib = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + dtemp.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + punchtime.Day + "   and  month(dateoffice)= " + punchtime.Month + " and year(dateoffice)= " + punchtime.Year + "");
+                            }
+                            else
+                            {
+
+                                dtvscib = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + dtemp.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + punchtime.ToString("yyyyMMdd") + "'");
+                            }
+
+
+                            if (dtvscib.Rows.Count > 0)
+                            {
+                                Byte[] data = Convert.FromBase64String(Database.photodata1);
+
+                                if (dtvscib.Rows[0]["in_imageData"].ToString().Trim() == "")
+                                {
+                                    if (Database.dbtype == "MS ACCESS")
+                                    {
+                                        OleDbConnection con1 = new OleDbConnection(Database._WF_APPLICATION);
+                                        con1.Open();
+                                        OleDbCommand cmd1 = new OleDbCommand();
+                                        cmd1.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.Connection = con1;
+                                        cmd1.Parameters.AddWithValue("@img", data);
+                                        cmd1.ExecuteNonQuery();
+                                        con1.Close();
+
+                                    }
+                                    else
+                                    {
+                                        SqlConnection con1 = new SqlConnection(Database._WF_APPLICATION);
+                                        con1.Open();
+                                        SqlCommand cmd1 = new SqlCommand();
+                                        cmd1.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.Connection = con1;
+                                        cmd1.Parameters.AddWithValue("@img", data);
+                                        cmd1.ExecuteNonQuery();
+                                        con1.Close();
+                                    }
+                                }
+                                else
+                                {
+                                    if (Database.dbtype == "MS ACCESS")
+                                    {
+                                        OleDbConnection con1 = new OleDbConnection(Database._WF_APPLICATION);
+                                        con1.Open();
+                                        OleDbCommand cmd1 = new OleDbCommand();
+                                        cmd1.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.Connection = con1;
+                                        cmd1.Parameters.AddWithValue("@img", data);
+                                        cmd1.ExecuteNonQuery();
+                                        con1.Close();
+                                    }
+                                    else
+                                    {
+                                        SqlConnection con1 = new SqlConnection(Database._WF_APPLICATION);
+                                        con1.Open();
+                                        SqlCommand cmd1 = new SqlCommand();
+                                        cmd1.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.Connection = con1;
+                                        cmd1.Parameters.AddWithValue("@img", data);
+                                        cmd1.ExecuteNonQuery();
+                                        con1.Close();
+                                    }
+                                }
+
+
+
+                            }
+                        }
+                        catch (Exception ex)
+                        {
+
+                        }
+
+
+
+
+
+                        if (dtemp.Rows.Count > 0)
+                        {
+
+                            if (Database.dbtype == "MS ACCESS")
+                            {
+                                try
+                                {
+                                    AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, Database._WF_APPLICATION);
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                                try
+                                {
+                                    DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
+                                    AttendanceProcess_Access.CalculateAttendance(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, Database._WF_APPLICATION, dtshift);
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                            }
+                            else
+                            {
+                                try
+                                {
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, dtquery);
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                                try
+                                {
+                                    DataTable dtshift = null;
+
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, dtquery, dtshift, dt, 1);
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                            }
+
+
+
+                        }
+                    }
+
+
+                    temprature = "";
+
+                    Database.RealtimeEvent = 1;
+                    Database.RealtimeEvent1 = 1;
+                }
+                catch (Exception ex)
+                {
+                }
+
+            }
+
+            jsonObj = new JObject();
+            jsonObj.Add("log_id", strLogID);
+            jsonObj.Add("result", "OK");
+            jsonObj.Add("mode", "nothing");
+
+            res = jsonObj.ToString();
+            res = res.Replace("\n", string.Empty);
+            res = res.Replace("\r", string.Empty);
+            res = res.Replace("\t", string.Empty);
+
+            axRealSvrOcxTcp1.SendRtLogResponseV3(e.astrClientIP, e.anClientPort, res);
+        }
+
+        private void itprisatra()
+        {
+            DataTable dt = null;
+            var dfrom = DateTime.Now;
+            var dto = DateTime.Now;
+            Database.rptfrdt = dfrom.ToShortDateString();
+            Database.rpttodt = dto.ToShortDateString();
+
+            if (Database.dbtype == "MS ACCESS")
+            {
+                string query1 = "select cardno, Punchdatetime, t.Machineno ,e.In_out1 ,TimeZone1 from Tran_MachineRawPunch t, mst_machineType1 e where  val(t.MachineNo) = val(e.MachineNo) and " +
+                          " punchdatetime " +
+                           " Between " +
+                           " DateSerial(" + dfrom.Year + ", " + dfrom.Month + ", " + dfrom.Day + ") + TimeSerial(0,0,0) " +
+                           " and " +
+                           "  DateSerial(" + dfrom.Year + ", " + dfrom.Month + ", " + dfrom.Day + ") + TimeSerial(23,59,59) order by " +
+                            " punchdatetime";
+
+                dt = AccessDataBase.GetDataTable(query1);
+
+            }
+            else
+            {
+                dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select cardno, Punchdatetime, t.Machineno ,e.In_out1,TimeZone1 from Tran_MachineRawPunch t, mst_machineType1 e where  " +
+                    "t.MachineNo = e.MachineNo and " +
+                    "   convert(varchar(10), punchdatetime,112) between convert(varchar(10),'" + dfrom.ToString("yyyyMMdd") + "',112) and " +
+                        " convert(varchar(10),'" + dto.ToString("yyyyMMdd") + "',112)   order by " +
+                         " punchdatetime ");
+            }
+
+            if (dt.Rows.Count > 0)
+            {
+                for (int i = 0; i <= dt.Rows.Count - 1; i++)
+                {
+                    try
+                    {
+                        DateTime punchdatetime = DateTime.Parse(dt.Rows[i]["punchdatetime"].ToString());
+                        string machineno = int.Parse(dt.Rows[i]["Machineno"].ToString()).ToString();
+                        string inout = dt.Rows[i]["In_out1"].ToString().ToString().Substring(0, 1);
+                        string enroll = int.Parse(dt.Rows[i]["cardno"].ToString()).ToString();
+                        enroll = sReplicate1(enroll, 4);
+                        machineno = dt.Rows[i]["TimeZone1"].ToString() + "0";
+
+                        string res = "";
+                        string fle = System.IO.File.ReadAllText(Path.GetFullPath("ErpConstr.ini")).ToString();
+
+
+                        fle = fle + "/" + punchdatetime.ToString("dd") + punchdatetime.ToString("MM") + punchdatetime.ToString("yyyy").Substring(2, 2) + ".txt";
+
+                        if (System.IO.File.Exists(fle))
+                        {
+                        }
+                        else
+                        {
+                            System.IO.File.Create(fle).Dispose();
+                        }
+                        string prn = sReplicate1(enroll.ToString(), 4);
+                        string pslip = "" + inout + punchdatetime.ToString("dd") + punchdatetime.ToString("MM") + punchdatetime.ToString("HH")
+                              + (punchdatetime.ToString("mm")) + sReplicate1(machineno, 2) + (prn.Trim()) + "";
+
+                        string text = System.IO.File.ReadAllText(fle);
+                        if (text.Contains(pslip))
+                        {
+                        }
+                        else
+                        {
+                            System.IO.File.AppendAllText(fle, pslip + Environment.NewLine);
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+
+                    }
+                }
+            }
+            else
+            {
+
+            }
+        }
+
+        private void butReloadSerialPort_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void pictureBox2_Click_3(object sender, EventArgs e)
+        {
+
+        }
+
+        private void button3_Click_2(object sender, EventArgs e)
+        {
+            DoNetDrive.Core.Command.INCommandDetail cmdDtlmin;
+            if (Program.mode.Trim() == "UDP")
+            {
+                ConnectorModel M = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
+                cmdDtlmin = this.GetCommandDetails(M);
+            }
+            else
+            {
+                cmdDtlmin = WebSocketLoader.GetCommandDetailtcpip(WebSocketLoader.srno, WebSocketLoader.maincombo, WebSocketLoader.maincombo.SelectedIndex);
+            }
+
+
+            DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch endWatch = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch(cmdDtlmin);
+            AddCommand(endWatch);
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(2000);
+         
+            try
+            {
+                cmdDtlmin = WebSocketLoader.GetCommandDetailtcpip(WebSocketLoader.srno, WebSocketLoader.maincombo, WebSocketLoader.maincombo.SelectedIndex);
+                bool bOffLinePush = true;
+                DoNetDrive.Protocol.Fingerprint.SystemParameter.WriteOfflineRecordPush
+                   pushCmd = new DoNetDrive.Protocol.Fingerprint.SystemParameter.WriteOfflineRecordPush(cmdDtlmin, new DoNetDrive.Protocol.Fingerprint.SystemParameter.WriteOfflineRecordPush_Parameter(bOffLinePush));
+                AddCommand(pushCmd);
+            }
+            catch (Exception ex)
+            {
+
+            }
+           
+        }
+
+        private void menuStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+
+        }
+
+        private void label5_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void exportDailyReportToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void inOutMonitorToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            EmployeeRealtimeFormBackup run = new EmployeeRealtimeFormBackup();
+            run.ShowDialog();
+        }
+
+        private void butReadSN_Click_1(object sender, EventArgs e)
+        {
+            lblmsg.Text = "";
+            WebSocketLoader.maincombo.DataSource = cmbTCPClientList.DataSource;
+            int len = WebSocketLoader.maincombo.Items.Count;
+
+            try
+            {
+                DataTable dtdev = null;
+                if (cbomanhineNo.Text == "System.Data.DataRowView")
+                {
+                    cbomanhineNo.Text = "0";
+                }
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    dtdev = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim().Replace("'", "''") + "'");
+                }
+                else
+                {
+                    dtdev = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim().Replace("'", "''") + "' ");
+                }
+                if (dtdev.Rows.Count > 0)
+                {
+                    Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
+
+
+                    try
+                    {
+                        Database.DeviceKey = dtdev.Rows[0]["DeviceKey"].ToString();
+                    }
+                    catch (Exception ex)
+                    {
+                    }
+
+                    if (dtdev.Rows[0]["IN_Out"].ToString().Trim() == "LAN") //Lan Based
+                    {
+                        Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
+                        txtmachineip.Text = dtdev.Rows[0]["pwd"].ToString().Trim();
+
+                        try
+                        {
+                            Int32 port = 8101;
+                            try
+                            {
+                                port = int.Parse(dtdev.Rows[0]["port"].ToString().Trim());
+                            }
+                            catch (Exception ex)
+                            {
+                            }
+
+                            DataMonitoring.Model.ConnectorModel Conn = new DataMonitoring.Model.ConnectorModel();
+                            Conn.Password = "FFFFFFFF";
+                            Conn.SN = dtdev.Rows[0]["Machineip"].ToString().Trim(); 
+                            Conn.RemoteIP = txtmachineip.Text;
+                            Conn.RemotePort = port;
+
+
+                            if (deviceKey.ContainsKey(dtdev.Rows[0]["Machineip"].ToString().Trim()))
+                            {
+
+                                string keunit = deviceKey[dtdev.Rows[0]["Machineip"].ToString().Trim()].ToString();
+                                cmbTCPClientList.SelectedIndex = cmbTCPClientList.FindStringExact(keunit);
+                                Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
+                                lblmsg.Text = "Device Connect Successfully";
+                                Database.cmdDtlmian = this.GetTCPCommandDetail(dtdev.Rows[0]["Machineip"].ToString().Trim(), "FFFFFFFF", Database.DeviceKey);
+                                WebSocketLoader.maincomboindex = cmbTCPClientList.SelectedIndex;
+                                MyTCPServerClientDetail MyTCPServerClientDetail = cmbTCPClientList.SelectedItem as MyTCPServerClientDetail;
+                                WebSocketLoader.srno = MyTCPServerClientDetail.GetKey();
+                                WebSocketLoader.srnom = dtdev.Rows[0]["Machineip"].ToString();
+                                try
+                                {
+                                    DoNetDrive.Core.Command.INCommandDetail cmdDtlmin = WebSocketLoader.GetCommandDetailtcpip(WebSocketLoader.srno, WebSocketLoader.maincombo, WebSocketLoader.maincombo.SelectedIndex);
+                                    DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch endWatch = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch(cmdDtlmin);
+                                    AddCommand(endWatch);
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                            }
+                            else
+                            {
+                                Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
+                                lblmsg.Text = "Device Not Connect Successfully";
+                                return;
+                            }
+
+                        }
+                        catch (Exception ex)
+                        {
+
+                        }
+
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+
+            }
+        }
+
+        private void fingerReaderToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Finger_Reader run = new Finger_Reader();
+            run.ShowDialog();
+        }
+
+        private void toolStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
+        {
+
+        }
+
+        private void toolStripMenuItem10_Click(object sender, EventArgs e)
+        {
+            ShiftChange run = new ShiftChange();
+            run.ShowDialog();
+        }
+
+        private void realtimeDataIntegrationToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            RealtimeDataIntegration run = new RealtimeDataIntegration();
+            run.ShowDialog();
+        }
+
+        private void lblenrollid_Click(object sender, EventArgs e)
+        {
+
+
+        }
+        protected override void Dispose(bool disposing)
+        {
+           
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+    }
+}
