@@ -616,7 +616,7 @@ namespace RaltaTor
 
             catch (Exception ex)
             {
-                throw new RaltaTor.DatabaseException("Error in Generate", ex);
+                throw new DatabaseException("Error in Generate", ex);
             }
 
             #endregion
@@ -1021,7 +1021,7 @@ namespace RaltaTor
 
             catch (Exception ex)
             {
-                throw new RaltaTor.DatabaseException("Error in Generate", ex);
+                throw new DatabaseException("Error in Generate", ex);
             }
 
             #endregion

@@ -1,4 +1,3 @@
-using DoNetDrive.Common.Protocol.Command;
 
 namespace RaltaTor
 {

@@ -78,21 +78,23 @@ namespace Zaltezo._7
             }
         }
         /// <summary>
-        /// Every failure is swallowed, so the caller cannot tell whether the statement ran.
+        /// Returns the rows affected. Every failure is swallowed and returns 0.
         /// </summary>
-        public static void InsertData(string qry,string constr)
+        public static int InsertData(string qry,string constr)
         {
+            int rows = 0;
             try
             {
                 OleDbConnection con = new OleDbConnection(constr);
                 if (con.State == System.Data.ConnectionState.Open) { con.Close(); }
                 con.Open();
                 OleDbCommand cmd = new OleDbCommand(qry, con);
-                cmd.ExecuteReader();
+                rows = cmd.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception) {
             }
+            return rows;
         }
         public static void InsertDatawithconnection(string qry, string constr)
         {

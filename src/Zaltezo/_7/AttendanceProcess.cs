@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using Microsoft.VisualBasic;
 using TelreVo;
+using SmsSend;
 
 namespace Zaltezo._7
 {

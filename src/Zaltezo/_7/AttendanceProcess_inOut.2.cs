@@ -6,6 +6,7 @@ namespace Zaltezo._7
     using Microsoft.VisualBasic;
     using Microsoft.VisualBasic.CompilerServices;
     using TelreVo;
+    using SmsSend;
     using MySql.Data.MySqlClient;
     using Oracle.ManagedDataAccess.Client;
 

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using TelreVo;
+using SmsSend;
 using Microsoft.VisualBasic;
 
 namespace Zaltezo._7

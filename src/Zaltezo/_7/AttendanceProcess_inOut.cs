@@ -1,4 +1,3 @@
-using Common;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -45,12 +44,12 @@ namespace Zaltezo._7
             try
             {
                 // Insert_MstDates always runs, even when there are no punches.
-                ret = Database.ExecuteNonQuery(con, "Insert_MstDates");
+                ret = Database.ExecuteNonQuery(con, "Insert_MstDates", null);
                 dt = Database.ExecuteTextDataTable(con, "select Cardno,punchdatetime from Tran_Daily_Attendance_Temp  order by cardno,punchdatetime");
 
                 if (dt.Rows.Count > 0)
                 {
-                    ret = Database.ExecuteNonQuery(con, "Insert_PunchTime");                
+                    ret = Database.ExecuteNonQuery(con, "Insert_PunchTime", null);                
                 }
             }
             catch (Exception ex)

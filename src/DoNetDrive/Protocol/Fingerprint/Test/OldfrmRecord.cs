@@ -1,0 +1,39 @@
+// OldfrmRecord: the program's own screen, missing from the first commit, which neither holds it nor tells what it
+// shows. Its callers (Selmelio_DashBoard.7.cs:819) only open it through GetForm(INMain): this is its plainest
+// working form, with nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace DoNetDrive.Protocol.Fingerprint.Test
+{
+    public class OldfrmRecord : Form
+    {
+        public OldfrmRecord()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// The dashboard opens this screen through GetForm, passing itself as the main window.
+        /// </summary>
+        public static OldfrmRecord GetForm(INMain main)
+        {
+            return new OldfrmRecord();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // OldfrmRecord
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "OldfrmRecord";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "OldfrmRecord";
+            this.ResumeLayout(false);
+        }
+    }
+}

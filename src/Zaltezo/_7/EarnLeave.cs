@@ -1,0 +1,31 @@
+// EarnLeave: the program's own screen, missing from the first commit, which neither holds it nor tells what it
+// shows. Its callers (LeaveMaster.cs:733,745) only open it: this is its plainest working form, with nothing
+// invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class EarnLeave : Form
+    {
+        public EarnLeave()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // EarnLeave
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "EarnLeave";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "EarnLeave";
+            this.ResumeLayout(false);
+        }
+    }
+}

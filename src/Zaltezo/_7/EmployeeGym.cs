@@ -1,0 +1,31 @@
+// EmployeeGym: the program's own screen, missing from the first commit, which neither holds it nor tells what it
+// shows. Its callers (Selmelio_DashBoard.7.cs:800) only open it: this is its plainest working form, with nothing
+// invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class EmployeeGym : Form
+    {
+        public EmployeeGym()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // EmployeeGym
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "EmployeeGym";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "EmployeeGym";
+            this.ResumeLayout(false);
+        }
+    }
+}

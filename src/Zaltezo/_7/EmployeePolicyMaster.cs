@@ -1,0 +1,32 @@
+// EmployeePolicyMaster: the program's own screen, missing from the first commit, which neither holds it nor tells
+// what it shows. Its callers (BridelinDashBoardZK.cs:595; DashBoardZK.2.cs:644; RealtimeDashBoardNepal.2.cs:340;
+// RealtimeDashBoardZK.2.cs:439; SampleWelcome.2.cs:787; SampleWelcome.3.cs:1138; SampleWelcome.4.cs:241,465;
+// Selmelio_DashBoard.cs:211) only open it: this is its plainest working form, with nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class EmployeePolicyMaster : Form
+    {
+        public EmployeePolicyMaster()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // EmployeePolicyMaster
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "EmployeePolicyMaster";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "EmployeePolicyMaster";
+            this.ResumeLayout(false);
+        }
+    }
+}

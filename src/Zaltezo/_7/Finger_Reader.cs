@@ -1,0 +1,31 @@
+// Finger_Reader: the program's own screen, missing from the first commit, which neither holds it nor tells what
+// it shows. Its callers (Selmelio_DashBoard.8.cs:731) only open it: this is its plainest working form, with
+// nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class Finger_Reader : Form
+    {
+        public Finger_Reader()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Finger_Reader
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "Finger_Reader";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Finger_Reader";
+            this.ResumeLayout(false);
+        }
+    }
+}

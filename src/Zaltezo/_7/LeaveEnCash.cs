@@ -1,0 +1,31 @@
+// LeaveEnCash: the program's own screen, missing from the first commit, which neither holds it nor tells what it
+// shows. Its callers (DashBoardZK.7.cs:835,841; Selmelio_DashBoard.7.cs:586) only open it: this is its plainest
+// working form, with nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class LeaveEnCash : Form
+    {
+        public LeaveEnCash()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // LeaveEnCash
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "LeaveEnCash";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "LeaveEnCash";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,31 @@
+// Password_Admin: the program's own screen, missing from the first commit, which neither holds it nor tells what
+// it shows. Its callers (SampleWelcome.3.cs:135; SampleWelcome.4.cs:235) only open it: this is its plainest
+// working form, with nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class Password_Admin : Form
+    {
+        public Password_Admin()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // Password_Admin
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(480, 320);
+            this.Name = "Password_Admin";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Password_Admin";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// PayrollControl: the program's own user control, missing from the first commit, which neither holds it nor tells
+// what it shows. Its callers (SampleWelcome.4.cs:326) only place it in a panel: this is its plainest working
+// form, with nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class PayrollControl : UserControl
+    {
+        public PayrollControl()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // PayrollControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "PayrollControl";
+            this.Size = new System.Drawing.Size(480, 320);
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,29 @@
+// ReportUserControl: the program's own user control, missing from the first commit, which neither holds it nor
+// tells what it shows. Its callers (SampleWelcome.4.cs:173) only place it in a panel: this is its plainest
+// working form, with nothing invented for it.
+using System;
+using System.Windows.Forms;
+
+namespace Zaltezo._7
+{
+    public class ReportUserControl : UserControl
+    {
+        public ReportUserControl()
+        {
+            InitializeComponent();
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // ReportUserControl
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.Name = "ReportUserControl";
+            this.Size = new System.Drawing.Size(480, 320);
+            this.ResumeLayout(false);
+        }
+    }
+}
