@@ -6,31 +6,32 @@
 -- Block_Status, ISGYM, Tran_Attendance.OT1-OT3) and those a screen adds right before its own use
 -- (Temp_template extras, user_info.DDownloadFlag, tblEnroll.fpdata2, Mst_Employee bank columns) are
 -- left to those ALTER TABLE statements.
--- DATETIME columns hold yyyy-MM-dd HH:mm:ss text; YESNO columns hold 0/1 and read back as bool;
+-- DATETIME columns hold yyyy-MM-dd HH:mm:ss text; YESNO columns hold 0/1 and read back as bool; text compares
+-- without regard to case, as in Jet (COLLATE NOCASE);
 -- INT columns read back as Int32 (Jet's Long), DOUBLE as Double.
 
-CREATE TABLE All_In_Out_Table (srno INT, Cardno TEXT, OfficeDate DATETIME, intime DATETIME, OutTime DATETIME);
+CREATE TABLE All_In_Out_Table (srno INT, Cardno TEXT COLLATE NOCASE, OfficeDate DATETIME, intime DATETIME, OutTime DATETIME);
 
-CREATE TABLE Api_TableName (Url TEXT, Type TEXT, DevicesId TEXT, EmpCode TEXT, EnrollmentId TEXT, PunchMode TEXT,
-    SerialNo TEXT, PunchDateAndTime TEXT, PunchDate TEXT, SystemDate TEXT, txtDevicesId TEXT, txtEmployeeCode TEXT,
-    txtEnrollmentId TEXT, cmbPunchMode TEXT, txtSerialNo TEXT, txtPunchDateAndTime TEXT, txtPunchDate TEXT,
-    txtSystemDate TEXT, txtFormatPDT TEXT, txtFormatPD TEXT,
-    Params1 TEXT, ParamsKey1 TEXT, ParamsValue1 TEXT, ParamsDescription1 TEXT,
-    Params2 TEXT, ParamsKey2 TEXT, ParamsValue2 TEXT, ParamsDescription2 TEXT,
-    Params3 TEXT, ParamsKey3 TEXT, ParamsValue3 TEXT, ParamsDescription3 TEXT,
-    Params4 TEXT, ParamsKey4 TEXT, ParamsValue4 TEXT, ParamsDescription4 TEXT,
-    Params5 TEXT, ParamsKey5 TEXT, ParamsValue5 TEXT, ParamsDescription5 TEXT,
-    Params6 TEXT, ParamsKey6 TEXT, ParamsValue6 TEXT, ParamsDescription6 TEXT,
-    Headers1 TEXT, HeadersKey1 TEXT, HeadersValue1 TEXT, HeadersDescription1 TEXT,
-    Headers2 TEXT, HeadersKey2 TEXT, HeadersValue2 TEXT, HeadersDescription2 TEXT,
-    Headers3 TEXT, HeadersKey3 TEXT, HeadersValue3 TEXT, HeadersDescription3 TEXT,
-    Headers4 TEXT, HeadersKey4 TEXT, HeadersValue4 TEXT, HeadersDescription4 TEXT,
-    Headers5 TEXT, HeadersKey5 TEXT, HeadersValue5 TEXT, HeadersDescription5 TEXT,
-    Headers6 TEXT, HeadersKey6 TEXT, HeadersValue6 TEXT, HeadersDescription6 TEXT,
-    BodyNone TEXT, BodyRaw TEXT, BodyType TEXT, BodyDescription TEXT, txtPunchMode TEXT, LastPunchDateAndTime TEXT,
-    txtLastPunchDateAndTime TEXT, txtFormatLPDT TEXT, DeviceName TEXT, txtDeviceName TEXT, chkActive TEXT,
-    AuthorizationAuthType TEXT, ContentType TEXT, AddTo TEXT, DataSendingFormat TEXT, txtUserName TEXT,
-    txtPassword TEXT, txtStoreValueText TEXT, txtArrayLength TEXT);
+CREATE TABLE Api_TableName (Url TEXT COLLATE NOCASE, Type TEXT COLLATE NOCASE, DevicesId TEXT COLLATE NOCASE, EmpCode TEXT COLLATE NOCASE, EnrollmentId TEXT COLLATE NOCASE, PunchMode TEXT COLLATE NOCASE,
+    SerialNo TEXT COLLATE NOCASE, PunchDateAndTime TEXT COLLATE NOCASE, PunchDate TEXT COLLATE NOCASE, SystemDate TEXT COLLATE NOCASE, txtDevicesId TEXT COLLATE NOCASE, txtEmployeeCode TEXT COLLATE NOCASE,
+    txtEnrollmentId TEXT COLLATE NOCASE, cmbPunchMode TEXT COLLATE NOCASE, txtSerialNo TEXT COLLATE NOCASE, txtPunchDateAndTime TEXT COLLATE NOCASE, txtPunchDate TEXT COLLATE NOCASE,
+    txtSystemDate TEXT COLLATE NOCASE, txtFormatPDT TEXT COLLATE NOCASE, txtFormatPD TEXT COLLATE NOCASE,
+    Params1 TEXT COLLATE NOCASE, ParamsKey1 TEXT COLLATE NOCASE, ParamsValue1 TEXT COLLATE NOCASE, ParamsDescription1 TEXT COLLATE NOCASE,
+    Params2 TEXT COLLATE NOCASE, ParamsKey2 TEXT COLLATE NOCASE, ParamsValue2 TEXT COLLATE NOCASE, ParamsDescription2 TEXT COLLATE NOCASE,
+    Params3 TEXT COLLATE NOCASE, ParamsKey3 TEXT COLLATE NOCASE, ParamsValue3 TEXT COLLATE NOCASE, ParamsDescription3 TEXT COLLATE NOCASE,
+    Params4 TEXT COLLATE NOCASE, ParamsKey4 TEXT COLLATE NOCASE, ParamsValue4 TEXT COLLATE NOCASE, ParamsDescription4 TEXT COLLATE NOCASE,
+    Params5 TEXT COLLATE NOCASE, ParamsKey5 TEXT COLLATE NOCASE, ParamsValue5 TEXT COLLATE NOCASE, ParamsDescription5 TEXT COLLATE NOCASE,
+    Params6 TEXT COLLATE NOCASE, ParamsKey6 TEXT COLLATE NOCASE, ParamsValue6 TEXT COLLATE NOCASE, ParamsDescription6 TEXT COLLATE NOCASE,
+    Headers1 TEXT COLLATE NOCASE, HeadersKey1 TEXT COLLATE NOCASE, HeadersValue1 TEXT COLLATE NOCASE, HeadersDescription1 TEXT COLLATE NOCASE,
+    Headers2 TEXT COLLATE NOCASE, HeadersKey2 TEXT COLLATE NOCASE, HeadersValue2 TEXT COLLATE NOCASE, HeadersDescription2 TEXT COLLATE NOCASE,
+    Headers3 TEXT COLLATE NOCASE, HeadersKey3 TEXT COLLATE NOCASE, HeadersValue3 TEXT COLLATE NOCASE, HeadersDescription3 TEXT COLLATE NOCASE,
+    Headers4 TEXT COLLATE NOCASE, HeadersKey4 TEXT COLLATE NOCASE, HeadersValue4 TEXT COLLATE NOCASE, HeadersDescription4 TEXT COLLATE NOCASE,
+    Headers5 TEXT COLLATE NOCASE, HeadersKey5 TEXT COLLATE NOCASE, HeadersValue5 TEXT COLLATE NOCASE, HeadersDescription5 TEXT COLLATE NOCASE,
+    Headers6 TEXT COLLATE NOCASE, HeadersKey6 TEXT COLLATE NOCASE, HeadersValue6 TEXT COLLATE NOCASE, HeadersDescription6 TEXT COLLATE NOCASE,
+    BodyNone TEXT COLLATE NOCASE, BodyRaw TEXT COLLATE NOCASE, BodyType TEXT COLLATE NOCASE, BodyDescription TEXT COLLATE NOCASE, txtPunchMode TEXT COLLATE NOCASE, LastPunchDateAndTime TEXT COLLATE NOCASE,
+    txtLastPunchDateAndTime TEXT COLLATE NOCASE, txtFormatLPDT TEXT COLLATE NOCASE, DeviceName TEXT COLLATE NOCASE, txtDeviceName TEXT COLLATE NOCASE, chkActive TEXT COLLATE NOCASE,
+    AuthorizationAuthType TEXT COLLATE NOCASE, ContentType TEXT COLLATE NOCASE, AddTo TEXT COLLATE NOCASE, DataSendingFormat TEXT COLLATE NOCASE, txtUserName TEXT COLLATE NOCASE,
+    txtPassword TEXT COLLATE NOCASE, txtStoreValueText TEXT COLLATE NOCASE, txtArrayLength TEXT COLLATE NOCASE);
 
 -- One-row tables behind "(select bol_val from boolVal) as [Select]": boolVal gives the unticked
 -- Select column and boolVal1 the ticked one (HardwareManagement1.2.cs:48 and :64 against the
@@ -41,47 +42,47 @@ INSERT INTO boolVal (bol_val) VALUES (0);
 CREATE TABLE boolVal1 (bol_val YESNO);
 INSERT INTO boolVal1 (bol_val) VALUES (1);
 
-CREATE TABLE config (FDate TEXT, tDate TEXT, Totalemployee TEXT);
+CREATE TABLE config (FDate TEXT COLLATE NOCASE, tDate TEXT COLLATE NOCASE, Totalemployee TEXT COLLATE NOCASE);
 
-CREATE TABLE Erp_tableName (CBODatabasetype TEXT, txtportno TEXT, txtserverName TEXT, txtdatabasename TEXT,
-    txtusername TEXT, txtpwd TEXT, TxtTableName TEXT, txtempcode TEXT, chktxtempcode TEXT, CboEmpcodetype TEXT,
-    txtdigit TEXT, txtLogDateTime TEXT, chktxtLogDateTime TEXT, txtLogDateTimeformat TEXT, txtLogDate TEXT,
-    chktxtLogDate TEXT, txtLogDateFormat TEXT, txtLogTime TEXT, chktxtLogTime TEXT, txtLogTimeFormat TEXT,
-    txtLogDateTime2 TEXT, chktxtLogDateTime2 TEXT, txtLogDateTime2Format TEXT, txtLogDate2 TEXT, chktxtLogDate2 TEXT,
-    txtLogDate2Format TEXT, txtLogTime2 TEXT, chktxtLogTime2 TEXT, txtLogTime2Format TEXT, txtDownloadDateTime TEXT,
-    chktxtDownloadDateTime TEXT, DownloadDateTimeFormat TEXT, txtDirection TEXT, chktxtDirection TEXT, txtin TEXT,
-    txtout TEXT, txtDeviceSerialNumber TEXT, chktxtDeviceSerialNumber TEXT, txtdeviceid TEXT, txtDeviceipAddress TEXT,
-    chktxtDeviceipAddress TEXT, chktxtdeviceid TEXT);
+CREATE TABLE Erp_tableName (CBODatabasetype TEXT COLLATE NOCASE, txtportno TEXT COLLATE NOCASE, txtserverName TEXT COLLATE NOCASE, txtdatabasename TEXT COLLATE NOCASE,
+    txtusername TEXT COLLATE NOCASE, txtpwd TEXT COLLATE NOCASE, TxtTableName TEXT COLLATE NOCASE, txtempcode TEXT COLLATE NOCASE, chktxtempcode TEXT COLLATE NOCASE, CboEmpcodetype TEXT COLLATE NOCASE,
+    txtdigit TEXT COLLATE NOCASE, txtLogDateTime TEXT COLLATE NOCASE, chktxtLogDateTime TEXT COLLATE NOCASE, txtLogDateTimeformat TEXT COLLATE NOCASE, txtLogDate TEXT COLLATE NOCASE,
+    chktxtLogDate TEXT COLLATE NOCASE, txtLogDateFormat TEXT COLLATE NOCASE, txtLogTime TEXT COLLATE NOCASE, chktxtLogTime TEXT COLLATE NOCASE, txtLogTimeFormat TEXT COLLATE NOCASE,
+    txtLogDateTime2 TEXT COLLATE NOCASE, chktxtLogDateTime2 TEXT COLLATE NOCASE, txtLogDateTime2Format TEXT COLLATE NOCASE, txtLogDate2 TEXT COLLATE NOCASE, chktxtLogDate2 TEXT COLLATE NOCASE,
+    txtLogDate2Format TEXT COLLATE NOCASE, txtLogTime2 TEXT COLLATE NOCASE, chktxtLogTime2 TEXT COLLATE NOCASE, txtLogTime2Format TEXT COLLATE NOCASE, txtDownloadDateTime TEXT COLLATE NOCASE,
+    chktxtDownloadDateTime TEXT COLLATE NOCASE, DownloadDateTimeFormat TEXT COLLATE NOCASE, txtDirection TEXT COLLATE NOCASE, chktxtDirection TEXT COLLATE NOCASE, txtin TEXT COLLATE NOCASE,
+    txtout TEXT COLLATE NOCASE, txtDeviceSerialNumber TEXT COLLATE NOCASE, chktxtDeviceSerialNumber TEXT COLLATE NOCASE, txtdeviceid TEXT COLLATE NOCASE, txtDeviceipAddress TEXT COLLATE NOCASE,
+    chktxtDeviceipAddress TEXT COLLATE NOCASE, chktxtdeviceid TEXT COLLATE NOCASE);
 
-CREATE TABLE language1 (lanname TEXT);
+CREATE TABLE language1 (lanname TEXT COLLATE NOCASE);
 
 -- Program.Main reads the first row: MS ACCESS sends all work through the Access branches.
-CREATE TABLE logintype (logintype1 TEXT, DataSource TEXT, dbname TEXT, uname TEXT, db_pwd TEXT);
+CREATE TABLE logintype (logintype1 TEXT COLLATE NOCASE, DataSource TEXT COLLATE NOCASE, dbname TEXT COLLATE NOCASE, uname TEXT COLLATE NOCASE, db_pwd TEXT COLLATE NOCASE);
 INSERT INTO logintype (logintype1, DataSource, dbname, uname, db_pwd) VALUES ('MS ACCESS', '', '', '', '');
 
-CREATE TABLE MailConfig_TableName (SmtpName TEXT, PortNo TEXT, EmailAddress TEXT, EamilPassword TEXT,
-    StartDate TEXT, StartTime TEXT, DailyCheck TEXT, MonthlyCheck TEXT, IsActive TEXT);
+CREATE TABLE MailConfig_TableName (SmtpName TEXT COLLATE NOCASE, PortNo TEXT COLLATE NOCASE, EmailAddress TEXT COLLATE NOCASE, EamilPassword TEXT COLLATE NOCASE,
+    StartDate TEXT COLLATE NOCASE, StartTime TEXT COLLATE NOCASE, DailyCheck TEXT COLLATE NOCASE, MonthlyCheck TEXT COLLATE NOCASE, IsActive TEXT COLLATE NOCASE);
 
 CREATE TABLE Mst_Branch (BranchId INTEGER PRIMARY KEY AUTOINCREMENT, Branch_Name TEXT COLLATE NOCASE, CompanyId INT);
 
 CREATE TABLE Mst_Company (CompanyId INTEGER PRIMARY KEY AUTOINCREMENT, CompanyName TEXT COLLATE NOCASE,
-    Description TEXT, Address TEXT, PhoneNo TEXT, EmailId TEXT, Vat_No TEXT, Pf_No TEXT, Tan_No TEXT, Reg_No TEXT,
-    Esi_No TEXT, Pan_No TEXT, PF DOUBLE, FPF DOUBLE, ESI DOUBLE, PPF DOUBLE,
-    Addition1 TEXT, Addition2 TEXT, Addition3 TEXT, Addition4 TEXT, Addition5 TEXT, Addition6 TEXT, Addition7 TEXT,
-    Addition8 TEXT, Addition9 TEXT, Addition10 TEXT, Ded1 TEXT, Ded2 TEXT, Ded3 TEXT, Ded4 TEXT, Ded5 TEXT,
-    FDed1 TEXT, FDed2 TEXT, FDed3 TEXT, FDed4 TEXT, FDed5 TEXT);
+    Description TEXT COLLATE NOCASE, Address TEXT COLLATE NOCASE, PhoneNo TEXT COLLATE NOCASE, EmailId TEXT COLLATE NOCASE, Vat_No TEXT COLLATE NOCASE, Pf_No TEXT COLLATE NOCASE, Tan_No TEXT COLLATE NOCASE, Reg_No TEXT COLLATE NOCASE,
+    Esi_No TEXT COLLATE NOCASE, Pan_No TEXT COLLATE NOCASE, PF DOUBLE, FPF DOUBLE, ESI DOUBLE, PPF DOUBLE,
+    Addition1 TEXT COLLATE NOCASE, Addition2 TEXT COLLATE NOCASE, Addition3 TEXT COLLATE NOCASE, Addition4 TEXT COLLATE NOCASE, Addition5 TEXT COLLATE NOCASE, Addition6 TEXT COLLATE NOCASE, Addition7 TEXT COLLATE NOCASE,
+    Addition8 TEXT COLLATE NOCASE, Addition9 TEXT COLLATE NOCASE, Addition10 TEXT COLLATE NOCASE, Ded1 TEXT COLLATE NOCASE, Ded2 TEXT COLLATE NOCASE, Ded3 TEXT COLLATE NOCASE, Ded4 TEXT COLLATE NOCASE, Ded5 TEXT COLLATE NOCASE,
+    FDed1 TEXT COLLATE NOCASE, FDed2 TEXT COLLATE NOCASE, FDed3 TEXT COLLATE NOCASE, FDed4 TEXT COLLATE NOCASE, FDed5 TEXT COLLATE NOCASE);
 
 -- The Access code only reads and UPDATEs this policy row (ChangehardwareAdmin.cs:158/167, DashBoardZK.4.cs:333);
 -- the values are the ones the SQL Server branch seeds when the table is empty (oldLogin.cs:450).
-CREATE TABLE Mst_CorpPolicy (policyname TEXT COLLATE NOCASE, DuplidatePunchMin TEXT, MaxEarlyComming TEXT,
-    MaxLateGoing TEXT, MinPresentForWO TEXT, AWAasAAA INT, OTFormula INT, WorkHrCalc INT, ShowPayroll INT,
+CREATE TABLE Mst_CorpPolicy (policyname TEXT COLLATE NOCASE, DuplidatePunchMin TEXT COLLATE NOCASE, MaxEarlyComming TEXT COLLATE NOCASE,
+    MaxLateGoing TEXT COLLATE NOCASE, MinPresentForWO TEXT COLLATE NOCASE, AWAasAAA INT, OTFormula INT, WorkHrCalc INT, ShowPayroll INT,
     absentonsinglePunch INT, SalCalMode INT);
 INSERT INTO Mst_CorpPolicy (policyname, DuplidatePunchMin, MaxEarlyComming, MaxLateGoing, MinPresentForWO, AWAasAAA,
     OTFormula, WorkHrCalc, ShowPayroll, absentonsinglePunch, SalCalMode)
     VALUES ('admin', 0.02, 2, 6, 4, 0, 1, 1, 0, 0, 0);
 
 CREATE TABLE Mst_Department (DeptId INTEGER PRIMARY KEY AUTOINCREMENT, Dept_Name TEXT COLLATE NOCASE,
-    Dept_Description TEXT);
+    Dept_Description TEXT COLLATE NOCASE);
 
 CREATE TABLE Mst_Designation (DesigId INTEGER PRIMARY KEY AUTOINCREMENT, Desig_Name TEXT COLLATE NOCASE);
 
@@ -89,86 +90,86 @@ CREATE TABLE Mst_Designation (DesigId INTEGER PRIMARY KEY AUTOINCREMENT, Desig_N
 -- every employee query filters active=1. HalfDayShiftId, ShiftRemaindays and By_User default to 0:
 -- Database.cs:334 (and HardwareManagement1.15.cs:728) splice them unquoted from the first employee's
 -- row, which UploadCSV.cs:831 writes without them.
-CREATE TABLE Mst_Employee (EmpId INTEGER PRIMARY KEY AUTOINCREMENT, EmpName TEXT COLLATE NOCASE, FatherName TEXT,
-    EmpCode TEXT COLLATE NOCASE, pwd TEXT, CardNo TEXT, CompanyId INT, DeptId INT, DesigId INT, BranchId INT,
-    OTimePoliceId INT, DateofJoin DATETIME, ReginDate TEXT, SuperiourName TEXT, ShiftId INT, ShiftType TEXT,
-    ShiftPatternId TEXT, IsAutoShift TEXT, Auto_Shifts TEXT, FirstOffDay TEXT, SecondOffDayType TEXT, SecondOffDay TEXT,
-    HalfDayShiftId INT DEFAULT 0, SecondWeekOffDays TEXT, ShiftRemaindays INT DEFAULT 0, CDays INT,
-    ShiftStartDate DATETIME, ShiftCode TEXT COLLATE NOCASE, HalfDayShiftCode TEXT, ImagePath TEXT, active INT DEFAULT 1,
-    On_Date DATETIME, By_User INT DEFAULT 0, EmailAddress TEXT, BSalary DOUBLE, LeaveActive TEXT, LaveBalance DOUBLE,
-    PhoneNo TEXT, CorpPolicyid INT, DateofBirth DATETIME, GPSActive TEXT, cardno1 TEXT, Validitystart DATETIME,
+CREATE TABLE Mst_Employee (EmpId INTEGER PRIMARY KEY AUTOINCREMENT, EmpName TEXT COLLATE NOCASE, FatherName TEXT COLLATE NOCASE,
+    EmpCode TEXT COLLATE NOCASE, pwd TEXT COLLATE NOCASE, CardNo TEXT COLLATE NOCASE, CompanyId INT, DeptId INT, DesigId INT, BranchId INT,
+    OTimePoliceId INT, DateofJoin DATETIME, ReginDate TEXT COLLATE NOCASE, SuperiourName TEXT COLLATE NOCASE, ShiftId INT, ShiftType TEXT COLLATE NOCASE,
+    ShiftPatternId TEXT COLLATE NOCASE, IsAutoShift TEXT COLLATE NOCASE, Auto_Shifts TEXT COLLATE NOCASE, FirstOffDay TEXT COLLATE NOCASE, SecondOffDayType TEXT COLLATE NOCASE, SecondOffDay TEXT COLLATE NOCASE,
+    HalfDayShiftId INT DEFAULT 0, SecondWeekOffDays TEXT COLLATE NOCASE, ShiftRemaindays INT DEFAULT 0, CDays INT,
+    ShiftStartDate DATETIME, ShiftCode TEXT COLLATE NOCASE, HalfDayShiftCode TEXT COLLATE NOCASE, ImagePath TEXT COLLATE NOCASE, active INT DEFAULT 1,
+    On_Date DATETIME, By_User INT DEFAULT 0, EmailAddress TEXT COLLATE NOCASE, BSalary DOUBLE, LeaveActive TEXT COLLATE NOCASE, LaveBalance DOUBLE,
+    PhoneNo TEXT COLLATE NOCASE, CorpPolicyid INT, DateofBirth DATETIME, GPSActive TEXT COLLATE NOCASE, cardno1 TEXT COLLATE NOCASE, Validitystart DATETIME,
     Validityend DATETIME, WeekTimeZone INT, WeekTimeZone2 INT, WeekTimeZone3 INT, WeekTimeZone4 INT, WeekTimeZone5 INT,
-    Branch_Names TEXT, CompanyNames TEXT, Dept_Names TEXT, Desig_Names TEXT, ProfilePic BLOB);
+    Branch_Names TEXT COLLATE NOCASE, CompanyNames TEXT COLLATE NOCASE, Dept_Names TEXT COLLATE NOCASE, Desig_Names TEXT COLLATE NOCASE, ProfilePic BLOB);
 
 CREATE TABLE Mst_EmpOfficeTime (OTimePoliceId INTEGER PRIMARY KEY AUTOINCREMENT,
-    OfficeTimePolicyName TEXT COLLATE NOCASE, LateHour TEXT, EarlyHour TEXT, DayMaxworkHour TEXT, PresentDuration TEXT,
-    HalfDayWorkHour TEXT, HalfDayAbsentHour TEXT, RoundClock YESNO, TimeLoss YESNO, HalfDay YESNO, ShortLeave YESNO,
+    OfficeTimePolicyName TEXT COLLATE NOCASE, LateHour TEXT COLLATE NOCASE, EarlyHour TEXT COLLATE NOCASE, DayMaxworkHour TEXT COLLATE NOCASE, PresentDuration TEXT COLLATE NOCASE,
+    HalfDayWorkHour TEXT COLLATE NOCASE, HalfDayAbsentHour TEXT COLLATE NOCASE, RoundClock YESNO, TimeLoss YESNO, HalfDay YESNO, ShortLeave YESNO,
     OverStay YESNO, OverTime YESNO, OTRate DOUBLE, RequiredPunch INT, SinglePunchValue DOUBLE,
-    LateSettingEnable INT, LateArrival TEXT, EarlyDept TEXT, Showforlate INT, maxotsetting TEXT, Maxotintmonth TEXT,
-    IgnoreOTSetting TEXT, EnableShowLunchAsOt YESNO, chkativelate INT, chkActiveEralygoing INT,
-    txtLate1 TEXT, txtLate2 TEXT, txtLate3 TEXT, txtLate4 TEXT, cboLateded1 INT, cboLateded2 INT, cboLateded3 INT,
-    cboLateded4 INT, txtEalry1 TEXT, txtEalry2 TEXT, txtEalry3 TEXT, txtEalry4 TEXT, cboEarlyded1 INT,
+    LateSettingEnable INT, LateArrival TEXT COLLATE NOCASE, EarlyDept TEXT COLLATE NOCASE, Showforlate INT, maxotsetting TEXT COLLATE NOCASE, Maxotintmonth TEXT COLLATE NOCASE,
+    IgnoreOTSetting TEXT COLLATE NOCASE, EnableShowLunchAsOt YESNO, chkativelate INT, chkActiveEralygoing INT,
+    txtLate1 TEXT COLLATE NOCASE, txtLate2 TEXT COLLATE NOCASE, txtLate3 TEXT COLLATE NOCASE, txtLate4 TEXT COLLATE NOCASE, cboLateded1 INT, cboLateded2 INT, cboLateded3 INT,
+    cboLateded4 INT, txtEalry1 TEXT COLLATE NOCASE, txtEalry2 TEXT COLLATE NOCASE, txtEalry3 TEXT COLLATE NOCASE, txtEalry4 TEXT COLLATE NOCASE, cboEarlyded1 INT,
     cboEarlyded2 INT, cboEarlyded3 INT, cboEarlyded4 INT);
 
-CREATE TABLE Mst_Holiday (HolidayDate DATETIME, HolidayName TEXT, EmpId TEXT);
+CREATE TABLE Mst_Holiday (HolidayDate DATETIME, HolidayName TEXT COLLATE NOCASE, EmpId TEXT COLLATE NOCASE);
 
 CREATE TABLE Mst_LeaveApplication (RwId INTEGER PRIMARY KEY AUTOINCREMENT, EmpId INT, LeaveId INT,
-    ApplicationDate DATETIME, FromDate DATETIME, ToDate DATETIME, Dur1 TEXT, Dur2 TEXT, Dur3 TEXT, Dur4 TEXT,
-    Reason TEXT, Remark TEXT, ApprovedStatus TEXT, ApprovedBy INT);
+    ApplicationDate DATETIME, FromDate DATETIME, ToDate DATETIME, Dur1 TEXT COLLATE NOCASE, Dur2 TEXT COLLATE NOCASE, Dur3 TEXT COLLATE NOCASE, Dur4 TEXT COLLATE NOCASE,
+    Reason TEXT COLLATE NOCASE, Remark TEXT COLLATE NOCASE, ApprovedStatus TEXT COLLATE NOCASE, ApprovedBy INT);
 
 CREATE TABLE Mst_LeaveOpening (LeaveTypeId INT, YearNo INT, Opening DOUBLE, LTypeCode TEXT COLLATE NOCASE, EmpId INT,
     ispaid INT);
 
 CREATE TABLE Mst_LeaveType (LeaveTypeId INTEGER PRIMARY KEY AUTOINCREMENT, LTypeCode TEXT COLLATE NOCASE,
-    LTypeName TEXT, WeekOff YESNO, Holiday YESNO, Paid YESNO, isAccrual YESNO, By_User INT);
+    LTypeName TEXT COLLATE NOCASE, WeekOff YESNO, Holiday YESNO, Paid YESNO, isAccrual YESNO, By_User INT);
 
-CREATE TABLE Mst_MachineType1 (MachineNo INT, MachineType TEXT, MachineIp TEXT COLLATE NOCASE, Port TEXT, pwd TEXT,
-    In_out TEXT, In_out1 TEXT, TimeZone1 TEXT, BranchId INT);
+CREATE TABLE Mst_MachineType1 (MachineNo INT, MachineType TEXT COLLATE NOCASE, MachineIp TEXT COLLATE NOCASE, Port TEXT COLLATE NOCASE, pwd TEXT COLLATE NOCASE,
+    In_out TEXT COLLATE NOCASE, In_out1 TEXT COLLATE NOCASE, TimeZone1 TEXT COLLATE NOCASE, BranchId INT);
 
 CREATE TABLE Mst_SalaryDetails (Id INTEGER PRIMARY KEY AUTOINCREMENT, EmpId INT,
     Addition1 DOUBLE, Addition2 DOUBLE, Addition3 DOUBLE, Addition4 DOUBLE, Addition5 DOUBLE, Addition6 DOUBLE,
     Addition7 DOUBLE, Addition8 DOUBLE, Addition9 DOUBLE, Addition10 DOUBLE,
     sub1 DOUBLE, sub2 DOUBLE, sub3 DOUBLE, sub4 DOUBLE, sub5 DOUBLE,
-    FDed1 DOUBLE, FDed2 DOUBLE, FDed3 DOUBLE, FDed4 DOUBLE, FDed5 DOUBLE, PFNo TEXT, ESINo TEXT,
-    IsOvertime TEXT, IsDayRate INT,
-    IsEsi1 TEXT, IsPf1 TEXT, IsOt1 TEXT, IsEsi2 TEXT, IsPf2 TEXT, IsOt2 TEXT, IsEsi3 TEXT, IsPf3 TEXT, IsOt3 TEXT,
-    IsEsi4 TEXT, IsPf4 TEXT, IsOt4 TEXT, IsEsi5 TEXT, IsPf5 TEXT, IsOt5 TEXT, IsEsi6 TEXT, IsPf6 TEXT, IsOt6 TEXT,
-    IsEsi7 TEXT, IsPf7 TEXT, IsOt7 TEXT, IsEsi8 TEXT, IsPf8 TEXT, IsOt8 TEXT, IsEsi9 TEXT, IsPf9 TEXT, IsOt9 TEXT,
-    IsEsi10 TEXT, IsPf10 TEXT, IsOt10 TEXT,
-    PF TEXT, EPF TEXT, PPF TEXT, ESI TEXT, OtRate TEXT, TdsAmt DOUBLE, TdsPer DOUBLE, PfAmount DOUBLE,
+    FDed1 DOUBLE, FDed2 DOUBLE, FDed3 DOUBLE, FDed4 DOUBLE, FDed5 DOUBLE, PFNo TEXT COLLATE NOCASE, ESINo TEXT COLLATE NOCASE,
+    IsOvertime TEXT COLLATE NOCASE, IsDayRate INT,
+    IsEsi1 TEXT COLLATE NOCASE, IsPf1 TEXT COLLATE NOCASE, IsOt1 TEXT COLLATE NOCASE, IsEsi2 TEXT COLLATE NOCASE, IsPf2 TEXT COLLATE NOCASE, IsOt2 TEXT COLLATE NOCASE, IsEsi3 TEXT COLLATE NOCASE, IsPf3 TEXT COLLATE NOCASE, IsOt3 TEXT COLLATE NOCASE,
+    IsEsi4 TEXT COLLATE NOCASE, IsPf4 TEXT COLLATE NOCASE, IsOt4 TEXT COLLATE NOCASE, IsEsi5 TEXT COLLATE NOCASE, IsPf5 TEXT COLLATE NOCASE, IsOt5 TEXT COLLATE NOCASE, IsEsi6 TEXT COLLATE NOCASE, IsPf6 TEXT COLLATE NOCASE, IsOt6 TEXT COLLATE NOCASE,
+    IsEsi7 TEXT COLLATE NOCASE, IsPf7 TEXT COLLATE NOCASE, IsOt7 TEXT COLLATE NOCASE, IsEsi8 TEXT COLLATE NOCASE, IsPf8 TEXT COLLATE NOCASE, IsOt8 TEXT COLLATE NOCASE, IsEsi9 TEXT COLLATE NOCASE, IsPf9 TEXT COLLATE NOCASE, IsOt9 TEXT COLLATE NOCASE,
+    IsEsi10 TEXT COLLATE NOCASE, IsPf10 TEXT COLLATE NOCASE, IsOt10 TEXT COLLATE NOCASE,
+    PF TEXT COLLATE NOCASE, EPF TEXT COLLATE NOCASE, PPF TEXT COLLATE NOCASE, ESI TEXT COLLATE NOCASE, OtRate TEXT COLLATE NOCASE, TdsAmt DOUBLE, TdsPer DOUBLE, PfAmount DOUBLE,
     IsPfamount YESNO);
 
 CREATE TABLE Mst_Shift (ShiftId INTEGER PRIMARY KEY AUTOINCREMENT, ShiftCode TEXT COLLATE NOCASE,
-    ShiftName TEXT COLLATE NOCASE, StartTime TEXT, EndTime TEXT, ShiftDuration TEXT, Break1Begun TEXT, Break1End TEXT,
-    Break1Duration TEXT, Break2Begun TEXT, Break2End TEXT, Break2Duration TEXT, LunchBegun TEXT, LunchEnd TEXT,
-    LunchDur TEXT, By_User INT, Earlyignore TEXT, FirstOffDay TEXT, SecondOffDayType TEXT, SecondOffDay TEXT,
-    HalfDayShiftId INT, SecondWeekOffDays TEXT, DuplidatePunchMin TEXT, MaxEarlyComming TEXT, MaxLateGoing TEXT,
-    MaxEarlyComming2 TEXT, MaxLateGoing2 TEXT, MinPresentForWO TEXT, AWAasAAA YESNO, HLAasAAA YESNO, Awaaslal YESNO,
+    ShiftName TEXT COLLATE NOCASE, StartTime TEXT COLLATE NOCASE, EndTime TEXT COLLATE NOCASE, ShiftDuration TEXT COLLATE NOCASE, Break1Begun TEXT COLLATE NOCASE, Break1End TEXT COLLATE NOCASE,
+    Break1Duration TEXT COLLATE NOCASE, Break2Begun TEXT COLLATE NOCASE, Break2End TEXT COLLATE NOCASE, Break2Duration TEXT COLLATE NOCASE, LunchBegun TEXT COLLATE NOCASE, LunchEnd TEXT COLLATE NOCASE,
+    LunchDur TEXT COLLATE NOCASE, By_User INT, Earlyignore TEXT COLLATE NOCASE, FirstOffDay TEXT COLLATE NOCASE, SecondOffDayType TEXT COLLATE NOCASE, SecondOffDay TEXT COLLATE NOCASE,
+    HalfDayShiftId INT, SecondWeekOffDays TEXT COLLATE NOCASE, DuplidatePunchMin TEXT COLLATE NOCASE, MaxEarlyComming TEXT COLLATE NOCASE, MaxLateGoing TEXT COLLATE NOCASE,
+    MaxEarlyComming2 TEXT COLLATE NOCASE, MaxLateGoing2 TEXT COLLATE NOCASE, MinPresentForWO TEXT COLLATE NOCASE, AWAasAAA YESNO, HLAasAAA YESNO, Awaaslal YESNO,
     OTFormula INT, WorkHrCalc INT, ShowPayroll INT, SalCalMode INT, absentonsinglePunch INT, twoshiftinaday INT,
-    ShiftType TEXT, lunchdeduct INT);
+    ShiftType TEXT COLLATE NOCASE, lunchdeduct INT);
 
-CREATE TABLE Mst_User (User_Id INTEGER PRIMARY KEY AUTOINCREMENT, User_Login_Id TEXT COLLATE NOCASE, User_Name TEXT,
-    User_Password TEXT COLLATE NOCASE, per TEXT, Branch_per TEXT, Company_per TEXT, User_Enabled TEXT,
-    On_Date DATETIME, Parent_User_Id INT, AllowAccess TEXT, dept_per TEXT);
+CREATE TABLE Mst_User (User_Id INTEGER PRIMARY KEY AUTOINCREMENT, User_Login_Id TEXT COLLATE NOCASE, User_Name TEXT COLLATE NOCASE,
+    User_Password TEXT COLLATE NOCASE, per TEXT COLLATE NOCASE, Branch_per TEXT COLLATE NOCASE, Company_per TEXT COLLATE NOCASE, User_Enabled TEXT COLLATE NOCASE,
+    On_Date DATETIME, Parent_User_Id INT, AllowAccess TEXT COLLATE NOCASE, dept_per TEXT COLLATE NOCASE);
 
 CREATE TABLE tblEnroll (ID INTEGER PRIMARY KEY AUTOINCREMENT, EMachineNumber INT, EnrollNumber INT, FingerNumber INT,
-    Privilige INT, pwd INTEGER, FPData TEXT, FPData1 BLOB, EnrollName TEXT, BranchId INT);
+    Privilige INT, pwd INTEGER, FPData TEXT COLLATE NOCASE, FPData1 BLOB, EnrollName TEXT COLLATE NOCASE, BranchId INT);
 
 CREATE TABLE Temp_EmpId (EmpId INT);
 
 CREATE TABLE temp_enrollData (enrollid INT, admin INT, backupnum INT);
 
-CREATE TABLE Temp_template (EmployeeName TEXT, FatherName TEXT, Paycode TEXT, CardNo TEXT, Email TEXT,
-    Department TEXT, Designation TEXT, BranchName TEXT, OfficeTimePolicy TEXT, DateofJoin DATETIME, ShiftCode TEXT,
-    WeeklyOff TEXT, CompanyName TEXT);
+CREATE TABLE Temp_template (EmployeeName TEXT COLLATE NOCASE, FatherName TEXT COLLATE NOCASE, Paycode TEXT COLLATE NOCASE, CardNo TEXT COLLATE NOCASE, Email TEXT COLLATE NOCASE,
+    Department TEXT COLLATE NOCASE, Designation TEXT COLLATE NOCASE, BranchName TEXT COLLATE NOCASE, OfficeTimePolicy TEXT COLLATE NOCASE, DateofJoin DATETIME, ShiftCode TEXT COLLATE NOCASE,
+    WeeklyOff TEXT COLLATE NOCASE, CompanyName TEXT COLLATE NOCASE);
 
 -- The numeric columns default to 0: AttendanceProcess_Access.2.cs:2968 splices them unquoted into its
 -- UPDATE, and some paths leave them as read from the row that :574 inserted without them.
-CREATE TABLE Tran_Attendance (RowId INTEGER PRIMARY KEY AUTOINCREMENT, EmpId INT, DateOffice DATETIME, Shift TEXT,
-    ShiftAttended TEXT, ShiftType TEXT, Status TEXT, LeaveCode TEXT, LEAVETYPE TEXT, LEAVETYPE2 TEXT,
-    FIRSTHALFLEAVECODE TEXT, paycode TEXT, ShiftStartTime DATETIME, ShiftEndTime DATETIME, LunchStartTime DATETIME,
-    LunchEndTime DATETIME, In1 DATETIME, Out1 DATETIME, In2 DATETIME, Out2 DATETIME, In1Mannual TEXT,
-    Out1Mannual TEXT, In2Mannual TEXT, Out2Mannual TEXT, Break1Shiftin DATETIME, Break1in DATETIME,
+CREATE TABLE Tran_Attendance (RowId INTEGER PRIMARY KEY AUTOINCREMENT, EmpId INT, DateOffice DATETIME, Shift TEXT COLLATE NOCASE,
+    ShiftAttended TEXT COLLATE NOCASE, ShiftType TEXT COLLATE NOCASE, Status TEXT COLLATE NOCASE, LeaveCode TEXT COLLATE NOCASE, LEAVETYPE TEXT COLLATE NOCASE, LEAVETYPE2 TEXT COLLATE NOCASE,
+    FIRSTHALFLEAVECODE TEXT COLLATE NOCASE, paycode TEXT COLLATE NOCASE, ShiftStartTime DATETIME, ShiftEndTime DATETIME, LunchStartTime DATETIME,
+    LunchEndTime DATETIME, In1 DATETIME, Out1 DATETIME, In2 DATETIME, Out2 DATETIME, In1Mannual TEXT COLLATE NOCASE,
+    Out1Mannual TEXT COLLATE NOCASE, In2Mannual TEXT COLLATE NOCASE, Out2Mannual TEXT COLLATE NOCASE, Break1Shiftin DATETIME, Break1in DATETIME,
     Break1Shiftout DATETIME, Break1Out DATETIME,
     Punch1 DATETIME, Punch2 DATETIME, Punch3 DATETIME, Punch4 DATETIME, Punch5 DATETIME, Punch6 DATETIME,
     Punch7 DATETIME, Punch8 DATETIME, Punch9 DATETIME, Punch10 DATETIME, Punch11 DATETIME, Punch12 DATETIME,
@@ -179,17 +180,17 @@ CREATE TABLE Tran_Attendance (RowId INTEGER PRIMARY KEY AUTOINCREMENT, EmpId INT
     LunchEarlyDeparture DOUBLE DEFAULT 0, LunchLateArrival DOUBLE DEFAULT 0, TotalLossHrs DOUBLE DEFAULT 0,
     LeaveAmount DOUBLE DEFAULT 0, LeaveValue DOUBLE DEFAULT 0, PresentValue DOUBLE DEFAULT 0,
     AbsentValue DOUBLE DEFAULT 0, Holiday_Value DOUBLE DEFAULT 0, WO_Value DOUBLE DEFAULT 0,
-    OutWorkDuration DOUBLE DEFAULT 0, FLAG TEXT, ReasonCode TEXT, Reason TEXT, OTHalfProcess TEXT, VOUCHER_NO TEXT,
-    mGatePass TEXT, Remark TEXT, allpunchs TEXT, in_temp TEXT, out_temp TEXT, In_imageData BLOB, Out_imageData BLOB);
+    OutWorkDuration DOUBLE DEFAULT 0, FLAG TEXT COLLATE NOCASE, ReasonCode TEXT COLLATE NOCASE, Reason TEXT COLLATE NOCASE, OTHalfProcess TEXT COLLATE NOCASE, VOUCHER_NO TEXT COLLATE NOCASE,
+    mGatePass TEXT COLLATE NOCASE, Remark TEXT COLLATE NOCASE, allpunchs TEXT COLLATE NOCASE, in_temp TEXT COLLATE NOCASE, out_temp TEXT COLLATE NOCASE, In_imageData BLOB, Out_imageData BLOB);
 
-CREATE TABLE Tran_Daily_Attendance_Temp (CardNo TEXT, PunchDateTime DATETIME, MachineNo TEXT);
+CREATE TABLE Tran_Daily_Attendance_Temp (CardNo TEXT COLLATE NOCASE, PunchDateTime DATETIME, MachineNo TEXT COLLATE NOCASE);
 
-CREATE TABLE Tran_MachineRawPunch (Tran_MachineRawPunchId INTEGER PRIMARY KEY AUTOINCREMENT, CardNo TEXT,
-    PunchDateTime DATETIME, MachineNo TEXT, IsManual TEXT, senddata TEXT, temp TEXT, DeviceIp_SRNo TEXT, id TEXT,
-    remark TEXT);
+CREATE TABLE Tran_MachineRawPunch (Tran_MachineRawPunchId INTEGER PRIMARY KEY AUTOINCREMENT, CardNo TEXT COLLATE NOCASE,
+    PunchDateTime DATETIME, MachineNo TEXT COLLATE NOCASE, IsManual TEXT COLLATE NOCASE, senddata TEXT COLLATE NOCASE, temp TEXT COLLATE NOCASE, DeviceIp_SRNo TEXT COLLATE NOCASE, id TEXT COLLATE NOCASE,
+    remark TEXT COLLATE NOCASE);
 
 CREATE TABLE Tran_PaidSalaryDetail (EmpId INT, NetPay DOUBLE, MonthNo INT, YearNo INT);
 
-CREATE TABLE user_info (UserNo TEXT, UserName TEXT, UserDepartment TEXT, UserPosition TEXT, CardNo TEXT,
-    Password_1 TEXT, ExpirationDate TEXT, OpeningTimePeriod TEXT, EffectiveTimes TEXT, UserID TEXT,
-    Normallyopenprivilege TEXT, Status TEXT, Face TEXT, Numberoffingerprint TEXT, DeviceSrno TEXT);
+CREATE TABLE user_info (UserNo TEXT COLLATE NOCASE, UserName TEXT COLLATE NOCASE, UserDepartment TEXT COLLATE NOCASE, UserPosition TEXT COLLATE NOCASE, CardNo TEXT COLLATE NOCASE,
+    Password_1 TEXT COLLATE NOCASE, ExpirationDate TEXT COLLATE NOCASE, OpeningTimePeriod TEXT COLLATE NOCASE, EffectiveTimes TEXT COLLATE NOCASE, UserID TEXT COLLATE NOCASE,
+    Normallyopenprivilege TEXT COLLATE NOCASE, Status TEXT COLLATE NOCASE, Face TEXT COLLATE NOCASE, Numberoffingerprint TEXT COLLATE NOCASE, DeviceSrno TEXT COLLATE NOCASE);
