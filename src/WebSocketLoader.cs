@@ -155,7 +155,7 @@ public class WebSocketLoader
         LogHelper.Receive("NewConnected[" + session.RemoteEndPoint + "]");
     }
 
-    private void webSocketServer_SessionClosed(WebSocketSession session, CloseReason reason)
+    private void webSocketServer_SessionClosed(WebSocketSession session, SuperSocket.SocketBase.CloseReason reason)
     {
         LogHelper.Receive("Closed[" + session.RemoteEndPoint + "],Reason:" + reason);
     }
@@ -383,7 +383,8 @@ public class WebSocketLoader
                                             }
                                             else
                                             {
-                                                Database.Spine_HRMS(int.Parse(userid1), t, d1.ToString(), null);
+                                                if (Program.ERPID == 5)
+                                                    Database.Spine_HRMS(int.Parse(userid1), t, d1.ToString(), null);
                                                 Database.ExecuteTextDataTable(con, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + userid1 + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + d1 + "','N','" + FormStringforTimmy(recmode, userid) + "')");
                                             }
                                             DataTable userrow = null;
@@ -434,7 +435,7 @@ public class WebSocketLoader
                                                     {
                                                         DataTable dtday = null;
                                                         //Calculate the daily attendance for that particular day 
-                                                        Zaltezo._7.AttendanceProcess.CalculateAttendanceFast(int.Parse(userrow.Rows[0]["Empid"].ToString()), t, t, Database._WF_APPLICATION, Database.dtshiftLists, api, 0, dtday);
+                                                        Zaltezo._7.AttendanceProcess.CalculateAttendanceFast(int.Parse(userrow.Rows[0]["Empid"].ToString()), t, t, Database._WF_APPLICATION, dwsid, api, 0, dtday);
                                                     }
                                                     catch (Exception ex)
                                                     {
@@ -504,7 +505,7 @@ public class WebSocketLoader
                                 dt = null;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    AccessDataBase.GetDataTable("Select * from mst_employee where CardNo='" + username + "'");
+                                    dt = AccessDataBase.GetDataTable("Select * from mst_employee where CardNo='" + username + "'");
                                 }
                                 else
                                 {
@@ -531,7 +532,7 @@ public class WebSocketLoader
                                         if (Database.dbtype == "MS ACCESS")
                                         {
                                             dt1 = AccessDataBase.GetDataTable("SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
-                                            AccessDataBase.InsertData(SQLnew);
+                                            AccessDataBase.InsertData(SQLnew.Replace("[dbo].", "").Replace("getdate()", "Date()"));
                                             AccessDataBase.InsertData("update mst_employee  Set  shiftType ='" + dt1.Rows[0]["shiftType"].ToString() + "',SecondOffDayType='" + dt1.Rows[0]["SecondOffDayType"].ToString() + "',SecondOffDay='" + dt1.Rows[0]["SecondOffDay"].ToString().Trim() + "',HalfDayShiftId=" + dt1.Rows[0]["HalfDayShiftId"].ToString() + ",ShiftCode='" + dt1.Rows[0]["ShiftCode"].ToString() + "',HalfDayShiftCode='" + dt1.Rows[0]["HalfDayShiftCode"].ToString() + "',ShiftRemainDays=" + dt1.Rows[0]["ShiftRemainDays"].ToString() + ",CDays=" + dt1.Rows[0]["CDays"].ToString() + " where empid=(select max(empid) from mst_employee)");
                                         }
                                         else
@@ -568,12 +569,12 @@ public class WebSocketLoader
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("Delete From tblEnroll Where  EnrollNumber=" + userid + "  and  FingerNumber=" + backupnum);
-                                    AccessDataBase.InsertData("Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd,Privilige) Values(" + carddata + "," + backupnum + "," + carddata + "," + admin + ")");
+                                    AccessDataBase.InsertData("Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd,Privilige) Values(" + userid + "," + backupnum + "," + carddata + "," + admin + ")");
                                 }
                                 else
                                 {
                                     Database.ExecuteText(Database._WF_APPLICATION, "Delete From tblEnroll Where  EnrollNumber=" + userid + "  and  FingerNumber=" + backupnum);
-                                    Database.ExecuteText(Database._WF_APPLICATION, "Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd,Privilige) Values(" + carddata + "," + backupnum + "," + carddata + "," + admin + ")");
+                                    Database.ExecuteText(Database._WF_APPLICATION, "Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd,Privilige) Values(" + userid + "," + backupnum + "," + carddata + "," + admin + ")");
                                 }
                             }
                             else if (backupnum == 11)
@@ -615,7 +616,10 @@ public class WebSocketLoader
                             bool result = _ori.Value<bool>("result");
                             if (result)
                             {
-                                Database.ExecuteText(Database.tempconstr, "Truncate table  temp_enrollData ");
+                                if (Database.dbtype == "MS ACCESS")
+                                    AccessDataBase.InsertData("Delete from temp_enrollData");
+                                else
+                                    Database.ExecuteText(Database.tempconstr, "Truncate table  temp_enrollData ");
                                 int count = _ori.Value<int>("count");
                                 int from = _ori.Value<int>("from");
                                 int to = _ori.Value<int>("to");
@@ -679,12 +683,12 @@ public class WebSocketLoader
                                     if (Database.dbtype == "MS ACCESS")
                                     {
                                         AccessDataBase.InsertData("Delete From tblEnroll Where  EnrollNumber=" + enrollid + "  and  FingerNumber=" + backupnum + "" ?? "");
-                                        AccessDataBase.InsertData("Insert into  tblEnroll(EnrollNumber,FingerNumber,Privilige) Values(" + carddata + "," + backupnum + "," + carddata + ")");
+                                        AccessDataBase.InsertData("Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd) Values(" + enrollid + "," + backupnum + "," + carddata + ")");
                                     }
                                     else
                                     {
                                         Database.ExecuteText(Database.tempconstr, "Delete From tblEnroll Where  EnrollNumber=" + enrollid + "  and  FingerNumber=" + backupnum + "" ?? "");
-                                        Database.ExecuteText(Database.tempconstr, "Insert into  tblEnroll(EnrollNumber,FingerNumber,Privilige) Values(" + carddata + "," + backupnum + "," + carddata + ")");
+                                        Database.ExecuteText(Database.tempconstr, "Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd) Values(" + enrollid + "," + backupnum + "," + carddata + ")");
                                     }
                                 }
                                 else if (backupnum == 11)
@@ -707,7 +711,7 @@ public class WebSocketLoader
                                     DataTable dt = null;
                                     if (Database.dbtype == "MS ACCESS")
                                     {
-                                        AccessDataBase.GetDataTable("Select * from mst_employee where CardNo='" + username + "'");
+                                        dt = AccessDataBase.GetDataTable("Select * from mst_employee where CardNo='" + username + "'");
                                     }
                                     else
                                     {
@@ -721,7 +725,7 @@ public class WebSocketLoader
                                         DataTable dt1 = null;
                                         if (Database.dbtype == "MS ACCESS")
                                         {
-                                            AccessDataBase.GetDataTable("SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
+                                            dt1 = AccessDataBase.GetDataTable("SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
                                         }
                                         else
                                         {
@@ -729,10 +733,10 @@ public class WebSocketLoader
                                         }
                                         if (dt1.Rows.Count > 0)
                                         {
-                                            string SQLnew = "INSERT INTO [dbo].[Mst_Employee]([EmpName],[FatherName],[EmpCode],[pwd],[CardNo],[CompanyId],[DeptId],[DesigId],[BranchId],[OTimePoliceId],[DateofJoin],[ReginDate],[SuperiourName] ,[ShiftId],[ShiftType] ,[ShiftPatternId],[IsAutoShift],[Auto_Shifts] ,[FirstOffDay],[SecondOffDayType],[SecondOffDay] ,[HalfDayShiftId]  ,[SecondWeekOffDays],[ShiftRemaindays],[CDays],[ShiftStartDate] ,[ShiftCode],[HalfDayShiftCode] ,[ImagePath],[active] ,[On_Date],[By_User],[EmailAddress] ,[BSalary]  ,[LeaveActive] ,[LaveBalance] ,[PhoneNo],[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1])     VALUES     ('" + enrollid + "','','" + enrollid + "','" + enrollid + "','" + enrollid + "'," + dt1.Rows[0]["CompanyId"].ToString() + "," + dt1.Rows[0]["Deptid"].ToString() + "," + dt1.Rows[0]["DesigId"].ToString() + "," + dt1.Rows[0]["BranchId"].ToString() + "," + dt1.Rows[0]["OTimePoliceId"].ToString() + ",'" + DateTime.Now.ToString("01/01/yyyy") + "','','','" + dt1.Rows[0]["ShiftId"].ToString() + "','','',0,'','','','',1,'',1,1,getdate(),'','','',1,getdate(),1,'','','','','',1,'',1,'')";
+                                            string SQLnew = "INSERT INTO [dbo].[Mst_Employee]([EmpName],[FatherName],[EmpCode],[pwd],[CardNo],[CompanyId],[DeptId],[DesigId],[BranchId],[OTimePoliceId],[DateofJoin],[ReginDate],[SuperiourName] ,[ShiftId],[ShiftType] ,[ShiftPatternId],[IsAutoShift],[Auto_Shifts] ,[FirstOffDay],[SecondOffDayType],[SecondOffDay] ,[HalfDayShiftId]  ,[SecondWeekOffDays],[ShiftRemaindays],[CDays],[ShiftStartDate] ,[ShiftCode],[HalfDayShiftCode] ,[ImagePath],[active] ,[On_Date],[By_User],[EmailAddress] ,[BSalary]  ,[LeaveActive] ,[LaveBalance] ,[PhoneNo],[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1])     VALUES     ('" + enrollid + "','','" + enrollid + "','" + enrollid + "','" + username + "'," + dt1.Rows[0]["CompanyId"].ToString() + "," + dt1.Rows[0]["Deptid"].ToString() + "," + dt1.Rows[0]["DesigId"].ToString() + "," + dt1.Rows[0]["BranchId"].ToString() + "," + dt1.Rows[0]["OTimePoliceId"].ToString() + ",'" + DateTime.Now.ToString("01/01/yyyy") + "','','','" + dt1.Rows[0]["ShiftId"].ToString() + "','','',0,'','','','',1,'',1,1,getdate(),'','','',1,getdate(),1,'','','','','',1,'',1,'')";
                                             if (Database.dbtype == "MS ACCESS")
                                             {
-                                                AccessDataBase.InsertData(SQLnew);
+                                                AccessDataBase.InsertData(SQLnew.Replace("[dbo].", "").Replace("getdate()", "Date()"));
                                                 AccessDataBase.InsertData("update mst_employee  Set  shiftType ='" + dt1.Rows[0]["shiftType"].ToString() + "',SecondOffDayType='" + dt1.Rows[0]["SecondOffDayType"].ToString() + "',SecondOffDay='" + dt1.Rows[0]["SecondOffDay"].ToString().Trim() + "',HalfDayShiftId=" + dt1.Rows[0]["HalfDayShiftId"].ToString() + ",ShiftCode='" + dt1.Rows[0]["ShiftCode"].ToString() + "',HalfDayShiftCode='" + dt1.Rows[0]["HalfDayShiftCode"].ToString() + "',ShiftRemainDays=" + dt1.Rows[0]["ShiftRemainDays"].ToString() + ",CDays=" + dt1.Rows[0]["CDays"].ToString() + " where empid=(select max(empid) from mst_employee)");
                                             }
                                             else
@@ -762,7 +766,7 @@ public class WebSocketLoader
                             {
                                 bool result = _ori.Value<bool>("result");
                                 string sn = _ori.Value<string>("sn");
-                                string constr = "";
+                                string constr = Database._WF_APPLICATION;
 
                                 if (result)
                                 {
@@ -794,12 +798,12 @@ public class WebSocketLoader
                                         if (Database.dbtype == "MS ACCESS")
                                         {
                                             AccessDataBase.InsertData("Delete From tblEnroll Where  EnrollNumber=" + enrollid + "  and  FingerNumber=" + backupnum + "" ?? "");
-                                            AccessDataBase.InsertData("Insert into  tblEnroll(EnrollNumber,FingerNumber,Privilige) Values(" + carddata + "," + backupnum + "," + carddata + ")");
+                                            AccessDataBase.InsertData("Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd) Values(" + enrollid + "," + backupnum + "," + carddata + ")");
                                         }
                                         else
                                         {
                                             Database.ExecuteText(constr, "Delete From tblEnroll Where  EnrollNumber=" + enrollid + "  and  FingerNumber=" + backupnum + "" ?? "");
-                                            Database.ExecuteText(constr, "Insert into  tblEnroll(EnrollNumber,FingerNumber,Privilige) Values(" + carddata + "," + backupnum + "," + carddata + ")");
+                                            Database.ExecuteText(constr, "Insert into  tblEnroll(EnrollNumber,FingerNumber,pwd) Values(" + enrollid + "," + backupnum + "," + carddata + ")");
                                         }
                                     }
 
@@ -1887,7 +1891,7 @@ public class WebSocketLoader
         if (session == null)
             return;
         String str = "";
-        str = "{\"cmd\":\"adduser\",\"enrollid\":" + enrollId.ToString() + ",\"enrollid\":" + enrollId.ToString() + ",\"enrollid\":" + enrollId.ToString() + "}";
+        str = "{\"cmd\":\"adduser\",\"enrollid\":" + enrollId.ToString() + ",\"backupnum\":" + backupNo.ToString() + ",\"admin\":" + admin.ToString() + "}";
         session.Send(str);
     }
 

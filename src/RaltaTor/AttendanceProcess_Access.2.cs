@@ -71,7 +71,7 @@ namespace RaltaTor
             string outTemp = "";
             rDate = mNDate;
             DataRow[] drr = null;
-            query = "select b.LateArrival,b.EarlyDept,b.Showforlate , EnableShowLunchAsOt, a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
+            query = "select b.LateArrival,b.EarlyDept,b.Showforlate,b.Showforealry , EnableShowLunchAsOt, a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
             try
             {
                 string frdate = "yyyy-MM-dd";
@@ -2632,7 +2632,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                PresentValue = qwe1g1 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2659,7 +2659,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                PresentValue = qwe1g1 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2686,7 +2686,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                PresentValue = qwe1g1 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2713,7 +2713,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g1.ToString());
+                                                PresentValue = qwe1g1 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2767,7 +2767,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                PresentValue = qwe1g111 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2794,7 +2794,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                PresentValue = qwe1g111 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2821,7 +2821,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                PresentValue = qwe1g111 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2848,7 +2848,7 @@ namespace RaltaTor
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()));
-                                                PresentValue = double.Parse("." + qwe1g111.ToString());
+                                                PresentValue = qwe1g111 / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 

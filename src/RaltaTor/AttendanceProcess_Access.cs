@@ -380,7 +380,7 @@ namespace RaltaTor
                                             }
                                             else
                                             {
-                                                status = Shift_Pat.Substring(PatSup, 3);
+                                                status = Shift_Pat.Substring(PatSup - 1, 3);
                                             }
                                         }
                                         catch (Exception)
@@ -549,7 +549,8 @@ namespace RaltaTor
 
                                 // The values for leave, holiday and status are cleared before the
                                 // row is written. Only status, cnt and WO_Value reach the database
-                                // for each day.
+                                // for each day, with the shift type and, for the next month, the days
+                                // left in the block and its code.
                                 cQuery = "";
                                 ss = "";
                                 shiftstring = "";
@@ -571,7 +572,7 @@ namespace RaltaTor
                                 {
                                     // The date is written as yyyy-MM-dd so it does not depend on
                                     // the culture's date format.
-                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + DataTable_Employee.Rows[i]["EmpId"].ToString() + ",'" + strDate.ToString("yyyy-MM-dd") + "','" + SqlText(status) + "','" + SqlText(status) + " ','" + SqlText(shiftstring) + "'," + cnt + "," + WO_Value + ")";
+                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue,ShiftType,paycode,FIRSTHALFLEAVECODE) Values(" + DataTable_Employee.Rows[i]["EmpId"].ToString() + ",'" + strDate.ToString("yyyy-MM-dd") + "','" + SqlText(status) + "','" + SqlText(status) + " ','" + SqlText(shiftstring) + "'," + cnt + "," + WO_Value + ",'" + Tshift + "','" + days + "','" + SqlText(Shift_Pat.Substring(PatSup - 1, 3)) + "')";
                                     AccessDataBase.InsertData(query);
                                 }
 

@@ -34,6 +34,10 @@ namespace SuperWebSocket
         public bool Setup(RootConfig rootConfig, ServerConfig config, SocketServerFactory socketServerFactory,
             object receiveFilterFactory, object logFactory, object connectionFilters, object commandLoaders)
         {
+            // A server is set up once; the login's try/catch around startsocket relies on this to leave the first
+            // setup and its handlers alone.
+            if (mConfig != null)
+                throw new InvalidOperationException("The server has been set up already.");
             if (config == null || config.Port <= 0 || config.Port > 65535)
                 return false;
             IPAddress address;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Net.Http;
 using System.Windows.Forms;
-using Zaltezo._7.Rules;
 
 namespace Zaltezo._7
 {

@@ -646,7 +646,7 @@ namespace Zaltezo._7
             CheckRights();
             if (Database.uid == null)
             {
-                Login l = new Login();
+                oldLogin l = new oldLogin();
             }
             else
             {
@@ -723,7 +723,7 @@ namespace Zaltezo._7
                 DataTable dt3;
                 if ((Database.dbtype == "MS ACCESS"))
                 {
-                    dt3 = AccessDataBase.GetDataTable("SELECT [DeptId],[Dept_Name]  FROM [Mst_Department]  Order by [Dept_Name]");
+                    dt3 = AccessDataBase.GetDataTable("SELECT [ShiftId],[ShiftCode]  FROM [Mst_Shift]  Order by [ShiftCode]");
                 }
                 else
                 {
@@ -1124,7 +1124,7 @@ namespace Zaltezo._7
                     qry4 = Database.empid.ToString() + "|";
                     str = Database.empid.ToString();
                 }
-                else
+                // Temp_EmpId is refilled for every user type, so an emp user's own id is what gets updated.
                 {
                     if ((Database.dbtype == "MS ACCESS"))
                     {

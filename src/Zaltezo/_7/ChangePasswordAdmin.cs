@@ -110,7 +110,7 @@ namespace Zaltezo._7
             SetLanguage();
             if (Database.utype == null)
             {
-                Login l = new Login();
+                oldLogin l = new oldLogin();
                 return;
             }
 

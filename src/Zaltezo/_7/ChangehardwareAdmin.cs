@@ -130,7 +130,7 @@ namespace Zaltezo._7
             SetLanguage();
             if (Database.utype == null)
             {
-                Login lofn = new Login();
+                oldLogin lofn = new oldLogin();
             }
         }
 

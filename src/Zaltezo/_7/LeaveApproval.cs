@@ -350,7 +350,7 @@ namespace Zaltezo._7
                 {//accept condition
                     lblMessage.Visible = false;
                     gv_ListEmp.DataSource = dt;
-                    gv_ListEmp.Columns[0].Width = 0;
+                    gv_ListEmp.Columns[0].Visible = false;
                 }
 
             }

@@ -316,7 +316,7 @@ namespace Zaltezo._7
             gv_LeaveDetails.DataSource = dt;
             // Column 0 is LeaveTypeId. Both grid click handlers read the record id from Cells[0],
             // so it must stay the first column selected by every query below.
-            gv_LeaveDetails.Columns[0].Width = 0;
+            gv_LeaveDetails.Columns[0].Visible = false;
         }
 
         /// <summary>
@@ -534,7 +534,7 @@ namespace Zaltezo._7
                             if (Database.dbtype == "MS ACCESS")
                             {
                                 DataTable dt = new DataTable();
-                                dt = AccessDataBase.GetDataTable(@"SELECT [LeaveTypeId],[LTypeCode],[LTypeName],[WeekOff],[Holiday],[Paid],[isAccrual]  FROM [Mst_LeaveType]  WHERE   [LeaveTypeId] = " + Convert.ToInt32(ID.ToString()) + "");
+                                dt = AccessDataBase.GetDataTable(@"SELECT [LeaveTypeId],[LTypeCode],[LTypeName],[WeekOff],[Holiday],[Paid],[isAccrual]  FROM [Mst_LeaveType]  WHERE   [LTypeCode] = '" + txtLeaveCode.Text.Trim().ToString().Replace("'", "''") + "'");
                                 if (dt.Rows.Count > 0)
                                 {
                                     MessageBox.Show("Message: This  Record Already Exist in Database.");    

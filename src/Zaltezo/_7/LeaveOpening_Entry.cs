@@ -654,7 +654,7 @@ namespace Zaltezo._7
                     // Builds a pipe-separated list such as "12|15|" for InsertEmpId on the server
                     // path.
                     empids = empids + dr[0].ToString() + "|";
-                    qry4 += dr[0].ToString();
+                    qry4 += dr[0].ToString() + ",";
                 }
 
                 // With Few Employee selected and nothing checked, the save stops here, and the
@@ -670,7 +670,7 @@ namespace Zaltezo._7
                     string query4 = "Delete From Temp_EmpId";
                     AccessDataBase.InsertData(query4);
 
-                    string query3 = "Insert Into [Temp_EmpId] (EmpID) Values (" + qry4 + ")";
+                    string query3 = "Insert Into [Temp_EmpId] (EmpID) Select EmpId From Mst_Employee Where EmpId In (" + qry4.TrimEnd(',') + ")";
                     AccessDataBase.InsertData(query3);
                 }
                 else

@@ -197,7 +197,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.txtLeave1.TabIndex),
+                            Convert.ToInt32(this.lblLeave1.TabIndex),
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -219,7 +219,7 @@ namespace Zaltezo._7
                             // BusinessObject.Update_MstLeaveOpening, and the delete above runs
                             // only on the desktop database. Convert.ToDecimal here is outside the
                             // try, so a non-numeric opening throws.
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.txtLeave1.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave1.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave1.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave1.Text);
                         }
 
                         openingText = this.txtLeave1.Text;

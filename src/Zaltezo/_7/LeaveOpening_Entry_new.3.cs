@@ -250,13 +250,13 @@ namespace Zaltezo._7
 
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    // LeaveTypeId is taken from txtLeave1's TabIndex, so changing
+                                    // LeaveTypeId is taken from lblLeave1's TabIndex, so changing
                                     // that control's tab order changes the id stored. The ispaid
                                     // column receives the accrual flag, 1 or 0, worked out above.
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(txtLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave1.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave1.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
 
@@ -267,7 +267,7 @@ namespace Zaltezo._7
                                     // Update_MstLeaveOpening call carrying the TabIndex value, the
                                     // target year, the computed amount and the code. No delete is
                                     // issued on this path.
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(txtLeave1.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave1.TabIndex), Convert.ToInt32(txtYear.Text),
                                                 Convert.ToDecimal(str), lblLeave1.Text);
                                 }
                                 str = txtLeave1.Text;

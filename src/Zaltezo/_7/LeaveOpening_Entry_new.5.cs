@@ -113,12 +113,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave1.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(txtLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave1.Text + "'," + EmpId + "," + LastBalance1 + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave1.Text + "'," + EmpId + "," + LastBalance1 + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(txtLeave1.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave1.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave1.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave1.Text);
 
                                 }
                                 OpeningBalance = txtLeave1.Text;

@@ -9,7 +9,6 @@ namespace Zaltezo._7
         public static string qry1;
         public static string qry2;
         public static string qry3;
-        public static string qry4;
         public static string qry5;
         public static string qry6;
         public static string shiftcode;
@@ -390,6 +389,94 @@ namespace Zaltezo._7
                 ApplyTheme.ApplyCardStyleAll(Btn_Cancel);
                 ApplyTheme.ApplyCardStyleAllOrange(button1);
             }
+        }
+
+        /// <summary>
+        /// As in LeaveOpening_Entry: digits, backspace and '.' reach the box, so amounts like 1.5
+        /// can be typed.
+        /// </summary>
+        private void txtLeave1_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave2_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave3_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave4_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave5_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave6_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave7_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave8_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave9_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave10_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave11_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+        }
+
+        private void txtLeave12_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (e.KeyChar == '.')
+                return;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
         }
 
         /// <summary>

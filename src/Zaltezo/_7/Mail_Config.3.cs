@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.OleDb;
-using GlobalDataAccessLayer;
 using System.Net.NetworkInformation;
 using System.Net.Mail;
 using System.IO.Ports;

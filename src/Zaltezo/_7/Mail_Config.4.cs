@@ -1,4 +1,3 @@
-using AttendanceTracker11._9.backup_1._9;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using TelreVo;
@@ -8,7 +7,6 @@ using System.Drawing.Text;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static Zaltezo._7.Device_Info;
 using static System.Collections.Specialized.BitVector32;
 
 namespace Zaltezo._7
@@ -32,7 +30,7 @@ namespace Zaltezo._7
                 var headerFont = FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.NORMAL);
                 var boldFont = FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD);
                 var companyFont = FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
-                var coluom_Font = FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.BOLD, BaseColor.BLUE);
+                var coluom_Font = FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.BOLD, BaseColor.Blue);
 
                 PdfPTable header = new PdfPTable(3);
                 header.WidthPercentage = 100;
@@ -362,7 +360,7 @@ namespace Zaltezo._7
 
                     headerTable.SetWidths(widths);
 
-                    var headerFont = FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD, BaseColor.WHITE);
+                    var headerFont = FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD, BaseColor.White);
 
                     // Day captions come from Date1 to Date31 of the first row only, and all 31
                     // columns must exist in newTable.
@@ -389,7 +387,7 @@ namespace Zaltezo._7
 
                     //------------------Data Section
 
-                    var rowFont = FontFactory.GetFont("Arial", 9, BaseColor.BLACK);
+                    var rowFont = FontFactory.GetFont("Arial", 9, BaseColor.Black);
                     int showSerialNo = 1;
                     bool alternateRow = false;
 
@@ -397,7 +395,7 @@ namespace Zaltezo._7
                     {
                         // Shading alternates per employee row, starting with white, then light
                         // grey, and so on.
-                        BaseColor bgColor = alternateRow ? new BaseColor(240, 240, 240) : BaseColor.WHITE;
+                        BaseColor bgColor = alternateRow ? new BaseColor(240, 240, 240) : BaseColor.White;
                         AddPdfCell(headerTable, "Arrived Time", rowFont, bgColor, Element.ALIGN_CENTER);
                         AddPdfCell(headerTable, row["ArrTime1"].ToString(), rowFont, bgColor, Element.ALIGN_LEFT);
                         AddPdfCell(headerTable, row["ArrTime2"].ToString(), rowFont, bgColor,Element.ALIGN_LEFT);
@@ -550,14 +548,16 @@ namespace Zaltezo._7
             {
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    // This copies the ids of active employees whose ReginDate has fewer than 8
-                    // characters into temp_empid. Failures of this step are ignored and the method
-                    // continues.
+                    // This empties temp_empid and copies the ids of active employees whose ReginDate
+                    // has fewer than 8 characters into it. Failures of this step are ignored and the
+                    // method continues.
+                    AccessDataBase.InsertData("Delete From Temp_EmpId");
                     string sql = " INSERT INTO temp_empid (empid) Select  empid from mst_employee where active=1  and len(ReginDate)<8 and Active=1 ";
                     AccessDataBase.InsertData(sql);
                 }
                 else
                 {
+                    Database.ExecuteText(Database.constr, "truncate table temp_empid");
                     Database.ExecuteText(Database.constr, " INSERT INTO temp_empid (empid) Select  empid from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1 ");
                 }
             }

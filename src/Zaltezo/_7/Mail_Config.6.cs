@@ -33,7 +33,7 @@ namespace Zaltezo._7
                 iTextSharp.text.Font titleFont =
                 FontFactory.GetFont("Arial", 16, iTextSharp.text.Font.BOLD);
                 iTextSharp.text.Font companyFont =
-                FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLUE);
+                FontFactory.GetFont("Arial", 11, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Blue);
 
                 // ================= HEADER =================
 
@@ -551,11 +551,13 @@ namespace Zaltezo._7
                 if (Database.dbtype == "MS ACCESS")
                 {
                     string insertst;
+                    AccessDataBase.InsertData("Delete From Temp_EmpId");
                     insertst = " INSERT INTO temp_empid (empid) Select  empid from mst_employee where active=1  and len(ReginDate)<8 and Active=1 ";
                     AccessDataBase.InsertData(insertst);
                 }
                 else
                 {
+                    Database.ExecuteText(Database.constr, "truncate table temp_empid");
                     Database.ExecuteText(Database.constr, " INSERT INTO temp_empid (empid) Select  empid from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1 ");
                 }
 

@@ -5,7 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Net;
 using System.IO;
-using AttendanceTracker11._9;
 namespace Zaltezo._7
 {
     public partial class Mail_Config : Form
@@ -14,6 +13,7 @@ namespace Zaltezo._7
 
         static void lnkGeneratePDF_Click_1(String txtemailadd, String txtpwd, String comboBox1, String txtport)
         {
+            get_filter_1();
             try
             {
 
@@ -88,7 +88,7 @@ namespace Zaltezo._7
                         table.WidthPercentage = 100;
                         float[] widths = { 2f, 4f, 4f, 5f, 6f, 4f, 4f, 4f, 4f, 4f, 3f, 4f, 4f, 4f, 3f, 3f, 4f };
                         table.SetWidths(widths);
-                        Font hFont = FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK);
+                        Font hFont = FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD, BaseColor.Black);
                         string[] headers = { "Sr.No", "Emp.Code", "CardNo", "Name", "Designation", "Shift", "Start Time", "Arr. Time", "Late Hrs", "Dept Time", "Early Hrs", "WrkHrs", "O.Time", "Status", "In Temp", "Out Temp", "Remark" };
 
                         foreach (string h in headers)
@@ -96,7 +96,7 @@ namespace Zaltezo._7
 
                             var cell = new PdfPCell(new Phrase(h, hFont))
                             {
-                                BackgroundColor = BaseColor.WHITE,
+                                BackgroundColor = BaseColor.White,
                                 HorizontalAlignment = Element.ALIGN_CENTER,
                                 Padding = 5f
                             };
@@ -127,13 +127,13 @@ namespace Zaltezo._7
 
                         doc.Add(detailsTable);
 
-                        Font cFont = FontFactory.GetFont("Arial", 9, BaseColor.BLACK);
+                        Font cFont = FontFactory.GetFont("Arial", 9, BaseColor.Black);
 
 
                         bool alternate = false;
                         foreach (System.Data.DataRow row in dt.Rows)
                         {
-                            var bg = alternate ? BaseColor.WHITE : BaseColor.WHITE;
+                            var bg = alternate ? BaseColor.White : BaseColor.White;
                             AddPdfCell_1(table, (i++).ToString(), cFont, bg, Element.ALIGN_CENTER);
                             AddPdfCell_1(table, row["PayCode"].ToString(), cFont, bg);
                             AddPdfCell_1(table, row["CardNo"].ToString(), cFont, bg);

@@ -319,7 +319,7 @@ namespace Zaltezo._7
             }
             if (comboBox1.Text == "smtp.mail.yahoo.com")
             {
-                txtport.Text = "465";
+                txtport.Text = "587";
             }
         }
 
@@ -416,6 +416,7 @@ namespace Zaltezo._7
         {
             byte[] pdf = null;
             string Emailid;
+            get_filter();
 
             try
             {
@@ -598,7 +599,7 @@ namespace Zaltezo._7
                     };
                     table.SetWidths(widths);
 
-                    iTextSharp.text.Font Headerfont = iTextSharp.text.FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.BLACK);
+                    iTextSharp.text.Font Headerfont = iTextSharp.text.FontFactory.GetFont("Arial", 10, iTextSharp.text.Font.BOLD, iTextSharp.text.BaseColor.Black);
                     string[] headers = {
                          "Sr.No",
                          "Emp.Code",
@@ -622,7 +623,7 @@ namespace Zaltezo._7
                     foreach (string header in headers)
                     {
                         iTextSharp.text.pdf.PdfPCell cell = new iTextSharp.text.pdf.PdfPCell(new iTextSharp.text.Phrase(header, Headerfont));
-                        cell.BackgroundColor = iTextSharp.text.BaseColor.WHITE;
+                        cell.BackgroundColor = iTextSharp.text.BaseColor.White;
                         cell.HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER;
                         cell.Padding = 5;
                         table.AddCell(cell);
@@ -655,7 +656,7 @@ namespace Zaltezo._7
                     table1.AddCell(cell_b3);
                     doc.Add(table1);
 
-                    iTextSharp.text.Font normal = iTextSharp.text.FontFactory.GetFont("Arial", 9, iTextSharp.text.BaseColor.BLACK);
+                    iTextSharp.text.Font normal = iTextSharp.text.FontFactory.GetFont("Arial", 9, iTextSharp.text.BaseColor.Black);
 
                     int k = 1;
                     bool isAlternate = false;
@@ -664,7 +665,7 @@ namespace Zaltezo._7
                     {
 
                         // Both choices are white, so toggling the flag does not change the colour.
-                        iTextSharp.text.BaseColor backColor = isAlternate ? iTextSharp.text.BaseColor.WHITE : iTextSharp.text.BaseColor.WHITE;
+                        iTextSharp.text.BaseColor backColor = isAlternate ? iTextSharp.text.BaseColor.White : iTextSharp.text.BaseColor.White;
 
                         AddPdfCell(table, (k++).ToString(), normal, backColor, iTextSharp.text.Element.ALIGN_CENTER);
                         AddPdfCell(table, row["PayCode"].ToString(), normal, backColor);

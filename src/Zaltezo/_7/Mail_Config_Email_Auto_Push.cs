@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Security.Cryptography;
 using System.Data.SqlClient;
-using System.Text.Json;
 using System.Management;
 using MySql.Data.MySqlClient;
 

@@ -155,7 +155,7 @@ namespace Zaltezo._7
 
                                " FirstOffDay as WeeklyOff,CompanyNames as CompanyName  ," +
                                "WeekTimeZone as TZ1 ,WeekTimeZone2 as TZ2 ,WeekTimeZone3 as TZ3 ,WeekTimeZone4 as TZ4," +
-                               "WeekTimeZone4 as TZ5 , Format(Validitystart,'MM/dd/yyyy')     as 'Validity Start' , Format(Validityend,'mm/dd/yyyy')   as 'Validity End' " +
+                               "WeekTimeZone5 as TZ5 , Format(Validitystart,'MM/dd/yyyy')     as 'Validity Start' , Format(Validityend,'mm/dd/yyyy')   as 'Validity End' " +
 
                                 " from  mst_employee e,Mst_EmpOfficeTime p where p.OTimePoliceId=e.OTimePoliceId " +
                                " and e.branchid in(" + data + ") order by EmpCode    ");
@@ -176,7 +176,7 @@ namespace Zaltezo._7
 
                                 " FirstOffDay as WeeklyOff,CompanyNames as CompanyName  ,"+
                                 "WeekTimeZone as TZ1 ,WeekTimeZone2 as TZ2 ,WeekTimeZone3 as TZ3 ,WeekTimeZone4 as TZ4,"+
-                                "WeekTimeZone4 as TZ5 , convert(char(10), Validitystart ,103) as 'Validity Start' ,"+
+                                "WeekTimeZone5 as TZ5 , convert(char(10), Validitystart ,103) as 'Validity Start' ,"+
                                 "convert(char(10), Validityend ,103) as 'Validity End' "+
 
                                 " from  mst_employee e,Mst_EmpOfficeTime p where p.OTimePoliceId=e.OTimePoliceId " +

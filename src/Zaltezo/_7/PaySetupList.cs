@@ -92,7 +92,7 @@ namespace Zaltezo._7
         {
             SetLanguage();
             CheckRights();
-            if (Database.uid == null) { Login m_login = new Login(); }
+            if (Database.uid == null) { oldLogin m_login = new oldLogin(); }
             else
             { Binddata(); }
         }

@@ -341,7 +341,7 @@ namespace Zaltezo._7
             tabPage3.Show();
             tabPage2.Show();
             tabPage1.Show();
-            this.status = 1;
+            status = 1;
 
             int icount = 0;
             decimal sid;

@@ -227,11 +227,6 @@ namespace Zaltezo._7
 
        
 
-        private void radioButton2_CheckedChanged(object sender, EventArgs e)
-        {
-            binddatapayroll();
-        }
-
         private void txtded5_TextChanged(object sender, EventArgs e)
         {
 

@@ -1,6 +1,5 @@
 using System.ComponentModel;
 using System.Windows.Forms;
-using Zaltezo._7.DAL;
 using System.Data.SqlClient;
 
 namespace Zaltezo._7

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using DataAccess;
 using System.Xml;
 using System.IO;
 using System.Reflection;

@@ -990,14 +990,14 @@ rb_FewCompany.Text="عدد قليل من الشركات";
             {
                 for (int i = 0; i <= ds.Rows.Count - 1; i++)
                 {
-                    string frmdt = dat.Substring(0, 4);
+                    string frmdt = dat.Substring(6, 4);
 
-                    frmdt = frmdt + "/12/31";
+                    frmdt = "12/31/" + frmdt;
                     DataTable aa;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
-                         "FROM [Tran_Attendance] where Format (dateoffice,'mm/dd/yyyy') between '" + dat.Trim() + "' and  '" + frmdt + "' and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
+                         "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" + frmdt + "# and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
                     }
                     else
                     {
@@ -1085,14 +1085,14 @@ rb_FewCompany.Text="عدد قليل من الشركات";
             {
                 for (int i = 0; i <= ds.Rows.Count - 1; i++)
                 {
-                    string frmdt = dat.Substring(0, 4);
+                    string frmdt = dat.Substring(6, 4);
 
-                    frmdt = frmdt + "/12/31";
+                    frmdt = "12/31/" + frmdt;
                     DataTable aa;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
-                         "FROM [Tran_Attendance] where Format (dateoffice,'mm/dd/yyyy') between '" + dat.Trim() + "' and  '" + frmdt + "' and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
+                         "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" + frmdt + "# and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
                     }
                     else
                     {
@@ -1179,15 +1179,15 @@ rb_FewCompany.Text="عدد قليل من الشركات";
             {
                 for (int i = 0; i <= ds.Rows.Count - 1; i++)
                 {
-                    string frmdt = dat.Substring(0, 4);
+                    string frmdt = dat.Substring(6, 4);
 
-                    frmdt = frmdt + "/12/31";
+                    frmdt = "12/31/" + frmdt;
                     DataTable aa;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
-                         "FROM [Tran_Attendance] where Format (dateoffice,'mm/dd/yyyy') between '" + dat.Trim() + "' and  '" +
-                         frmdt + "' and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
+                         "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" +
+                         frmdt + "# and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
                     }
                     else
                     {
@@ -1272,17 +1272,17 @@ rb_FewCompany.Text="عدد قليل من الشركات";
             {
                 for (int i = 0; i <= ds.Rows.Count - 1; i++)
                 {
-                    string frmdt = dat.Substring(0, 4);
+                    string frmdt = dat.Substring(6, 4);
                     // Empid must be numeric here. A non-numeric value throws, and the save ends in
                     // btnSave's catch.
                     int emp = Convert.ToInt32(ds.Rows[i]["Empid"].ToString());
-                    frmdt = frmdt + "/12/31";
+                    frmdt = "12/31/" + frmdt;
                     DataTable aa;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
-                         "FROM [Tran_Attendance] where Format (dateoffice,'mm/dd/yyyy') between '" + dat.Trim() + "' and  '" +
-                         frmdt + "' and   [Empid]= " + emp + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + emp + "'");
+                         "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" +
+                         frmdt + "# and   [Empid]= " + emp + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + emp + "'");
                     }
                     else
                     {
@@ -1643,9 +1643,10 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        foreach (DataRowView dr in checkedListBox5_Employee.Items)
+                        AccessDataBase.InsertData("Delete From Temp_EmpId");
+                        foreach (string empId in qry4.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries))
                         {
-                            string s = "INSERT INTO [Temp_EmpId] (EmpID) values(" + (dr[0].ToString()) + ")";
+                            string s = "INSERT INTO [Temp_EmpId] (EmpID) values(" + empId + ")";
                             AccessDataBase.InsertData(s);
                         }
                     }

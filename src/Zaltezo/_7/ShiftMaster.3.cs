@@ -340,6 +340,90 @@ namespace Zaltezo._7
 
 
         /// <summary>
+        /// Fills the grid with every shift, its Select box unticked (boolVal on MS ACCESS, a cast 0
+        /// bit otherwise), the same columns that Select_All_Shift and the search show.
+        /// </summary>
+        private void BindGridView()
+        {
+            DataTable dt;
+            if (Database.dbtype == "MS ACCESS")
+            {
+                dt = AccessDataBase.GetDataTable("SELECT [ShiftId],(select bol_val from boolVal) as [Select],[ShiftCode] AS [Shift Code],[ShiftName] AS [Shift Name] FROM [Mst_Shift]  Order by [ShiftId]");
+            }
+            else
+            {
+                dt = Database.ExecuteTextDataTable(Database.constr.ToString(), "SELECT [ShiftId], (cast(0 as bit)) as [Select],[ShiftCode] AS [Shift Code],[ShiftName] AS 'Shift Name' FROM [Mst_Shift]  Order by [ShiftId]");
+            }
+            gv_ShiftDetails.DataSource = dt;
+            gv_ShiftDetails.Columns[0].Visible = false;
+        }
+
+        /// <summary>
+        /// Binds the half-day shift, second week-off type and the two week-off day lists with the
+        /// rows gv_ShiftDetails_Click shows, so that ClearData finds an item at index 0 in each.
+        /// </summary>
+        private void BindDefaultData()
+        {
+            DataTable dt, dt2, dt3, dt4;
+            if (Database.dbtype == "MS ACCESS")
+            {
+                dt = AccessDataBase.GetDataTable("select top 1  0 as ShiftId, 'None' as ShiftCode from  Mst_User  union all   SELECT  ShiftId,ShiftCode  FROM   Mst_Shift  Order by ShiftId ");
+                dt2 = AccessDataBase.GetDataTable(" select top 1 1 as IIWOTypeId,'None' as IIWOTypeName from mst_user  union all  select top 1 2 as IIWOTypeId,'Half' as IIWOTypeName  from mst_user union all  select  top 1 3 as IIWOTypeId,'Full' as IIWOTypeName   from mst_user   order by IIWOTypeId");
+                dt3 = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from mst_user union all select top 1 2 as DayId, 'Monday' as DayName   from mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from mst_user union all select  top 1 4 as DayId, 'Wednesday' as DayName  from mst_user union all select top 1 5 as DayId, 'Thursday' as DayName from mst_user union all select top 1  6 as DayId, 'Friday' as DayName  from mst_user union all select top 1 7 as DayId, 'Saturday' as DayName from mst_user union all select top 1  8 as DayId, 'None' as DayName from Mst_user  ");
+                dt4 = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from Mst_user union all select top 1 2 as DayId, 'Monday' as DayName  from Mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from Mst_user union all select top 1  4 as DayId, 'Wednesday' as DayName from Mst_user union all select top 1  5 as DayId, 'Thursday' as DayName from Mst_user union all select top 1 6 as DayId, 'Friday' as DayName  from Mst_user union all select top 1 7 as DayId, 'Saturday' as DayName  from Mst_user union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
+            }
+            else
+            {
+                dt = Database.ExecuteTextDataTable(Database.constr, "  select 0 as ShiftId, 'None' as ShiftCode  union all   SELECT  [ShiftId],[ShiftCode]  FROM [Mst_Shift]  Order by ShiftId   ");
+                dt2 = TelreVo.BusinessObject.Select_IIWOtypeList();
+                dt3 = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select top 1  8 as DayId, 'None' as DayName from Mst_user ");
+                dt4 = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
+            }
+            cb_HalfDayShift.DataSource = dt;
+            cb_HalfDayShift.ValueMember = dt.Columns[0].ToString();
+            cb_HalfDayShift.DisplayMember = dt.Columns[1].ToString();
+            cb_SecondWeekOffType.DataSource = dt2;
+            cb_SecondWeekOffType.ValueMember = dt2.Columns[0].ToString();
+            cb_SecondWeekOffType.DisplayMember = dt2.Columns[1].ToString();
+            cb_FirstWeekOff.DataSource = dt3;
+            cb_FirstWeekOff.ValueMember = dt3.Columns[0].ToString();
+            cb_FirstWeekOff.DisplayMember = dt3.Columns[1].ToString();
+            cb_SecondWeekOff.DataSource = dt4;
+            cb_SecondWeekOff.ValueMember = dt4.Columns[0].ToString();
+            cb_SecondWeekOff.DisplayMember = dt4.Columns[1].ToString();
+        }
+
+        /// <summary>
+        /// Opens in add mode with the shift list shown, as the form is left after a save.
+        /// </summary>
+        private void ShiftMaster_Load(object sender, EventArgs e)
+        {
+            BindGridView();
+            BindDefaultData();
+            ClearData();
+        }
+
+        /// <summary>
+        /// The break 1 times are entered only while its box is ticked.
+        /// </summary>
+        private void checkBox_Break1_CheckedChanged(object sender, EventArgs e)
+        {
+            txtBegin1Time.Enabled = checkBox_Break1.Checked;
+            txtEnd1Time.Enabled = checkBox_Break1.Checked;
+            txtHrs1.Enabled = checkBox_Break1.Checked;
+        }
+
+        /// <summary>
+        /// The break 2 times are entered only while its box is ticked.
+        /// </summary>
+        private void checkBox_Break2_CheckedChanged(object sender, EventArgs e)
+        {
+            txtBegin2Time.Enabled = checkBox_Break2.Checked;
+            txtEnd2Time.Enabled = checkBox_Break2.Checked;
+            txtHrs2.Enabled = checkBox_Break2.Checked;
+        }
+
+        /// <summary>
         /// Ticking the box reloads every shift with Select set, using boolVal1 on MS ACCESS and a
         /// cast 1 bit otherwise. Unticking it goes back to BindGridView.
         /// </summary>
@@ -381,16 +465,15 @@ namespace Zaltezo._7
                 // literals.
                 string search = txtSearchShift.Text.Replace("'", "''");
 
-                // The pattern '%text_%_%' matches only when at least two more characters follow
-                // the search text in ShiftCode or ShiftName.
-                string query1 = " SELECT [ShiftId], (cast(0 as bit)) as [Select],[ShiftCode] AS [Shift Code],[ShiftName] AS 'Shift Name' FROM [Mst_Shift]  where ShiftCode like '%" + search + "_%_%' OR ShiftName like '%" + search + "_%_%' Order by [ShiftId]";
+                // The pattern '%text%' matches the search text anywhere in ShiftCode or ShiftName.
+                string query1 = " SELECT [ShiftId], (cast(0 as bit)) as [Select],[ShiftCode] AS [Shift Code],[ShiftName] AS 'Shift Name' FROM [Mst_Shift]  where ShiftCode like '%" + search + "%' OR ShiftName like '%" + search + "%' Order by [ShiftId]";
                 DataTable dt;
                 // MS ACCESS takes the Select column from the boolVal table, while the other
                 // database kind casts 0 to bit. Either way, search results arrive as a Select
                 // column beside the code and name.
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    string query2 = " SELECT [ShiftId],(select bol_val from boolVal) as [Select],[ShiftCode] AS [Shift Code],[ShiftName] AS [Shift Name] FROM [Mst_Shift]  where ShiftCode like '%" + search + "_%_%' OR ShiftName like '%" + search + "_%_%' Order by [ShiftId]";
+                    string query2 = " SELECT [ShiftId],(select bol_val from boolVal) as [Select],[ShiftCode] AS [Shift Code],[ShiftName] AS [Shift Name] FROM [Mst_Shift]  where ShiftCode like '%" + search + "%' OR ShiftName like '%" + search + "%' Order by [ShiftId]";
                     dt = AccessDataBase.GetDataTable(query2); 
                 }
                 else

@@ -1,9 +1,4 @@
 using Newtonsoft.Json;
-using Zaltezo._7.Class;
-using Zaltezo._7.Processing;
-using SelmelioDataAccess;
-using Zaltezo._7.Class.ext;
-using SelmelioDataAccess.Database.Operations;
 using System;
 using System.Data;
 using System.Data.SqlClient;

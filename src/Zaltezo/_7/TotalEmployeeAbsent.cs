@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Odbc;
-using AttendanceManagement;
 using System.Security.Cryptography;
 
 namespace Zaltezo._7
