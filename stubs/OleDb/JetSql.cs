@@ -2,6 +2,8 @@
 // program sends, rewritten for SQLite. Only what the code sends is translated; anything else reaches
 // SQLite as written and fails there. Dates are stored as 'yyyy-MM-dd HH:mm:ss' text: #date# literals,
 // quoted date strings and DateTime parameters are all written that way, so they compare as text.
+// A quoted text or text parameter that INSERT ... VALUES / UPDATE ... SET writes into a column is
+// converted only where that column is a date column, as Jet does; a text column keeps it as written.
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -27,7 +29,15 @@ namespace System.Data.OleDb
         /// <summary>Jet SQL to SQLite; placeholders ? and @name become @p0, @p1... in order. Null means "nothing to run".</summary>
         public static string Translate(string sql, out int parameterCount)
         {
+            return Translate(sql, null, out parameterCount, out _);
+        }
+
+        /// <summary>As above; dateColumns gives a table's date columns, and dateParameters are the parameters
+        /// that the statement writes into one of them.</summary>
+        public static string Translate(string sql, Func<string, ICollection<string>> dateColumns, out int parameterCount, out HashSet<int> dateParameters)
+        {
             parameterCount = 0;
+            dateParameters = new HashSet<int>();
             var lits = new List<string>();
             string code = Extract(sql ?? "", lits);
 
@@ -48,6 +58,11 @@ namespace System.Data.OleDb
             code = Regex.Replace(code, @"\?|@\w+", x => "@p" + (n++));
             parameterCount = n;
 
+            var targets = new Dictionary<string, bool>(); // a literal/parameter written into a column: is it a date column?
+            if (dateColumns != null) Targets(code, lits, dateColumns, targets);
+            foreach (var t in targets)
+                if (t.Value && t.Key.StartsWith("@p")) dateParameters.Add(int.Parse(t.Key.Substring(2)));
+
             code = UpdateJoin(code);
             code = Regex.Replace(code, @"\bDISTINCTROW\b", "DISTINCT", I);
             code = Top(code);
@@ -61,7 +76,7 @@ namespace System.Data.OleDb
             code = Regex.Replace(code, @"\+(\s*" + Str + @"\d+" + Str + ")", "||$1");
             code = code.Replace("/", "*1.0/"); // Jet's / always divides as floating point
             code = Regex.Replace(code, @"\bMod\b", "%", I);
-            return Restore(FormatAsDate(code), lits);
+            return Restore(FormatAsDate(code), lits, targets);
         }
 
         // Literals leave the code as placeholders, so that no rewrite touches them.
@@ -101,14 +116,77 @@ namespace System.Data.OleDb
             return sb.ToString();
         }
 
-        static string Restore(string code, List<string> lits)
+        // The values that INSERT INTO t (a, b) VALUES (x, y) and UPDATE t SET a = x WHERE ... write into a
+        // column, where the value is a quoted text or a parameter, with whether that column is a date column.
+        static void Targets(string code, List<string> lits, Func<string, ICollection<string>> dateColumns, Dictionary<string, bool> targets)
+        {
+            var columns = new List<string>();
+            var values = new List<string>();
+            Match m = Regex.Match(code, @"^\s*INSERT\s+INTO\s+(" + Name + @")\s*\(([^()]*)\)\s*VALUES\s*\((.*)\)\s*$", I);
+            if (m.Success)
+            {
+                columns.AddRange(SplitTopLevel(m.Groups[2].Value, ','));
+                values.AddRange(SplitTopLevel(m.Groups[3].Value, ','));
+            }
+            else if ((m = Regex.Match(code, @"^\s*UPDATE\s+(" + Name + @")\s+SET\s+(.*)$", I)).Success)
+            {
+                string sets = m.Groups[2].Value;
+                for (int i = 0, depth = 0; i < sets.Length; i++)
+                {
+                    if (sets[i] == '(') depth++;
+                    else if (sets[i] == ')') depth--;
+                    else if (depth == 0 && IsWord(sets, i, "WHERE")) { sets = sets.Substring(0, i); break; }
+                }
+                foreach (string a in SplitTopLevel(sets, ','))
+                    if (a.IndexOf('=') > 0)
+                    {
+                        columns.Add(a.Substring(0, a.IndexOf('=')));
+                        values.Add(a.Substring(a.IndexOf('=') + 1));
+                    }
+            }
+            else return;
+            ICollection<string> dates = dateColumns(Unquote(m.Groups[1].Value, lits));
+            for (int i = 0; i < columns.Count && i < values.Count; i++)
+            {
+                string v = values[i].Trim();
+                if (Regex.IsMatch(v, @"^(\u0001\d+\u0001|@p\d+)$"))
+                    targets[v] = dates.Contains(Unquote(columns[i], lits));
+            }
+        }
+
+        // t.[name] / [t.name] / name -> name
+        static string Unquote(string name, List<string> lits)
+        {
+            name = name.Trim();
+            name = name.Substring(name.LastIndexOf('.') + 1);
+            Match b = Regex.Match(name, @"^\u0002(\d+)\u0002$");
+            if (b.Success) name = lits[int.Parse(b.Groups[1].Value)];
+            return name.Substring(name.LastIndexOf('.') + 1);
+        }
+
+        /// <summary>A text written into a date column, as Jet converts it (month first): the stored date text,
+        /// or null (SQL Null) where it reads as no date, as an empty text does: Jet refuses those, and a Null
+        /// keeps the table readable.</summary>
+        internal static string IntoDateColumn(string v)
+        {
+            DateTime d;
+            if (TryParseDate(v, true, out d) || DateTime.TryParse(v, CultureInfo.InvariantCulture, DateTimeStyles.AllowWhiteSpaces, out d))
+                return d.ToString(DateFormat, CultureInfo.InvariantCulture);
+            return null;
+        }
+
+        static string Restore(string code, List<string> lits, Dictionary<string, bool> targets)
         {
             return Regex.Replace(code, "([\u0001\u0002\u0003])(\\d+)[\u0001\u0002\u0003]", x =>
             {
                 string v = lits[int.Parse(x.Groups[2].Value)];
                 if (x.Groups[1].Value[0] == Brk)
                     return "[" + (Regex.IsMatch(v, @"^\w+\.\w+$") ? v.Replace(".", "].[") : v) + "]"; // [Ta.IN1] is Ta.IN1 to Jet
-                if (x.Groups[1].Value[0] == Str)
+                if (x.Groups[1].Value[0] == Str && targets.TryGetValue(x.Value, out bool dateColumn))
+                {
+                    if (dateColumn && (v = IntoDateColumn(v)) == null) return "NULL";
+                }
+                else if (x.Groups[1].Value[0] == Str)
                 {
                     // A date string is stored/compared as a date, except where Jet compares it with the
                     // text of a Format(...)/other function result: "Format(d,'mm/dd/yyyy') = '01/15/2024'".

@@ -4,6 +4,7 @@
 // hand the work to SQLite through Mono.Data.Sqlite: the "Data Source" of the connection string is a
 // SQLite file. Jet SQL is rewritten by JetSql; parameters bind by position, as in OleDb. Readers are
 // read through at once and hold no lock; date columns (declared DATETIME) come back as DateTime.
+// Each file's date columns are looked up once per table (PRAGMA table_info) for JetSql; DDL forgets them.
 using System.Collections;
 using System.Collections.Generic;
 using System.Data.Common;
@@ -16,7 +17,10 @@ namespace System.Data.OleDb
 {
     public sealed class OleDbConnection : DbConnection
     {
+        // The date columns of each table of each database file ("file|table"), for INSERT/UPDATE targets.
+        static readonly Dictionary<string, HashSet<string>> dateColumns = new Dictionary<string, HashSet<string>>(StringComparer.OrdinalIgnoreCase);
         SqliteConnection sqlite;
+        string file;
 
         public OleDbConnection(string connectionString) { ConnectionString = connectionString; }
 
@@ -49,6 +53,7 @@ namespace System.Data.OleDb
                 cmd.ExecuteNonQuery();
             }
             sqlite = c;
+            file = path;
             OnStateChange(new StateChangeEventArgs(ConnectionState.Closed, ConnectionState.Open));
         }
 
@@ -70,6 +75,24 @@ namespace System.Data.OleDb
             if (disposing) Close();
             base.Dispose(disposing);
         }
+
+        /// <summary>The columns of a table that Mono reads as DateTime (declared DATETIME, DATE, TIME...).</summary>
+        internal ICollection<string> DateColumns(string table)
+        {
+            lock (dateColumns)
+            {
+                if (dateColumns.TryGetValue(file + "|" + table, out HashSet<string> set)) return set;
+                set = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+                using (var cmd = new SqliteCommand("PRAGMA table_info([" + table + "])", Sqlite))
+                using (SqliteDataReader r = cmd.ExecuteReader())
+                    while (r.Read())
+                        if (Regex.IsMatch(r["type"].ToString(), @"^\s*(DATE|TIME|SMALLDATE)", RegexOptions.IgnoreCase)) set.Add(r["name"].ToString());
+                return dateColumns[file + "|" + table] = set;
+            }
+        }
+
+        /// <summary>A table was created, altered or dropped: look the date columns up again.</summary>
+        internal static void SchemaChanged() { lock (dateColumns) dateColumns.Clear(); }
 
         internal SqliteConnection Sqlite
         {
@@ -152,21 +175,23 @@ namespace System.Data.OleDb
         {
             if (Connection == null) throw new InvalidOperationException("ExecuteReader: Connection property has not been initialized.");
             SqliteConnection con = Connection.Sqlite;
-            string sql = JetSql.Translate(CommandText, out int count);
+            if (Regex.IsMatch(CommandText ?? "", @"^\s*(CREATE|ALTER|DROP)\b", RegexOptions.IgnoreCase)) OleDbConnection.SchemaChanged();
+            string sql = JetSql.Translate(CommandText, Connection.DateColumns, out int count, out HashSet<int> dates);
             if (sql == null) return null;
             if (count > parameters.Count) throw new InvalidOperationException("No value given for one or more required parameters.");
             var c = new SqliteCommand(sql, con);
             if (Transaction != null) c.Transaction = Transaction.Sqlite;
             c.CommandTimeout = CommandTimeout;
             for (int i = 0; i < count; i++)
-                c.Parameters.Add(new SqliteParameter("@p" + i, ToStored(parameters[i].Value)));
+                c.Parameters.Add(new SqliteParameter("@p" + i, ToStored(parameters[i].Value, dates.Contains(i))));
             return c;
         }
 
-        /// <summary>How a value is kept in the file: dates as text, Yes/No as 1/0.</summary>
-        internal static object ToStored(object v)
+        /// <summary>How a value is kept in the file: dates as text, Yes/No as 1/0; a text for a date column as a date.</summary>
+        internal static object ToStored(object v, bool dateColumn)
         {
             if (v == null) return DBNull.Value;
+            if (v is string && dateColumn) return (object)JetSql.IntoDateColumn((string)v) ?? DBNull.Value;
             if (v is DateTime) return ((DateTime)v).ToString(JetSql.DateFormat, CultureInfo.InvariantCulture);
             if (v is bool) return (bool)v ? 1 : 0;
             return v;
