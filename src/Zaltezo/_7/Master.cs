@@ -306,17 +306,17 @@ namespace Zaltezo._7
                 }
                 else if (Database.language == "Persian")
                 {
-                    ReportViewer f = new ReportViewer();
+                    Report_Viewer f = new Report_Viewer();
                     f.ShowDialog();
                 }
                 else if (Database.language == "Thai")
                 {
-                    ReportViewer f = new ReportViewer();
+                    Report_Viewer f = new Report_Viewer();
                     f.ShowDialog();
                 }
                 else if (Database.language == "Turkish")
                 {
-                    ReportViewer f = new ReportViewer();
+                    Report_Viewer f = new Report_Viewer();
                     f.ShowDialog();
                 }
 
@@ -341,7 +341,7 @@ namespace Zaltezo._7
 
                 else if (Database.language == "Korea")
                 {
-                    ReportViewer f = new ReportViewer();
+                    Report_Viewer f = new Report_Viewer();
                     f.ShowDialog();
                 }
                

@@ -527,7 +527,7 @@ namespace Zaltezo._7
             txtdate.Text = txtdate.Text = System.DateTime.Now.ToString("MM/01/yyyy");
             if (Database.uid == null)
             {
-                Login l = new Login();
+                oldLogin l = new oldLogin();
             }
             else
             {
@@ -751,8 +751,11 @@ namespace Zaltezo._7
                     string sqlQry = "Delete From Temp_EmpId";
                     AccessDataBase.InsertData(sqlQry);
 
-                    string sqlQry1 = "Insert Into [Temp_EmpId] (EmpID) Values (" + qry4 + ")";
-                    AccessDataBase.InsertData(sqlQry1);
+                    foreach (DataRowView row4 in chkemployeelist.CheckedItems)
+                    {
+                        string sqlQry1 = "Insert Into [Temp_EmpId] (EmpID) Values (" + row4[0].ToString() + ")";
+                        AccessDataBase.InsertData(sqlQry1);
+                    }
                 }
                 else
                     BusinessObject.InsertEmpId(empname);
@@ -877,8 +880,8 @@ namespace Zaltezo._7
             Database.rpttodt = todate;
             if (radioButton2.Checked == true)
             {
-                string date = txtdate.Text.Substring(3, 2) + "/" + txtdate.Text.Substring(0, 2) + "/" + txtdate.Text.Substring(6, 4);
-                string todate1 = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
+                string date = txtdate.Text.Substring(0, 2) + "/" + txtdate.Text.Substring(3, 2) + "/" + txtdate.Text.Substring(6, 4);
+                string todate1 = txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(6, 4);
                 int i = 0;
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
@@ -926,7 +929,7 @@ namespace Zaltezo._7
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    string account = " select    machineno as TMNo,Format(punchdatetime,'mmddyyyy')  as date1,Format(punchdatetime, 'mmddyyyy')  as time1,  Cstr(cardno)  as EnNo   from Tran_MachineRawpunch where  Format(punchdatetime,'mm/dd/yyyy')  between '" + fromdatediff.Trim() + "'  and '" + tidate.Trim() + "' order by  punchdatetime";
+                    string account = " select    machineno as TMNo,Format(punchdatetime,'yyyymmdd')  as date1,Format(punchdatetime, 'hhnnss')  as time1,  Cstr(cardno)  as EnNo   from Tran_MachineRawpunch where  Format(punchdatetime,'mm/dd/yyyy')  between '" + fromdatediff.Trim() + "'  and '" + tidate.Trim() + "' order by  punchdatetime";
                     dt = AccessDataBase.GetDataTable(account);
                 }
                 else
@@ -1038,37 +1041,37 @@ namespace Zaltezo._7
                 }
                 if (Database.language == "English")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer objreport = new Report_Viewer();
                     objreport.ShowDialog();
                 }
                 else if (Database.language == "Arabic")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer_Arabic objreport = new Report_Viewer_Arabic();
                     objreport.ShowDialog();
                 }
                 else if (Database.language == "Persian")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer objreport = new Report_Viewer();
                     objreport.ShowDialog();
                 }
                 else if (Database.language == "Thai")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer objreport = new Report_Viewer();
                     objreport.ShowDialog();
                 }
                 else if (Database.language == "Turkish")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer objreport = new Report_Viewer();
                     objreport.ShowDialog();
                 }
                 else if (Database.language == "Korea")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer objreport = new Report_Viewer();
                     objreport.ShowDialog();
                 }
                 else if (Database.language == "Spanish")
                 {
-                    ReportViewer objreport = new ReportViewer();
+                    Report_Viewer_Spanish objreport = new Report_Viewer_Spanish();
                     objreport.ShowDialog();
                 }
             }
@@ -2483,6 +2486,9 @@ namespace Zaltezo._7
             dataGridView1.Name = "dataGridView1";
             dataGridView1.Size = new Size(27, 45);
             dataGridView1.TabIndex = 125;
+            // The grid sits outside the form and only carries the export rows. Under Mono a shown grid
+            // narrower than its row headers throws while painting with no columns, which ends ShowDialog.
+            dataGridView1.Visible = false;
             // 
             // groupBox1
             // 

@@ -25,6 +25,17 @@ namespace Zaltezo._7
 
         }
 
+        /// <summary>
+        /// The report definitions are not in this program: the viewer opens titled with the report
+        /// that the calling form chose in GlobalVariable.ReportName.
+        /// </summary>
+        private void Report_Viewer_Load(object sender, EventArgs e)
+        {
+            SetLanguage();
+            this.Text = this.Text + " - " + GlobalVariable.ReportName;
+            reportViewer1.RefreshReport();
+        }
+
         
         /// <summary>
         /// Uses the outer window size, borders and title bar included, not the client area.

@@ -16,11 +16,22 @@ namespace Zaltezo._7
         public static string comp_name;
         public static string comp_address;
         public static string comp_phone;
-        private ReportViewer reportViewer1;
+        private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;
         private System.ComponentModel.IContainer components = null;
         public Report_Viewer_Arabic()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The report definitions are not in this program: the viewer opens titled with the report
+        /// that the calling form chose in GlobalVariable.ReportName.
+        /// </summary>
+        private void Report_Viewer_Load(object sender, EventArgs e)
+        {
+            SetLanguage();
+            this.Text = this.Text + " - " + GlobalVariable.ReportName;
+            reportViewer1.RefreshReport();
         }
         /// <summary>
         /// Runs once when a drag-resize finishes, not on every size step. The viewer then takes the

@@ -14,12 +14,21 @@ namespace Zaltezo._7
         public static string comp_name;
         public static string comp_address;
         public static string comp_phone;
-        private ReportViewer reportViewer1;
-        private IContainer components = null;
 
         public Report_Viewer_Portuguese()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The report definitions are not in this program: the viewer opens titled with the report
+        /// that the calling form chose in GlobalVariable.ReportName.
+        /// </summary>
+        private void Report_Viewer_Load(object sender, EventArgs e)
+        {
+            SetLanguage();
+            this.Text = this.Text + " - " + GlobalVariable.ReportName;
+            reportViewer1.RefreshReport();
         }
 
         /// <summary>

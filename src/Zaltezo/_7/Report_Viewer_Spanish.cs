@@ -17,7 +17,7 @@ namespace Zaltezo._7
 
         public static string comp_phone;
 
-        private ReportViewer reportViewer1;
+        private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;
 
         private IContainer components = null;
 
@@ -25,6 +25,17 @@ namespace Zaltezo._7
         {
             InitializeComponent();
 
+        }
+
+        /// <summary>
+        /// The report definitions are not in this program: the viewer opens titled with the report
+        /// that the calling form chose in GlobalVariable.ReportName.
+        /// </summary>
+        private void Report_Viewer_Load(object sender, EventArgs e)
+        {
+            SetLanguage();
+            this.Text = this.Text + " - " + GlobalVariable.ReportName;
+            reportViewer1.RefreshReport();
         }
 
         /// <summary>

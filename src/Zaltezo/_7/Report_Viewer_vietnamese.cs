@@ -20,6 +20,17 @@ namespace Zaltezo._7
         {
             InitializeComponent();
         }
+
+        /// <summary>
+        /// The report definitions are not in this program: the viewer opens titled with the report
+        /// that the calling form chose in GlobalVariable.ReportName.
+        /// </summary>
+        private void Report_Viewer_Load(object sender, EventArgs e)
+        {
+            SetLanguage();
+            this.Text = this.Text + " - " + GlobalVariable.ReportName;
+            reportViewer1.RefreshReport();
+        }
         private void Report_Viewer_ResizeEnd(object sender, EventArgs e)
         {
             // Width and Height are the outer window size, border and title bar included, not the

@@ -191,7 +191,10 @@ namespace Zaltezo._7
             {
                 if ( Database.uid.ToString() != "emp")
                 {
-                    dtper = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
+                    if (Database.dbtype == "MS ACCESS")
+                        dtper = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
+                    else
+                        dtper = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
                     // If no user row comes back, Rows[0] throws and the catch closes the form.
                     Flag = dtper.Rows[0]["per"].ToString();
                 }
@@ -344,7 +347,7 @@ namespace Zaltezo._7
             // With no user id the Login form opens, and this form stays open alongside it.
             if (Database.uid == null)
             {
-                Login frmhome = new Login();
+                oldLogin frmhome = new oldLogin();
                 frmhome.Show();
             }
             else
@@ -710,9 +713,10 @@ namespace Zaltezo._7
                 if (dtF.Rows.Count > 0)
                 {
 
-                    // The dialog result is not checked, and ".csv" is always appended. A chosen
-                    // name of "pay" writes "pay.csv", while "pay.csv" writes "pay.csv.csv".
-                    saveFileDialog1.ShowDialog();
+                    // ".csv" is always appended. A chosen name of "pay" writes "pay.csv", while
+                    // "pay.csv" writes "pay.csv.csv".
+                    if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                        return;
                     string excelpath = "";
                     excelpath = saveFileDialog1.FileName + ".csv";
                     
@@ -1693,6 +1697,8 @@ namespace Zaltezo._7
             // 
             // txtdate
             // 
+            // The month picker: Load writes its Text as MM/yyyy, which Mono parses with this format.
+            this.txtdate.CustomFormat = "MM/yyyy";
             this.txtdate.Format = DateTimePickerFormat.Custom;
             this.txtdate.Location = new Point(20, 51);
             this.txtdate.Margin = new Padding(4, 4, 4, 4);

@@ -3,9 +3,6 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Oracle.ManagedDataAccess.Client;
 using System.Windows.Forms.DataVisualization.Charting;
-using AccessControl.Classes;
-using Selmelio.Models.Access_Control;
-using Selmelio.BLL.Access_Control;
 
 namespace Zaltezo._7
 {

@@ -590,7 +590,6 @@ namespace Zaltezo._7
 				qry1 = qry1.Remove(qry1.Length - 1);
 				qry1 += ")";
 			}
-			qry1 = "";
 			if (Allshift1.Checked)
 			{
 				qry2 = " and BranchID in(0,";
@@ -1357,7 +1356,6 @@ namespace Zaltezo._7
 				qry1 = qry1.Remove(qry1.Length - 1);
 				qry1 += ")";
 			}
-			qry1 = "";
 			if (Allshift1.Checked)
 			{
 				qry2 = " and BranchID in(0,";
