@@ -12,7 +12,6 @@ using Oracle.ManagedDataAccess.Client;
 using Newtonsoft.Json;
 using Emgu.CV;
 using Emgu.CV.Structure;
-using Emgu.Util;
 
 
 namespace Zaltezo._7

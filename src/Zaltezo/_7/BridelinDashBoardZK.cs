@@ -182,6 +182,11 @@ namespace Zaltezo._7
         private TabControl tabControl1;
         private AxRealSvrOcxTcpLib.AxRealSvrOcxTcp axRealSvrOcxTcp1;
         private IContainer components = null;
+        /// <summary>
+        /// Counts timer2 ticks since the last punch was shown. It is shared by every instance of
+        /// the form.
+        /// </summary>
+        public static int count1;
 
         public BridelinDashBoardZK()
         {
@@ -528,14 +533,14 @@ namespace Zaltezo._7
             else if (formname == "MailConfig")
             {
                 Database.formname = "MailConfig";
-                MailConfig frm = new MailConfig();
+                Mail_Config frm = new Mail_Config();
                 frm.ShowDialog();
             }
 
             else if (formname == "DataManagement")
             {
                 Database.formname = "DataManagement";
-                RaltaTor.DataManagement frm = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 frm = RaltaTor.HardwareManagement1.GetForm(null);
                 frm.ShowDialog();
             }
 
@@ -643,7 +648,7 @@ namespace Zaltezo._7
             else if (formname == "DataManagement")
             {
                 Database.formname = "DataManagement";
-                RaltaTor.DataManagement frm = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 frm = RaltaTor.HardwareManagement1.GetForm(null);
                 frm.ShowDialog();
 
             }
@@ -675,7 +680,7 @@ namespace Zaltezo._7
             else if (formname == "Monthly")
             {
                 Database.formname = "Monthly";
-                Monthly frm = new Monthly();
+                MonthlyUpdated frm = new MonthlyUpdated();
                 frm.ShowDialog();
             }
             else if (formname == "Master")
@@ -863,7 +868,7 @@ namespace Zaltezo._7
 
             // ShowDialog blocks here. Everything below, including the reads of Database.uid, runs
             // only after the login dialog closes.
-            KhalidoldLogin obj = new KhalidoldLogin();
+            oldLogin obj = new oldLogin();
             obj.ShowDialog();
 
             setLanguage();

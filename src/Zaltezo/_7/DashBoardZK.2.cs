@@ -9,18 +9,11 @@ using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Xml;
-using DoNetDrive.Core.Log;
-using DoNetDrive.Core.Tools;
 using DoNetDrive.Protocol;
-using DoNetDrive.Protocol.Core;
-using DoNetDrive.Protocol.CommandDetailFactory;
-using DoNetDrive.Protocol.CommandImpl;
-using DoNetDrive.Protocol.Maintenance;
-using DoNetDrive.Protocol.Fingerprint.Device;
+using static DoNetDrive.Protocol.CommandDetailFactory;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using MySql.Data.MySqlClient;
 using DoNetDrive.Protocol.Door;
-using DoNetDrive.Common.Util;
 using System.Net.Sockets;
 using System.Timers;
 namespace Zaltezo._7
@@ -28,6 +21,30 @@ namespace Zaltezo._7
     public partial class DashBoardZK : Form, INMain
     {
         #region fingerprintsdk
+        /// <summary>
+        /// Result codes of the FKAttend.dll calls (FK_*), with the values the sibling switches
+        /// (Selmelio_DashBoard.ReturnResultPrint, HardwareManagement1.ReturnResultPrint) give them.
+        /// </summary>
+        public enum De
+        {
+            RUN_SUCCESS = 1,
+            RUNERR_COMM_NOT_SUPPORT = 0,
+            RUNERR_UNKNOWN = -1,
+            RUNERR_COMM_PORT_NOT_OPEN = -2,
+            RUNERR_WRITE_FAIL = -3,
+            RUNERR_READ_FAIL = -4,
+            RUNERR_PARAMETER = -5,
+            RUNERR_NO_RUN = -6,
+            RUNERR_ONLY_ONE_ROW = -7,
+            RUNERR_NO_FIND = -8,
+            RUNERR_MEMORY = -9,
+            RUNERR_INVALID_CODE = -10,
+            RUNERR_FP_FULL = -11,
+            RUNERR_FP_ID_EXIST = -12,
+            RUNERR_FP_MANAGER_FULL = -14,
+            RUNERR_FP_DATA_VER_ERROR = -15
+        }
+
         /// <summary>
         /// Turns a device result code into the English text shown to the user. Any code not listed
         /// falls through to "Unknown error", the same text as RUNERR_UNKNOWN, so the message alone
@@ -581,13 +598,13 @@ namespace Zaltezo._7
             else if (formname == "MailConfig")
             {
                 Database.formname = "MailConfig";
-                MailConfig MC = new MailConfig();
+                Mail_Config MC = new Mail_Config();
                 MC.ShowDialog();
             }
             else if (formname == "DataManagement")
             {
                 Database.formname = "DataManagement";
-                RaltaTor.DataManagement DM = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 DM = RaltaTor.HardwareManagement1.GetForm(this);
                 DM.ShowDialog();
             }
             else if (formname == "Sms_Config")
@@ -667,7 +684,7 @@ namespace Zaltezo._7
                 Database.formname = "DataTransfer";
                 // This form is obtained through GetForm with this dashboard, not constructed here
                 // like the others.
-                DataTransfer DT = DataTransfer.GetForm(this);
+                RaltaTor.HardwareManagement1 DT = RaltaTor.HardwareManagement1.GetForm(this);
                 DT.ShowDialog();
             }
             else if (formname == "UploadFromUsb")
@@ -715,7 +732,7 @@ namespace Zaltezo._7
             else if (formname == "Monthly")
             {
                 Database.formname = "Monthly";
-                Monthly MU = new Monthly();
+                MonthlyUpdated MU = new MonthlyUpdated();
                 MU.ShowDialog();
             }
             else if (formname == "OEMMonthly")

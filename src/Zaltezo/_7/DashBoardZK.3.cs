@@ -2,40 +2,24 @@
 
 using System;
 using System.Windows.Forms;
-using DoNetDrive.Core.Common;
-using DoNetDrive.Core.Persistence.Entity;
-using DoNetDrive.Core.Service;
-using DoNetDrive.Core.Service.Impl;
-using DoNetDrive.Core.Util;
 using DoNetDrive.Protocol.Fingerprint;
-using DoNetDrive.Protocol.Fingerprint.Entity;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using DotNetty.Buffers;
-using Render;
-using TestDemo;
 using SuperWebSocket;
 using System.Xml.Linq;
 using System.Collections.Generic;
-using Security_Access.Enrol;
-using Security_Access.CheckFinger;
-using Security_Access.Identify;
 using System.Data;
 using AutoUpdaterDotNET;
 
 using System.Data.SqlClient;
-using DoNetDrive.Protocol.Fingerprint.Utils;
-using Properties;
 
 using RaltaTor;
 using Zaltezo._7;
 using MySql.Data.MySqlClient;
-using AxZKFPEngXControl;
 using System.Drawing;
 using System.Threading;
 using System.Threading.Tasks;
 
-using Tunisia_client;
-using QRCoder;
 
 #endregion
 

@@ -332,13 +332,13 @@ namespace Zaltezo._7
 
         private void pictureBox75_Click(object sender, EventArgs e)
         {
-            ParametersSetting ss = new ParametersSetting();
+            SetupParameters ss = new SetupParameters();
             ss.ShowDialog();
         }
 
         private void label18_Click(object sender, EventArgs e)
         {
-            ParametersSetting ss = new ParametersSetting();
+            SetupParameters ss = new SetupParameters();
             ss.ShowDialog();
         }
 

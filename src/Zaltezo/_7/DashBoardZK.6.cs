@@ -13,14 +13,11 @@ using System.Threading;
 using System.Windows.Forms;
 using DataMonitoring.Model;
 using Emgu.CV;
-using DoNetDrive.Common.Cache;
-using DoNetDrive.Common.Converter;
 using DoNetDrive.Common.Extensions;
 
 using DoNetDrive.Core;
 using DoNetDrive.Core.Command;
 using DoNetDrive.Core.Connector;
-using DoNetDrive.Core.Connector.SerialPort;
 using DoNetDrive.Core.Connector.TCPClient;
 using DoNetDrive.Core.Connector.UDP;
 using DoNetDrive.Core.Data;
@@ -112,6 +109,61 @@ namespace Zaltezo._7
                     AddIOLog(connector, "Succeed", "Channel Connection Successfully");
                     break;
             }
+        }
+
+        /// <summary>
+        /// Reports the end of a UDP bind or unbind (butUDPBind_Click starts it): the button is
+        /// usable again, and the local IP and port stay locked while the server is bound.
+        /// </summary>
+        private void UDPBindOver(bool bResult)
+        {
+            mUDPIsBind = bResult;
+            butUDPBind.Enabled = true;
+            butUDPBind.Text = bResult ? " Disable service" : " Enable service";
+            txtUDPLocalPort.Enabled = !bResult;
+            cmbLocalIP.Enabled = !bResult;
+        }
+
+        /// <summary>
+        /// Sets up the controller console (Load runs it on the UI thread): the connector allocator
+        /// and its events, the local IP, connection type and serial port lists, the IO grid pump
+        /// and the command progress line.
+        /// </summary>
+        private void IniForm()
+        {
+            mAllocator = new ConnectorAllocator();
+            mObserver = new ConnectorObserverHandler();
+            mAllocator.TransactionMessage += MAllocator_TransactionMessage;
+            mAllocator.ConnectorConnectedEvent += mAllocator_ConnectorConnectedEvent;
+            mAllocator.ConnectorClosedEvent += mAllocator_ConnectorClosedEvent;
+            mAllocator.ConnectorErrorEvent += mAllocator_ConnectorErrorEvent;
+            mAllocator.CommandCompleteEvent += mAllocator_CommandCompleteEvent;
+            mAllocator.CommandProcessEvent += mAllocator_CommandProcessEvent;
+            mAllocator.CommandErrorEvent += mAllocator_CommandErrorEvent;
+            mAllocator.CommandTimeout += mAllocator_CommandTimeout;
+            mAllocator.AuthenticationErrorEvent += MAllocator_AuthenticationErrorEvent;
+
+            cmbLocalIP.Items.Clear();
+            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                foreach (var ua in ni.GetIPProperties().UnicastAddresses)
+                {
+                    if (ua.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                        cmbLocalIP.Items.Add(ua.Address.ToString());
+                }
+            }
+            if (cmbLocalIP.Items.Count > 0) cmbLocalIP.SelectedIndex = 0;
+
+            // GetCommandDetail reads index 0 as the serial port and 1 as UDP.
+            cmdConnType.Items.Clear();
+            cmdConnType.Items.AddRange(new object[] { "Serial Port", "UDP" });
+            cmdConnType.SelectedIndex = 1;
+
+            cmbSerialPort.Items.Clear();
+            cmbSerialPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());
+
+            IniLstIO();
+            System.Threading.Tasks.Task.Run(() => ShowCommandProcesslog());
         }
         #endregion
 
@@ -388,7 +440,7 @@ namespace Zaltezo._7
         }
         private void DownRecordPhotos(int SerialNumber, ConnectorModel connector)
         {
-            INCommandDetail detail = Selmelio_DashBoard.GetCommandDetails(connector);
+            INCommandDetail detail = GetCommandDetails(connector);
 
             // 读取文件内容,此处文件编号为1,三个小机文件里面保存照片
             ReadFile_Parameter par = new ReadFile_Parameter(int.Parse(SerialNumber.ToString()), 3, 1);

@@ -10,26 +10,15 @@ using Microsoft.VisualBasic.CompilerServices;
 using System.Media;
 using DoNetDrive.Core;
 using DoNetDrive.Core.Connector;
-using DoNetDrive.Core.Connector.SerialPort;
 using DoNetDrive.Protocol;
 using DoNetDrive.Protocol.Door;
 using DoNetDrive.Protocol.Door.Door8800;
-using DoNetDrive.Protocol.Door.Door8800.Information;
-using DoNetDrive.Protocol.Door.Door8800.PeripheralDriver; 
-using DoNetDrive.Protocol.Door.Door8800.SystemParameter.AdditionalData;
-using DoNetDrive.Protocol.Door.Door8800.SystemParameter.Card;
-using DoNetDrive.Protocol.Door.Door8800.SystemParameter.Door;
 using DoNetDrive.Protocol.Door.Door8800.SystemParameter.Time;
 using DoNetDrive.Protocol.Door.Door8800.Transaction;
-using DoNetDrive.Protocol.Door.Door8800.SearchDevice;
-using static DoNetDrive.Protocol.Door.Door8800.PeripheralDriver.IO_SP10Reader;
 using DoNetDrive.Protocol.Fingerprint;
-using DoNetDrive.Protocol.Fingerprint.Messager;
 using System.Net.Sockets;
-using DoNetDrive.Core.Connector.Socket;
 using SuperWebSocket;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using DoNetDrive.Common.Tool;
 using DoNetDrive.Protocol.Fingerprint.Test.Model;
 using System.Data.Common;
 using DotNetty.Buffers;
@@ -38,8 +27,6 @@ using System.CodeDom.Compiler;
 using static System.Collections.Specialized.BitVector32;
 using Newtonsoft.Json;
 using Microsoft.Win32;
-using Zaltezo._7.Controls2;
-using Zaltezo._7.Controls;
 using System.Data.SqlClient;
 using System.Reflection.Emit;
 
@@ -120,7 +107,7 @@ namespace Zaltezo._7
             { "WriteConnectPassword","DoNetDrive.Protocol.Door.Door8800.SystemParameter.ConnectPassword.WriteConnectPassword" },
             { "ResetConnectPassword","DoNetDrive.Protocol.Door.Door8800.SystemParameter.ConnectPassword.ResetConnectPassword"}
        };
-       private DoNetDrive.Core.ConnectorAllocator mAllocator;
+       public static DoNetDrive.Core.ConnectorAllocator mAllocator;
 
        private DoNetDrive.Core.Connector.ConnectorObserverHandler mObserver;
        private bool _IsClosed;
@@ -699,17 +686,6 @@ namespace Zaltezo._7
         public static extern int FK_DeleteEnrollPhoto(int anHandleIndex, int apEnrollNumber);
         #endregion
 
-        public DashBoardZK()
-        {
-            // gfrmMain is set before InitializeComponent, so any code reached during component
-            // setup that reads DashBoardZK.gfrmMain already sees this instance. The field is
-            // static, so only one dashboard is reachable through it, and each new DashBoardZK
-            // replaces the one before.
-            gfrmMain = this;             
-
-            InitializeComponent();
-        }
-
         private void DashBoardZK_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is allowed only while NodeForms is empty. Any form still in the set cancels
@@ -730,11 +706,6 @@ namespace Zaltezo._7
         }
 
         #region Pre-Set Function
-
-        private void DashBoardZK_Load(object sender, EventArgs e)
-        {
-
-        }
 
         #endregion
 
@@ -781,35 +752,6 @@ namespace Zaltezo._7
         #region Door Command Function
 
         #region SN
-
-        /// <summary>
-        /// This reads the serial number from the controller on the current connector. The reply's
-        /// success is shown only as the bool from ObserveReplyMessage.
-        /// </summary>
-        private void butReadSN_Click(object sender, EventArgs e)
-        {
-            if(!gbOpenFlag)
-            {
-                System.Windows.Forms.MessageBox.Show(this, "please open a connector/请先打开通讯口", "Get SN");
-            }
-            else if (gbOpenFlag)
-            {
-                AbstractCommand mCommand = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN.ReadSN();
-                if (mCommand != null)
-                {
-                    DateTime dtS = DateTime.Now;
-
-                    bool bResult = GetConnector().ObserveReplyMessage(mCommand);
-
-                    DateTime dtE = DateTime.Now;
-
-                    string sMessage = string.Format("Execute result=/返回结果:{0}, 执行时间:{1} mil-Second(s)", bResult, dtE.Subtract(dtS));
-
-                    System.Windows.Forms.MessageBox.Show(this, sMessage, mCommand.CommandName);
-
-                }
-            }
-        }
 
         #endregion
 
@@ -873,31 +815,6 @@ namespace Zaltezo._7
 
         #region Reloader
 
-        private void button7_Click(object sender, EventArgs e)
-        {
-            if (!gbOpenFlag)
-            {
-                System.Windows.Forms.MessageBox.Show(this, "please open a connector/请先打开通讯口", "Reset Communicate Password");
-            }
-            else if (gbOpenFlag)
-            {
-                // Unlike button9_Click, this sends the dedicated ResetConnectPassword command
-                // rather than writing a value with WriteConnectPassword.
-                AbstractCommand mCommand = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.ConnectPassword.ResetConnectPassword();
-                if (mCommand != null)
-                {
-                    DateTime dtS = DateTime.Now;
-
-                    bool bResult = GetConnector().ObserveReplyMessage(mCommand);
-
-                    DateTime dtE = DateTime.Now;
-
-                    string sMessage = string.Format("Execute result=/返回结果:{0}, 执行时间:{1} mil-Second(s)", bResult, dtE.Subtract(dtS));
-
-                    System.Windows.Forms.MessageBox.Show(this, sMessage, mCommand.CommandName);
-                }
-            }
-        }
         #endregion
 
         #region Search Door
@@ -953,27 +870,7 @@ namespace Zaltezo._7
 
         }
 
-        private void pictureBox36_Click(object sender, EventArgs e)
-        {
-            // Each click builds a new DepartmentMaster and shows it modelessly, so repeated clicks
-            // open separate copies side by side.
-            DepartmentMaster f6 = new DepartmentMaster();
-            f6.Show();
-        }
-
-        private void lbldepartment_Click(object sender, EventArgs e)
-        {
-            DepartmentMaster f6 = new DepartmentMaster();
-            f6.Show();
-        }
-
         private void pictureBox36_Click_1(object sender, EventArgs e)
-        {
-            DepartmentMaster f6 = new DepartmentMaster();
-            f6.Show();
-        }
-
-        private void pictureBoxDepartmentOver_Click(object sender, EventArgs e)
         {
             DepartmentMaster f6 = new DepartmentMaster();
             f6.Show();
@@ -985,240 +882,17 @@ namespace Zaltezo._7
             f6.Show();
         }
 
-        private void pictureBox8_Click(object sender, EventArgs e)
-        {
-            DepartmentMaster f6 = new DepartmentMaster();
-            f6.Show();
-        }
-
-        /// <summary>
-        /// This opens Employeesform modelessly with Show, while pictureBoxEmployeeOver_Click and
-        /// the other employee handlers use ShowDialog.
-        /// </summary>
-        private void pictureBox29_Click(object sender, EventArgs e)
-        {
-            Employeesform designation = new Employeesform();
-            designation.Show();
-        }
-
-        private void pictureBoxdesignationOver_Click(object sender, EventArgs e)
-        {
-            designationform designation = new designationform();
-            designation.Show();
-        }
-
-        private void lbldesignation_Click(object sender, EventArgs e)
-        {
-            designationform designation = new designationform();
-            designation.Show();
-        }
-
-        private void pictureBox2_Click(object sender, EventArgs e)
-        {
-            designationform designation = new designationform();
-            designation.Show();
-        }
-
-        /// <summary>
-        /// ShowDialog is modal, so the dashboard stays blocked until this Employeesform closes. The
-        /// variable holds an Employeesform despite its name.
-        /// </summary>
-        private void pictureBoxEmployeeOver_Click(object sender, EventArgs e)
-        {
-            Employeesform designation = new Employeesform();
-            designation.ShowDialog();
-        }
-
-        private void lblemployee_Click(object sender, EventArgs e)
-        {
-            Employeesform designation = new Employeesform();
-            designation.ShowDialog();
-        }
-
-        private void pictureBox1_Click(object sender, EventArgs e)
-        {
-            Employeesform designation = new Employeesform();
-            designation.ShowDialog();
-        }
-
-        private void WeeklyReport_PictureBox_Click(object sender, EventArgs e)
-        {
-            // This picture box opens BranchMaster despite its name.
-            BranchMaster branchmaster = new BranchMaster();
-            branchmaster.Show();
-        }
-
-        private void pictureBoxbranchOver_Click(object sender, EventArgs e)
-        {
-            BranchMaster branchmaster = new BranchMaster();
-            branchmaster.Show();
-        }
-
-        private void lblBranch_Click(object sender, EventArgs e)
-        {
-            BranchMaster branchmaster = new BranchMaster();
-            branchmaster.Show();
-        }
-
-        private void pictureBox12_Click(object sender, EventArgs e)
-        {
-            BranchMaster branchmaster = new BranchMaster();
-            branchmaster.Show();
-        }
-
-        private void pictureBoxShiftOver_Click(object sender, EventArgs e)
-        {
-            shiftform shift = new shiftform();
-            shift.Show();
-        }
-
-        private void pictureBox13_Click(object sender, EventArgs e)
-        {
-            shiftform shift = new shiftform();
-            shift.Show();
-        }
-
         private void lblshift_Click(object sender, EventArgs e)
         {
-            shiftform shift = new shiftform();
+            ShiftMaster shift = new ShiftMaster();
             shift.Show();
         }
 
-        private void pictureBoxHolidayOver_Click(object sender, EventArgs e)
-        {
-            HolidayListform holidform = new HolidayListform();
-            holidform.Show();
-        }
-
-        private void pictureBox19_Click(object sender, EventArgs e)
-        {
-            HolidayListform holidform = new HolidayListform();
-            holidform.Show();
-        }
-
-        private void lblholiday_Click(object sender, EventArgs e)
-        {
-            HolidayListform holidform = new HolidayListform();
-            holidform.Show();
-        }
-
-        private void pictureBoxTimepolicyOver_Click(object sender, EventArgs e)
-        {
-            timepolicyform holidform = new timepolicyform();
-            holidform.Show();
-        }
-
-        private void pictureBox5_Click(object sender, EventArgs e)
-        {
-            timepolicyform holidform = new timepolicyform();
-            holidform.Show();
-        }
-
-        private void lbltimepolicy_Click(object sender, EventArgs e)
-        {
-            timepolicyform holidform = new timepolicyform();
-            holidform.Show();
-        }
-
-        private void pictureBoxCompanyOver_Click(object sender, EventArgs e)
-        {
-            CompanyMaster holidform = new CompanyMaster();
-            holidform.Show();
-        }
-
-        private void pictureBox3_Click(object sender, EventArgs e)
-        {
-            CompanyMaster holidform = new CompanyMaster();
-            holidform.Show();
-        }
-
-        private void lblcompany_Click(object sender, EventArgs e)
-        {
-            CompanyMaster holidform = new CompanyMaster();
-            holidform.Show();
-        }
-
-        /// <summary>
-        /// This opens MachineForm, the same form pictureBoxdatabaseover_Click opens.
-        /// </summary>
-        private void pictureBox4_Click(object sender, EventArgs e)
-        {
-            MachineForm f6 = new MachineForm();
-            f6.Show();
-        }
-
-        /// <summary>
-        /// This opens DataUploadSingleForm modelessly, a new instance on every click.
-        /// </summary>
-        private void lbldatatransfer_Click(object sender, EventArgs e)
-        {
-            DataUploadSingleForm datauploadsingleform = new DataUploadSingleForm();
-            datauploadsingleform.Show();
-        }
-
-        private void pictureBoxdatabaseover_Click(object sender, EventArgs e)
-        {
-            MachineForm f6 = new MachineForm();
-            f6.Show();
-        }
-
-
-        private void pictureBox54_Click(object sender, EventArgs e)
-        {
-            LClassForm lclassform = new LClassForm();
-            lclassform.Show();
-        }
-
-        private void lblsalaryProcess_Click(object sender, EventArgs e)
-        {
-            // The null-conditional call does nothing when the host has not assigned PaySettings,
-            // so the click fails silently instead of throwing.
-            PaySettings?.Invoke();
-        }
-
-        private void lblsalaryreport_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void lblmonthlyaccessreport_Click(object sender, EventArgs e)
-        {
-            // Reports11 is invoked only if the host set it. Otherwise the click has no effect.
-            Reports11?.Invoke();
-        }
-
-        private void lbldailyaccess_Click(object sender, EventArgs e)
-        {
-        }
-
-        /// <summary>
-        /// This opens IClockForm, a new modeless instance per click.
-        /// </summary>
-        private void lblaccesscontrol_Click(object sender, EventArgs e)
-        {
-            IClockForm lclassform = new IClockForm();
-            lclassform.Show();
-        }
 
         private void pictureBox60_Click(object sender, EventArgs e)
         {
-            IClockForm lclassform = new IClockForm();
+            RaltaTor.SelectModel lclassform = new RaltaTor.SelectModel();
             lclassform.Show();
-        }
-
-        private void lblmasters_Click(object sender, EventArgs e)
-        {
-            // This only switches the visible tab. No form is created.
-            tabControl1.SelectedTab = tabPage2;
-        }
-
-        private void pictureBox6_Click(object sender, EventArgs e)
-        {
-            tabControl1.SelectedTab = tabPage2;
-        }
-
-        private void lblreports_Click(object sender, EventArgs e)
-        {
-            tabControl1.SelectedTab = tabPage7;
         }
 
         private void pictureBox44_Click(object sender, EventArgs e)
@@ -1226,52 +900,12 @@ namespace Zaltezo._7
             tabControl1.SelectedTab = tabPage7;
         }
 
-        private void lblprocessAttendance_Click(object sender, EventArgs e)
-        {
-            // This opens nothing itself. The work is done by whatever delegate the host has put
-            // into ReportParameterControll, and nothing happens when it is null.
-            ReportParameterControll?.Invoke();
-        }
-
-        private void lblgeneratesshift_Click(object sender, EventArgs e)
-        {
-            GenerateShiftRoasterControl?.Invoke();
-        }
-
-        private void lblmanuapunch_Click(object sender, EventArgs e)
-        {
-           ManualPunch?.Invoke();
-        }
-
-        private void lbldailyreport_Click(object sender, EventArgs e)
-        {
-            DailyAttendENtryReports?.Invoke();
-        }
-
         /// <summary>
-        /// This opens DeviceForm, not a time-zone form.
-        /// </summary>
-        private void lbltimezone_Click(object sender, EventArgs e)
-        {
-            DeviceForm lclassform = new DeviceForm();
-            lclassform.Show();
-        }
-
-        /// <summary>
-        /// This opens designationform, like pictureBox2_Click and pictureBox2_Click_2.
-        /// </summary>
-        private void pictureBox2_Click_1(object sender, EventArgs e)
-        {
-            designationform lclassform = new designationform();
-            lclassform.Show();
-        }
-
-        /// <summary>
-        /// This opens LClassForm, the same as pictureBox54_Click.
+        /// This opens LeaveMaster, the same as pictureBox54_Click.
         /// </summary>
         private void pictureBox54_Click_1(object sender, EventArgs e)
         {
-            LClassForm lclassform = new LClassForm();
+            LeaveMaster lclassform = new LeaveMaster();
             lclassform.Show();
         }
 
@@ -1288,17 +922,11 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// Unlike lblemployee_Click, this opens Employeesform modelessly with Show.
+        /// Unlike lblemployee_Click, this opens Employee modelessly with Show.
         /// </summary>
         private void lblemployee_Click_1(object sender, EventArgs e)
         {
-            Employeesform lclassform = new Employeesform();
-            lclassform.Show();
-        }
-
-        private void pictureBox1_Click_2(object sender, EventArgs e)
-        {
-            Employeesform lclassform = new Employeesform();
+            Employee lclassform = new Employee();
             lclassform.Show();
         }
 
@@ -1339,7 +967,7 @@ namespace Zaltezo._7
 
         private void pictureBox2_Click_2(object sender, EventArgs e)
         {
-            designationform lclassform = new designationform();
+            DesignationMaster lclassform = new DesignationMaster();
             lclassform.Show();
         }
 
@@ -1407,17 +1035,6 @@ namespace Zaltezo._7
 
         #region user Right New
 
-        private void pictureBox64_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void pictureBox73_Click(object sender, EventArgs e)
-        {
-        }
-
-        private void label17_Click(object sender, EventArgs e)
-        {
-        }
         #endregion
     }
 }

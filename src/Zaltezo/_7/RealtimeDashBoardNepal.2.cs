@@ -286,12 +286,12 @@ namespace Zaltezo._7
             }
             else if (formname == "MailConfig")
             {
-                MailConfig mc = new MailConfig();
+                Mail_Config mc = new Mail_Config();
                 mc.ShowDialog();
             }
             else if (formname == "DataManagement")
             {
-                RaltaTor.DataManagement dm = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 dm = RaltaTor.HardwareManagement1.GetForm(null);
                 dm.ShowDialog();
             }
             else if (formname == "Sms_Config")
@@ -395,7 +395,7 @@ namespace Zaltezo._7
             }
             else if (formname == "Monthly")
             {
-                Monthly mr = new Monthly();
+                MonthlyUpdated mr = new MonthlyUpdated();
                 mr.ShowDialog();
             }
             else if (formname == "Master")
@@ -533,7 +533,7 @@ namespace Zaltezo._7
                     if (rday <= 365)
                     {
                         rday = 365 - rday;
-                        RealtimeLoginNepal sl = new RealtimeLoginNepal();
+                        oldLogin sl = new oldLogin();
                         sl.ShowDialog();
                     }
                     else

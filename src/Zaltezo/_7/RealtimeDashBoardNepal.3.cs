@@ -4,7 +4,6 @@ using System.Drawing;
 using System.IO;
 using System.Resources;
 using System.Windows.Forms;
-using AttendanceTracker;
 using AxRealSvrOcxTcpLib;
 using Bitmap = System.Drawing.Bitmap;
 

@@ -162,20 +162,6 @@ namespace Zaltezo._7
         private System.Windows.Forms.PictureBox pictureBox101;
         private System.Windows.Forms.PictureBox pictureBox1;
 
-        public RealtimeDashBoardNepal()
-        {
-            // InitializeComponent creates the controls. Every control field stays null until it
-            // returns, so nothing in the constructor may use them before this call.
-            InitializeComponent();
-        }
-        private void label17_Click(object sender, EventArgs e)
-        {
-            // Hide rather than Close. The instance, its timers and the ActiveX control stay alive,
-            // so anything enabled keeps running and a later Show brings back the same window with
-            // its state.
-            this.Hide();
-        }
-
         /// <summary>
         /// Each declaration below binds by name to an export of FKAttend.dll. The library is loaded
         /// on the first call, not when the form is created, so a missing file surfaces then as

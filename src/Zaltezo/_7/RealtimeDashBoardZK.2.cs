@@ -1,6 +1,5 @@
 using Emgu.CV;
 using Emgu.CV.CvEnum;
-using Emgu.CV.Face;
 using Emgu.CV.Structure;
 using System;
 using System.ComponentModel;
@@ -383,12 +382,12 @@ namespace Zaltezo._7
 			}
 			else if (formname == "MailConfig")
 			{
-				MailConfig mailConfig = new MailConfig();
+				Mail_Config mailConfig = new Mail_Config();
 				mailConfig.ShowDialog();
 			}
 			else if (formname == "DataManagement")
 			{
-				RaltaTor.DataManagement dataManagement = new RaltaTor.DataManagement();
+				RaltaTor.HardwareManagement1 dataManagement = RaltaTor.HardwareManagement1.GetForm(null);
 				dataManagement.ShowDialog();
 			}
 			else if (formname == "Sms_Config")
@@ -479,7 +478,7 @@ namespace Zaltezo._7
 				}
 				else if (formname == "DataManagement")
 				{
-					RaltaTor.DataManagement dataManagement2 = new RaltaTor.DataManagement();
+					RaltaTor.HardwareManagement1 dataManagement2 = RaltaTor.HardwareManagement1.GetForm(null);
 					dataManagement2.ShowDialog();
 				}
 				else if (formname == "GenerateShift")
@@ -504,7 +503,7 @@ namespace Zaltezo._7
 				}
 				else if (formname == "Monthly")
 				{
-					Monthly monthly = new Monthly();
+					MonthlyUpdated monthly = new MonthlyUpdated();
 					monthly.ShowDialog();
 				}
 				else if (formname == "Master")
@@ -637,7 +636,7 @@ namespace Zaltezo._7
 			this.panel4.Location = loc;
 			// The login dialog is modal. The schema steps and the Mst_user lookup below run only
 			// after it closes, using whatever Database.uid holds at that point.
-			RealtimeLogin realtimeLogin = new RealtimeLogin();
+			oldLogin realtimeLogin = new oldLogin();
 			realtimeLogin.ShowDialog();
 			// This second call reads the language file again from the current Database.language
 			// value.

@@ -1,8 +1,4 @@
 using DoNetDrive.Core;
-using DoNetDrive.Core.Devices;
-using DoNetDrive.Protocol.Fingerprint.Models;
-using DXApplication1;
-using iAS.DataTransfer;
 using System;
 using System.Data;
 using System.Drawing;
@@ -10,7 +6,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DoNetDrive.Protocol.Fingerprint;
-using DoNetDrive.Protocol.Fingerprint.Services;
 
 namespace Zaltezo._7
 {

@@ -15,7 +15,7 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    string cardno = sReplicate1(e.anSEnrollNumber.ToString(), 8);
+                    string cardno = Database.sReplicate1(e.anSEnrollNumber.ToString(), 8);
                     string connectionstring = Database._WF_APPLICATION;
                     string ldevice = "0".ToString();
                     ldevice = e.anDeviceID.ToString();

@@ -26,6 +26,8 @@ namespace Zaltezo._7
         /// </summary>
         public static DashBoardZK gfrmMain;
 
+        private System.ComponentModel.IContainer components = null;
+
         #endregion
 
         #region Attendance SDK Function
