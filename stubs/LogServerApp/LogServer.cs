@@ -21,7 +21,16 @@ namespace LogServerApp
         public LogServer(short port)
         {
             mListener = new TcpListener(IPAddress.Any, port);
-            mListener.Start();
+            try
+            {
+                mListener.Start();
+            }
+            catch (SocketException ex)
+            {
+                // The port is held already (an earlier login's server, or another program): log, don't listen.
+                Write("port " + port + ": " + ex.Message);
+                return;
+            }
             Thread accept = new Thread(AcceptLoop);
             accept.IsBackground = true;
             accept.Start();

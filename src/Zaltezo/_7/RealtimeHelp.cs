@@ -259,7 +259,7 @@ namespace Zaltezo._7
 
             if (Database.uid == null)
             {
-                Login obj = new Login();
+                oldLogin obj = new oldLogin();
                 obj.Show();
             }
             else

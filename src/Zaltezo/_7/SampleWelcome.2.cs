@@ -23,6 +23,12 @@ namespace Zaltezo._7
                 // EndReceive returns the number of bytes actually read. Only that many bytes are
                 // decoded below.
                 iRx = theSockId.thisSocket.EndReceive(asyn);
+                // No bytes means the device closed the connection; queuing another receive on it would
+                // complete at once, over and over.
+                if (iRx == 0)
+                {
+                    return;
+                }
                 // The array is one char longer than the byte count, so the string built from it
                 // carries a trailing '\0'.
                 char[] chars = new char[iRx + 1];
@@ -142,7 +148,7 @@ namespace Zaltezo._7
 
             // ShowDialog does not return until the login form closes. Timers started above keep
             // ticking meanwhile.
-            Login Login11 = new Login();
+            oldLogin Login11 = new oldLogin();
 
             Login11.ShowDialog();
 
@@ -394,8 +400,8 @@ namespace Zaltezo._7
                 // The Access query uses #...# date delimiters for today and compares MachineNo as
                 // text through Cstr. Every row gets Rownumber 1.
                 DataTable dt = AccessDataBase.GetDataTable("select  1 As Rownumber,  count(t.MAchineNo) as TotalPunch " + ",t.machineno as MachineNo"
-             + ",(select  format(punchdatetime,'MM/dd/yyyy HH:mm')  from Tran_MachineRawPunch   " +
-"Where MachineNo=t.MachineNo and format(punchdatetime,'MM/dd/yyyy') ="+System.DateTime.Now.ToString("MM/dd/yyyy")+") " 
+             + ",(select  format(max(punchdatetime),'MM/dd/yyyy HH:mm')  from Tran_MachineRawPunch   " +
+"Where MachineNo=t.MachineNo and format(punchdatetime,'MM/dd/yyyy') ='"+System.DateTime.Now.ToString("MM/dd/yyyy")+"') " 
 +"as LastStatus,( select  TimeZone1  from  " +
 "mst_machineType1 where Cstr(MachineNo)=t.MachineNo) as Location   from" +
 " Tran_MachineRawPunch t " +
@@ -438,12 +444,12 @@ namespace Zaltezo._7
                 {
 
                     // Machines whose number does not appear in today's raw punches. LastOnline is
-                    // read from any of their stored punches.
+                    // the date of their latest stored punch.
                     dt1 = AccessDataBase.GetDataTable(
                       "select MachineNo,m.MachineType as MachineType,MachineIp as MachineSerialNo,Port" +
                       ",( select Distinct TimeZone1  from " +
                       "mst_machineType1 where MachineNo=Cstr(m.MachineNo)) as location" +
-                      ",(select format(punchdatetime,'MM/dd/yyyy')  from Tran_MachineRawPunch   Where MachineNo=Cstr(m.MachineNo)) as LastOnline" +
+                      ",(select format(max(punchdatetime),'MM/dd/yyyy')  from Tran_MachineRawPunch   Where MachineNo=Cstr(m.MachineNo)) as LastOnline" +
                       "   from mst_machineType1 m where Cstr(m.MachineNo)" +
                       " not in( select distinct MachineNo  " +
 "from Tran_MachineRawPunch    Where Format(punchdatetime,'MM/dd/yyyy')  ='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "')   ");
@@ -565,7 +571,7 @@ namespace Zaltezo._7
             }
             if (Flag == false)
             {
-                Monthly obj = new Monthly();
+                MonthlyUpdated obj = new MonthlyUpdated();
                 obj.ShowDialog();
             }
         }
@@ -904,7 +910,7 @@ namespace Zaltezo._7
             {
                 // The form type comes from the RaltaTor namespace, while the Name
                 // checked is "DataManagement".
-                RaltaTor.DataManagement obj = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 obj = RaltaTor.HardwareManagement1.GetForm(Selmelio_DashBoard.gfrmMain);
                 obj.ShowDialog();
             }
         }

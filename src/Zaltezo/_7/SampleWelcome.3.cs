@@ -6,8 +6,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data.Odbc;
 using System.IO;
-using Zaltezo._7.Data;
 using Microsoft.Win32;
+using SmsSend;
 
 namespace Zaltezo._7
 {
@@ -92,7 +92,7 @@ namespace Zaltezo._7
             }
             if (!fon)
             {
-                MailConfig f1 = new MailConfig();
+                Mail_Config f1 = new Mail_Config();
                 f1.ShowDialog();
             }
         }
@@ -403,7 +403,7 @@ namespace Zaltezo._7
             }
             if (!fon)
             {
-                Monthly f1 = new Monthly();
+                MonthlyUpdated f1 = new MonthlyUpdated();
                 f1.ShowDialog();
             }
         }
@@ -650,7 +650,10 @@ namespace Zaltezo._7
         private void SampleWelcome_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing the dashboard ends the whole application, along with every other open form.
-            Application.Exit();
+            // Application.Exit raises FormClosing on this form again; Mono's Exit has no guard against
+            // that re-entry (.NET's has), so the second call is left out here.
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+                Application.Exit();
         }
 
 
@@ -673,7 +676,15 @@ namespace Zaltezo._7
         }
         private void timer2_Tick(object sender, EventArgs e)
         {
-            DataTable dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from mst_company");
+            DataTable dt;
+            if (Database.dbtype == "MS ACCESS")
+            {
+                dt = AccessDataBase.GetDataTable("Select * from mst_company");
+            }
+            else
+            {
+                dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from mst_company");
+            }
             if (dt.Rows.Count > 0)
             {
                 try
@@ -1271,7 +1282,7 @@ namespace Zaltezo._7
 
         private void pictureBox15_HardwareSetup_Click(object sender, EventArgs e)
         {
-            RaltaTor.DataManagement dm = new RaltaTor.DataManagement();
+            RaltaTor.HardwareManagement1 dm = RaltaTor.HardwareManagement1.GetForm(Selmelio_DashBoard.gfrmMain);
             dm.ShowDialog();
         }
 

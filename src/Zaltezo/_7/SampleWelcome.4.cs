@@ -97,7 +97,7 @@ namespace Zaltezo._7
 
         private void pictureBox6_Monthly_Click_1(object sender, EventArgs e)
         {
-            Monthly D_Object = new Monthly();
+            MonthlyUpdated D_Object = new MonthlyUpdated();
             D_Object.ShowDialog();
         }
 
@@ -480,7 +480,7 @@ namespace Zaltezo._7
 
         private void pictureBox33_Click(object sender, EventArgs e)
         {
-            RaltaTor.DataManagement dataManagement = new RaltaTor.DataManagement();
+            RaltaTor.HardwareManagement1 dataManagement = RaltaTor.HardwareManagement1.GetForm(Selmelio_DashBoard.gfrmMain);
             dataManagement.ShowDialog();
         }
 

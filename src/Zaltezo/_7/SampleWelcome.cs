@@ -1,12 +1,10 @@
-using FingerSecurity;
-using FutronicSdkNet;
-using LFWAttendSdkNet;
 using System;
 using System.Configuration;
 using System.Data.Odbc;
 using System.Data.OleDb;
 using System.IO;
 using System.IO.Ports;
+using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 using System.Runtime;
@@ -18,6 +16,44 @@ namespace Zaltezo._7
 {
     public partial class SampleWelcome : Form
     {
+        public static int count = 0;
+        public static int count1 = 0;
+        public static int maincount = 0;
+        // Characters gathered by OnDataReceived until a whole punch record has arrived.
+        public string tabdata = "";
+        public Socket m_socListener;
+        public Socket m_socWorker;
+        public AsyncCallback pfnWorkerCallBack;
+        // The raw punch receiver's port; the code names none, so this one is chosen here.
+        private const int PunchListenPort = 5010;
+
+        public SampleWelcome()
+        {
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// One pending receive: the client socket and the buffer it reads into. The buffer holds one byte,
+        /// which is why OnDataReceived gathers a record one character per callback.
+        /// </summary>
+        public class CSocketPacket
+        {
+            public Socket thisSocket;
+            public byte[] dataBuffer = new byte[1];
+        }
+
+        /// <summary>
+        /// Starts the raw TCP punch receiver: listens on PunchListenPort and hands the connecting device to
+        /// OnClientConnect, which reads its records through WaitForData/OnDataReceived.
+        /// </summary>
+        public void RunAsConsole()
+        {
+            this.m_socListener = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
+            this.m_socListener.Bind(new IPEndPoint(IPAddress.Any, PunchListenPort));
+            this.m_socListener.Listen(4);
+            this.m_socListener.BeginAccept(new AsyncCallback(this.OnClientConnect), null);
+        }
+
         /// <summary>
         /// Applies menu and dashboard captions for the language held in Database.language. The
         /// comparison is exact and case-sensitive. A value that matches no branch, including null,

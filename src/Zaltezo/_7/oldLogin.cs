@@ -23,7 +23,7 @@ namespace Zaltezo._7
         private Button txtExit;
         private ComboBox cb_Lang;
         private ComboBox comboBox1;
-        public static Login theForm;
+        public static oldLogin theForm;
         private LogServerApp.LogServer theLogServer;
         private Label label1;
         private ThreadState watchState;
