@@ -19,11 +19,8 @@ using DoNetDrive.Protocol.Door.Door8800.Time;
 
 using RaltaTor;
 using DoNetDrive.Protocol.Fingerprint.Test.Model;
-using DbConnector;
 
 
-using RaltaTor.FunctionAll;
-using theTechnoWinService.TimeZone;
 
 
 namespace RaltaTor

@@ -7,10 +7,7 @@ using Newtonsoft.Json.Linq;
 using DoNetDrive.Protocol.Fingerprint;
 using DoNetDrive.Protocol.Fingerprint.Data;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using DoNetDrive.Core.Log;
 using DoNetDrive.Core.Command;
-using DoNetDrive.Core.Util;
-using DoNetDrive.Core.Comm;
 using DoNetDrive.Protocol.Fingerprint.Test.Model;
 using Zaltezo._7;
 namespace RaltaTor

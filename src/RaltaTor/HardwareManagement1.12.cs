@@ -7,26 +7,18 @@ using System.Windows.Forms;
 
 using DoNetDrive.Core.Command;
 using DoNetDrive.Core.Connector.TCPClient;
-using DoNetDrive.Core.Connector.UDPClient;
 using DoNetDrive.Protocol;
 using DoNetDrive.Protocol.Door;
 using DoNetDrive.Protocol.Door.Door8800;
 using DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN;
-using DoNetDrive.Protocol.Fingerprint.FP8000;
-using DoNetDrive.Protocol.Fingerprint.FP8600;
 using System.Globalization;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
-using System.Windows;
 using DoNetDrive.Common;
 using SuperWebSocket;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using DataMonitoring.Commands.DoorCommands;
 using DataMonitoring.Model;
-using DoNetDrive.Core.Utils.DataConverter;
-using DoNetDrive.Protocol.Manager;
-using DoNetDrive.Protocol.Door.VDoorT31;
 using Zaltezo._7;
 
 namespace RaltaTor
@@ -63,7 +55,7 @@ namespace RaltaTor
             {
                 gMachineType1 = 12631;
             }
-            else if (txtmachinetype.Text == "ST - 14000T" || txtmachinetype.Text == "pro ST-18000" || txtmachinetype.Text == "pro ST-17000" || txtmachinetype.Text == "pro ST-14000" || txtmachinetype.Text == "pro ST-11000" || txtmachinetype.Text == "pro ST-10001" || txtmachinetype.Text == "Pro 1400" || txtmachinetype.Text == "Pro F6" || txtmachinetype.Text == "Pro 1400 T")
+            else if (txtmachinetype.Text == "ST-14000T" || txtmachinetype.Text == "pro ST-18000" || txtmachinetype.Text == "pro ST-17000" || txtmachinetype.Text == "pro ST-14000" || txtmachinetype.Text == "pro ST-11000" || txtmachinetype.Text == "pro ST-10001" || txtmachinetype.Text == "Pro 1400" || txtmachinetype.Text == "Pro F6" || txtmachinetype.Text == "Pro 1400 T")
             {
                 gMachineType1 = 1263;
             }
@@ -127,7 +119,6 @@ namespace RaltaTor
             giCardno = int.Parse(cbomno.Text.Trim().Trim());
             ip_address = ip.TrimStart();
             trans_port = int.Parse(lblport.Text.Trim());
-            ip_address = txtipaddress.Text.Trim();
             Password = Convert.ToInt32("0");
             // The 1500 ms timeout replaces the 5000 set at declaration, so every connect attempt
             // below uses 1500.
@@ -344,7 +335,6 @@ namespace RaltaTor
             giCardno = int.Parse(cbomno.Text.Trim().Trim());
             ip_address = ip.TrimStart();
             trans_port = int.Parse(lblport.Text.Trim());
-            ip_address = txtipaddress.Text.Trim();
             Password = Convert.ToInt32("0");
             commtimeout = (int)(Convert.ToInt32("1500"));
             // USB always uses the code picked above. Only the network path for RP-Series retries
@@ -602,7 +592,7 @@ namespace RaltaTor
                     ReadSN cmdsn = new ReadSN(cmdDtl);
                     // The shared serial holder is cleared before the read is queued, so a value
                     // left from an earlier device cannot produce a false match.
-                    Zaltezo._7.DataTransfer.devicesrnodata = "";
+                    HardwareManagement1.devicesrnodata = "";
                     Selmelio_DashBoard.mAllocator.AddCommand(cmdsn);
                     cmdDtl.CommandCompleteEvent += (object sdr, CommandEventArgs cmde) =>
                     {
@@ -611,7 +601,7 @@ namespace RaltaTor
                         // marshalled through Invoke.
                         Invoke(new Action(() =>
                         {
-                            if (Zaltezo._7.DataTransfer.devicesrnodata == dtm.Rows[0]["Machineip"].ToString().Trim())
+                            if (HardwareManagement1.devicesrnodata == dtm.Rows[0]["Machineip"].ToString().Trim())
                             {
                                 lblMessage.Text = "Machine Connect Successfully";
                                 listBox1.Items.Add("Device No:" + cbomno.Text.Trim() + " Connected");

@@ -9,7 +9,6 @@ using DoNetDrive.Protocol.Fingerprint.Test.Model;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Data;
-using DoNetDrive.Protocol.Fingerprint.Test.Sample;
 using System.Drawing.Imaging;
 using System.Drawing;
 using Path = System.IO.Path;
@@ -549,7 +548,7 @@ namespace RaltaTor
                 button9.Text = "Sair da inscrição remota";
                 button7.Text = "Cartão de Registro Remoto";
                 button4.Text = "rosto de registro remoto";
-                button1.Text = "rosto de registro remoto";
+                button1.Text = "impressão digital de registro remoto";
                 radioButton2.Text = "DYDNS";
                 chkdownloadunoque.Text = "Baixar usuários únicos";
 
@@ -578,16 +577,16 @@ namespace RaltaTor
             }
             else if (Database.language.ToString() == "Spanish")
             {
-                button8.Text = "Tải lên thẻ";
-                Text = "Quản lý phần cứng";
-                checkBox2.Text = "Tải lên tên trong thiết bị";
-                label10.Text = "Chi nhánh hoặc địa điểm:";
-                button9.Text = "Thoát đăng ký từ xa";
-                button7.Text = "Thẻ đăng ký từ xa";
-                button4.Text = "Khuôn mặt đăng ký từ xa";
-                button1.Text = "Đăng ký từ xa In dấu vân tay";
-                radioButton2.Text = "Kết nối DYDNS";
-                chkdownloadunoque.Text = "Tải xuống người dùng duy nhất";
+                button8.Text = "Subir tarjeta";
+                Text = "Gestión de hardware";
+                checkBox2.Text = "Subir nombre al dispositivo";
+                label10.Text = "Sucursal o ubicación:";
+                button9.Text = "Salir del registro remoto";
+                button7.Text = "Tarjeta de registro remoto";
+                button4.Text = "Rostro de registro remoto";
+                button1.Text = "Huella de registro remoto";
+                radioButton2.Text = "Conexión DYDNS";
+                chkdownloadunoque.Text = "Descargar usuarios únicos";
 
 
 
@@ -1031,9 +1030,7 @@ namespace RaltaTor
 
                     }
                     string ipaddress = ip.Trim();
-                    // In the DNS paths the last argument is the host text parsed as an int. A host
-                    // name that is not numeric throws here.
-                    fpclock.SetIPAddress(ref ipaddress, int.Parse(portno), int.Parse(txtipaddress.Text));
+                    fpclock.SetIPAddress(ref ipaddress, int.Parse(portno), int.Parse(password));
 
                     bool isConnect = fpclock.OpenCommPort(deviceid);
 
@@ -1060,7 +1057,7 @@ namespace RaltaTor
 
                     }
                     string ipaddress = ip.Trim();
-                    fpclock.SetIPAddress(ref ipaddress, int.Parse(portno), int.Parse(txtipaddress.Text));
+                    fpclock.SetIPAddress(ref ipaddress, int.Parse(portno), int.Parse(password));
 
                     bool isConnect = fpclock.OpenCommPort(deviceid);
 

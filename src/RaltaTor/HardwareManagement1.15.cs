@@ -449,6 +449,21 @@ namespace RaltaTor
        
       
 
+        /// <summary>
+        /// Bytes of FK enroll data for a backup number: a fingerprint template, a password or card
+        /// record, or face data; -1 for a number the FK devices do not use.
+        /// </summary>
+        private int ED_DB_length(int anBackupNumber)
+        {
+            if (anBackupNumber >= (int)util.FK_FPNO.FP_0 && anBackupNumber <= (int)util.FK_FPNO.FP_9)
+                return FP_DATA_SIZE;
+            if (anBackupNumber == (int)util.FK_FPNO.FP_AC_PWD || anBackupNumber == (int)util.FK_FPNO.FP_BIODATA)
+                return PWD_DATA_SIZE;
+            if (anBackupNumber == (int)util.FK_FPNO.FP_FACE)
+                return FACE_DATA_SIZE;
+            return -1;
+        }
+
         private void convFpDataAfterReadFromDbForCompatibility(byte[] abytSrc, ref byte[] abytDest)
         {
             int nCount = abytSrc.Length / 5;

@@ -279,14 +279,6 @@ namespace RaltaTor
             return returnImage;
         }
         /// <summary>
-        /// Single quotes are doubled so the value can sit inside a quoted SQL literal. For example,
-        /// O'Neil becomes O''Neil. Null or DBNull gives an empty string.
-        /// </summary>
-        private static string SqlText(object value)
-        {
-            return Convert.ToString(value).Replace("'", "''");
-        }
-        /// <summary>
         /// Parses and formats with the invariant culture, so the decimal separator is always a dot
         /// whatever the machine's regional settings. For example, 2.50 stays "2.50". DBNull or
         /// non-numeric text throws.

@@ -16,26 +16,6 @@ namespace RaltaTor
 {
     public partial class HardwareManagement1 : DoNetDrive.Protocol.Fingerprint.Test.frmNodeForm
     {
-        int[] gTemplngEnrollData;
-        int glngEnrollPData;
-        private CheckBox checkBox1;
-        private RadioButton RDP2S;
-        private RadioButton radioButton1;
-        private RadioButton RdIsdydns;
-        private AxFP_CLOCK fpclock;
-        private TextBox txtEnrollNumber;
-        private TextBox txtmachinetype;
-        private TextBox txtipaddress;
-        private Label lblMessage;
-        private ComboBox cbomno;
-        private TextBox txtName;
-        private ListBox listBox1;
-        public string isdyndns;
-        public string portno;
-        int DATASIZE;
-        int DATASIZE_FACE;
-        int DATASIZE1;
-        public static string password;
         /// <summary>
         /// This older single-row upload swallows all errors silently and reports "SetAllUserData
         /// OK" even when nothing was sent.

@@ -147,7 +147,7 @@ namespace RaltaTor
 
         /// <summary>
         /// Pushes the ticked grid rows to the device selected in cbomno with Identity 1. Each
-        /// user_info row is marked as Normal User first.
+        /// user_info row is marked as Administrator first.
         /// </summary>
         private void SetAdminFcard()
         {
@@ -289,13 +289,13 @@ namespace RaltaTor
                             // ahead.
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                Zaltezo._7.AccessDataBase.InsertData("Update  user_info   set  Userid = 'Normal User', password_1 = ''   where UserNo='" + enNumber + "'");
+                                Zaltezo._7.AccessDataBase.InsertData("Update  user_info   set  Userid = 'Administrator', password_1 = ''   where UserNo='" + enNumber + "'");
                             }
                             else
                             {
                                 try
                                 {
-                                     Database.ExecuteText(Database._WF_APPLICATION, "Update user_info  set Userid = 'Normal User', password_1 = ''  where UserNo='" + enNumber + "'");
+                                     Database.ExecuteText(Database._WF_APPLICATION, "Update user_info  set Userid = 'Administrator', password_1 = ''  where UserNo='" + enNumber + "'");
                                 }catch (Exception e3)
                                 {
 

@@ -4,11 +4,9 @@ using System.Linq;
 using System.Text;
 using System.Net.WebSockets;
 using System.Threading;
-using System.Windows;
 using System.Windows.Forms;
 using System.Data;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using Zaltezo._7.Functions;
 using Zaltezo._7;
 using SuperWebSocket;
 
@@ -517,8 +515,8 @@ namespace RaltaTor
 
                 // Slot 11 is deleted first so the put replaces any existing entry. Both calls use
                 // 11 whatever FingerNumber holds, and no1 only feeds the message.
-                Zaltezo._7.Selmelio_DashBoard.FK_DeleteEnrollData(DashBoardZK.gnCommHandleIndex, vnEnrollNumber, 11);
-                iRetVal = Zaltezo._7.Selmelio_DashBoard.FK_PutEnrollData(DashBoardZK.gnCommHandleIndex, vnEnrollNumber, 11, 0, mbytCurEnrollData, vnTmpLen);
+                Zaltezo._7.DashBoardZK.FK_DeleteEnrollData(DashBoardZK.gnCommHandleIndex, vnEnrollNumber, 11);
+                iRetVal = Zaltezo._7.DashBoardZK.FK_PutEnrollData(DashBoardZK.gnCommHandleIndex, vnEnrollNumber, 11, 0, mbytCurEnrollData, vnTmpLen);
                 if (iRetVal == 1)
                 {
                     // "000#" pads to four digits, so 7 shows as "0007".

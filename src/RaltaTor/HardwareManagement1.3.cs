@@ -181,7 +181,7 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
                                 System.Data.DataTable dt;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = Zaltezo._7.AccessDataBase.GetDataTable(" Select EnrollNumber,FingerNumber,iff(pwd,0) as pwd, Iff(Privilige,'') as [Privilige]  , isnull(FpData,'') as fpData  from  tblEnroll where id=" + id.ToString() + "");
+                                    dt = Zaltezo._7.AccessDataBase.GetDataTable(" Select EnrollNumber,FingerNumber,pwd as pwd, Privilige as [Privilige]  , FpData as fpData  from  tblEnroll where id=" + id.ToString() + "");
                                 }
                                 else
                                 {

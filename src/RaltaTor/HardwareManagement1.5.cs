@@ -295,7 +295,7 @@ namespace RaltaTor
             iMachineNumber = Convert.ToInt32(cbomno.Text);
             int gen_verifyone = backupno;
             int nRet = DashBoardZK.FK_DeleteEnrollData(DashBoardZK.gnCommHandleIndex, enrollNO, backupno);
-            if (nRet == (int)enumErrorCode.RUN_SUCCESS)
+            if (nRet == (int)DashBoardZK.De.RUN_SUCCESS)
             {
                 lblMessage.Text = "Delete EnrollData OK";
 

@@ -7,22 +7,13 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using AxRealSvrOcxTcpLib;
-using ConvertFaceTemplateMelvoRioFingerprint;
 using DoNetDrive.Core;
 using DoNetDrive.Core.Command;
 using DoNetDrive.Protocol.Fingerprint.Person;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using DoNetDrive.Protocol.Fingerprint.Test.Model;
 using Emgu.CV.Structure;
-using FaceTemplateConvert;
-using iFace_Manager;
-using Reader;
-using Reader.WEB;
-using MelvoRio;
 using Newtonsoft.Json;
-using test_upload_download;
-using DoNetDrive.Protocol.Door.Door;
-using RaltaTor.Domain.ModelWEB;
 
 namespace RaltaTor
 {

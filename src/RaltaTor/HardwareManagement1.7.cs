@@ -1,6 +1,5 @@
 using DoNetDrive.Protocol.Fingerprint.Test;
 using Zaltezo._7;
-using Zaltezo._7.Classes;
 using System;
 using System.Data;
 using System.Data.OleDb;
@@ -19,7 +18,7 @@ namespace RaltaTor
         /// tblEnroll. Unknown card numbers get a new employee modelled on the employee with the
         /// lowest empid. The device is disabled while reading and enabled again at the end.
         /// </summary>
-        private void DownloadFace_mai()
+        private void DownloadFace_maiPronew()
           {
               try
               {

@@ -1,10 +1,6 @@
 using System;
 using System.Data;
-using DoNetDrive.Protocol.Fingerprint.Common;
-using DoNetDrive.Core.Log;
 using DoNetDrive.Protocol.Fingerprint;
-using DoNetDrive.Protocol.Fingerprint.Command;
-using DoNetDrive.Protocol.Fingerprint.Beans;
 using System.Threading;
 using System.Windows.Forms;
 using System.Data.SqlClient;
@@ -508,7 +504,7 @@ namespace RaltaTor
             Zaltezo._7.Program.gMachineNumber = int.Parse(cbomno.Text);
             nEnrollNumber = enrollid;
             idwBackupNumber = backupno;
-            byEnableFlag = chk ? (byte)0 : (byte)1;
+            byEnableFlag = chk ? (byte)1 : (byte)0;
 
             // Disable the device
             bChecked = sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 0);

@@ -24,12 +24,9 @@ using System.Data.OleDb;
 using System.Threading;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using SuperSocket.SocketBase.Config;
-using DoNetDrive.Protocol.Door.Door8800.Database.Tables;
-using DoNetDrive.Common.Devices;
 using System.Data.SqlClient;
 using MySqlX.XDevAPI.Relational;
 using Microsoft.Reporting.WinForms;
-using DoNetDrive.Protocol.Door.MC;
 
 namespace RaltaTor
 {

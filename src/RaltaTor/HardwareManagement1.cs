@@ -13,9 +13,7 @@ using DoNetDrive.Common;
 using Zaltezo._7;
 using PresentationControls;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using DoNetDrive.Common.Log;
 using Newtonsoft.Json;
-using static DoNetDrive.Protocol.Fingerprint.Test.frmPluginManage;
 using DoNetDrive.Protocol.Fingerprint.Test.Model;
 using MySql.Data.MySqlClient;
 using KModel2 = DoNetDrive.Protocol.Fingerprint.Test.Model;
@@ -793,17 +791,13 @@ namespace RaltaTor
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        branch = "  and  cardno in(select CInt(cardno) from mst_employee c, mst_branch b where    c.branchid=b.branchid  and  Branch_Name in(" + branch + "))";
+                        branch = "  and  cardno in(select cardno from mst_employee c, mst_branch b where    c.branchid=b.branchid  and  Branch_Name in(" + branch + "))";
                     }
                     else
                     {
                         branch = "  and  cardno in(select cardno from mst_employee c, mst_branch b where   c.branchid=b.branchid and  Branch_Name in(" + branch + "))";
                     }
                 }
-
-                // Reset after the branch clause is built, so the card-holder query is never
-                // narrowed by the selected branches.
-                branch = "";
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -825,7 +819,7 @@ namespace RaltaTor
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        branch = "  where   cardno  in(selectcardnofrom mst_employee c, mst_branch b where   c.branchid=b.branchid and  Branch_Name in(" + branch + "))";
+                        branch = "  where   cardno  in(select cardno from mst_employee c, mst_branch b where   c.branchid=b.branchid and  Branch_Name in(" + branch + "))";
                     }
                     else
                     {
@@ -833,11 +827,6 @@ namespace RaltaTor
                     }
                 }
 
-
-
-                // Reset after the branch clause is built, so the employee query always covers
-                // every employee.
-                branch = "";
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -871,8 +860,6 @@ namespace RaltaTor
                         }
                     }
 
-                    // Because of the reset further down, the value read from the machine combo
-                    // never reaches the query.
                     string machines = cbomno.Text.Trim().Trim() ?? "";
                     if (machines.Length > 0)
                     {
@@ -889,11 +876,6 @@ namespace RaltaTor
                     {
                         machines = "";
                     }
-                    // The machine and branch filters built above are both reset to empty here, so
-                    // the enrolment query always lists every row of tblEnroll in EnrollNumber
-                    // order.
-                    machines = "";
-                    branch = "";
                     DataTable dt1;
                     if (Database.dbtype == "MS ACCESS")
                     {

@@ -1,0 +1,585 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using RaltaTor;
+using Xunit;
+using Zaltezo._7;
+
+namespace Zaltezo.Tests
+{
+    /// <summary>
+    /// Hardware Setup (RaltaTor.HardwareManagement1, MS ACCESS mode) driven through its own handlers against
+    /// the terminal stand-in (stubs/devices/Terminal) started here, as device 1 at 127.0.0.1 ("RB-Series",
+    /// the SB family, unless a test says otherwise).
+    /// </summary>
+    public class HardwareTests : IDisposable
+    {
+        readonly TestDb db = new TestDb();
+        readonly MessageBoxes boxes = new MessageBoxes();
+        Process terminal;
+        readonly List<string> output = new List<string>();
+        int port;
+        HardwareManagement1 form;
+
+        public HardwareTests()
+        {
+            typeof(Database).Assembly.GetType("Zaltezo._7.Program").GetField("devicemodel").SetValue(null, 1);
+            db.Insert("Mst_Employee", new { EmpName = "First", EmpCode = "900", pwd = "900", CardNo = "00000900", CompanyId = 1, DeptId = 1, DesigId = 1,
+                BranchId = 1, OTimePoliceId = 1, ShiftId = 1, ShiftType = "Fixed", ShiftCode = "GEN", IsAutoShift = "False", Auto_Shifts = "",
+                FirstOffDay = "Sunday", SecondOffDay = "", SecondOffDayType = "", SecondWeekOffDays = "", HalfDayShiftId = 0, HalfDayShiftCode = "None",
+                ShiftRemaindays = 0, CDays = 7, By_User = 1, DateofJoin = new DateTime(2025, 1, 1), active = 1 });
+        }
+
+        public void Dispose()
+        {
+            if (form != null) form.Dispose();
+            sbxpc.SBXPCDLL.DisconnectAll();
+            if (terminal != null && !terminal.HasExited) terminal.Kill();
+            boxes.Dispose();
+            db.Dispose();
+        }
+
+        /// <summary>Starts the terminal (with its three demo users unless told otherwise) and adds it as device 1.</summary>
+        void StartTerminal(string machineType = "RB-Series", string options = "--demo")
+        {
+            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            string exe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Terminal.exe");
+            terminal = new Process
+            {
+                StartInfo = new ProcessStartInfo("mono", "\"" + exe + "\" --port " + port + " --sn TERM1 " + options)
+                { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true }
+            };
+            terminal.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
+            terminal.Start();
+            terminal.BeginOutputReadLine();
+            WaitFor(() => { try { new TcpClient("127.0.0.1", port).Close(); return true; } catch (SocketException) { return false; } });
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = machineType, MachineIp = "TERM1", Port = port.ToString(), pwd = "127.0.0.1",
+                In_out = "LAN", TimeZone1 = "Gate", BranchId = 0 });
+        }
+
+        /// <summary>Opens the form, passes its password panel and connects to device 1.</summary>
+        void OpenAndConnect()
+        {
+            form = new HardwareManagement1(null);
+            form.Show();
+            Application.DoEvents();
+            Control<TextBox>("textBox2").Text = "admin";
+            Click("btnVerify");
+            Control<ComboBox>("cbomno").SelectedItem = "1";
+            Click("button2");
+        }
+
+        T Control<T>(string name)
+        {
+            return (T)typeof(HardwareManagement1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+        }
+
+        void Click(string control)
+        {
+            string handler = control + "_Click";
+            typeof(HardwareManagement1).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Application.DoEvents();
+        }
+
+        string Message { get { return Control<Label>("lblMessage").Text; } }
+
+        /// <summary>Asks the terminal directly, in its own line protocol, and returns the reply's fields (with no
+        /// request, those of its hello).</summary>
+        Dictionary<string, string> Device(string request = null)
+        {
+            using (TcpClient tcp = new TcpClient("127.0.0.1", port))
+            {
+                StreamReader reader = new StreamReader(tcp.GetStream());
+                StreamWriter writer = new StreamWriter(tcp.GetStream()) { NewLine = "\n", AutoFlush = true };
+                writer.WriteLine("hello sdk=test");
+                string line = reader.ReadLine();
+                if (request != null)
+                {
+                    writer.WriteLine(request);
+                    line = reader.ReadLine();
+                }
+                writer.WriteLine("bye");
+                return line.Split(' ').Skip(1).Select(f => f.Split(new[] { '=' }, 2)).ToDictionary(f => f[0], f => Uri.UnescapeDataString(f[1]));
+            }
+        }
+
+        int Printed(string text)
+        {
+            lock (output) return output.Count(l => l.Contains(text));
+        }
+
+        /// <summary>The terminal's users: id to "privilege:enabled:kinds".</summary>
+        Dictionary<int, string> DeviceUsers()
+        {
+            return Device("users")["items"].Split(new[] { ';' }, StringSplitOptions.RemoveEmptyEntries).Select(i => i.Split(':'))
+                .ToDictionary(f => int.Parse(f[0]), f => f[1] + ":" + f[2] + ":" + f[3]);
+        }
+
+        static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 200 && !done(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            Assert.True(done());
+        }
+
+        /// <summary>Loads the grid (Load) and ticks the rows whose column holds one of the values.</summary>
+        DataGridView LoadAndTick(string column, params object[] values)
+        {
+            Click("Cmdload");
+            DataGridView grid = Control<DataGridView>("dataGridView1");
+            foreach (DataGridViewRow row in grid.Rows)
+                if (!row.IsNewRow && values.Any(v => row.Cells[column].Value.ToString() == v.ToString()))
+                    row.Cells[1].Value = true;
+            return grid;
+        }
+
+        /// <summary>Sends a line to the terminal's console and waits for the output line that starts with the reply.</summary>
+        string TerminalConsole(string line, string reply)
+        {
+            int from;
+            lock (output) from = output.Count;
+            terminal.StandardInput.WriteLine(line);
+            string found = null;
+            WaitFor(() => { lock (output) found = output.Skip(from).FirstOrDefault(l => l.StartsWith(reply)); return found != null; });
+            return found;
+        }
+
+        [Fact]
+        public void PasswordGate_OpensThePanelsOnlyForAdmin()
+        {
+            StartTerminal();
+            form = new HardwareManagement1(null);
+            form.Show();
+            Control<TextBox>("textBox2").Text = "secret";
+            Click("btnVerify");
+            Assert.Equal("Invalid Password", boxes.Last);
+            Assert.False(Control<Panel>("panel6").Enabled);
+
+            Control<TextBox>("textBox2").Text = "admin";
+            Click("btnVerify");
+            Assert.True(Control<Panel>("panel6").Enabled);
+            Assert.True(Control<Button>("button2").Enabled);
+            Assert.False(Control<Panel>("panel8").Visible);
+        }
+
+        [Fact]
+        public void Connect_TakesTheDeviceRowAndOpensTheTerminal()
+        {
+            StartTerminal();
+            OpenAndConnect();
+
+            Assert.Equal("RB-Series", Control<TextBox>("txtmachinetype").Text);
+            Assert.Equal("127.0.0.1", Control<TextBox>("txtipaddress").Text);
+            Assert.Equal("Gate", Control<Label>("lblDeviceName").Text);
+            Assert.Equal("Machine Connect Successfully", Message);
+            Assert.Contains("Device No:1 Connected", Control<ListBox>("listBox1").Items.Cast<string>());
+            Assert.Equal(1, Printed("< hello sdk=sbxpc"));
+        }
+
+        [Fact]
+        public void Download_FillsTblEnrollAndCreatesEmployees()
+        {
+            StartTerminal();
+            OpenAndConnect();
+
+            Click("cmdGetAllEnrollData");
+
+            Assert.Equal("GetAllUserID OK", Message);
+            DataTable enroll = db.Rows("select EnrollNumber, FingerNumber, Privilige, pwd from tblEnroll order by EnrollNumber, FingerNumber");
+            Assert.Equal(new[] { "1:0:1:0", "1:11:1:10000001", "2:0:0:0", "2:1:0:0", "2:11:0:10000002", "2:15:0:1234", "3:11:0:10000003", "3:17:0:0" },
+                enroll.Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray());
+            Assert.Equal(new[] { "00000001:Asha Rao", "00000002:Ben Okafor", "00000003:Chen Li", "00000900:First" },
+                db.Rows("select CardNo, EmpName from Mst_Employee order by CardNo").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+        }
+
+        [Fact]
+        public void Upload_PutsTheDownloadedUsersBackOnTheTerminal()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+            Dictionary<int, string> before = DeviceUsers();
+            string template = Device("getdata id=2 kind=fp1")["data"];
+            Device("clearusers");
+
+            LoadAndTick("EnrollNumber", 1, 2, 3);
+            boxes.Answer = DialogResult.No;
+            Click("cmdSetAllEnrollData");
+
+            Assert.Equal(before, DeviceUsers());
+            Assert.Equal(template, Device("getdata id=2 kind=fp1")["data"]);
+            Assert.Equal("1234", Device("getuser id=2")["pwd"]);
+            Assert.Equal("10000003", Device("getuser id=3")["card"]);
+        }
+
+        [Fact]
+        public void UploadNames_WritesTheEmployeeNamesToTheTerminal()
+        {
+            StartTerminal();
+            db.Insert("Mst_Employee", new { EmpName = "Dana Cruz", EmpCode = "2", CardNo = "00000002", BranchId = 1 });
+            OpenAndConnect();
+
+            Control<CheckBox>("checkBox2").Checked = true;
+            LoadAndTick("EnrollNumber", 2);
+            Click("CmdEnrollFromReader");
+
+            Assert.Equal("Dana Cruz", Device("getuser id=2")["name"]);
+            Assert.Equal("Asha Rao", Device("getuser id=1")["name"]);
+        }
+
+        [Fact]
+        public void UploadCards_WritesTheEmployeeCardsToTheTerminal()
+        {
+            StartTerminal();
+            db.Insert("Mst_Employee", new { EmpName = "Eve", EmpCode = "7", CardNo = "00000007", cardno1 = "5550001", BranchId = 1 });
+            OpenAndConnect();
+
+            Control<CheckBox>("checkBox1").Checked = true;
+            LoadAndTick("EnrollNumber", "00000007");
+            Click("button8");
+
+            Assert.Equal("5550001", Device("getuser id=7")["card"]);
+        }
+
+        [Fact]
+        public void SetAndRemoveAdmin_ChangeThePrivilegeOnTheTerminal()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+
+            LoadAndTick("EnrollNumber", 2);
+            Click("BtnSetAdmin");
+            Assert.Equal("1", Device("getuser id=2")["priv"]);
+
+            LoadAndTick("EnrollNumber", 1);
+            Click("Btn_RemoveAdmin");
+            Assert.Equal("Admin Successfully Remove", Message);
+            Assert.Equal("0", Device("getuser id=1")["priv"]);
+        }
+
+        [Fact]
+        public void DisableAndEnable_SwitchTheUserOnTheTerminal()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+
+            LoadAndTick("EnrollNumber", 2);
+            Click("cmdDisableUser");
+            Assert.Equal("0", Device("getuser id=2")["enabled"]);
+            Assert.Equal("1", Device("getuser id=1")["enabled"]);
+
+            LoadAndTick("EnrollNumber", 2);
+            Click("cmdEnableUser");
+            Assert.Equal("1", Device("getuser id=2")["enabled"]);
+        }
+
+        [Fact]
+        public void DeleteUsers_RemovesTheTickedUsersFromTheTerminal()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+
+            LoadAndTick("EnrollNumber", 3);
+            Click("cmdDeleteEnrollData");
+
+            Assert.Equal(new[] { 1, 2 }, DeviceUsers().Keys.OrderBy(k => k).ToArray());
+            Assert.Equal("Delete Enroll Data Complete", Message);
+        }
+
+        [Fact]
+        public void ClearAllUsers_EmptiesTheTerminal()
+        {
+            StartTerminal();
+            OpenAndConnect();
+
+            Click("button5");
+
+            Assert.Empty(DeviceUsers());
+            Assert.Contains("Device No-1-All User Clear", Control<ListBox>("listBox1").Items.Cast<string>());
+        }
+
+        [Fact]
+        public void ClearLogs_EmptiesTheTerminalsLog()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Assert.Equal("5 logs", TerminalConsole("logs", "5 logs"));
+
+            Click("cmdEmptyEnrollData");
+
+            Assert.Equal("Success!", Message);
+            Assert.Equal("0 logs", TerminalConsole("logs", "0 logs"));
+            Assert.Equal(3, DeviceUsers().Count);
+        }
+
+        [Fact]
+        public void SetTime_SetsTheTerminalClockToNow()
+        {
+            StartTerminal();
+            Device("settime time=2001-01-01%2000:00:00");
+            OpenAndConnect();
+
+            Click("button6");
+
+            Assert.Equal("Success!", Message);
+            DateTime clock = DateTime.ParseExact(Device()["time"], "yyyy-MM-dd HH:mm:ss", null);
+            Assert.True(Math.Abs((clock - DateTime.Now).TotalSeconds) < 30);
+        }
+
+        [Fact]
+        public void RemoteEnroll_StartsOnTheTerminalAndEnrollsWhatItReads()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Control<TextBox>("txtEnrollNumber").Text = "8";
+            Control<TextBox>("txtName").Text = "Finn";
+
+            Click("button7");
+            Assert.Equal("Remote Enroll Started.", Message);
+            TerminalConsole("present 7770001", "Enrolled card for user 8");
+            Assert.Equal("7770001", Device("getuser id=8")["card"]);
+            Assert.Equal("Finn", Device("getuser id=8")["name"]);
+
+            Click("button1");
+            Click("button9");
+            Assert.Equal("Success Exit RemoteEnroll.", Message);
+            Assert.Equal("No remote enroll is waiting", TerminalConsole("present", "No remote enroll"));
+        }
+
+        [Fact]
+        public void FaceByPhoto_EnrollsThePhotoAsTheUsersFace()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            string photo = Path.Combine(db.Folder, "face.jpg");
+            using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(120, 160))
+                picture.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
+            Control<TextBox>("txtEnrollNumber").Text = "9";
+
+            using (new FileDialogs(photo))
+                Click("button10");
+
+            Assert.Equal("EnrollFaceByPhoto OK", Message);
+            Assert.Equal("face", Device("getuser id=9")["kinds"]);
+        }
+
+        [Fact]
+        public void GridTools_LoadFindWipeAndSaveTheLog()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+
+            Click("Cmdload");
+            DataGridView grid = Control<DataGridView>("dataGridView1");
+            Assert.Equal(8, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+            Control<TextBox>("tbFind").Text = "10000002";
+            Click("button3");
+            Assert.Equal("Data Found", Message);
+            Assert.True(grid.Rows.Cast<DataGridViewRow>().Single(r => !r.IsNewRow && r.Cells["Pwd/Proximity Card"].Value.ToString() == "10000002").Cells["Pwd/Proximity Card"].Selected);
+
+            string log = Path.Combine(db.Folder, "hardware.log");
+            using (new FileDialogs(log))
+                Click("button12");
+            Assert.Equal("File saved!", boxes.Last);
+            Assert.Contains("Device No:1 Connected", File.ReadAllLines(log));
+
+            Click("cmdDel");
+            Assert.Equal(0, db.Rows("select * from tblEnroll").Rows.Count);
+            Assert.Equal(0, grid.Rows.Cast<DataGridViewRow>().Count(r => !r.IsNewRow));
+        }
+
+        [Theory]
+        [InlineData("RB-Series", 1, "sdk=sbxpc")]
+        [InlineData("Biometric Attendnace System", 1, "sdk=sbxpc")]
+        [InlineData("B-500", 2, "sdk=SyFunctions")]
+        [InlineData("B-500", 1, null)]
+        public void Connect_PicksTheFamilyByMachineTypeAndDeviceModel(string machineType, int deviceModel, string sdk)
+        {
+            StartTerminal(machineType);
+            typeof(Database).Assembly.GetType("Zaltezo._7.Program").GetField("devicemodel").SetValue(null, deviceModel);
+            OpenAndConnect();
+
+            if (sdk == null) Assert.Equal(0, Printed("< hello"));
+            else Assert.True(Printed("< hello " + sdk) > 0 && Printed("< hello") == Printed("< hello " + sdk));
+            Assert.Equal(sdk == null ? "" : "Machine Connect Successfully", Message);
+        }
+
+        [Fact]
+        public void Disable_OnB500_SendsTheDisableFlag()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+            Control<TextBox>("txtmachinetype").Text = "B-500";
+
+            LoadAndTick("EnrollNumber", 2);
+            Click("cmdDisableUser");
+
+            Assert.Equal("Success!", Message);
+            Assert.Equal("0", Device("getuser id=2")["enabled"]);
+        }
+
+        /// <summary>One credential per backup number goes from the terminal into tblEnroll and back unchanged:
+        /// fingerprints 0-9 as 354 ints (5 bytes each in FPData1), the password (10 on the terminal) as 15 with its
+        /// digits in pwd, the card (11) with its number in pwd, the face (17) as 6917 ints.</summary>
+        [Theory]
+        [InlineData("fp0", 0, 1416, "0", 1770)]
+        [InlineData("fp9", 9, 1416, "0", 1770)]
+        [InlineData("pwd", 15, 0, "4321", 0)]
+        [InlineData("card", 11, 0, "99887766", 0)]
+        [InlineData("face", 17, 27668, "0", 34585)]
+        public void BackupNumbers_RoundTripThroughTblEnroll(string kind, int fingerNumber, int bytes, string pwd, int stored)
+        {
+            StartTerminal("RB-Series", "");
+            byte[] template = new byte[bytes];
+            new Random(fingerNumber).NextBytes(template);
+            string data = bytes > 0 ? Convert.ToBase64String(template) : pwd;
+            Device("setdata id=5 kind=" + kind + " data=" + data);
+            OpenAndConnect();
+
+            Click("cmdGetAllEnrollData");
+            DataRow row = db.Rows("select * from tblEnroll").Rows.Cast<DataRow>().Single();
+            Assert.Equal(fingerNumber.ToString(), row["FingerNumber"].ToString());
+            Assert.Equal(pwd, row["pwd"].ToString());
+            Assert.Equal(stored, row["FPData1"] is byte[] ? ((byte[])row["FPData1"]).Length : 0);
+
+            Device("clearusers");
+            LoadAndTick("EnrollNumber", 5);
+            boxes.Answer = DialogResult.No;
+            Click("cmdSetAllEnrollData");
+            Assert.Equal(data, Device("getdata id=5 kind=" + kind)["data"]);
+        }
+
+        [Fact]
+        public void LoadGrid_ShowsOnlyTheChosenBranchesEnrolments()
+        {
+            StartTerminal();
+            db.Insert("Mst_Branch", new { Branch_Name = "North" });
+            db.Insert("Mst_Branch", new { Branch_Name = "South" });
+            db.Insert("Mst_Employee", new { EmpName = "Ben", EmpCode = "2", CardNo = "00000002", BranchId = 2 });
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+
+            Control<PresentationControls.CheckBoxComboBox>("checkBoxComboBox1").Text = "South";
+            Click("Cmdload");
+
+            DataGridView grid = Control<DataGridView>("dataGridView1");
+            Assert.Equal(new[] { "2", "2", "2", "2" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["EnrollNumber"].Value.ToString()).ToArray());
+        }
+
+        /// <summary>The FCard family (DoNetDrive over UDP, the controller stand-in stubs/devices/Controller): names go
+        /// from the employees into user_info and onto the controller; a download brings the controller's persons
+        /// back into user_info.</summary>
+        [Fact]
+        public void FCard_UploadNamesThenDownload_FillsUserInfoFromTheController()
+        {
+            int udp = FreeUdpPort();
+            int serverPort = Database.ServerPort;
+            Database.ServerIP = "127.0.0.1";
+            Database.ServerPort = FreeUdpPort();
+            Process controller = Process.Start(new ProcessStartInfo("mono", "\"" + Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Controller.exe") +
+                "\" --sn FC0001 --udp-local " + udp + " --udp 127.0.0.1:" + Database.ServerPort) { UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true });
+            try
+            {
+                db.Insert("Mst_Employee", new { EmpName = "Gina", EmpCode = "4", CardNo = "00000004", BranchId = 1 });
+                db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RF-Series", MachineIp = "FC0001", Port = udp.ToString(), pwd = "127.0.0.1", In_out = "LAN" });
+                typeof(Database).Assembly.GetType("Zaltezo._7.Program").GetField("mode").SetValue(null, "UDP");
+                WebSocketLoader.maincombo.Items.Clear();
+                WebSocketLoader.maincombo.Items.Add(new DataMonitoring.Model.ConnectorModel { RemoteIP = "127.0.0.1", RemotePort = udp, SN = "FC0001", Password = "FFFFFFFF" });
+                WebSocketLoader.maincombo.SelectedIndex = 0;
+                Dashboard main = new Dashboard();
+                form = new HardwareManagement1(main);
+                form.Show();
+                Control<TextBox>("textBox2").Text = "admin";
+                Click("btnVerify");
+                Control<ComboBox>("cbomno").SelectedItem = "1";
+
+                Control<CheckBox>("checkBox2").Checked = true;
+                Click("Cmdload");
+                Control<CheckBox>("ChkSelectAll").Checked = true;
+                Click("CmdEnrollFromReader");
+                WaitFor(() => main.Completed.Contains("AddPerson"));
+
+                Click("cmdDel");
+                Assert.Equal(0, db.Rows("select * from user_info").Rows.Count);
+                Control<CheckBox>("checkBox2").Checked = false;
+                Click("cmdGetAllEnrollData");
+                WaitFor(() => db.Rows("select * from user_info").Rows.Count == 2);
+                Assert.Equal(new[] { "900:First", "4:Gina" },
+                    db.Rows("select UserNo, UserName from user_info order by UserName").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            }
+            finally
+            {
+                typeof(Database).Assembly.GetType("Zaltezo._7.Program").GetField("mode").SetValue(null, "");
+                Database.ServerPort = serverPort;
+                if (!controller.HasExited) controller.Kill();
+            }
+        }
+
+        static int FreeUdpPort()
+        {
+            using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
+                return ((IPEndPoint)probe.Client.LocalEndPoint).Port;
+        }
+
+        /// <summary>The main window as the form sees it: commands go to a connector allocator of its own.</summary>
+        sealed class Dashboard : DoNetDrive.Protocol.Fingerprint.Test.INMain
+        {
+            readonly DoNetDrive.Core.ConnectorAllocator allocator = new DoNetDrive.Core.ConnectorAllocator();
+            public readonly List<string> Completed = new List<string>();
+
+            public Dashboard()
+            {
+                allocator.CommandCompleteEvent += (s, e) => { lock (Completed) Completed.Add(e.Command.GetType().Name); };
+            }
+
+            public void AddCommand(DoNetDrive.Core.Command.INCommand cmd) { allocator.AddCommand(cmd); }
+            public void AddLog(string s) { }
+            public void AddCmdLog(DoNetDrive.Core.Command.CommandEventArgs e, string txt) { }
+        }
+    }
+
+    /// <summary>While it lives, answers each open/save file dialog the code shows with the given path (the callers
+    /// read FileName only).</summary>
+    sealed class FileDialogs : IDisposable
+    {
+        readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+
+        public FileDialogs(string path)
+        {
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "DialogForm").ToArray())
+                {
+                    FieldInfo owner = dialog.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).First(f => typeof(CommonDialog).IsAssignableFrom(f.FieldType));
+                    ((FileDialog)owner.GetValue(dialog)).FileName = path;
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+}
