@@ -558,7 +558,7 @@ namespace RaltaTor
             if (Program.mode.Trim() == "UDP")
             {
                 ConnectorModel model = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                cmdDtl = Selmelio_DashBoard.GetCommandDetails(model);
+                cmdDtl = DashBoardZK.GetCommandDetails(model);
             }
             else
             {
@@ -630,7 +630,7 @@ namespace RaltaTor
             if (Program.mode.Trim() == "UDP")
             {
                 ConnectorModel model = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                cmdDtl = Selmelio_DashBoard.GetCommandDetails(model);
+                cmdDtl = DashBoardZK.GetCommandDetails(model);
             }
             else
             {

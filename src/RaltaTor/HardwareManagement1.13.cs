@@ -627,7 +627,7 @@ namespace RaltaTor
                         if (Program.mode.Trim() == "UDP")
                         {
                             ConnectorModel selectedConnInfo = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                            cmdDtls = Selmelio_DashBoard.GetCommandDetails(selectedConnInfo);
+                            cmdDtls = DashBoardZK.GetCommandDetails(selectedConnInfo);
                         }
                         else
                         {
@@ -805,7 +805,7 @@ namespace RaltaTor
                         if (Program.mode.Trim() == "UDP")
                         {
                             ConnectorModel selectedConnInfo = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                            cmdDtls = Selmelio_DashBoard.GetCommandDetails(selectedConnInfo);
+                            cmdDtls = DashBoardZK.GetCommandDetails(selectedConnInfo);
                         }
                         else
                         {

@@ -10,18 +10,57 @@ using DoNetDrive.Core.Command;
 using DoNetDrive.Core.Connector;
 using DoNetDrive.Core.Connector.TCPClient;
 using DoNetDrive.Core.Connector.TCPServer.Client;
-using DoNetDrive.Protocol.CommandDetailFactory;
+using static DoNetDrive.Protocol.CommandDetailFactory;
 using DoNetDrive.Protocol.Door8800;
 using DoNetDrive.Protocol.Fingerprint.Data.Transaction;
 using DoNetDrive.Protocol.Fingerprint.SystemParameter;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using DoNetDrive.Protocol.Transaction;
-using UniPOS.Class;
 
 namespace Zaltezo._7
 {
     public partial class Selmelio_DashBoard : Form, INMain
     {
+        /// <summary>
+        /// Title of each record kind a controller sends, by its command index (MAllocator_TransactionMessage);
+        /// AddCmdItem keeps keepalives out of the list and notes the controller's connection from them.
+        /// </summary>
+        private static string[] TransactionTypeName = NewTransactionTypeName();
+
+        private static string[] NewTransactionTypeName()
+        {
+            string[] names = new string[256];
+            names[1] = "Reading card records";
+            names[4] = "Body temperature records";
+            names[34] = "Keep alive package";
+            names[160] = "Connect test";
+            return names;
+        }
+
+        /// <summary>
+        /// The record texts MAllocator_TransactionMessage writes into the command list (English; the same
+        /// texts as MAllocator_TransactionMessageold and DashBoardZK).
+        /// </summary>
+        private static readonly Dictionary<string, string> mLanguage = new Dictionary<string, string>()
+        {
+            { "TransactionMessage0", "Srno：" },
+            { "TransactionMessage1", " event：" },
+            { "TransactionMessage2", "；time：" },
+            { "TransactionMessage3", "User code：" },
+            { "TransactionMessage4", "；Access type：" },
+            { "TransactionMessage5", "；Photo：" },
+            { "TransactionMessage5_0", "No" },
+            { "TransactionMessage5_1", "Yes" },
+            { "TransactionMessage8", " Live packet message, remote information：" },
+            { "TransactionMessage9", " Connect test messages, remote information：" }
+        };
+
+        private static string GetLanguage(string key)
+        {
+            string text;
+            return mLanguage.TryGetValue(key, out text) ? text : key;
+        }
+
         private static string SqlValue(string value)
         {
             return value == null ? "" : value.Replace("'", "''");
@@ -111,7 +150,7 @@ namespace Zaltezo._7
                     string photoNo = GetLanguage("TransactionMessage5_0");
                     sb.Append(GetLanguage("TransactionMessage5")).Append(cardtrn.Photo == 1 ? photoYes : photoNo);
                     DateTime punchDate = cardtrn.TransactionDate;
-                    string enrollId = sReplicate1(cardtrn.UserCode.ToString(), 8);
+                    string enrollId = Database.sReplicate1(cardtrn.UserCode.ToString(), 8);
                     Database.punchtime = punchDate.ToString("dd-MM-yyyy HH:mm:ss");
                     Database.deviceid = fcTrn.SN;
                     Database.enrollid = enrollId;
@@ -184,7 +223,7 @@ namespace Zaltezo._7
                             if (Program.mode.Trim() == "UDP")
                             {
                                 ConnectorModel selected = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                                commandDetail = GetCommandDetails(selected);
+                                commandDetail = DashBoardZK.GetCommandDetails(selected);
                             }
                             else
                             {
@@ -274,7 +313,7 @@ namespace Zaltezo._7
                 {
                     CardTransaction cardtrn = evt as CardTransaction;
                     DateTime punchDate = cardtrn.TransactionDate;
-                    string enrollId = sReplicate1(cardtrn.UserCode.ToString(), 8);
+                    string enrollId = Database.sReplicate1(cardtrn.UserCode.ToString(), 8);
                     Database.punchtime = punchDate.ToString("dd-MM-yyyy hh:mm");
                     Database.deviceid = fcTrn.SN;
                     Database.enrollid = enrollId;

@@ -12,35 +12,16 @@ using DoNetDrive.Common.Extensions;
 using DoNetDrive.Core;
 using DoNetDrive.Core.Command;
 using DoNetDrive.Core.Connector;
-using DoNetDrive.Core.Connector.HTTP;
-using DoNetDrive.Core.Connector.SerialPort;
 using DoNetDrive.Core.Connector.TCPClient;
 using DoNetDrive.Core.Connector.TCPServer;
 using DoNetDrive.Core.Connector.TCPServer.Client;
 using DoNetDrive.Core.Connector.UDP;
-using DoNetDrive.Core.Extensions;
 using DoNetDrive.Protocol;
-using DoNetDrive.Protocol.Command;
-using DoNetDrive.Protocol.Command.SerialPort;
+using static DoNetDrive.Protocol.CommandDetailFactory;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using DoNetDrive.Protocol.Fingerprint.Test.Config;
-using DoNetDrive.Protocol.Fingerprint.Test.Extensions;
-using DoNetDrive.Protocol.Fingerprint.Test.Helpers;
 using DoNetDrive.Protocol.Fingerprint.Test.Model;
-using DoNetDrive.Protocol.Fingerprint.Test.Model.LICData;
-using DoNetDrive.Protocol.Fingerprint.Test.Model.LICUNData;
-using DoNetDrive.Protocol.Fingerprint.Test.Model.TCPACData;
-using DoNetDrive.Protocol.Models;
-using DoNetDrive.Protocol.Monitoring;
-using DoNetDrive.Protocol.Monitoring.Model;
-using DoNetDrive.Protocol.Triplewin;
-using DoNetDrive.Protocol.Triplewin.Models;
-using DoNetDrive.Protocol.TW;
 using DataMonitoring;
 using DataMonitoring.Model;
-using DataMonitoring.Module;
-using DataMonitoring.Module.Extensions;
-using DoNetDrive.Protocol.Fingerprint.Test.TCPVarify;
 using DoNetDrive.Protocol.Door8800;
 using AutoUpdaterDotNET;
 
@@ -210,13 +191,13 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + EscapeSqlLiteral(cardno.Trim()) + "' ,'' ,'" + EscapeSqlLiteral(cardno.Trim()) + "','" + EscapeSqlLiteral(cardno.Trim()) + "' ,'" + EscapeSqlLiteral(sReplicate1(cardno.Trim(), 8)) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                            AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + EscapeSqlLiteral(cardno.Trim()) + "' ,'' ,'" + EscapeSqlLiteral(cardno.Trim()) + "','" + EscapeSqlLiteral(cardno.Trim()) + "' ,'" + EscapeSqlLiteral(Database.sReplicate1(cardno.Trim(), 8)) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                         }
                         else
                         {
                             try
                             {
-                                Database.ExecuteText(Database._WF_APPLICATION, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + EscapeSqlLiteral(cardno.Trim()) + "' ,'' ,'" + EscapeSqlLiteral(cardno.Trim()) + "','" + EscapeSqlLiteral(cardno.Trim()) + "' ,'" + EscapeSqlLiteral(sReplicate1(cardno.Trim(), 8)) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                Database.ExecuteText(Database._WF_APPLICATION, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + EscapeSqlLiteral(cardno.Trim()) + "' ,'' ,'" + EscapeSqlLiteral(cardno.Trim()) + "','" + EscapeSqlLiteral(cardno.Trim()) + "' ,'" + EscapeSqlLiteral(Database.sReplicate1(cardno.Trim(), 8)) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                             }
                             catch (Exception ex23)
                             {
@@ -377,6 +358,49 @@ namespace Zaltezo._7
             return;
         }
 
+        /// <summary>
+        /// The controller connections (UDP/TCP servers, connected controllers) and the commands sent to
+        /// them. Static: HardwareManagement1 sends its commands through it as Selmelio_DashBoard.mAllocator.
+        /// </summary>
+        public static ConnectorAllocator mAllocator;
+        private ConcurrentQueue<IOMessage> mIOMessageList;
+        private ConcurrentDictionary<string, MyTCPServerClientDetail> mTCPClients;
+        private string mTCPServer_IP;
+        private int mTCPServer_Port;
+        private bool mIniForm;
+
+        /// <summary>
+        /// Sets up the controller side of the dashboard: the connector allocator, whose unasked messages
+        /// (records, keepalives) go to MAllocator_TransactionMessage, the local IP and connection type
+        /// lists that the bind and command code read, and the IO log. Load, BeginAutoUpdate and the
+        /// update check each call it; the first call does the work.
+        /// </summary>
+        private void IniForm()
+        {
+            if (mIniForm) return;
+            mIniForm = true;
+            mAllocator = new ConnectorAllocator();
+            mAllocator.TransactionMessage += MAllocator_TransactionMessage;
+
+            cmbLocalIP.Items.Clear();
+            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                foreach (var ua in ni.GetIPProperties().UnicastAddresses)
+                {
+                    if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
+                        cmbLocalIP.Items.Add(ua.Address.ToString());
+                }
+            }
+            if (cmbLocalIP.Items.Count > 0) cmbLocalIP.SelectedIndex = 0;
+
+            // GetCommandDetail reads index 0 as the serial port and 1 as UDP.
+            cmdConnType.Items.Clear();
+            cmdConnType.Items.AddRange(new object[] { "Serial Port", "UDP" });
+            cmdConnType.SelectedIndex = 1;
+
+            IniLstIO();
+        }
+
         #region  Form Event
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
@@ -423,6 +447,24 @@ namespace Zaltezo._7
             { }
         }
 
+        /// <summary>
+        /// Shows a command's outcome (txt) in the command list with its controller and connection.
+        /// </summary>
+        public void AddCmdLog(CommandEventArgs e, string txt)
+        {
+            if (_IsClosed) return;
+            CommandResult result = default(CommandResult);
+            INCommandDetail detail = e.CommandDetail;
+            result.Title = e.Command.GetType().Name;
+            result.Content = txt;
+            result.SN = (detail as DoNetDrive.Protocol.OnlineAccess.OnlineAccessCommandDetail)?.SN;
+            GetConnectorDetail(detail.Connector, out var cType, out var Local, out var Remote);
+            result.Remote = Remote;
+            result.Time = DateTime.Now.ToTimeffff();
+            result.Timemill = (detail.BeginTime == DateTime.MinValue || detail.EndTime == DateTime.MinValue) ? "0" : (detail.EndTime - detail.BeginTime).TotalMilliseconds.ToString("0");
+            AddCmdItem(result);
+        }
+
         #endregion
 
         private void MsgTip(string ff)
@@ -430,7 +472,7 @@ namespace Zaltezo._7
             MessageBox.Show(ff);
         }
 
-        public INCommandDetail sendcommandfor_devicenew(string sAdd = "")
+        public INCommandDetail GetCommandDetail(string sAdd = "")
         {
             var sn = Program.Devicesrno;
             var ips = Program.localip;

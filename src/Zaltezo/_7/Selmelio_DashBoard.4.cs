@@ -5,10 +5,8 @@ using System.Data;
 using System.IO.Ports;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using DoNetDrive.Protocol.Fingerprint.Test.Real;
 using System.IO;
 using DoNetDrive.Protocol.Fingerprint.Test;
-using DoNetDrive.Protocol.Data;
 using System.Data.OleDb;
 using System.Reflection;
 using SuperWebSocket;
@@ -16,7 +14,6 @@ using SuperSocket.SocketBase;
 using DoNetDrive.Protocol.Door;
 using DoNetDrive.Protocol.Fingerprint;
 using DoNetDrive.Common;
-using DoNetDrive.Common.Utility;
 using System.Net.NetworkInformation;
 using System.Drawing.Imaging;
 using AutoUpdaterDotNET;
@@ -77,9 +74,8 @@ namespace Zaltezo._7
             pUserVal2017.Y = 1;
             pictureBox2.Location = pUserVal2017;
             panel6.Width = this.Width;
-            // This creates a separate Selmelio_DashBoard instance. gfrmMain refers to that new
-            // object, not to the form running this handler.
-            gfrmMain = new Selmelio_DashBoard();
+            // gfrmMain is the running dashboard, the main window other screens hand to HardwareManagement1.
+            gfrmMain = this;
             toolStripMenuItem11.Text = Program.softwareVersion;
             Database.language = "English";
             // Model 8 hides the ERP export item and the top-right picture before any rights are
@@ -194,7 +190,7 @@ namespace Zaltezo._7
             toolStripMenuItem13.Text = DateTime.Now.ToString("hh:mm") + "  |";
 
 
-            SelmelioLogin rlogin = new SelmelioLogin();
+            oldLogin rlogin = new oldLogin();
             // The dialog is modal, so the rest of Load waits until it closes. Everything from here
             // on reads Database.uid to load the signed-in user's row.
             rlogin.ShowDialog();
@@ -340,7 +336,7 @@ namespace Zaltezo._7
                 }
                 catch (Exception)
                 {
-                    MailConfig pUser = new MailConfig();
+                    Mail_Config pUser = new Mail_Config();
                     pUser.ShowDialog();
                 }
             }
@@ -1199,6 +1195,38 @@ namespace Zaltezo._7
         private void timer2_Tick(object sender, EventArgs e)
         {
 
+        }
+
+        /// <summary>
+        /// SQL Server twin of LoadEmployeeAttendanceAccess: today's total, present (IN1 set) and late
+        /// counters for the active employees of the user's branches (Database.Branch_Per, a comma list of
+        /// ids), and absent as total minus present. A failed query leaves the labels as they were.
+        /// </summary>
+        protected void LoadEmployeeAttendanceSQL()
+        {
+            string inBranch = "',' + @branches + ',' like '%,' + cast(e.Branchid as varchar(20)) + ',%'";
+            string today = " and e.EmpId=t.EmpId and convert(char(8),t.dateoffice,112)=convert(char(8),getdate(),112)";
+            try
+            {
+                using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection(Database._WF_APPLICATION))
+                using (System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand("select (select count(*) from Mst_Employee e where e.active=1 and " + inBranch + ") as TotalEMployee, "
+                    + "(select count(*) from Tran_Attendance t, Mst_Employee e where e.active=1 and " + inBranch + today + " and len(t.IN1)>10) as TotalPresent, "
+                    + "(select count(*) from Tran_Attendance t, Mst_Employee e where e.active=1 and " + inBranch + today + " and t.lateArrival>0) as Latetotal", con))
+                {
+                    cmd.Parameters.AddWithValue("@branches", string.IsNullOrEmpty(Database.Branch_Per) ? "0" : Database.Branch_Per);
+                    DataTable dt = new DataTable();
+                    new System.Data.SqlClient.SqlDataAdapter(cmd).Fill(dt);
+                    int total = Convert.ToInt32(dt.Rows[0]["TotalEMployee"]);
+                    int present = Convert.ToInt32(dt.Rows[0]["TotalPresent"]);
+                    lblCountTotalEmp1.Text = total.ToString();
+                    lblCountTotalPresentEmp1.Text = present.ToString();
+                    lblCountTotalLAte1.Text = dt.Rows[0]["Latetotal"].ToString();
+                    lblCountTotalAbsent1.Text = (total - present).ToString();
+                }
+            }
+            catch (Exception)
+            {
+            }
         }
 
         /// <summary>

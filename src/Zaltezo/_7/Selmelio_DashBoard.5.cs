@@ -7,30 +7,21 @@ using System.Media;
 using Microsoft.Win32;
 using System.Data;
 using System.IO;
-using ExportToExcel;
 using System.Data.SqlClient;
-using CrescentBioSample;
-using DeviceService;
-using AtalBioSample;
-using McocBaseSamplea;
 using System.DirectoryServices;
 using System.Timers;
 using System.Security.Principal;
 using SuperSocket.SocketBase;
-using SuperSocket.SocketBase.Protocol;
 using SuperSocket.SocketEngine;
 using System.Security.Cryptography;
 using DataMonitoring.Model;
 using RaltaTor;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using DoNetDrive.Protocol;
-using DoNetDrive.Common.Info;
 using DoNetDrive.Core.Command;
 using DoNetDrive.Core.Connector.TCPServer;
 using DoNetDrive.Core.Connector.TCPClient;
 using DoNetDrive.Common;
-using DoNetDrive.Common.Model;
-using Selmelio.Controller.AttendancePunch;
 
 namespace Zaltezo._7
 {
@@ -46,7 +37,7 @@ namespace Zaltezo._7
             {
 
 
-                string EnrolNo = sReplicate1(e.anSEnrollNumber.ToString(), 8);
+                string EnrolNo = Database.sReplicate1(e.anSEnrollNumber.ToString(), 8);
                 string temp1 = "";
                 string constr = Database._WF_APPLICATION;
 
@@ -259,14 +250,14 @@ namespace Zaltezo._7
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardno.Trim() + "' ,'' ,'" + cardno.Trim() + "','" + cardno.Trim() + "' ,'" + sReplicate1(cardno.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                        AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardno.Trim() + "' ,'' ,'" + cardno.Trim() + "','" + cardno.Trim() + "' ,'" + Database.sReplicate1(cardno.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                     }
                     else
                     {
                         try
                         {
 
-                            Database.ExecuteText(constr, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardno.Trim() + "' ,'' ,'" + cardno.Trim() + "','" + cardno.Trim() + "' ,'" + sReplicate1(cardno.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                            Database.ExecuteText(constr, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardno.Trim() + "' ,'' ,'" + cardno.Trim() + "','" + cardno.Trim() + "' ,'" + Database.sReplicate1(cardno.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                         }
                         catch (Exception ex)
                         {
@@ -350,7 +341,7 @@ namespace Zaltezo._7
         private void pictureBox64_Click_1(object sender, EventArgs e)
         {
 
-            RaltaTor.LeaveOpening_Entry frm = new RaltaTor.LeaveOpening_Entry();
+            LeaveOpening_Entry frm = new LeaveOpening_Entry();
             frm.ShowDialog();
         }
 
@@ -358,26 +349,26 @@ namespace Zaltezo._7
         private void label17_Click(object sender, EventArgs e)
         {
 
-            RaltaTor.LeaveOpening_Entry frm = new RaltaTor.LeaveOpening_Entry();
+            LeaveOpening_Entry frm = new LeaveOpening_Entry();
             frm.ShowDialog();
         }
 
         private void pictureBox72_Click(object sender, EventArgs e)
         {
-            RaltaTor.LeaveOpening_Entry frm = new RaltaTor.LeaveOpening_Entry();
+            LeaveOpening_Entry frm = new LeaveOpening_Entry();
             frm.ShowDialog();
 
         }
 
         private void pictureBoxEmployeeOver_Click_1(object sender, EventArgs e)
         {
-            RaltaTor.Employee frm = new RaltaTor.Employee();
+            Employee frm = new Employee();
             frm.ShowDialog();
         }
 
         private void pictureBoxEmployeeOver_DoubleClick(object sender, EventArgs e)
         {
-            RaltaTor.Employee frm = new RaltaTor.Employee();
+            Employee frm = new Employee();
             frm.ShowDialog();
         }
 
@@ -584,7 +575,7 @@ namespace Zaltezo._7
         {
 
 
-            DataTransfer frm = DataTransfer.GetForm(this);
+            RaltaTor.HardwareManagement1 frm = RaltaTor.HardwareManagement1.GetForm(this);
             frm.ShowDialog();
 
 
@@ -808,7 +799,7 @@ namespace Zaltezo._7
 
             if (Program.upmedical == 1)
             {
-                ExportInErp_UP frm_ExportInErp_UP = new ExportInErp_UP();
+                ExportInErp frm_ExportInErp_UP = new ExportInErp();
                 frm_ExportInErp_UP.ShowDialog();
             }
             else
@@ -881,7 +872,7 @@ namespace Zaltezo._7
         #endregion
         private void dataTransferToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            DataTransfer frm = DataTransfer.GetForm(this);
+            RaltaTor.HardwareManagement1 frm = RaltaTor.HardwareManagement1.GetForm(this);
             frm.Show();
         }
 
@@ -925,7 +916,7 @@ namespace Zaltezo._7
             return comDetail;
         }
 
-        public INCommandDetail GetCommandDetail1(CommandDetailFactory.ConnectType connectType, string sSN, string sPassword, string sRemoteIP, int iRemotePort)
+        public INCommandDetail GetCommandDetail(CommandDetailFactory.ConnectType connectType, string sSN, string sPassword, string sRemoteIP, int iRemotePort)
         {
             if (_IsClosed)
                 return null;
@@ -1071,7 +1062,7 @@ namespace Zaltezo._7
 
         private void button7_Click_1(object sender, EventArgs e)
         {
-            DataTransfer frm = DataTransfer.GetForm(this);
+            RaltaTor.HardwareManagement1 frm = RaltaTor.HardwareManagement1.GetForm(this);
             frm.ShowDialog();
         }
 

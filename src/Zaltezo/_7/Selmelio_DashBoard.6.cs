@@ -1,12 +1,9 @@
-using Camera;
 using Emgu.CV;
 using Emgu.CV.CvEnum;
 using Emgu.CV.Structure;
 using MySql.Data.MySqlClient;
 using Newtonsoft.Json;
 using Oracle.ManagedDataAccess.Client;
-using Selmelio_2.DAL;
-using Selmelio_2.Model;
 using System;
 using System.Collections.Concurrent;
 using System.Data;
@@ -17,8 +14,6 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
-using CheckBoxComboBox;
-using Emgu.CV.Util;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using DoNetDrive.Protocol;
 using DoNetDrive.Core;
@@ -174,7 +169,7 @@ namespace Zaltezo._7
 
         private void button7_Click_2(object sender, EventArgs e)
         {
-            if (butReadSN.Visible = true)
+            if (butReadSN.Visible == true)
             {
                 var form_1 = DoNetDrive.Protocol.Fingerprint.Test.Udp_OldfrmRecord.GetForm(this);
                 form_1.Show();

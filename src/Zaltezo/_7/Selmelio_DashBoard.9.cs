@@ -19,7 +19,6 @@ using DotNetty.Buffers;
 
 using SuperSocket.SocketBase;
 using SuperSocket.SocketBase.Config;
-using SuperSocket.SocketBase.Logging;
 using SuperWebSocket;
 
 

@@ -11,7 +11,6 @@ using System.Data.SqlClient;
 using System.Data.OleDb;
 using iAS = SuperSocket.SocketBase;
 using iAd = SuperWebSocket;
-using DoNetDrive.Protocol.Door.Test;
 using DoNetDrive.Protocol.Fingerprint.Test;
 using System.Reflection;
 using Zaltezo._7;
@@ -22,11 +21,12 @@ using DoNetDrive.Core;
 using System.ServiceProcess;
 using DoNetDrive.Protocol;
 using DoNetDrive.Protocol.Door;
+using SmsSend;
 namespace Zaltezo._7
 {
 	public partial class Selmelio_DashBoard : Form, INMain
 	{
-        private static HashSet<frmNodeForm> NodeForms;
+        private static HashSet<frmNodeForm> NodeForms = new HashSet<frmNodeForm>();
         private bool mUDPIsBind = false;
         /// <summary>
         /// Holds three controller types, one slot per protocol the dashboard selects among.
@@ -157,12 +157,12 @@ namespace Zaltezo._7
             }
             else if (formname == "MailConfig")
             {
-                MailConfig mc = new MailConfig();
+                Mail_Config mc = new Mail_Config();
                 mc.ShowDialog();
             }
             else if (formname == "DataManagement")
             {
-                RaltaTor.DataManagement DM = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 DM = RaltaTor.HardwareManagement1.GetForm(this);
                 DM.ShowDialog();
             }
             else if (formname == "Sms_Config")
@@ -238,12 +238,6 @@ namespace Zaltezo._7
                 UploadFromUsb SM3 = new UploadFromUsb();
                 SM3.ShowDialog();
             }
-            else if (formname == "SelectModel")
-            {
-                RaltaTor.SelectModel sm4 = new RaltaTor.SelectModel();
-           
-                sm4.ShowDialog();
-            }
             else if (formname == "SelectModelUploadUser")
             {
                 RaltaTor.SelectModelUploadUser sm5 = new RaltaTor.SelectModelUploadUser();
@@ -252,7 +246,7 @@ namespace Zaltezo._7
             }
             else if (formname == "DataManagement")
             {
-                RaltaTor.DataManagement DM1 = new RaltaTor.DataManagement();
+                RaltaTor.HardwareManagement1 DM1 = RaltaTor.HardwareManagement1.GetForm(this);
                 DM1.ShowDialog();
             }
             else if (formname == "GenerateShift")
@@ -277,7 +271,7 @@ namespace Zaltezo._7
             }
             else if (formname == "Monthly")
             {
-                Monthly MON = new Monthly();
+                MonthlyUpdated MON = new MonthlyUpdated();
                 MON.ShowDialog();
             }
             else if (formname == "Master")
@@ -305,6 +299,11 @@ namespace Zaltezo._7
             {
                 SalaryReport salr = new SalaryReport();
                 salr.ShowDialog();
+            }
+            else if (formname == "SampleWelcome")
+            {
+                SampleWelcome sw = new SampleWelcome();
+                sw.ShowDialog();
             }
 
         }
@@ -623,6 +622,15 @@ namespace Zaltezo._7
         }
 
 
+
+        /// <summary>
+        /// Called by realtimedata when access control is on (Program.AllowAccesscontrol == 1). The first
+        /// commit holds no body for it and nothing tells what it blocks (realtimedata itself has no
+        /// caller), so it does nothing.
+        /// </summary>
+        private void Blockuser()
+        {
+        }
 
         private void realtimedata()
         {

@@ -542,7 +542,8 @@ namespace Zaltezo._7
                         {
                         }
                         Database.index = 0;
-                        base.Hide();
+                        // Ending a modal login by its result re-enables the window that opened it, also under Mono.
+                        if (Modal) DialogResult = DialogResult.OK; else base.Hide();
                     }
                     else
                     {
@@ -584,7 +585,8 @@ namespace Zaltezo._7
                         {
                         }
                         Database.index = 0;
-                        base.Hide();
+                        // Ending a modal login by its result re-enables the window that opened it, also under Mono.
+                        if (Modal) DialogResult = DialogResult.OK; else base.Hide();
                     }
                     else
                     {
