@@ -352,8 +352,7 @@ namespace Zaltezo._7
                 if (ERPtable.CBODatabasetype == "ORACLE")
                 {
 
-                    // The descriptor is built from the server, port and service name. The port is
-                    // only used for Oracle.
+                    // The descriptor is built from the server, port and service name.
                     string ConStr = "Data Source=(DESCRIPTION = (ADDRESS = (PROTOCOL = TCP)(HOST =" + ERPtable.txtserverName.Trim() + ")(PORT = " + ERPtable.txtportno.Trim() + "))     (CONNECT_DATA =       (SERVER = DEDICATED)  (SERVICE_NAME=" + ERPtable.txtdatabasename.Trim() + ")  (FAILOVER_MODE = (TYPE = SELECT)  (METHOD = BASIC)  (RETRIES = 1800) (DELAY = 5))));User Id=" + ERPtable.txtusername.Trim() + "; Password=" + ERPtable.txtpwd.Trim() + "; ";
 
                     try
@@ -426,7 +425,7 @@ namespace Zaltezo._7
                 }
                 else if (ERPtable.CBODatabasetype == "MYSQL")
                 {
-                    string cnstr = "Server=" + ERPtable.txtserverName.Trim() + ";Database=" + ERPtable.txtdatabasename.Trim() + ";Uid=" + ERPtable.txtusername.Trim() + ";Pwd=" + ERPtable.txtpwd.Trim() + ";";
+                    string cnstr = "Server=" + ERPtable.txtserverName.Trim() + ";Database=" + ERPtable.txtdatabasename.Trim() + ";Uid=" + ERPtable.txtusername.Trim() + ";Pwd=" + ERPtable.txtpwd.Trim() + ";" + (ERPtable.txtportno.Trim().Length > 0 ? "Port=" + ERPtable.txtportno.Trim() + ";" : "");
 
                     try
                     {
@@ -648,10 +647,10 @@ namespace Zaltezo._7
                             // counting punches.
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                // Access counts this card's punches from one second past attlog's
-                                // minute up to 23:59:59 on the same day. For example, attlog 09:15
-                                // counts punches from 09:15:01 to 23:59:59.
-                                string Date2 = "  and  punchdatetime Between " + " DateSerial(" + attlog.Year + ", " + attlog.Month + ", " + attlog.Day + ") + TimeSerial(" + attlog.Hour + ", " + attlog.Minute + ", 1) " + " and DateSerial(" + attlog.Year + ", " + attlog.Month + ", " + attlog.Day + ") +TimeSerial(23,59,59)";
+                                // Access counts this card's punches of the same day before attlog (the
+                                // punch itself is already stored). For example, attlog 09:15:30
+                                // counts punches from 00:00:00 to 09:15:29.
+                                string Date2 = "  and  punchdatetime Between " + " DateSerial(" + attlog.Year + ", " + attlog.Month + ", " + attlog.Day + ") + TimeSerial(0, 0, 0) " + " and DateSerial(" + attlog.Year + ", " + attlog.Month + ", " + attlog.Day + ") +TimeSerial(" + attlog.Hour + ", " + attlog.Minute + ", " + (attlog.Second - 1) + ")";
 
                                 // The card number is quoted with EscapeSql because this query is
                                 // built as text.
@@ -822,7 +821,7 @@ namespace Zaltezo._7
                 }
                 else if (ERPtable.CBODatabasetype == "MYSQL")
                 {
-                    string cnstr = "Server=" + ERPtable.txtserverName.Trim() + ";Database=" + ERPtable.txtdatabasename.Trim() + ";Uid=" + ERPtable.txtusername.Trim() + ";Pwd=" + ERPtable.txtpwd.Trim() + ";";
+                    string cnstr = "Server=" + ERPtable.txtserverName.Trim() + ";Database=" + ERPtable.txtdatabasename.Trim() + ";Uid=" + ERPtable.txtusername.Trim() + ";Pwd=" + ERPtable.txtpwd.Trim() + ";" + (ERPtable.txtportno.Trim().Length > 0 ? "Port=" + ERPtable.txtportno.Trim() + ";" : "");
 
                     try
                     {

@@ -192,11 +192,11 @@ namespace Zaltezo._7
                         DataTable machines = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            machines = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno,MachineNo  from Mst_MachineType1 where pwd='" + SqlValue(deviceSn) + "'");
+                            machines = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno,MachineNo  from Mst_MachineType1 where MachineIp='" + SqlValue(deviceSn) + "'");
                         }
                         else
                         {
-                            machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno,MachineNo  from Mst_MachineType1 where pwd='" + SqlValue(deviceSn) + "'");
+                            machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno,MachineNo  from Mst_MachineType1 where MachineIp='" + SqlValue(deviceSn) + "'");
                         }
                         if (machines.Rows.Count > 0)
                         {
@@ -222,8 +222,7 @@ namespace Zaltezo._7
                             INCommandDetail commandDetail;
                             if (Program.mode.Trim() == "UDP")
                             {
-                                ConnectorModel selected = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                                commandDetail = DashBoardZK.GetCommandDetails(selected);
+                                commandDetail = DashBoardZK.GetCommandDetails(model);
                             }
                             else
                             {

@@ -124,7 +124,7 @@ namespace Zaltezo._7
                     AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id) values('" + EscapeSqlLiteral(cardno.Trim()) + "','" + dt.ToString(Database.dateformatwithtimewithdecond) + "','" + mac + "','N','" + EscapeSqlLiteral(attmark) + "', '" + temp + "','" + EscapeSqlLiteral(DeviceSrno) + "','" + EscapeSqlLiteral(srno) + "')");
                     try
                     {
-                        DataTable dtpd = AccessDataBase.GetDataTable("Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch ");
+                        DataTable dtpd = AccessDataBase.GetDataTable("Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch where cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
                         if (dtpd.Rows.Count > 0)
                         {
                             tran_RawPuchid = int.Parse(dtpd.Rows[0]["dd"].ToString()); ;
@@ -159,7 +159,7 @@ namespace Zaltezo._7
                     Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id,PayCode) values('" + EscapeSqlLiteral(cardno) + "','" + dt.ToString("MM/dd/yyyy HH:mm:ss") + "','" + mac + "','N','" + EscapeSqlLiteral(attmark) + "','" + temp + "','" + EscapeSqlLiteral(DeviceSrno) + "','" + EscapeSqlLiteral(srno) + "',(select empcode from mst_employee where cardno='" + EscapeSqlLiteral(cardno) + "') )");
                     try
                     {
-                        DataTable dtpd = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch ");
+                        DataTable dtpd = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch where cardno='" + EscapeSqlLiteral(cardno) + "'");
                         if (dtpd.Rows.Count > 0)
                         {
                             tran_RawPuchid = int.Parse(dtpd.Rows[0]["dd"].ToString()); ;
@@ -371,8 +371,9 @@ namespace Zaltezo._7
 
         /// <summary>
         /// Sets up the controller side of the dashboard: the connector allocator, whose unasked messages
-        /// (records, keepalives) go to MAllocator_TransactionMessage, the local IP and connection type
-        /// lists that the bind and command code read, and the IO log. Load, BeginAutoUpdate and the
+        /// (records, keepalives) go to MAllocator_TransactionMessage and whose opened and closed
+        /// connectors set the bind flags and the connected controller list, the local IP and connection
+        /// type lists that the bind and command code read, and the IO log. Load, BeginAutoUpdate and the
         /// update check each call it; the first call does the work.
         /// </summary>
         private void IniForm()
@@ -381,6 +382,8 @@ namespace Zaltezo._7
             mIniForm = true;
             mAllocator = new ConnectorAllocator();
             mAllocator.TransactionMessage += MAllocator_TransactionMessage;
+            mAllocator.ConnectorConnectedEvent += mAllocator_ConnectorConnectedEvent;
+            mAllocator.ConnectorClosedEvent += mAllocator_ConnectorClosedEvent;
 
             cmbLocalIP.Items.Clear();
             foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
@@ -399,6 +402,51 @@ namespace Zaltezo._7
             cmdConnType.SelectedIndex = 1;
 
             IniLstIO();
+        }
+
+        /// <summary>
+        /// A connector opened: the UDP or TCP server that butUDPBind_Click started is bound (the bind
+        /// button then closes it, and GetCommandDetail may send over UDP), or a controller connected to
+        /// the TCP server and joins the controller list the connect button picks from.
+        /// </summary>
+        private void mAllocator_ConnectorConnectedEvent(object sender, INConnectorDetail connector)
+        {
+            switch (connector.GetTypeName())
+            {
+                case "UDPServerConnector":
+                    mUDPIsBind = true;
+                    break;
+                case "TCPServerConnector":
+                    mTCPServerBind = true;
+                    Invoke(new Action(() => TCPBindOver(true)));
+                    break;
+                case "TCPServerClientConnector":
+                    var client = (TCPServerClientDetail)connector;
+                    mTCPClients[client.GetKey()] = new MyTCPServerClientDetail(client.GetKey(), client.Remote, client.ClientID);
+                    Invoke(new Action(() => cmbTCPClientList.DataSource = mTCPClients.Values.ToList()));
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// A connector closed: the server is no longer bound, or the controller leaves the list.
+        /// </summary>
+        private void mAllocator_ConnectorClosedEvent(object sender, INConnectorDetail connector)
+        {
+            switch (connector.GetTypeName())
+            {
+                case "UDPServerConnector":
+                    mUDPIsBind = false;
+                    break;
+                case "TCPServerConnector":
+                    mTCPServerBind = false;
+                    Invoke(new Action(() => TCPBindOver(false)));
+                    break;
+                case "TCPServerClientConnector":
+                    mTCPClients.TryRemove(connector.GetKey(), out _);
+                    Invoke(new Action(() => cmbTCPClientList.DataSource = mTCPClients.Values.ToList()));
+                    break;
+            }
         }
 
         #region  Form Event

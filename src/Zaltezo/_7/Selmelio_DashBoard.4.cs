@@ -1194,7 +1194,7 @@ namespace Zaltezo._7
 
         private void timer2_Tick(object sender, EventArgs e)
         {
-
+            realtimedata();
         }
 
         /// <summary>

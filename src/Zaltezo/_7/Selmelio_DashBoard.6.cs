@@ -225,7 +225,7 @@ namespace Zaltezo._7
                     string pid = dt.Rows[0]["MachineIP"].ToString();
                     if (Program.mode.Trim() == "UDP")
                     {
-                        ComBox_DeviceList.SelectedIndex = cmbTCPClientList.FindStringExact(pid);
+                        ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(pid);
                     }
 
                     else
@@ -441,7 +441,6 @@ namespace Zaltezo._7
                 }
 
 
-                AddCommand(cmd);
                 detail.CommandCompleteEvent += (sdr, cmde) =>
                 {
                     // A file handle of 0 means the terminal has no such file. A false Result means
@@ -496,6 +495,7 @@ namespace Zaltezo._7
 
                     }));
                 };
+                AddCommand(cmd);
             }
             catch (Exception)
             {
@@ -512,7 +512,6 @@ namespace Zaltezo._7
                 // sending a command.
                 var para = new ReadFile_Parameter(int.Parse(DOwnloadPhotosrno.ToString()), 3, 1);
                 var cmd = new ReadFile(connector, para);
-                AddCommand(cmd);
                 connector.CommandCompleteEvent += (sdr, cmde) =>
                 {
 
@@ -559,6 +558,7 @@ namespace Zaltezo._7
 
                     }));
                 };
+                AddCommand(cmd);
 
             }
             catch (Exception)

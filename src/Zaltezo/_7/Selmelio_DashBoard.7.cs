@@ -134,6 +134,8 @@ namespace Zaltezo._7
 
                     string cardno1 = Database.sReplicate1(userid.ToString(), 8);
 
+                    // This punch's photo, or none: the in/out image below must not take the previous punch's.
+                    Database.photodata1 = "";
                     byte[] bytes = null;
                     try
                     {

@@ -134,6 +134,8 @@ namespace Zaltezo._7
                     }
 
                     string enroll = Database.sReplicate1(EnrollNumber.ToString(), 8);
+                    // This punch's photo, or none: the in/out image below must not take the previous punch's.
+                    Database.photodata1 = "";
                     byte[] SampleBytes = null;
                     try
                     {
@@ -590,7 +592,6 @@ namespace Zaltezo._7
          
             try
             {
-                cmdDtlmin = WebSocketLoader.GetCommandDetailtcpip(WebSocketLoader.srno, WebSocketLoader.maincombo, WebSocketLoader.maincombo.SelectedIndex);
                 bool bOffLinePush = true;
                 DoNetDrive.Protocol.Fingerprint.SystemParameter.WriteOfflineRecordPush
                    pushCmd = new DoNetDrive.Protocol.Fingerprint.SystemParameter.WriteOfflineRecordPush(cmdDtlmin, new DoNetDrive.Protocol.Fingerprint.SystemParameter.WriteOfflineRecordPush_Parameter(bOffLinePush));

@@ -1,8 +1,8 @@
 // Selmelio_DashBoard's designer part, missing from the first commit (Selmelio_DashBoard.cs calls
 // InitializeComponent). Written in its plainest working form from the other parts: the controls they declare and
 // the ones they use without declaring, the realtime log server (axRealSvrOcxTcp1, opened on port 7005 in Load),
-// the device test tab (tabControl1, shown by the Data Monitor menu), and one menu strip that reaches every screen
-// the dashboard opens through a handler of its own.
+// the device test tab (tabControl1, shown by the Data Monitor menu), the live panel's timer (timer2, which runs
+// realtimedata), and one menu strip that reaches every screen the dashboard opens through a handler of its own.
 namespace Zaltezo._7
 {
     partial class Selmelio_DashBoard
@@ -160,6 +160,7 @@ namespace Zaltezo._7
             this.chkShowIO = new System.Windows.Forms.CheckBox();
             this.butClear = new System.Windows.Forms.Button();
             this.timer3 = new System.Windows.Forms.Timer(this.components);
+            this.timer2 = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.panel6.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox2)).BeginInit();
@@ -1424,6 +1425,12 @@ namespace Zaltezo._7
             this.timer3.Interval = 60000;
             this.timer3.Tick += new System.EventHandler(this.timer3_Tick);
             // 
+            // timer2
+            // 
+            this.timer2.Enabled = true;
+            this.timer2.Interval = 1000;
+            this.timer2.Tick += new System.EventHandler(this.timer2_Tick);
+            // 
             // Selmelio_DashBoard
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -1589,5 +1596,6 @@ namespace Zaltezo._7
         private System.Windows.Forms.CheckBox chkShowIO;
         private System.Windows.Forms.Button butClear;
         private System.Windows.Forms.Timer timer3;
+        private System.Windows.Forms.Timer timer2;
     }
 }

@@ -625,8 +625,7 @@ namespace Zaltezo._7
 
         /// <summary>
         /// Called by realtimedata when access control is on (Program.AllowAccesscontrol == 1). The first
-        /// commit holds no body for it and nothing tells what it blocks (realtimedata itself has no
-        /// caller), so it does nothing.
+        /// commit holds no body for it and nothing tells what it blocks, so it does nothing.
         /// </summary>
         private void Blockuser()
         {
