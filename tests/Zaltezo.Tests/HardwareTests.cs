@@ -375,6 +375,8 @@ namespace Zaltezo.Tests
 
             using (new FileDialogs(photo))
                 Click("button10");
+            // Mono's next file dialog reopens this folder and hangs on closing while it makes thumbnails of images.
+            File.Delete(photo);
 
             Assert.Equal("EnrollFaceByPhoto OK", Message);
             Assert.Equal("face", Device("getuser id=9")["kinds"]);

@@ -48,7 +48,7 @@ namespace Zaltezo.Tests
                     ((TextBox)Field(dialog, "txtUserName")).Text = user;
                     ((TextBox)Field(dialog, "txtPassword")).Text = pwd;
                     Call(dialog, "btnLogin_Click", dialog, EventArgs.Empty);
-                    OpenAfter = dialog.Visible;
+                    OpenAfter = dialog.Visible && dialog.DialogResult == DialogResult.None;
                     if (OpenAfter) dialog.Close();
                 };
                 timer.Start();

@@ -20,9 +20,22 @@ namespace Zaltezo.Tests
         public readonly string Folder;
         public readonly string File;
 
+        /// <summary>
+        /// The folders stay until the run ends: Mono's file dialogs reopen in the last folder they saw.
+        /// </summary>
+        static readonly string Run = Path.Combine(Path.GetTempPath(), "zaltezo-tests-" + Guid.NewGuid().ToString("N"));
+
+        static TestDb()
+        {
+            AppDomain.CurrentDomain.ProcessExit += delegate
+            {
+                try { Directory.Delete(Run, true); } catch (IOException) { }
+            };
+        }
+
         public TestDb()
         {
-            Folder = Path.Combine(Path.GetTempPath(), "zaltezo-" + Guid.NewGuid().ToString("N"));
+            Folder = Path.Combine(Run, Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             File = Path.Combine(Folder, "attendance_db.mdb");
             string schema = System.IO.File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "attendance_db.sql"));
@@ -78,7 +91,6 @@ namespace Zaltezo.Tests
         public void Dispose()
         {
             Directory.SetCurrentDirectory(Path.GetTempPath());
-            try { Directory.Delete(Folder, true); } catch (IOException) { }
         }
     }
 }
