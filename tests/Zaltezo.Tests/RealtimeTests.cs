@@ -328,7 +328,8 @@ namespace Zaltezo.Tests
                 erp.Settings(db);
                 OpenDashboard();
                 int port = BindControllerServer();
-                StartController("--udp 127.0.0.1:" + port + " --udp-local " + FreePort());
+                // The controller's clock on a working day within the shift: the day's In then does not hang on today's date.
+                StartController("--udp 127.0.0.1:" + port + " --udp-local " + FreePort() + " --clock \"2025-06-02 09:15:00\"");
                 WaitFor(() => ControllerPrinted("ConnectTestResponse"));
                 Assert.StartsWith("UDPClient:127.0.0.1:", db.Rows("select DeviceKey from Mst_MachineType1").Rows[0][0].ToString());
 

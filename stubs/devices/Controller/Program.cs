@@ -8,13 +8,13 @@
 //
 // Usage: mono Controller.exe [--sn SN] [--password FFFFFFFF] [--bind 127.0.0.1]
 //                            [--udp [host:]port] [--udp-local port] [--tcp [host:]port] [--listen port]
-//                            [--keepalive seconds]
+//                            [--keepalive seconds] [--clock "yyyy-MM-dd HH:mm:ss"]
 //   --udp      the UDP server (ConnectorAllocator + UDPServerDetail) to push keepalives and records to;
 //              commands are answered on the same socket (bound to --bind:--udp-local, default any port)
 //   --tcp      the TCP server (TCPServerDetail) to connect to, push to and take commands from
 //   --listen   a TCP port on --bind where the library connects as a TCP client (TCPClientDetail);
 //              records go to such a connection after it has sent BeginWatch
-//   hosts default to 127.0.0.1; --keepalive defaults to 10 s.
+//   hosts default to 127.0.0.1; --keepalive defaults to 10 s; --clock sets the clock (default: this machine's).
 // Lines on stdin: card|finger|face|pwd <usercode> [out] [photo.jpg], temp <tenths of a degree>,
 //                 keepalive, persons, records, help, quit.
 using System;
@@ -241,6 +241,7 @@ namespace Controller
                         case "--tcp": tcp = v; i++; break;
                         case "--listen": listen = int.Parse(v); i++; break;
                         case "--keepalive": KeepaliveSeconds = int.Parse(v); i++; break;
+                        case "--clock": ClockOffset = ParseDate(v) - DateTime.Now; i++; break;
                         default: throw new ArgumentException("unknown option " + a);
                     }
                 }
@@ -249,7 +250,7 @@ namespace Controller
             catch (Exception ex)
             {
                 Console.Error.WriteLine(ex.Message);
-                Console.Error.WriteLine("usage: Controller.exe [--sn SN] [--password FFFFFFFF] [--bind 127.0.0.1] [--udp [host:]port] [--udp-local port] [--tcp [host:]port] [--listen port] [--keepalive seconds]");
+                Console.Error.WriteLine("usage: Controller.exe [--sn SN] [--password FFFFFFFF] [--bind 127.0.0.1] [--udp [host:]port] [--udp-local port] [--tcp [host:]port] [--listen port] [--keepalive seconds] [--clock \"yyyy-MM-dd HH:mm:ss\"]");
                 return 2;
             }
 
