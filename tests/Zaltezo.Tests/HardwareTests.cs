@@ -368,14 +368,16 @@ namespace Zaltezo.Tests
         {
             StartTerminal();
             OpenAndConnect();
-            string photo = Path.Combine(db.Folder, "face.jpg");
+            // Not in the folder the file dialog lists (the current one): Mono's dialog can hang on closing while it
+            // makes thumbnails of the images it shows.
+            string photo = Path.Combine(Directory.CreateDirectory(Path.Combine(db.Folder, "photo")).FullName, "face.jpg");
             using (System.Drawing.Bitmap picture = new System.Drawing.Bitmap(120, 160))
                 picture.Save(photo, System.Drawing.Imaging.ImageFormat.Jpeg);
             Control<TextBox>("txtEnrollNumber").Text = "9";
 
             using (new FileDialogs(photo))
                 Click("button10");
-            // Mono's next file dialog reopens this folder and hangs on closing while it makes thumbnails of images.
+            // Mono's next file dialog reopens the folder of this one.
             File.Delete(photo);
 
             Assert.Equal("EnrollFaceByPhoto OK", Message);
