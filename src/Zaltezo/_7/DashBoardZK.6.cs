@@ -125,6 +125,28 @@ namespace Zaltezo._7
         }
 
         /// <summary>
+        /// The local IPv4 addresses a server may bind to (the first chosen), and the connection types in the
+        /// order GetCommandDetail reads them: index 0 the serial port, 1 UDP (UDP chosen).
+        /// </summary>
+        internal static void FillConnectionLists(ComboBox localIP, ComboBox connType)
+        {
+            localIP.Items.Clear();
+            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
+            {
+                foreach (var ua in ni.GetIPProperties().UnicastAddresses)
+                {
+                    if (ua.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+                        localIP.Items.Add(ua.Address.ToString());
+                }
+            }
+            if (localIP.Items.Count > 0) localIP.SelectedIndex = 0;
+
+            connType.Items.Clear();
+            connType.Items.AddRange(new object[] { "Serial Port", "UDP" });
+            connType.SelectedIndex = 1;
+        }
+
+        /// <summary>
         /// Sets up the controller console (Load runs it on the UI thread): the connector allocator
         /// and its events, the local IP, connection type and serial port lists, the IO grid pump
         /// and the command progress line.
@@ -143,21 +165,7 @@ namespace Zaltezo._7
             mAllocator.CommandTimeout += mAllocator_CommandTimeout;
             mAllocator.AuthenticationErrorEvent += MAllocator_AuthenticationErrorEvent;
 
-            cmbLocalIP.Items.Clear();
-            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
-            {
-                foreach (var ua in ni.GetIPProperties().UnicastAddresses)
-                {
-                    if (ua.Address.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
-                        cmbLocalIP.Items.Add(ua.Address.ToString());
-                }
-            }
-            if (cmbLocalIP.Items.Count > 0) cmbLocalIP.SelectedIndex = 0;
-
-            // GetCommandDetail reads index 0 as the serial port and 1 as UDP.
-            cmdConnType.Items.Clear();
-            cmdConnType.Items.AddRange(new object[] { "Serial Port", "UDP" });
-            cmdConnType.SelectedIndex = 1;
+            FillConnectionLists(cmbLocalIP, cmdConnType);
 
             cmbSerialPort.Items.Clear();
             cmbSerialPort.Items.AddRange(System.IO.Ports.SerialPort.GetPortNames());

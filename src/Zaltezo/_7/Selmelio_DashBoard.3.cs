@@ -385,21 +385,7 @@ namespace Zaltezo._7
             mAllocator.ConnectorConnectedEvent += mAllocator_ConnectorConnectedEvent;
             mAllocator.ConnectorClosedEvent += mAllocator_ConnectorClosedEvent;
 
-            cmbLocalIP.Items.Clear();
-            foreach (var ni in System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces())
-            {
-                foreach (var ua in ni.GetIPProperties().UnicastAddresses)
-                {
-                    if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
-                        cmbLocalIP.Items.Add(ua.Address.ToString());
-                }
-            }
-            if (cmbLocalIP.Items.Count > 0) cmbLocalIP.SelectedIndex = 0;
-
-            // GetCommandDetail reads index 0 as the serial port and 1 as UDP.
-            cmdConnType.Items.Clear();
-            cmdConnType.Items.AddRange(new object[] { "Serial Port", "UDP" });
-            cmdConnType.SelectedIndex = 1;
+            DashBoardZK.FillConnectionLists(cmbLocalIP, cmdConnType);
 
             IniLstIO();
         }
