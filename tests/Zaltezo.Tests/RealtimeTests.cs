@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 using Xunit;
 using Zaltezo._7;
+using static Zaltezo.Tests.Members;
 
 namespace Zaltezo.Tests
 {
@@ -69,16 +70,6 @@ namespace Zaltezo.Tests
             Database.ServerPort = serverPort;
             boxes.Dispose();
             db.Dispose();
-        }
-
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
-        }
-
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         T Control<T>(string name)

@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zaltezo._7;
+using static Zaltezo.Tests.Members;
 
 namespace Zaltezo.Tests
 {
@@ -65,11 +66,6 @@ namespace Zaltezo.Tests
         static T Get<T>(object form, string field)
         {
             return (T)form.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
-
-        static void Click(object form, string handler)
-        {
-            form.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, EventArgs.Empty });
         }
 
         static void Check(CheckedListBox list, params int[] ids)

@@ -6,6 +6,7 @@ using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using Zaltezo._7;
+using static Zaltezo.Tests.Members;
 
 namespace Zaltezo.Tests
 {
@@ -15,11 +16,6 @@ namespace Zaltezo.Tests
     /// </summary>
     public class StartTests
     {
-        static object Field(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-        }
-
         /// <summary>
         /// While it lives, signs in (user, pwd) on every login dialog that shows, and runs whenShown once on the
         /// first dashboard that is on screen with its Load finished (no login left open).
