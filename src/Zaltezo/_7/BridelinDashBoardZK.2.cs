@@ -1073,8 +1073,8 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// This hover recolors label1, the same control whose click handlers open "Daily" and
-        /// "LeaveMaster".
+        /// This hover recolors label1, the Leave tile's label, whose click (label1_Click_1) opens
+        /// "LeaveMaster". label1_Click, which opens "Daily", is the Daily tile label's click.
         /// </summary>
         private void pictureBox55_MouseHover(object sender, EventArgs e)
         {

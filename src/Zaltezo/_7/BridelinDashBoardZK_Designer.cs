@@ -1788,6 +1788,7 @@ namespace Zaltezo._7
             lbldailyreport.TabIndex = 11;
             lbldailyreport.Text = "Daily Reports";
             lbldailyreport.TextAlign = System.Drawing.ContentAlignment.TopCenter;
+            lbldailyreport.Click += new System.EventHandler(label1_Click);
             // 
             // pictureBox101
             // 
