@@ -510,6 +510,8 @@ namespace RaltaTor
             // comboBox1
             // 
             this.comboBox1.FormattingEnabled = true;
+            this.comboBox1.Items.AddRange(new object[] {
+            "M9"});
             this.comboBox1.Location = new System.Drawing.Point(200, 96);
             this.comboBox1.Name = "comboBox1";
             this.comboBox1.Size = new System.Drawing.Size(106, 21);

@@ -152,7 +152,7 @@ namespace Zaltezo._7
             this.btnDownload = new System.Windows.Forms.Button();
             this.butRecord = new System.Windows.Forms.Button();
             this.button10 = new System.Windows.Forms.Button();
-            this.button8 = new System.Windows.Forms.Button();
+            this.pictureBox20 = new System.Windows.Forms.PictureBox();
             this.tabPage7 = new System.Windows.Forms.TabPage();
             this.dgvResult = new System.Windows.Forms.DataGridView();
             this.butClearCommand = new System.Windows.Forms.Button();
@@ -173,6 +173,7 @@ namespace Zaltezo._7
             ((System.ComponentModel.ISupportInitialize)(this.axRealSvrOcxTcp2)).BeginInit();
             this.tabControl1.SuspendLayout();
             this.tabPage6.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).BeginInit();
             this.tabPage7.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvResult)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.dgvIO)).BeginInit();
@@ -1050,7 +1051,7 @@ namespace Zaltezo._7
             this.tabPage6.Controls.Add(this.btnDownload);
             this.tabPage6.Controls.Add(this.butRecord);
             this.tabPage6.Controls.Add(this.button10);
-            this.tabPage6.Controls.Add(this.button8);
+            this.tabPage6.Controls.Add(this.pictureBox20);
             this.tabPage6.Location = new System.Drawing.Point(4, 22);
             this.tabPage6.Name = "tabPage6";
             this.tabPage6.Padding = new System.Windows.Forms.Padding(3);
@@ -1327,15 +1328,16 @@ namespace Zaltezo._7
             this.button10.UseVisualStyleBackColor = true;
             this.button10.Click += new System.EventHandler(this.button10_Click);
             // 
-            // button8
+            // pictureBox20
             // 
-            this.button8.Location = new System.Drawing.Point(602, 240);
-            this.button8.Name = "button8";
-            this.button8.Size = new System.Drawing.Size(100, 24);
-            this.button8.TabIndex = 31;
-            this.button8.Text = "Close";
-            this.button8.UseVisualStyleBackColor = true;
-            this.button8.Click += new System.EventHandler(this.pictureBox20_Click_2);
+            this.pictureBox20.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.pictureBox20.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.pictureBox20.Location = new System.Drawing.Point(682, 244);
+            this.pictureBox20.Name = "pictureBox20";
+            this.pictureBox20.Size = new System.Drawing.Size(20, 20);
+            this.pictureBox20.TabIndex = 31;
+            this.pictureBox20.TabStop = false;
+            this.pictureBox20.Click += new System.EventHandler(this.pictureBox20_Click_2);
             // 
             // tabPage7
             // 
@@ -1479,6 +1481,7 @@ namespace Zaltezo._7
             this.tabControl1.ResumeLayout(false);
             this.tabPage6.ResumeLayout(false);
             this.tabPage6.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox20)).EndInit();
             this.tabPage7.ResumeLayout(false);
             this.tabPage7.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.dgvResult)).EndInit();
@@ -1588,7 +1591,7 @@ namespace Zaltezo._7
         private System.Windows.Forms.Button btnDownload;
         private System.Windows.Forms.Button butRecord;
         private System.Windows.Forms.Button button10;
-        private System.Windows.Forms.Button button8;
+        private System.Windows.Forms.PictureBox pictureBox20;
         private System.Windows.Forms.TabPage tabPage7;
         private System.Windows.Forms.DataGridView dgvResult;
         private System.Windows.Forms.Button butClearCommand;
