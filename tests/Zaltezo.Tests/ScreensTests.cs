@@ -156,12 +156,15 @@ namespace Zaltezo.Tests
 
         // ---- shifts (ShiftMaster) ----
 
+        // Each time box loses the focus after its text, as it does before Save's click.
         ShiftMaster SaveShift(ShiftMaster form, string code, string name, string start, string end)
         {
             Get<TextBox>(form, "txtShiftCode").Text = code;
             Get<TextBox>(form, "txtShiftName").Text = name;
             Get<MaskedTextBox>(form, "txtStartTimee").Text = start;
+            Run(form, "txtStartTimee_Leave");
             Get<MaskedTextBox>(form, "txtEndTimee").Text = end;
+            Run(form, "txtEndTimee_Leave");
             Run(form, "btnSave_Click");
             return form;
         }
@@ -186,6 +189,13 @@ namespace Zaltezo.Tests
 
             Get<TextBox>(form, "txtSearchShift").Text = "NG";
             Assert.Equal(new object[] { "NGT" }, ((DataTable)grid.DataSource).Rows.Cast<DataRow>().Select(r => r["Shift Code"]));
+        }
+
+        [Fact]
+        public void OvernightShift_IsSavedWhenFocusLeavesTheTimeBoxes()
+        {
+            SaveShift(Open<ShiftMaster>(), "NGT", "Night", "22:00", "06:00");
+            Assert.Equal("8.00", db.Rows("select ShiftDuration from Mst_Shift").Rows[0][0]);
         }
 
         [Fact]

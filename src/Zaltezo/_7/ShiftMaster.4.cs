@@ -774,8 +774,8 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// Unlike the mask handlers, this handler leaves seconds in the text. For example, an
-        /// 8-hour shift shows "08:00:00" and not "08:00".
+        /// Unlike the mask handlers, this handler writes the seconds too, for example "08:00:00"
+        /// for an 8-hour shift; txtShiftHours' "00:00" mask keeps "08:00" of it.
         /// </summary>
         private void txtEndTimee_Leave(object sender, EventArgs e)
         {
@@ -813,7 +813,7 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// Same calculation as txtEndTimee_Leave, with seconds kept in the result.
+        /// Same calculation as txtEndTimee_Leave; the mask of txtShiftHours drops the seconds.
         /// </summary>
         private void txtEndTimee_MaskChanged(object sender, EventArgs e)
         {

@@ -474,6 +474,7 @@ namespace Zaltezo._7
             this.txtShiftHours.Name = "txtShiftHours";
             this.txtShiftHours.Size = new System.Drawing.Size(120, 22);
             this.txtShiftHours.TabIndex = 12;
+            this.txtShiftHours.Mask = "00:00";
             // 
             // groupBox1
             // 
@@ -910,6 +911,7 @@ namespace Zaltezo._7
             this.txtmaxearly2.Name = "txtmaxearly2";
             this.txtmaxearly2.Size = new System.Drawing.Size(120, 22);
             this.txtmaxearly2.TabIndex = 57;
+            this.txtmaxearly2.Mask = "00.00";
             // 
             // lblMaxOTAllow
             // 
@@ -942,6 +944,7 @@ namespace Zaltezo._7
             this.txtmaxrate2.Name = "txtmaxrate2";
             this.txtmaxrate2.Size = new System.Drawing.Size(120, 22);
             this.txtmaxrate2.TabIndex = 61;
+            this.txtmaxrate2.Mask = "00.00";
             // 
             // label2
             // 
