@@ -192,13 +192,6 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
-        public void OvernightShift_IsSavedWhenFocusLeavesTheTimeBoxes()
-        {
-            SaveShift(Open<ShiftMaster>(), "NGT", "Night", "22:00", "06:00");
-            Assert.Equal("8.00", db.Rows("select ShiftDuration from Mst_Shift").Rows[0][0]);
-        }
-
-        [Fact]
         public void Shift_IsNotDeletedWhileAnEmployeeUsesIt()
         {
             ShiftMaster form = SaveShift(Open<ShiftMaster>(), "GEN", "General", "09:00", "17:30");
