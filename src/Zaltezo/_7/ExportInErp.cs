@@ -788,6 +788,7 @@ namespace Zaltezo._7
             this.label1.Text = "Note";
             this.label1.Visible = false;
             this.txtdate.Font = new System.Drawing.Font("Arial", 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            this.txtdate.CustomFormat = "dd/MM/yyyy";
             this.txtdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.txtdate.Location = new System.Drawing.Point(29, 142);
             this.txtdate.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);
@@ -795,6 +796,7 @@ namespace Zaltezo._7
             this.txtdate.Size = new System.Drawing.Size(253, 30);
             this.txtdate.TabIndex = 69;
             this.txttodate.Font = new System.Drawing.Font("Arial", 10f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            this.txttodate.CustomFormat = "dd/MM/yyyy";
             this.txttodate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.txttodate.Location = new System.Drawing.Point(30, 224);
             this.txttodate.Margin = new System.Windows.Forms.Padding(4, 5, 4, 5);

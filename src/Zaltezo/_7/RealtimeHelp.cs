@@ -1004,6 +1004,8 @@ namespace Zaltezo._7
             // 
             // dateTimePicker1
             // 
+            // The SMS list matches convert(char(10),dateoffice,101), mm/dd/yyyy, with this Text.
+            this.dateTimePicker1.CustomFormat = "MM/dd/yyyy";
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePicker1.Location = new System.Drawing.Point(750, 48);
             this.dateTimePicker1.Name = "dateTimePicker1";

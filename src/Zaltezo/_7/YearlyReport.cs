@@ -2236,6 +2236,8 @@ namespace Zaltezo._7
             // txtdate
             // 
             this.txtdate.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            // The raw punches are matched on Format(PunchDateTime,'MM/dd/yyyy') = this Text.
+            this.txtdate.CustomFormat = "MM/dd/yyyy";
             this.txtdate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.txtdate.Location = new System.Drawing.Point(98, 12);
             this.txtdate.Margin = new System.Windows.Forms.Padding(4);
@@ -2259,6 +2261,7 @@ namespace Zaltezo._7
             // txttodate
             // 
             this.txttodate.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Bold);
+            this.txttodate.CustomFormat = "MM/dd/yyyy";
             this.txttodate.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.txttodate.Location = new System.Drawing.Point(268, 12);
             this.txttodate.Margin = new System.Windows.Forms.Padding(4);
