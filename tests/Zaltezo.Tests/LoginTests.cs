@@ -182,15 +182,12 @@ namespace Zaltezo.Tests
             }
         }
 
-        [Fact]
-        public void SampleWelcome_MenuOpensItsScreen()
+        /// <summary>Does the click and returns the type name of the modal screen it opened (closed again), or null.</summary>
+        static string ScreenOpenedBy(Action click)
         {
-            using (new TestDb())
-            using (new MessageBoxes())
-            using (SampleWelcome form = new SampleWelcome())
+            string opened = null;
+            using (Timer timer = new Timer { Interval = 50 })
             {
-                string opened = null;
-                Timer timer = new Timer { Interval = 50 };
                 timer.Tick += delegate
                 {
                     Form screen = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Modal);
@@ -200,9 +197,34 @@ namespace Zaltezo.Tests
                     screen.Close();
                 };
                 timer.Start();
-                ((ToolStripMenuItem)Field(form, "companyMasterToolStripMenuItem")).PerformClick();
-                timer.Dispose();
-                Assert.Equal("CompanyMaster", opened);
+                click();
+            }
+            return opened;
+        }
+
+        [Fact]
+        public void SampleWelcome_MenuOpensItsScreen()
+        {
+            using (new TestDb())
+            using (new MessageBoxes())
+            using (SampleWelcome form = new SampleWelcome())
+            {
+                Assert.Equal("CompanyMaster", ScreenOpenedBy(((ToolStripMenuItem)Field(form, "companyMasterToolStripMenuItem")).PerformClick));
+            }
+        }
+
+        [Fact]
+        public void SampleWelcome_TileOpensItsScreen()
+        {
+            using (new TestDb())
+            using (new MessageBoxes())
+            using (SampleWelcome form = new SampleWelcome())
+            {
+                // The control a user's click lands on in the middle of the Employee Master tile gets the click.
+                Panel tile = (Panel)Field(form, "panel_PictureBoxEmployeeMaster");
+                Control hit = tile.GetChildAtPoint(new System.Drawing.Point(tile.ClientSize.Width / 2, tile.ClientSize.Height / 2));
+                MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                Assert.Equal("Employee", ScreenOpenedBy(() => onClick.Invoke(hit, new object[] { EventArgs.Empty })));
             }
         }
 

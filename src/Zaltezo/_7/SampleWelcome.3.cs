@@ -148,7 +148,10 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// Hover feedback: Fixed3D on enter, with FixedSingle restored on leave.
+        /// Hover feedback: Fixed3D on enter, with FixedSingle restored on leave. Under Mono a new BorderStyle
+        /// recreates the panel's window and its picture box's with it, which raises MouseLeave while the pointer
+        /// is still on the picture box; restoring the border then would raise MouseEnter again, without end. So a
+        /// leave with the pointer still on the picture box restores nothing.
         /// </summary>
         private void Exit_PictureBox_MouseEnter(object sender, EventArgs e)
         {
@@ -157,6 +160,7 @@ namespace Zaltezo._7
 
         private void Exit_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (Exit_PictureBox.ClientRectangle.Contains(Exit_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_ExitPicturebox.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -167,6 +171,7 @@ namespace Zaltezo._7
 
         private void MonthlyReport_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (MonthlyReport_PictureBox.ClientRectangle.Contains(MonthlyReport_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_PictureBoxMonthlyReport.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -177,6 +182,7 @@ namespace Zaltezo._7
 
         private void WeeklyReport_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (WeeklyReport_PictureBox.ClientRectangle.Contains(WeeklyReport_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_PictureBoxWeeklyReport.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -187,6 +193,7 @@ namespace Zaltezo._7
 
         private void DailyReport_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (DailyReport_PictureBox.ClientRectangle.Contains(DailyReport_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_PictureBoxWeekly.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -197,6 +204,7 @@ namespace Zaltezo._7
 
         private void DataProcessing_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (DataProcessing_PictureBox.ClientRectangle.Contains(DataProcessing_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_PictureBoxDataProcessing.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -207,6 +215,7 @@ namespace Zaltezo._7
 
         private void DataTransfer_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (DataTransfer_PictureBox.ClientRectangle.Contains(DataTransfer_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_PictureBoxdataTransfer.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -217,6 +226,7 @@ namespace Zaltezo._7
 
         private void Emp_PictureBox_MouseLeave(object sender, EventArgs e)
         {
+            if (Emp_PictureBox.ClientRectangle.Contains(Emp_PictureBox.PointToClient(Control.MousePosition))) return;
             panel_PictureBoxEmployeeMaster.BorderStyle = BorderStyle.FixedSingle;
         }
 

@@ -79,18 +79,25 @@ namespace Zaltezo._7
             this.lblCountTotalLAte1 = new System.Windows.Forms.Label();
             this.label14 = new System.Windows.Forms.Label();
             this.panel_PictureBoxEmployeeMaster = new System.Windows.Forms.Panel();
+            this.Emp_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblEmployeeMaster = new System.Windows.Forms.Label();
             this.panel_PictureBoxdataTransfer = new System.Windows.Forms.Panel();
+            this.DataTransfer_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblGenerateShift = new System.Windows.Forms.Label();
             this.panel_PictureBoxDataProcessing = new System.Windows.Forms.Panel();
+            this.DataProcessing_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblDataProcessing = new System.Windows.Forms.Label();
             this.panel_PictureBoxWeekly = new System.Windows.Forms.Panel();
+            this.DailyReport_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblDailyReport = new System.Windows.Forms.Label();
             this.panel_PictureBoxWeeklyReport = new System.Windows.Forms.Panel();
+            this.WeeklyReport_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblLeaveReport = new System.Windows.Forms.Label();
             this.panel_PictureBoxMonthlyReport = new System.Windows.Forms.Panel();
+            this.MonthlyReport_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblMonthlyReport = new System.Windows.Forms.Label();
             this.panel_ExitPicturebox = new System.Windows.Forms.Panel();
+            this.Exit_PictureBox = new System.Windows.Forms.PictureBox();
             this.lblExit = new System.Windows.Forms.Label();
             this.lblMachineOnline = new System.Windows.Forms.Label();
             this.gv_TodayMachineConection1 = new System.Windows.Forms.DataGridView();
@@ -114,12 +121,19 @@ namespace Zaltezo._7
             this.timer5 = new System.Windows.Forms.Timer(this.components);
             this.menuStrip1.SuspendLayout();
             this.panel_PictureBoxEmployeeMaster.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Emp_PictureBox)).BeginInit();
             this.panel_PictureBoxdataTransfer.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DataTransfer_PictureBox)).BeginInit();
             this.panel_PictureBoxDataProcessing.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DataProcessing_PictureBox)).BeginInit();
             this.panel_PictureBoxWeekly.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.DailyReport_PictureBox)).BeginInit();
             this.panel_PictureBoxWeeklyReport.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.WeeklyReport_PictureBox)).BeginInit();
             this.panel_PictureBoxMonthlyReport.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.MonthlyReport_PictureBox)).BeginInit();
             this.panel_ExitPicturebox.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.Exit_PictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv_TodayMachineConection1)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv_LastMachineConnected)).BeginInit();
             this.panel1.SuspendLayout();
@@ -681,6 +695,7 @@ namespace Zaltezo._7
             // panel_PictureBoxEmployeeMaster
             // 
             this.panel_PictureBoxEmployeeMaster.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_PictureBoxEmployeeMaster.Controls.Add(this.Emp_PictureBox);
             this.panel_PictureBoxEmployeeMaster.Controls.Add(this.lblEmployeeMaster);
             this.panel_PictureBoxEmployeeMaster.Location = new System.Drawing.Point(12, 154);
             this.panel_PictureBoxEmployeeMaster.Name = "panel_PictureBoxEmployeeMaster";
@@ -688,14 +703,27 @@ namespace Zaltezo._7
             this.panel_PictureBoxEmployeeMaster.TabIndex = 15;
             this.panel_PictureBoxEmployeeMaster.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_PictureBoxEmployeeMaster_Paint);
             // 
+            // Emp_PictureBox
+            // 
+            this.Emp_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Emp_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Emp_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.Emp_PictureBox.Name = "Emp_PictureBox";
+            this.Emp_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.Emp_PictureBox.TabIndex = 0;
+            this.Emp_PictureBox.TabStop = false;
+            this.Emp_PictureBox.Click += new System.EventHandler(this.Emp_PictureBox_Click);
+            this.Emp_PictureBox.MouseEnter += new System.EventHandler(this.Emp_PictureBox_MouseEnter);
+            this.Emp_PictureBox.MouseLeave += new System.EventHandler(this.Emp_PictureBox_MouseLeave);
+            // 
             // lblEmployeeMaster
             // 
-            this.lblEmployeeMaster.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblEmployeeMaster.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblEmployeeMaster.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblEmployeeMaster.Location = new System.Drawing.Point(0, 0);
+            this.lblEmployeeMaster.Location = new System.Drawing.Point(0, 38);
             this.lblEmployeeMaster.Name = "lblEmployeeMaster";
-            this.lblEmployeeMaster.Size = new System.Drawing.Size(168, 58);
-            this.lblEmployeeMaster.TabIndex = 0;
+            this.lblEmployeeMaster.Size = new System.Drawing.Size(168, 20);
+            this.lblEmployeeMaster.TabIndex = 1;
             this.lblEmployeeMaster.Text = "Employee Master";
             this.lblEmployeeMaster.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblEmployeeMaster.Click += new System.EventHandler(this.lblEmployeeMaster_Click);
@@ -703,6 +731,7 @@ namespace Zaltezo._7
             // panel_PictureBoxdataTransfer
             // 
             this.panel_PictureBoxdataTransfer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_PictureBoxdataTransfer.Controls.Add(this.DataTransfer_PictureBox);
             this.panel_PictureBoxdataTransfer.Controls.Add(this.lblGenerateShift);
             this.panel_PictureBoxdataTransfer.Location = new System.Drawing.Point(192, 154);
             this.panel_PictureBoxdataTransfer.Name = "panel_PictureBoxdataTransfer";
@@ -710,14 +739,27 @@ namespace Zaltezo._7
             this.panel_PictureBoxdataTransfer.TabIndex = 16;
             this.panel_PictureBoxdataTransfer.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_PictureBoxdataTransfer_Paint);
             // 
+            // DataTransfer_PictureBox
+            // 
+            this.DataTransfer_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.DataTransfer_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DataTransfer_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.DataTransfer_PictureBox.Name = "DataTransfer_PictureBox";
+            this.DataTransfer_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.DataTransfer_PictureBox.TabIndex = 0;
+            this.DataTransfer_PictureBox.TabStop = false;
+            this.DataTransfer_PictureBox.Click += new System.EventHandler(this.DataTransfer_PictureBox_Click);
+            this.DataTransfer_PictureBox.MouseEnter += new System.EventHandler(this.DataTransfer_PictureBox_MouseEnter);
+            this.DataTransfer_PictureBox.MouseLeave += new System.EventHandler(this.DataTransfer_PictureBox_MouseLeave);
+            // 
             // lblGenerateShift
             // 
-            this.lblGenerateShift.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblGenerateShift.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblGenerateShift.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblGenerateShift.Location = new System.Drawing.Point(0, 0);
+            this.lblGenerateShift.Location = new System.Drawing.Point(0, 38);
             this.lblGenerateShift.Name = "lblGenerateShift";
-            this.lblGenerateShift.Size = new System.Drawing.Size(168, 58);
-            this.lblGenerateShift.TabIndex = 0;
+            this.lblGenerateShift.Size = new System.Drawing.Size(168, 20);
+            this.lblGenerateShift.TabIndex = 1;
             this.lblGenerateShift.Text = "Data Transfer";
             this.lblGenerateShift.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblGenerateShift.Click += new System.EventHandler(this.lblGenerateShift_Click);
@@ -725,6 +767,7 @@ namespace Zaltezo._7
             // panel_PictureBoxDataProcessing
             // 
             this.panel_PictureBoxDataProcessing.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_PictureBoxDataProcessing.Controls.Add(this.DataProcessing_PictureBox);
             this.panel_PictureBoxDataProcessing.Controls.Add(this.lblDataProcessing);
             this.panel_PictureBoxDataProcessing.Location = new System.Drawing.Point(372, 154);
             this.panel_PictureBoxDataProcessing.Name = "panel_PictureBoxDataProcessing";
@@ -732,14 +775,27 @@ namespace Zaltezo._7
             this.panel_PictureBoxDataProcessing.TabIndex = 17;
             this.panel_PictureBoxDataProcessing.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_PictureBoxDataProcessing_Paint);
             // 
+            // DataProcessing_PictureBox
+            // 
+            this.DataProcessing_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.DataProcessing_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DataProcessing_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.DataProcessing_PictureBox.Name = "DataProcessing_PictureBox";
+            this.DataProcessing_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.DataProcessing_PictureBox.TabIndex = 0;
+            this.DataProcessing_PictureBox.TabStop = false;
+            this.DataProcessing_PictureBox.Click += new System.EventHandler(this.DataProcessing_PictureBox_Click);
+            this.DataProcessing_PictureBox.MouseEnter += new System.EventHandler(this.DataProcessing_PictureBox_MouseEnter);
+            this.DataProcessing_PictureBox.MouseLeave += new System.EventHandler(this.DataProcessing_PictureBox_MouseLeave);
+            // 
             // lblDataProcessing
             // 
-            this.lblDataProcessing.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblDataProcessing.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblDataProcessing.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblDataProcessing.Location = new System.Drawing.Point(0, 0);
+            this.lblDataProcessing.Location = new System.Drawing.Point(0, 38);
             this.lblDataProcessing.Name = "lblDataProcessing";
-            this.lblDataProcessing.Size = new System.Drawing.Size(168, 58);
-            this.lblDataProcessing.TabIndex = 0;
+            this.lblDataProcessing.Size = new System.Drawing.Size(168, 20);
+            this.lblDataProcessing.TabIndex = 1;
             this.lblDataProcessing.Text = "Data Processing";
             this.lblDataProcessing.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDataProcessing.Click += new System.EventHandler(this.lblDataProcessing_Click);
@@ -747,6 +803,7 @@ namespace Zaltezo._7
             // panel_PictureBoxWeekly
             // 
             this.panel_PictureBoxWeekly.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_PictureBoxWeekly.Controls.Add(this.DailyReport_PictureBox);
             this.panel_PictureBoxWeekly.Controls.Add(this.lblDailyReport);
             this.panel_PictureBoxWeekly.Location = new System.Drawing.Point(552, 154);
             this.panel_PictureBoxWeekly.Name = "panel_PictureBoxWeekly";
@@ -754,14 +811,27 @@ namespace Zaltezo._7
             this.panel_PictureBoxWeekly.TabIndex = 18;
             this.panel_PictureBoxWeekly.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_PictureBoxWeekly_Paint);
             // 
+            // DailyReport_PictureBox
+            // 
+            this.DailyReport_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.DailyReport_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.DailyReport_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.DailyReport_PictureBox.Name = "DailyReport_PictureBox";
+            this.DailyReport_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.DailyReport_PictureBox.TabIndex = 0;
+            this.DailyReport_PictureBox.TabStop = false;
+            this.DailyReport_PictureBox.Click += new System.EventHandler(this.DailyReport_PictureBox_Click);
+            this.DailyReport_PictureBox.MouseEnter += new System.EventHandler(this.DailyReport_PictureBox_MouseEnter);
+            this.DailyReport_PictureBox.MouseLeave += new System.EventHandler(this.DailyReport_PictureBox_MouseLeave);
+            // 
             // lblDailyReport
             // 
-            this.lblDailyReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblDailyReport.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblDailyReport.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblDailyReport.Location = new System.Drawing.Point(0, 0);
+            this.lblDailyReport.Location = new System.Drawing.Point(0, 38);
             this.lblDailyReport.Name = "lblDailyReport";
-            this.lblDailyReport.Size = new System.Drawing.Size(168, 58);
-            this.lblDailyReport.TabIndex = 0;
+            this.lblDailyReport.Size = new System.Drawing.Size(168, 20);
+            this.lblDailyReport.TabIndex = 1;
             this.lblDailyReport.Text = "Daily Report";
             this.lblDailyReport.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblDailyReport.Click += new System.EventHandler(this.lblDailyReport_Click);
@@ -769,6 +839,7 @@ namespace Zaltezo._7
             // panel_PictureBoxWeeklyReport
             // 
             this.panel_PictureBoxWeeklyReport.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_PictureBoxWeeklyReport.Controls.Add(this.WeeklyReport_PictureBox);
             this.panel_PictureBoxWeeklyReport.Controls.Add(this.lblLeaveReport);
             this.panel_PictureBoxWeeklyReport.Location = new System.Drawing.Point(732, 154);
             this.panel_PictureBoxWeeklyReport.Name = "panel_PictureBoxWeeklyReport";
@@ -776,14 +847,27 @@ namespace Zaltezo._7
             this.panel_PictureBoxWeeklyReport.TabIndex = 19;
             this.panel_PictureBoxWeeklyReport.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_PictureBoxWeeklyReport_Paint);
             // 
+            // WeeklyReport_PictureBox
+            // 
+            this.WeeklyReport_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.WeeklyReport_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.WeeklyReport_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.WeeklyReport_PictureBox.Name = "WeeklyReport_PictureBox";
+            this.WeeklyReport_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.WeeklyReport_PictureBox.TabIndex = 0;
+            this.WeeklyReport_PictureBox.TabStop = false;
+            this.WeeklyReport_PictureBox.Click += new System.EventHandler(this.WeeklyReport_PictureBox_Click);
+            this.WeeklyReport_PictureBox.MouseEnter += new System.EventHandler(this.WeeklyReport_PictureBox_MouseEnter);
+            this.WeeklyReport_PictureBox.MouseLeave += new System.EventHandler(this.WeeklyReport_PictureBox_MouseLeave);
+            // 
             // lblLeaveReport
             // 
-            this.lblLeaveReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblLeaveReport.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblLeaveReport.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblLeaveReport.Location = new System.Drawing.Point(0, 0);
+            this.lblLeaveReport.Location = new System.Drawing.Point(0, 38);
             this.lblLeaveReport.Name = "lblLeaveReport";
-            this.lblLeaveReport.Size = new System.Drawing.Size(168, 58);
-            this.lblLeaveReport.TabIndex = 0;
+            this.lblLeaveReport.Size = new System.Drawing.Size(168, 20);
+            this.lblLeaveReport.TabIndex = 1;
             this.lblLeaveReport.Text = "Leave Report";
             this.lblLeaveReport.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblLeaveReport.Click += new System.EventHandler(this.lblLeaveReport_Click);
@@ -791,6 +875,7 @@ namespace Zaltezo._7
             // panel_PictureBoxMonthlyReport
             // 
             this.panel_PictureBoxMonthlyReport.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_PictureBoxMonthlyReport.Controls.Add(this.MonthlyReport_PictureBox);
             this.panel_PictureBoxMonthlyReport.Controls.Add(this.lblMonthlyReport);
             this.panel_PictureBoxMonthlyReport.Location = new System.Drawing.Point(912, 154);
             this.panel_PictureBoxMonthlyReport.Name = "panel_PictureBoxMonthlyReport";
@@ -798,14 +883,27 @@ namespace Zaltezo._7
             this.panel_PictureBoxMonthlyReport.TabIndex = 20;
             this.panel_PictureBoxMonthlyReport.Paint += new System.Windows.Forms.PaintEventHandler(this.panel_PictureBoxMonthlyReport_Paint);
             // 
+            // MonthlyReport_PictureBox
+            // 
+            this.MonthlyReport_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.MonthlyReport_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MonthlyReport_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.MonthlyReport_PictureBox.Name = "MonthlyReport_PictureBox";
+            this.MonthlyReport_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.MonthlyReport_PictureBox.TabIndex = 0;
+            this.MonthlyReport_PictureBox.TabStop = false;
+            this.MonthlyReport_PictureBox.Click += new System.EventHandler(this.MonthlyReport_PictureBox_Click);
+            this.MonthlyReport_PictureBox.MouseEnter += new System.EventHandler(this.MonthlyReport_PictureBox_MouseEnter);
+            this.MonthlyReport_PictureBox.MouseLeave += new System.EventHandler(this.MonthlyReport_PictureBox_MouseLeave);
+            // 
             // lblMonthlyReport
             // 
-            this.lblMonthlyReport.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblMonthlyReport.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblMonthlyReport.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblMonthlyReport.Location = new System.Drawing.Point(0, 0);
+            this.lblMonthlyReport.Location = new System.Drawing.Point(0, 38);
             this.lblMonthlyReport.Name = "lblMonthlyReport";
-            this.lblMonthlyReport.Size = new System.Drawing.Size(168, 58);
-            this.lblMonthlyReport.TabIndex = 0;
+            this.lblMonthlyReport.Size = new System.Drawing.Size(168, 20);
+            this.lblMonthlyReport.TabIndex = 1;
             this.lblMonthlyReport.Text = "Monthly Report";
             this.lblMonthlyReport.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblMonthlyReport.Click += new System.EventHandler(this.lblMonthlyReport_Click);
@@ -813,6 +911,7 @@ namespace Zaltezo._7
             // panel_ExitPicturebox
             // 
             this.panel_ExitPicturebox.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.panel_ExitPicturebox.Controls.Add(this.Exit_PictureBox);
             this.panel_ExitPicturebox.Controls.Add(this.lblExit);
             this.panel_ExitPicturebox.Location = new System.Drawing.Point(1092, 154);
             this.panel_ExitPicturebox.Name = "panel_ExitPicturebox";
@@ -822,14 +921,27 @@ namespace Zaltezo._7
             this.panel_ExitPicturebox.MouseEnter += new System.EventHandler(this.panel_ExitPicturebox_MouseEnter);
             this.panel_ExitPicturebox.MouseLeave += new System.EventHandler(this.panel_ExitPicturebox_MouseLeave);
             // 
+            // Exit_PictureBox
+            // 
+            this.Exit_PictureBox.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.Exit_PictureBox.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.Exit_PictureBox.Location = new System.Drawing.Point(0, 0);
+            this.Exit_PictureBox.Name = "Exit_PictureBox";
+            this.Exit_PictureBox.Size = new System.Drawing.Size(168, 38);
+            this.Exit_PictureBox.TabIndex = 0;
+            this.Exit_PictureBox.TabStop = false;
+            this.Exit_PictureBox.Click += new System.EventHandler(this.Exit_PictureBox_Click);
+            this.Exit_PictureBox.MouseEnter += new System.EventHandler(this.Exit_PictureBox_MouseEnter);
+            this.Exit_PictureBox.MouseLeave += new System.EventHandler(this.Exit_PictureBox_MouseLeave);
+            // 
             // lblExit
             // 
-            this.lblExit.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblExit.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.lblExit.Font = new System.Drawing.Font("Arial", 10F, System.Drawing.FontStyle.Bold);
-            this.lblExit.Location = new System.Drawing.Point(0, 0);
+            this.lblExit.Location = new System.Drawing.Point(0, 38);
             this.lblExit.Name = "lblExit";
-            this.lblExit.Size = new System.Drawing.Size(168, 58);
-            this.lblExit.TabIndex = 0;
+            this.lblExit.Size = new System.Drawing.Size(168, 20);
+            this.lblExit.TabIndex = 1;
             this.lblExit.Text = "Exit";
             this.lblExit.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.lblExit.Click += new System.EventHandler(this.lblExit_Click);
@@ -1067,12 +1179,19 @@ namespace Zaltezo._7
             this.menuStrip1.ResumeLayout(false);
             this.menuStrip1.PerformLayout();
             this.panel_PictureBoxEmployeeMaster.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.Emp_PictureBox)).EndInit();
             this.panel_PictureBoxdataTransfer.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DataTransfer_PictureBox)).EndInit();
             this.panel_PictureBoxDataProcessing.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DataProcessing_PictureBox)).EndInit();
             this.panel_PictureBoxWeekly.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.DailyReport_PictureBox)).EndInit();
             this.panel_PictureBoxWeeklyReport.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.WeeklyReport_PictureBox)).EndInit();
             this.panel_PictureBoxMonthlyReport.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.MonthlyReport_PictureBox)).EndInit();
             this.panel_ExitPicturebox.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.Exit_PictureBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv_TodayMachineConection1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.gv_LastMachineConnected)).EndInit();
             this.panel1.ResumeLayout(false);
@@ -1144,18 +1263,25 @@ namespace Zaltezo._7
         private System.Windows.Forms.Label lblCountTotalLAte1;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.Panel panel_PictureBoxEmployeeMaster;
+        private System.Windows.Forms.PictureBox Emp_PictureBox;
         private System.Windows.Forms.Label lblEmployeeMaster;
         private System.Windows.Forms.Panel panel_PictureBoxdataTransfer;
+        private System.Windows.Forms.PictureBox DataTransfer_PictureBox;
         private System.Windows.Forms.Label lblGenerateShift;
         private System.Windows.Forms.Panel panel_PictureBoxDataProcessing;
+        private System.Windows.Forms.PictureBox DataProcessing_PictureBox;
         private System.Windows.Forms.Label lblDataProcessing;
         private System.Windows.Forms.Panel panel_PictureBoxWeekly;
+        private System.Windows.Forms.PictureBox DailyReport_PictureBox;
         private System.Windows.Forms.Label lblDailyReport;
         private System.Windows.Forms.Panel panel_PictureBoxWeeklyReport;
+        private System.Windows.Forms.PictureBox WeeklyReport_PictureBox;
         private System.Windows.Forms.Label lblLeaveReport;
         private System.Windows.Forms.Panel panel_PictureBoxMonthlyReport;
+        private System.Windows.Forms.PictureBox MonthlyReport_PictureBox;
         private System.Windows.Forms.Label lblMonthlyReport;
         private System.Windows.Forms.Panel panel_ExitPicturebox;
+        private System.Windows.Forms.PictureBox Exit_PictureBox;
         private System.Windows.Forms.Label lblExit;
         private System.Windows.Forms.Label lblMachineOnline;
         private System.Windows.Forms.DataGridView gv_TodayMachineConection1;
