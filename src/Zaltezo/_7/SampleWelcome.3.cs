@@ -158,9 +158,14 @@ namespace Zaltezo._7
             panel_ExitPicturebox.BorderStyle = BorderStyle.Fixed3D;
         }
 
+        private static bool PointerStillOn(Control tile)
+        {
+            return tile.ClientRectangle.Contains(tile.PointToClient(Control.MousePosition));
+        }
+
         private void Exit_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (Exit_PictureBox.ClientRectangle.Contains(Exit_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(Exit_PictureBox)) return;
             panel_ExitPicturebox.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -171,7 +176,7 @@ namespace Zaltezo._7
 
         private void MonthlyReport_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (MonthlyReport_PictureBox.ClientRectangle.Contains(MonthlyReport_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(MonthlyReport_PictureBox)) return;
             panel_PictureBoxMonthlyReport.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -182,7 +187,7 @@ namespace Zaltezo._7
 
         private void WeeklyReport_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (WeeklyReport_PictureBox.ClientRectangle.Contains(WeeklyReport_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(WeeklyReport_PictureBox)) return;
             panel_PictureBoxWeeklyReport.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -193,7 +198,7 @@ namespace Zaltezo._7
 
         private void DailyReport_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (DailyReport_PictureBox.ClientRectangle.Contains(DailyReport_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(DailyReport_PictureBox)) return;
             panel_PictureBoxWeekly.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -204,7 +209,7 @@ namespace Zaltezo._7
 
         private void DataProcessing_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (DataProcessing_PictureBox.ClientRectangle.Contains(DataProcessing_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(DataProcessing_PictureBox)) return;
             panel_PictureBoxDataProcessing.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -215,7 +220,7 @@ namespace Zaltezo._7
 
         private void DataTransfer_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (DataTransfer_PictureBox.ClientRectangle.Contains(DataTransfer_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(DataTransfer_PictureBox)) return;
             panel_PictureBoxdataTransfer.BorderStyle = BorderStyle.FixedSingle;
         }
 
@@ -226,7 +231,7 @@ namespace Zaltezo._7
 
         private void Emp_PictureBox_MouseLeave(object sender, EventArgs e)
         {
-            if (Emp_PictureBox.ClientRectangle.Contains(Emp_PictureBox.PointToClient(Control.MousePosition))) return;
+            if (PointerStillOn(Emp_PictureBox)) return;
             panel_PictureBoxEmployeeMaster.BorderStyle = BorderStyle.FixedSingle;
         }
 
