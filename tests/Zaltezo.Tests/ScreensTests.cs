@@ -349,7 +349,7 @@ namespace Zaltezo.Tests
         /// An SMTP server on 127.0.0.1 that speaks enough SMTP (with STARTTLS, as the form's SmtpClient asks for it)
         /// to take messages; each message's DATA text is kept in Messages.
         /// </summary>
-        sealed class SmtpSink : IDisposable
+        internal sealed class SmtpSink : IDisposable
         {
             readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
             readonly X509Certificate2 certificate;

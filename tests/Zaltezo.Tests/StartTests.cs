@@ -105,6 +105,39 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void Start_ArmsTheSavedMailScheduleWhichMailsTheDailyReportAtItsTime()
+        {
+            using (TestDb db = new TestDb())
+            using (new MessageBoxes())
+            using (ScreensTests.SmtpSink smtp = new ScreensTests.SmtpSink(db.Folder))
+            {
+                db.Insert("Mst_User", new { User_Login_Id = "boss", User_Name = "Boss", User_Password = "pw", per = AdminRights, Branch_per = "1,", Company_per = "1,", dept_per = "1", AllowAccess = "1" });
+                db.Insert("Mst_Company", new { CompanyName = "Acme", EmailId = "boss@example.com" });
+                // Five seconds ahead, in whole seconds as the start time is kept.
+                DateTime at = DateTime.Today.AddSeconds((int)DateTime.Now.TimeOfDay.TotalSeconds + 5);
+                // The daily report is of the start date's attendance.
+                db.Insert("Mst_Employee", new { EmpId = 1, EmpCode = "E1", CardNo = "E1", EmpName = "Asha", CompanyId = 1, active = 1, ReginDate = "" });
+                db.Insert("Tran_Attendance", new { EmpId = 1, DateOffice = at.Date, ShiftAttended = "GEN", Status = "P", PresentValue = 1.0 });
+                db.Insert("MailConfig_TableName", new { SmtpName = "127.0.0.1", PortNo = smtp.Port.ToString(), EmailAddress = "reports@example.com", EamilPassword = "secret",
+                    StartDate = at.ToString("MM/dd/yyyy"), StartTime = at.ToString("HH:mm:ss"), DailyCheck = "True", MonthlyCheck = "False", IsActive = "True" });
+                Selmelio_DashBoard dashboard = new Selmelio_DashBoard();
+                try
+                {
+                    using (SignInThen("boss", "pw", null))
+                        dashboard.Show();
+                    while (smtp.Messages.Count == 0 && DateTime.Now < at.AddSeconds(30))
+                        Application.DoEvents();
+                    Assert.True(DateTime.Now >= at);
+                }
+                finally
+                {
+                    dashboard.Close();
+                }
+                Assert.Contains("Subject: Daily Performance Report PDF", smtp.Messages.Single());
+            }
+        }
+
         /// <summary>Each menu item of the dashboard and the screen it opens.</summary>
         static readonly Dictionary<string, string> Destinations = new Dictionary<string, string>
         {

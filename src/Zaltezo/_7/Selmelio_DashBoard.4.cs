@@ -181,6 +181,14 @@ namespace Zaltezo._7
             }
             // The network listener opens on port 7005 before the login dialog appears.
             int open = axRealSvrOcxTcp1.OpenNetwork(7005);
+            // The automatic report mail of the saved mail settings is armed once, as the program starts.
+            try
+            {
+                Mail_Config.StartDailyScheduler();
+            }
+            catch (Exception)
+            {
+            }
             Point loc;
 
             loc = new Point();
