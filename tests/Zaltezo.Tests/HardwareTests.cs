@@ -426,6 +426,55 @@ namespace Zaltezo.Tests
             Assert.Equal(sdk == null ? "" : "Machine Connect Successfully", Message);
         }
 
+        /// <summary>The FK family (FKAttend.dll) on an "RP-Series" row: Download User, Clear All Users, Upload User, Upload
+        /// Cards (the card in the block the program scrambles with Encrypt, or in hex for "M9") and Set Time, each
+        /// through its handler. Download keeps no password or face rows (FingerNumber 10 and 12 are skipped), so Upload
+        /// brings back the fingerprints and cards.</summary>
+        [Fact]
+        public void FK_DownloadClearUploadCardsAndSetTime()
+        {
+            StartTerminal("RP-Series");
+            db.Insert("Mst_Employee", new { EmpName = "Eve", EmpCode = "7", CardNo = "00000007", cardno1 = "5550001", BranchId = 1 });
+            db.Insert("Mst_Employee", new { EmpName = "Finn", EmpCode = "8", CardNo = "00000008", cardno1 = "7770002", BranchId = 1 });
+            OpenAndConnect();
+            Assert.Equal("Machine Connect Successfully", Message);
+            Assert.Equal(1, Printed("< hello sdk=FKAttend machine=1 key=0"));
+            byte[] template = Convert.FromBase64String(Device("getdata id=2 kind=fp1")["data"]);
+
+            Click("cmdGetAllEnrollData");
+            DataRow[] enroll = db.Rows("select EnrollNumber, FingerNumber, Privilige, pwd, FPData1 from tblEnroll order by EnrollNumber, FingerNumber")
+                .Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { "1:0:1:0", "1:11:1:10000001", "2:0:0:0", "2:1:0:0", "2:11:0:10000002", "3:11:0:10000003" },
+                enroll.Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray());
+            Assert.Equal(template, ((byte[])enroll[3]["FPData1"]).Take(template.Length));
+
+            Click("button5");
+            Assert.Empty(DeviceUsers());
+            Assert.Contains("Device No-1-All User Clear", Control<ListBox>("listBox1").Items.Cast<string>());
+
+            LoadAndTick("EnrollNumber", 1, 2, 3);
+            Click("cmdSetAllEnrollData");
+            Assert.Equal("upload complete", Message);
+            Assert.Equal(new Dictionary<int, string> { { 1, "1:1:fp0+card" }, { 2, "0:1:fp0+fp1+card" }, { 3, "0:1:card" } }, DeviceUsers());
+            Assert.Equal("10000002", Device("getuser id=2")["card"]);
+
+            Control<CheckBox>("checkBox1").Checked = true;
+            LoadAndTick("EnrollNumber", "00000007");
+            Click("button8");
+            Assert.Equal("SetAllEnrollData OK", Message);
+            Control<ComboBox>("comboBox1").Text = "M9";
+            LoadAndTick("EnrollNumber", "00000008");
+            Click("button8");
+            Assert.Equal("5550001", Device("getuser id=7")["card"]);
+            Assert.Equal("7770002", Device("getuser id=8")["card"]);
+
+            Device("settime time=2001-01-01%2000:00:00");
+            Click("button6");
+            Assert.Equal("Successful!", Message);
+            DateTime clock = DateTime.ParseExact(Device()["time"], "yyyy-MM-dd HH:mm:ss", null);
+            Assert.True(Math.Abs((clock - DateTime.Now).TotalSeconds) < 30);
+        }
+
         [Fact]
         public void Disable_OnB500_SendsTheDisableFlag()
         {
