@@ -215,7 +215,11 @@ namespace RaltaTor
                             AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + iMachineNumber.ToString() + "");
                             // j and k are never assigned in this method, so FingerNumber and
                             // Privilige are always stored as 0 here.
-                            AccessDataBase.InsertData("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + Zaltezo._7.Program.gMachineNumber + "," + iMachineNumber + "," + j + "," + k + ",0,@FPData1)");
+                            System.Data.OleDb.OleDbCommand cmdAcc = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + Zaltezo._7.Program.gMachineNumber + "," + iMachineNumber + "," + j + "," + k + ",0,@FPData1)", new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION));
+                            cmdAcc.Parameters.AddWithValue("@FPData1", lpPass);
+                            cmdAcc.Connection.Open();
+                            cmdAcc.ExecuteNonQuery();
+                            cmdAcc.Connection.Close();
                         }
                         else
                         {

@@ -82,9 +82,7 @@ namespace RaltaTor
              
                     if (txtmachinetype.Text == "TSG")
                     {
-                        // This passes iMachineNumber (the device ID) where the SB path passes the
-                        // enroll number. Both arguments here come from Deviceid.
-                        bret = sfc3k.SFC3KPCDLL.SetUserName(Zaltezo._7.Program.gMachineNumber, iMachineNumber, strEmployeeName);
+                        bret = sfc3k.SFC3KPCDLL.SetUserName(Zaltezo._7.Program.gMachineNumber, enrollNumber, strEmployeeName);
                     
                     }
                      }

@@ -350,23 +350,25 @@ int FK_DeleteEnrollData(int anHandleIndex, int anEnrollNumber, int anBackupNumbe
     return done(d, &reply, tl_call(d->link, &reply, "deldata", "id", id, "kind", kind, NULL));
 }
 
-/* Deletes all users and their enroll data. */
-int FK_EmptyEnrollData(int anHandleIndex)
+/* A request with no fields on a connected handle. */
+static int simple_request(int anHandleIndex, const char *command)
 {
     device *d = open_device(anHandleIndex);
     tl_reply reply;
     if (d == NULL)
         return RUNERR_COMM_PORT_NOT_OPEN;
-    return done(d, &reply, tl_call(d->link, &reply, "clearusers", NULL));
+    return done(d, &reply, tl_call(d->link, &reply, command, NULL));
+}
+
+/* Deletes all users and their enroll data. */
+int FK_EmptyEnrollData(int anHandleIndex)
+{
+    return simple_request(anHandleIndex, "clearusers");
 }
 
 int FK_EmptyGeneralLogData(int anHandleIndex)
 {
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
-    if (d == NULL)
-        return RUNERR_COMM_PORT_NOT_OPEN;
-    return done(d, &reply, tl_call(d->link, &reply, "clearlogs", NULL));
+    return simple_request(anHandleIndex, "clearlogs");
 }
 
 /* The terminal keeps no management log: there is nothing to empty. */
@@ -378,11 +380,7 @@ int FK_EmptySuperLogData(int anHandleIndex)
 /* Takes the manager privilege from every user. */
 int FK_BenumbAllManager(int anHandleIndex)
 {
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
-    if (d == NULL)
-        return RUNERR_COMM_PORT_NOT_OPEN;
-    return done(d, &reply, tl_call(d->link, &reply, "clearadmins", NULL));
+    return simple_request(anHandleIndex, "clearadmins");
 }
 
 /* Privilege and enabled flag belong to the user, whatever the backup number. */

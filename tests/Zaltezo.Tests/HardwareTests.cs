@@ -476,9 +476,8 @@ namespace Zaltezo.Tests
         }
 
         /// <summary>"TSG" (connected when devicemodel is not 1) goes through SFC3KPCDLL.dll: the download creates the
-        /// employees with the terminal's names, Clear All Users empties the terminal, and Upload User writes each ticked
-        /// tblEnroll row's enroll data back. In MS ACCESS mode the download stores no rows (its insert names @FPData1 and
-        /// gives it no value), so the rows are put into tblEnroll here.</summary>
+        /// employees with the terminal's names and keeps each user's enroll data in tblEnroll, Clear All Users empties
+        /// the terminal, Upload User puts the users back from those rows and Upload Names renames the ticked user.</summary>
         [Fact]
         public void Tsg_DownloadClearAndUpload_GoThroughTheSfc3kLibrary()
         {
@@ -487,45 +486,29 @@ namespace Zaltezo.Tests
             OpenAndConnect();
             Assert.Equal("Machine Connect Successfully", Message);
             Assert.Equal(1, Printed("< hello sdk=SFC3KPCDLL machine=1"));
+            string template = Device("getdata id=2 kind=fp0")["data"];
 
             Click("cmdGetAllEnrollData");
             Assert.Equal("GetAllUserID OK", Message);
             Assert.Equal(new[] { "00000001:Asha Rao", "00000002:Ben Okafor", "00000003:Chen Li", "00000900:First" },
                 db.Rows("select CardNo, EmpName from Mst_Employee order by CardNo").Rows.Cast<DataRow>().Select(r => r[0] + ":" + r[1]).ToArray());
+            Assert.Equal(new object[] { "1", "2", "3" }, db.Rows("select EnrollNumber from tblEnroll order by EnrollNumber").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
 
-            byte[] template1 = Convert.FromBase64String(Device("getdata id=1 kind=fp0")["data"]);
-            byte[] template2 = Convert.FromBase64String(Device("getdata id=2 kind=fp0")["data"]);
             Click("button5");
             Assert.Equal("Success!", Message);
             Assert.Empty(DeviceUsers());
 
-            db.Insert("tblEnroll", new { EMachineNumber = 1, EnrollNumber = 1, FingerNumber = 0, Privilige = 0, pwd = 0, FPData1 = TsgEnrollData(1, "", "10000001", 0, template1) });
-            db.Insert("tblEnroll", new { EMachineNumber = 1, EnrollNumber = 2, FingerNumber = 0, Privilige = 0, pwd = 0, FPData1 = TsgEnrollData(0, "1234", "10000002", 0, template2) });
-            db.Insert("tblEnroll", new { EMachineNumber = 1, EnrollNumber = 3, FingerNumber = 0, Privilige = 0, pwd = 0, FPData1 = TsgEnrollData(0, "", "10000003", -1, new byte[0]) });
             LoadAndTick("EnrollNumber", 1, 2, 3);
             Click("cmdSetAllEnrollData");
-
             Assert.Equal("SetAllUserData OK", Message);
             Assert.Equal(new Dictionary<int, string> { { 1, "1:1:fp0+card" }, { 2, "0:1:fp0+pwd+card" }, { 3, "0:1:card" } }, DeviceUsers());
-            Assert.Equal(Convert.ToBase64String(template2), Device("getdata id=2 kind=fp0")["data"]);
-            Assert.Equal("1234", Device("getuser id=2")["pwd"]);
-            Assert.Equal("10000003", Device("getuser id=3")["card"]);
-        }
+            Assert.Equal(template, Device("getdata id=2 kind=fp0")["data"]);
+            Assert.Equal("1234 10000002", Device("getuser id=2")["pwd"] + " " + Device("getuser id=2")["card"]);
 
-        /// <summary>One user's enroll data as SFC3KPCDLL.dll gives and takes it (1680 bytes, a TSG row's FPData1):
-        /// privilege, enabled, password digits (16), card digits (24), then one fingerprint's backup number (-1 none),
-        /// length and template.</summary>
-        static byte[] TsgEnrollData(int privilege, string pwd, string card, int backup, byte[] template)
-        {
-            byte[] data = new byte[1680];
-            BitConverter.GetBytes(privilege).CopyTo(data, 0);
-            BitConverter.GetBytes(1).CopyTo(data, 4);
-            System.Text.Encoding.ASCII.GetBytes(pwd).CopyTo(data, 8);
-            System.Text.Encoding.ASCII.GetBytes(card).CopyTo(data, 24);
-            BitConverter.GetBytes(backup).CopyTo(data, 48);
-            BitConverter.GetBytes(template.Length).CopyTo(data, 52);
-            template.CopyTo(data, 56);
-            return data;
+            db.Execute("update Mst_Employee set EmpName = 'Dana Cruz' where CardNo = '00000002'");
+            LoadAndTick("EnrollNumber", 2);
+            Click("CmdEnrollFromReader");
+            Assert.Equal("Dana Cruz", Device("getuser id=2")["name"]);
         }
 
         [Fact]

@@ -138,6 +138,43 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void HardwareSetup_CloseButtonClosesItAndLeavesTheDashboardRunning()
+        {
+            using (TestDb db = new TestDb())
+            using (new MessageBoxes())
+            {
+                Exception thrown = null;
+                System.Threading.ThreadExceptionEventHandler onError = (s, e) => thrown = e.Exception;
+                Application.ThreadException += onError;
+                Selmelio_DashBoard dashboard = new Selmelio_DashBoard();
+                Timer closer = new Timer { Interval = 100 };
+                closer.Tick += delegate
+                {
+                    Form setup = Application.OpenForms.OfType<RaltaTor.HardwareManagement1>().FirstOrDefault(f => f.Visible);
+                    if (setup == null) return;
+                    closer.Stop();
+                    ((Button)Field(setup, "btnClose")).PerformClick();
+                };
+                try
+                {
+                    using (SignInThen("admin", "admin", null))
+                        dashboard.Show();
+                    closer.Start();
+                    ((ToolStripMenuItem)Field(dashboard, "hardwareSetupToolStripMenuItem")).PerformClick();
+                    Assert.Null(thrown);
+                    Assert.DoesNotContain(Application.OpenForms.OfType<RaltaTor.HardwareManagement1>(), f => f.Visible);
+                    Assert.True(dashboard.Visible);
+                }
+                finally
+                {
+                    closer.Dispose();
+                    Application.ThreadException -= onError;
+                    dashboard.Close();
+                }
+            }
+        }
+
         /// <summary>Each menu item of the dashboard and the screen it opens.</summary>
         static readonly Dictionary<string, string> Destinations = new Dictionary<string, string>
         {
