@@ -112,17 +112,28 @@ static int kind_of(int backup, char *kind)
     return 1;
 }
 
+/* The backup number whose kind_of is the len characters at kind; -1 for none. */
 static int backup_of(const char *kind, size_t len)
 {
-    if (len == 3 && strncmp(kind, "fp", 2) == 0)
-        return kind[2] - '0';
-    if (len == 3 && strncmp(kind, "pwd", 3) == 0)
-        return 10;
-    if (len == 4 && strncmp(kind, "card", 4) == 0)
-        return 11;
-    if (len == 4 && strncmp(kind, "face", 4) == 0)
-        return 12;
+    char name[8];
+    int backup;
+    for (backup = 0; backup <= 12; backup++)
+        if (kind_of(backup, name) && strlen(name) == len && strncmp(name, kind, len) == 0)
+            return backup;
     return -1;
+}
+
+/* Sends command on a connected handle with the user id (unless id is NULL) and one more field
+   (unless key is NULL), and gives the SDK result. */
+static int request(int anHandleIndex, const char *command, const char *id, const char *key, const char *value)
+{
+    device *d = open_device(anHandleIndex);
+    tl_reply reply;
+    if (d == NULL)
+        return RUNERR_COMM_PORT_NOT_OPEN;
+    if (id != NULL)
+        return done(d, &reply, tl_call(d->link, &reply, command, "id", id, key, value, NULL));
+    return done(d, &reply, tl_call(d->link, &reply, command, key, value, NULL));
 }
 
 int FK_ConnectNet(int anMachineNo, const char *astrIpAddress, int anNetPort, int anTimeOut, int anProtocolType, int anNetPassword, int anLicense)
@@ -167,11 +178,7 @@ void FK_DisConnect(int anHandleIndex)
 
 int FK_EnableDevice(int anHandleIndex, unsigned char anEnableFlag)
 {
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
-    if (d == NULL)
-        return RUNERR_COMM_PORT_NOT_OPEN;
-    return done(d, &reply, tl_call(d->link, &reply, "enable", "on", anEnableFlag ? "1" : "0", NULL));
+    return request(anHandleIndex, "enable", NULL, "on", anEnableFlag ? "1" : "0");
 }
 
 /* The time comes as an OLE date (days since 1899-12-30, the time of day as the fraction), in the
@@ -339,36 +346,24 @@ int FK_SaveEnrollData(int anHandleIndex)
 
 int FK_DeleteEnrollData(int anHandleIndex, int anEnrollNumber, int anBackupNumber)
 {
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
     char id[16], kind[8];
-    if (d == NULL)
+    if (open_device(anHandleIndex) == NULL)
         return RUNERR_COMM_PORT_NOT_OPEN;
     if (!kind_of(anBackupNumber, kind))
         return RUNERR_PARAMETER;
     snprintf(id, sizeof id, "%d", anEnrollNumber);
-    return done(d, &reply, tl_call(d->link, &reply, "deldata", "id", id, "kind", kind, NULL));
-}
-
-/* A request with no fields on a connected handle. */
-static int simple_request(int anHandleIndex, const char *command)
-{
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
-    if (d == NULL)
-        return RUNERR_COMM_PORT_NOT_OPEN;
-    return done(d, &reply, tl_call(d->link, &reply, command, NULL));
+    return request(anHandleIndex, "deldata", id, "kind", kind);
 }
 
 /* Deletes all users and their enroll data. */
 int FK_EmptyEnrollData(int anHandleIndex)
 {
-    return simple_request(anHandleIndex, "clearusers");
+    return request(anHandleIndex, "clearusers", NULL, NULL, NULL);
 }
 
 int FK_EmptyGeneralLogData(int anHandleIndex)
 {
-    return simple_request(anHandleIndex, "clearlogs");
+    return request(anHandleIndex, "clearlogs", NULL, NULL, NULL);
 }
 
 /* The terminal keeps no management log: there is nothing to empty. */
@@ -380,31 +375,23 @@ int FK_EmptySuperLogData(int anHandleIndex)
 /* Takes the manager privilege from every user. */
 int FK_BenumbAllManager(int anHandleIndex)
 {
-    return simple_request(anHandleIndex, "clearadmins");
+    return request(anHandleIndex, "clearadmins", NULL, NULL, NULL);
 }
 
 /* Privilege and enabled flag belong to the user, whatever the backup number. */
 int FK_ModifyPrivilege(int anHandleIndex, int anEnrollNumber, int anBackupNumber, int anMachinePrivilege)
 {
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
     char id[16], priv[16];
-    if (d == NULL)
-        return RUNERR_COMM_PORT_NOT_OPEN;
     snprintf(id, sizeof id, "%d", anEnrollNumber);
     snprintf(priv, sizeof priv, "%d", anMachinePrivilege);
-    return done(d, &reply, tl_call(d->link, &reply, "setuser", "id", id, "priv", priv, NULL));
+    return request(anHandleIndex, "setuser", id, "priv", priv);
 }
 
 int FK_EnableUser(int anHandleIndex, int anEnrollNumber, int anBackupNumber, int anEnableFlag)
 {
-    device *d = open_device(anHandleIndex);
-    tl_reply reply;
     char id[16];
-    if (d == NULL)
-        return RUNERR_COMM_PORT_NOT_OPEN;
     snprintf(id, sizeof id, "%d", anEnrollNumber);
-    return done(d, &reply, tl_call(d->link, &reply, "setuser", "id", id, "enabled", anEnableFlag ? "1" : "0", NULL));
+    return request(anHandleIndex, "setuser", id, "enabled", anEnableFlag ? "1" : "0");
 }
 
 /* Names the user, who is created if new. */
