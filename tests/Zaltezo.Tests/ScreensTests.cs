@@ -341,6 +341,30 @@ namespace Zaltezo.Tests
             Run(form, "btnDelete_Click");
             Assert.Equal(0, db.Rows("select * from Mst_SalaryDetails").Rows.Count);
         }
+
+        [Fact]
+        public void PaySetup_DesignationSearchFiltersBothLists()
+        {
+            db.Insert("Mst_Designation", new { Desig_Name = "Welder" });
+            Employee("E1", "Asha");
+            Employee("E2", "Bilal");
+            db.Execute("update Mst_Employee set DesigId = 2 where EmpCode = 'E2'");
+
+            Paysetup form = Open<Paysetup>();
+            DataGridView grid = Get<DataGridView>(form, "Grid1");
+            TextBox search = Get<TextBox>(form, "txtSearchDesig");
+            Func<string> codes = () => string.Join(" ", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["EmployeeCode"].Value));
+            search.Text = "Wel";
+            Assert.Equal("E2", codes());
+            search.Text = "";
+            Assert.Equal("E1 E2", codes());
+
+            db.Insert("Mst_SalaryDetails", new { EmpId = 1 });
+            db.Insert("Mst_SalaryDetails", new { EmpId = 2 });
+            Get<RadioButton>(form, "radioButton2").Checked = true;
+            search.Text = "Wel";
+            Assert.Equal("E2", codes());
+        }
     
 
         // ---- mail settings and mailed performance PDFs (Mail_Config) ----

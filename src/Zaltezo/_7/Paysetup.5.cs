@@ -202,7 +202,7 @@ namespace Zaltezo._7
         {
             try
             {
-                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("[Designation Name] LIKE '{0}%'", txtSearchDesig.Text.Replace("'", "''"));
+                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("[DesignationName] LIKE '{0}%'", txtSearchDesig.Text.Replace("'", "''"));
             }
             catch (Exception)
             {
