@@ -75,18 +75,15 @@ static int done(int number, int code)
     return code == TL_NONE;
 }
 
-/* Sends a command with at most one id and one other field; true when the device answers ok. */
+/* Sends a command with the id (unless 0) and one other field (unless key is NULL, which ends the
+   fields for tl_call); true when the device answers ok. */
 static int simple(int number, const char *command, int id, const char *key, const char *value)
 {
     tl_reply r;
     char text[16];
     int code;
     snprintf(text, sizeof text, "%d", id);
-    if (key == NULL && id == 0)
-        code = tl_call(link_of(number), &r, command, NULL);
-    else if (key == NULL)
-        code = tl_call(link_of(number), &r, command, "id", text, NULL);
-    else if (id == 0)
+    if (id == 0)
         code = tl_call(link_of(number), &r, command, key, value, NULL);
     else
         code = tl_call(link_of(number), &r, command, "id", text, key, value, NULL);
