@@ -589,7 +589,7 @@ public class Database
                 }
                 catch (Exception ex)
                 {
-
+                    throw;
                 }
             }
             catch (Exception ex)
@@ -1267,7 +1267,7 @@ public class Database
             PrepareCommand(cmd, conn, null, commandText, commandParms);
 
 
-            SqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.SequentialAccess);
+            SqlDataReader rdr = cmd.ExecuteReader(CommandBehavior.SequentialAccess | CommandBehavior.CloseConnection);
 
             cmd.Parameters.Clear();
 
