@@ -434,8 +434,8 @@ namespace RaltaTor
         }
         /// <summary>
         /// Builds a Person from user_info, using mst_employee when it has a row, and queues an
-        /// AddPerson command. Any exception anywhere in the method is swallowed, so a failure
-        /// leaves no message.
+        /// AddPerson command. Any exception anywhere in the method stops the upload and its
+        /// message is shown in lblMessage.
         /// </summary>
         private void uploaduserif_inFcard(int ii)
         {
@@ -614,8 +614,9 @@ namespace RaltaTor
                     };
                 }
             }
-            catch (Exception )
+            catch (Exception ex)
             {
+                lblMessage.Text = "User " + ii.ToString() + " Upload Fail: " + ex.Message;
             }
            
         }
