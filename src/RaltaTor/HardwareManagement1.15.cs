@@ -35,6 +35,7 @@ namespace RaltaTor
             if (txtEnrollNumber.Text.Trim() == "")
             {
                 MessageBox.Show("select Enter enroll no first");
+                sfc3k.SFC3KPCDLL.EnableDevice(Program.gMachineNumber, true);
                 return;
             }
             uiDelType =enrollNO;
@@ -74,6 +75,7 @@ namespace RaltaTor
             if (txtEnrollNumber.Text.Trim() == "")
             {
                 MessageBox.Show("select Enter enroll no first");
+                SBXPCDLL.EnableDevice(Program.gMachineNumber, 1);
                 return;
             }
             enrollnumber = enrollNO;
@@ -113,7 +115,7 @@ namespace RaltaTor
              {
                  dt1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, query);
              }
-            if (dt1.Rows.Count > 1)
+            if (dt1.Rows.Count > 0)
             {
                 lblMessage.Text = "Double ID : " + anEnrollNumber.ToString("0000#") + "-" + anBackupNumber;
                 return;
@@ -664,7 +666,8 @@ namespace RaltaTor
                     break;
                 else
                 {
-                    result = true;
+                    if (strOp == "")
+                        result = true;
                 }
 
                 // Copy Enroll Data
@@ -680,6 +683,7 @@ namespace RaltaTor
                     result = false;
                     strOp = "GetEnrollData";
                     fpclock.GetLastError(ref nErrorCode);
+                    continue;
                 }
                 dwInfo1 = (int[])objMessageInfo;
                 byte[] d = new byte[1420];
@@ -769,7 +773,7 @@ namespace RaltaTor
                             AccessDataBase.cn1.Open();
                         OleDbCommand cmd = new OleDbCommand("update  tblEnroll set EMachineNumber=" + lMachineNumber + ",Privilige=" + mnAdmin + ",pwd=" + mlPassword + ",FPData1=@FPData1  Where  FingerNumber = " + lBackupNumber +" and EnrollNumber = "+ lEnrollNumber+""??"", AccessDataBase.cn1);
                         cmd.Parameters.Add(new OleDbParameter("@FPData1", d));
-                        cmd.ExecuteReader();
+                        cmd.ExecuteNonQuery();
                     }
                     else
                     {
@@ -777,7 +781,7 @@ namespace RaltaTor
                             AccessDataBase.cn1.Open();
                         OleDbCommand cmd = new OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + lMachineNumber + "," + lEnrollNumber + "," + lBackupNumber + "," + mnAdmin + "," + mlPassword + ",@FPData1)", AccessDataBase.cn1);
                         cmd.Parameters.Add(new OleDbParameter("@FPData1", d));
-                        cmd.ExecuteReader();
+                        cmd.ExecuteNonQuery();
                     }
                 }
                 else
