@@ -72,6 +72,8 @@ namespace RaltaTor
                 }
 
                 ret = axLFWAttend1.GetEnrollDataWithString(idwEnrollNumber, idwFingerIndex, ref fstrEnrollData);
+                if (ret != 1)
+                    break;
 
 
                 if (idwFingerIndex == 12)
@@ -84,7 +86,13 @@ namespace RaltaTor
                 if (Database.dbtype == "MS ACCESS")
                 {
                     AccessDataBase.InsertData("Delete From  tblEnroll Where BranchId=" + branchid + " and  EMachineNumber=" + cbomno.Text.Trim() + " and EnrollNumber=" + idwEnrollNumber + "" ?? "");
-                    AccessDataBase.InsertData("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData2,BranchId) Values(" + cbomno.Text.Trim() + "," + idwEnrollNumber + "," + idwFingerIndex + "," + idwPrivilege + "," + idwPrivilege + ",@FPData2," + branchid + ")");
+                    using (System.Data.OleDb.OleDbConnection conFace = new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION))
+                    {
+                        conFace.Open();
+                        System.Data.OleDb.OleDbCommand qurFace = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData2,BranchId) Values(" + cbomno.Text.Trim() + "," + idwEnrollNumber + "," + idwFingerIndex + "," + idwPrivilege + "," + idwPrivilege + ",@FPData2," + branchid + ")", conFace);
+                        qurFace.Parameters.Add(new System.Data.OleDb.OleDbParameter("@FPData2", fstrEnrollData) { });
+                        qurFace.ExecuteNonQuery();
+                    }
                 }
                 else
                 {
@@ -257,6 +265,7 @@ namespace RaltaTor
                         sbxpc.SBXPCDLL.GetLastError(Zaltezo._7.Program.gMachineNumber, out idwError);
                         lblMessage.Text = util.ErrorPrint(idwError);
                         this.Cursor = Cursors.Default;
+                        break;
                     }
 
 
@@ -463,7 +472,7 @@ namespace RaltaTor
                                     else
                                     {
                                         AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + Enroll + " and  FingerNumber =" + BackupNumber + "" ?? "");
-                                        AccessDataBase.InsertData("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,BranchId) Values(" + DevicecardNumber + "," + Enroll + "," + BackupNumber + "," + Privilege + "," + dw + "," + dwPassword + ")");
+                                        AccessDataBase.InsertData("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,BranchId) Values(" + DevicecardNumber + "," + Enroll + "," + BackupNumber + "," + Privilege + "," + dw + "," + branchid + ")");
                                     }
                                 }
                                 else
@@ -515,6 +524,9 @@ namespace RaltaTor
                         }
                         catch (Exception ex)
                         {
+                            flag1 = false;
+                            Result = ex.Message;
+                            break;
                         }
                     }
 
