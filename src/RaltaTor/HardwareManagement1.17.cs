@@ -49,7 +49,8 @@ namespace RaltaTor
             }
             else
             {
-                sfc3k.SFC3KPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, false);
+                lblMessage.Text = "ReadAllUserID failed";
+                sfc3k.SFC3KPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, true);
                 return;
             }
 
