@@ -64,6 +64,7 @@ namespace RaltaTor
                     DataSet ds = new DataSet();
                     sda.Fill(ds, "s");
                     dt = ds.Tables[0];
+                    cnn.Close();
                 }
 
                 if (dt.Rows.Count > 0)
@@ -202,6 +203,7 @@ namespace RaltaTor
                 DataSet ds = new DataSet();
                 sda.Fill(ds, "s");
                 dt = ds.Tables[0];
+                cnn.Close();
             }
             strTitle = this.Text;
             lblMessage.Text = "Working...";
@@ -223,9 +225,9 @@ namespace RaltaTor
                 idwEnrollNumber = (int)dr["EnrollNumber"];
                 idwFingerIndex = (int)dr["FingerNumber"];
                 iPrivilege = (int)dr["Privilige"];
-                // The row is rejected with an exception when pwd is empty or not an integer, even
-                // for slots that don't use it. Nothing in this method catches that exception.
-                int abc = int.Parse(dr["pwd"].ToString().Trim());
+                // An empty or non-integer pwd gives 0, for all slots.
+                int abc;
+                int.TryParse(dr["pwd"].ToString().Trim(), out abc);
                 glngEnrollPData = abc;
                 count++;
                 if (idwFingerIndex == 17)
@@ -282,7 +284,7 @@ namespace RaltaTor
                 else if (idwFingerIndex == 15)
                 {
                     // Slot 15 recomputes glngEnrollPData from the pwd text, replacing the plain
-                    // int.Parse value set above. Slots 15 and 16 leave gTemplngEnrollData as the
+                    // parsed value set above. Slots 15 and 16 leave gTemplngEnrollData as the
                     // previous row left it, and it is still sent.
                     int iPassword = dr["pwd"].ToString().Trim().Length;
                     if (iPassword > 6)
@@ -395,6 +397,7 @@ namespace RaltaTor
                 DataSet ds = new DataSet();
                 sda.Fill(ds, "s");
                 dt = ds.Tables[0];
+                cnn.Close();
             }
             strTitle = this.Text;
             lblMessage.Text = "Working...";
@@ -540,6 +543,7 @@ namespace RaltaTor
                 DataSet ds = new DataSet();
                 sda.Fill(ds, "s");
                 dt = ds.Tables[0];
+                cnn.Close();
             }
             strTitle = this.Text;
             lblMessage.Text = "Working...";
@@ -738,8 +742,8 @@ namespace RaltaTor
                         iPrivilege = 0;
                     }
 
-                    // An empty or non-numeric pwd throws here, and the outer catch then skips the
-                    // EnableDevice(...,1) at the end, leaving the device disabled.
+                    // An empty or non-numeric pwd throws here, and the outer catch then reports
+                    // the error and re-enables the device.
                     glngEnrollPData = int.Parse(dt.Rows[0]["pwd"].ToString());
 
                     if (idwFingerIndex < 10)
@@ -754,13 +758,13 @@ namespace RaltaTor
                     try
                     {
                         // The device number is passed both as the target and as the enroll machine
-                        // number. The result is ignored, so the OK message shows even when the
-                        // write fails.
+                        // number. The result decides the final message, and an exception goes to
+                        // the outer catch.
                         bRet = fpclock.SetEnrollData(Program.gMachineNumber, idwEnrollNumber, Program.gMachineNumber, idwFingerIndex, iPrivilege, ref t, glngEnrollPData);
                     }
                     catch (Exception ex)
                     {
-
+                        throw;
                     }
 
            
@@ -774,14 +778,15 @@ namespace RaltaTor
 
                 strTitle = this.Text;
                 this.Cursor = Cursors.Default;
-                lblMessage.Text = "Enroll Data Upload . OK";
+                lblMessage.Text = bRet ? "Enroll Data Upload . OK" : "Enroll Data Upload . Fail";
                 Application.DoEvents();
-                // Re-enabling is the last step, so any exception above leaves the clock disabled.
+                // Re-enabling is the last step; after an exception the catch below re-enables.
                 fpclock.EnableDevice(Program.gMachineNumber, 1);
             }
             catch (Exception ex)
             {
-
+                lblMessage.Text = ex.Message;
+                try { fpclock.EnableDevice(Program.gMachineNumber, 1); } catch (Exception) { }
             }
           
         }

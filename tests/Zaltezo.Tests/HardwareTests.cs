@@ -224,6 +224,12 @@ namespace Zaltezo.Tests
             Assert.Equal(template, Device("getdata id=2 kind=fp1")["data"]);
             Assert.Equal("1234", Device("getuser id=2")["pwd"]);
             Assert.Equal("10000003", Device("getuser id=3")["card"]);
+
+            // A template row may hold no pwd.
+            db.Execute("update tblEnroll set pwd = NULL where FingerNumber < 10");
+            Device("clearusers");
+            Click("cmdSetAllEnrollData");
+            Assert.Equal(template, Device("getdata id=2 kind=fp1")["data"]);
         }
 
         [Fact]
