@@ -41,6 +41,7 @@ namespace RaltaTor
             byte gbyFpPW = 0;
             byte lbyVerifyType = 0;
             StringBuilder hexFPTemplate = new StringBuilder();
+            int fpRet = 0;
             SyFingerTemplate gStFPTemplate;
             gStFPTemplate = new SyFingerTemplate();
             DataRow dtrow = null;
@@ -260,6 +261,7 @@ namespace RaltaTor
                                         gStFPTemplate.data[f] = 0;
                                 }
                                 ret = SyFunctions.CmdSetUserFingerPrint(ref gStFPTemplate, sUserInfo.sUserInfo.wUserID, (ushort)(j + 1));
+                                if (ret != 0) fpRet = ret;
                             }
                         }
                     }
@@ -295,6 +297,7 @@ namespace RaltaTor
           
                    
                     ret = SyFunctions.CmdSetUserInfo(ref sUserInfo, sUserInfo.sUserInfo.wUserID);
+                    if (ret == 0) ret = fpRet;
                     i++;
                     EnrollNumber = Convert.ToUInt16(dtrow["EnrollNumber"].ToString());
                     // This runs on the extra pass, pushing Count past Rows.Count so the check at
@@ -307,8 +310,8 @@ namespace RaltaTor
 
             }
 
-            // Only the last call's result is reported. That call is CmdSetUserInfo, so an earlier
-            // failed template upload is not shown.
+            // The CmdSetUserInfo result is reported, or a failed template upload's result when
+            // CmdSetUserInfo succeeded.
             if (ret == 0)
             {
                 lblMessage.Text = "SetAllEnrollData OK";
@@ -325,15 +328,15 @@ namespace RaltaTor
 
         /// <summary>
         /// Sends one enroll record to the terminal through SBXPCDLL.SetEnrollData1, reading it from
-        /// the same two tables as the SyFunctions upload above. Any exception is swallowed, so a
-        /// failure can leave the wait cursor set and the label at "Working...".
+        /// the same two tables as the SyFunctions upload above. Any exception restores the cursor
+        /// and shows its message in the label.
         /// </summary>
         private void setDataSBfromMst_employee(int id)
         {
             try
             {
                 int glngMachineNumber, glngEnrollNumber, glngFingerNumber, glngPrivilege;
-                bool Success;
+                bool Success = false;
                 IntPtr ptrEnrollData1;
                 IntPtr ptrEnrollData2;
                 int j;
@@ -493,9 +496,15 @@ namespace RaltaTor
                     Cursor = System.Windows.Forms.Cursors.Default;
                 }
 
-                // Success text depends on Database.language and is shown even when SetEnrollData1
-                // returned false or dt was empty.
-                if (Database.language.ToString() == "Simplified Chinese")
+                // Success text depends on Database.language and is shown unless SetEnrollData1
+                // returned false; it is shown too when dt was empty.
+                if (dt.Rows.Count > 0 && !Success)
+                {
+                    int iRet;
+                    SBXPCDLL.GetLastError(Zaltezo._7.Program.gMachineNumber, out iRet);
+                    lblMessage.Text = util.ErrorPrint(iRet);
+                }
+                else if (Database.language.ToString() == "Simplified Chinese")
                 {
                     lblMessage.Text = "设置所有用户数据确定";
                 }
@@ -514,6 +523,8 @@ namespace RaltaTor
             }
             catch (Exception ex)
             {
+                Cursor = System.Windows.Forms.Cursors.Default;
+                lblMessage.Text = ex.Message;
             }
 
         }
@@ -800,9 +811,9 @@ namespace RaltaTor
                                 if (fs.Length <= 0 || fs.Length > util.gCompressPhotoSize_32K)
                                 {
                                     lblMessage.Text = "Photo file size is invalid.";
-                                    // This return leaves the device disabled and skips the
-                                    // remaining files, unlike the fallback path below, which
-                                    // re-enables before returning.
+                                    // This return skips the remaining files; like the fallback
+                                    // path below, it re-enables the device before returning.
+                                    SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 1);
                                     return;
                                 }
 
