@@ -47,9 +47,9 @@ namespace RaltaTor
                 // number.
                 for (int x = 0; x < dataGridView1.RowCount - 1; x++)
                 {
-                    // This check sits outside the try block, so a null in the tick cell throws
+                    // This check sits outside the try block; a null tick cell reads as unticked
                     // here. Errors from the delete call itself are caught below.
-                    if (dataGridView1.Rows[x].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
+                    if (Convert.ToString(dataGridView1.Rows[x].Cells[1].Value).ToUpper().Equals("TRUE"))
                     {
                         // A failed delete is swallowed so that the remaining ticked rows are still
                         // processed. The label below is set whether or not the delete succeeded.
@@ -281,10 +281,9 @@ namespace RaltaTor
             int iMachineNumber = 1;
             lblMessage.Text = "Working...";
             Application.DoEvents();
-            // Returns without deleting when the enroll number box is empty, even though the enroll
-            // number arrives as an argument. The bulk loops therefore do nothing while that box is
-            // blank.
-            if (txtEnrollNumber.Text.Trim() == "")
+            // Returns without deleting only when the enroll number box is empty and no enroll
+            // number arrives as an argument.
+            if (txtEnrollNumber.Text.Trim() == "" && enrollNO <= 0)
             {
                 MessageBox.Show("select Enter enroll no first");
                 return;
@@ -327,7 +326,7 @@ namespace RaltaTor
             DataRow[] selectedrows = null;
             DataTable existingRows = null;
             int enrllno1 = 0;
-            int MachineNo = 0;
+            int MachineNo = (int)Program.gEquNo;
             int FPFF = 0;
             int fnum = 0;
             int prv = 0;
@@ -357,6 +356,8 @@ namespace RaltaTor
                 enrollAdapter.Fill(enrollDataSet, "tblEnroll");
                 dtenroll = enrollDataSet.Tables[0];
             }
+            // FPData is a text column: each new row's template goes in a byte column of its own.
+            dtenroll.Columns.Add("FPTemplate", typeof(byte[]));
             lblMessage.Text = "";
             lblMessage.Text = "";
             lblMessage.Text = "Working...";
@@ -465,7 +466,7 @@ namespace RaltaTor
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
                                             enrollrow["pwd"] = (int)userInfo.dwPws;
-                                            pp2 = (int)userInfo.dwCardID;
+                                            pp2 = (int)userInfo.dwPws;
                                             dtenroll.Rows.Add(enrollrow);
                                         }
                                     }
@@ -486,7 +487,7 @@ namespace RaltaTor
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
                                             enrollrow["pwd"] = (int)userInfo.dwPws;
-                                            pp2 = (int)userInfo.dwCardID;
+                                            pp2 = (int)userInfo.dwPws;
                                             dtenroll.Rows.Add(enrollrow);
                                         }
                                     }
@@ -514,7 +515,7 @@ namespace RaltaTor
                                                 StringBuilder sb = new StringBuilder();
                                                 // Builds a two-digit hex string per byte; for
                                                 // example, byte 10 becomes "0a". The raw byte array,
-                                                // not this string, is what goes into FPData.
+                                                // not this string, is what goes into FPTemplate.
                                                 for (int c = 0; c < FpTmpl.data.Length; c++)
                                                     sb.Append(Convert.ToString(FpTmpl.data[c], 16).PadLeft(2, '0'));
 
@@ -526,7 +527,7 @@ namespace RaltaTor
                                                 FPFF = (int)fingeridx;
                                                 enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                                 prv = (int)userInfo.sUserInfo.sUserType;
-                                                enrollrow["FPData"] = FpTmpl.data;
+                                                enrollrow["FPTemplate"] = FpTmpl.data;
                                                 enrollrow["pwd"] = "0";
                                                 pp2 = 0;
                                                 dtenroll.Rows.Add(enrollrow);
@@ -552,7 +553,7 @@ namespace RaltaTor
                                                 FPFF = (int)fingeridx;
                                                 enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                                 prv = (int)userInfo.sUserInfo.sUserType;
-                                                enrollrow["FPData"] = FpTmpl.data;
+                                                enrollrow["FPTemplate"] = FpTmpl.data;
                                                 enrollrow["pwd"] = "0";
                                                 pp2 = 0;
                                                 dtenroll.Rows.Add(enrollrow);
@@ -582,13 +583,20 @@ namespace RaltaTor
                     if (userID > 0)
                         try
                         {
-                            if (enrllno1 == 11)
+                            selectedrows = dtenroll.Select("EnrollNumber=" + userID.ToString(), "", DataViewRowState.Added);
+                            foreach (DataRow savedrow in selectedrows)
+                            {
+                            enrllno1 = Convert.ToInt32(savedrow["EnrollNumber"]);
+                            FPFF = Convert.ToInt32(savedrow["FingerNumber"]);
+                            prv = Convert.ToInt32(savedrow["Privilige"]);
+                            pp2 = Convert.ToInt32(savedrow["pwd"]);
+                            if (FPFF == 11)
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     System.Data.OleDb.OleDbConnection myconn = new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION);
                                     myconn.Open();
-                                    AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + enrllno1 + "");
+                                    AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
                                     // Each write deletes any matching row before inserting, so the
                                     // table keeps a single row per enroll and finger pair.
                                     System.Data.OleDb.OleDbCommand resb = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + userInfo.sUserInfo.sUserType + "," + pp2 + ")", myconn);
@@ -599,7 +607,7 @@ namespace RaltaTor
                                 {
                                     System.Data.SqlClient.SqlConnection myconn = new System.Data.SqlClient.SqlConnection(Database._WF_APPLICATION);
                                     myconn.Open();
-                                    Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + enrllno1 + "");
+                                    Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
                                     System.Data.SqlClient.SqlCommand resb = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + userInfo.sUserInfo.sUserType + "," + pp2 + ")", myconn);
                                     resb.ExecuteReader();
                                     myconn.Close();
@@ -615,7 +623,7 @@ namespace RaltaTor
                                     // The template goes in as a parameter so that the binary data
                                     // is passed as bytes and not spliced into the SQL text.
                                     System.Data.OleDb.OleDbCommand resb = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + prv + "," + pp2 + ",@FPData1)", myconn);
-                                    resb.Parameters.Add(new System.Data.OleDb.OleDbParameter("@FPData1", FpTmpl.data));
+                                    resb.Parameters.Add(new System.Data.OleDb.OleDbParameter("@FPData1", System.Data.OleDb.OleDbType.VarBinary) { Value = savedrow["FPTemplate"] });
                                     resb.ExecuteReader();
                                     myconn.Close();
                                 }
@@ -625,12 +633,13 @@ namespace RaltaTor
                                     myconn.Open();
                                     Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
                                     System.Data.SqlClient.SqlCommand resb = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + prv + "," + pp2 + ",@FPData1)", myconn);
-                                    resb.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FPData1", FpTmpl.data));
+                                    resb.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FPData1", SqlDbType.VarBinary) { Value = savedrow["FPTemplate"] });
                                     resb.ExecuteReader();
                                     myconn.Close();
                                 }
                             }
 
+                            }
                             Application.DoEvents();
                         }
                         catch (Exception)
@@ -714,6 +723,8 @@ namespace RaltaTor
             else
             {
                 Person oPerson = new Person();
+                oPerson.UserCode = userCode;
+                oPerson.CardData = cardData1;
                 return oPerson;
             }
         }

@@ -517,6 +517,26 @@ namespace Zaltezo.Tests
             Assert.Equal("Dana Cruz", Device("getuser id=2")["name"]);
         }
 
+        /// <summary>"B-500" (connected through SyFunctions when devicemodel is 2): the download keeps every record of
+        /// each user in tblEnroll under the device's number, each fingerprint with its own template.</summary>
+        [Fact]
+        public void B500_Download_KeepsEachUsersFingersPasswordAndCard()
+        {
+            StartTerminal("B-500");
+            typeof(Database).Assembly.GetType("Zaltezo._7.Program").GetField("devicemodel").SetValue(null, 2);
+            OpenAndConnect();
+            byte[] template = Convert.FromBase64String(Device("getdata id=2 kind=fp0")["data"]);
+
+            Click("cmdGetAllEnrollData");
+
+            Assert.Equal("GetAllEnrollData OK", Message);
+            DataRow[] enroll = db.Rows("select EMachineNumber, EnrollNumber, FingerNumber, pwd, FPData1 from tblEnroll order by EnrollNumber, FingerNumber")
+                .Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { "1:1:0:0", "1:1:11:10000001", "1:2:0:0", "1:2:1:0", "1:2:10:1234", "1:2:11:10000002", "1:3:11:10000003" },
+                enroll.Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray());
+            Assert.Equal(template.Take(512), (byte[])enroll[2]["FPData1"]);
+        }
+
         [Fact]
         public void Disable_OnB500_SendsTheDisableFlag()
         {
