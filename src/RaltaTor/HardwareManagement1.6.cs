@@ -52,12 +52,12 @@ namespace RaltaTor
                 tcpcommandtefp.Timeout = 1500; //Process Timeout Time
 
 
-                jq.AddCommand(command1fp);
-                // The handler is attached to the connection details after the command is queued. A
-                // fast reply could complete before the handler is attached. Each call to this
-                // method also adds one more handler to whatever object getkey1 returns.
+                // The handler is attached to the connection details before the command is queued,
+                // so a fast reply is not missed. Each call to this method also adds one more
+                // handler to whatever object getkey1 returns; each handler acts only on its own command.
                 tcpcommandtefp.CommandCompleteEvent += (sdr, cmde) =>
                 {
+                    if (!ReferenceEquals(cmde.Command, command1fp)) return;
 
                     // Check if a command fails or succeeds
                     var result = cmde.Command.getResult() as ReadPersonDataBase_Result;
@@ -116,6 +116,7 @@ namespace RaltaTor
 
 
                 };
+                jq.AddCommand(command1fp);
 
                 Application.DoEvents();
             }
@@ -146,7 +147,7 @@ namespace RaltaTor
             {
                 // Column 0 is the tick-box column; the comparison ignores case, so "True" and
                 // "TRUE" both match.
-                if (dataGridView1.Rows[ik].Cells[0].Value.ToString().ToUpper().Equals("TRUE"))
+                if (Convert.ToString(dataGridView1.Rows[ik].Cells[0].Value).ToUpper().Equals("TRUE"))
                 {
                     int insertuserfk = 0;
 
@@ -246,6 +247,7 @@ namespace RaltaTor
 
                                             // Check if a command fails or succeeds
                                             var result = cmde.Command.getResult() as DoNetDrive.Protocol.Fingerprint.AdditionalData.WriteFeatureCode_Result;
+                                            if (result == null) return;
 
 
                                             if (result.Result == 1)
@@ -380,9 +382,8 @@ namespace RaltaTor
 
 
                             load_fromdatabase();
-                            // This return ends the whole all-devices loop at the first cloud
-                            // device, so later devices in cbomno are skipped.
-                            return;
+                            // This moves on to the next device in cbomno.
+                            continue;
                         }
 
                         else
