@@ -24,6 +24,7 @@ namespace RaltaTor
               {
                   int nMachineNumber = 0, nPrivilege = 0, nEnrollNumber = 0, nFingerNumber = 0;
                   string query = "", quers = "";
+                  int recordResult = 1;
                   cmdGetAllEnrollData.Enabled = false;
                   string s = "";
 
@@ -54,8 +55,8 @@ namespace RaltaTor
                       try
                       {
                           // The buffer is refilled with spaces on every record. Only FingerNumber
-                          // 10 and 12 trim it, and only a buffer longer than 1 character leads to
-                          // a database write.
+                          // 10 and 12 trim it. Those records, and any buffer longer than 1
+                          // character, lead to a database write.
                           fstrEnrollData = new string(' ', DATASIZE);
                           string sDispMessage = new string(' ', 256);
                           result = DashBoardZK.FK_GetAllUserID(DashBoardZK.gnCommHandleIndex, ref nEnrollNumber, ref nFingerNumber, ref nPrivilege, ref nMachineNumber);
@@ -70,6 +71,11 @@ namespace RaltaTor
                               break;
                           }
                           result = DashBoardZK.FK_GetEnrollData(DashBoardZK.gnCommHandleIndex, nEnrollNumber, nFingerNumber, ref nPrivilege, mbytCurEnrollData, ref mnCurPassword);
+                          if (result != 1)
+                          {
+                              recordResult = result;
+                              continue;
+                          }
 
                           if (nFingerNumber == 12)
                           {
@@ -85,7 +91,7 @@ namespace RaltaTor
                                // below writes mnCurPassword for every record.
                                pwdd = mnCurPassword.ToString();
                           }
-                          if (fstrEnrollData.Length > 1)
+                          if (fstrEnrollData.Length > 1 || nFingerNumber == 10 || nFingerNumber == 12)
                           {
                               if (Database.dbtype == Convert.ToString("MS ACCESS"))
                               {
@@ -187,6 +193,7 @@ namespace RaltaTor
                       }
                       catch (Exception)
                       {
+                          recordResult = -1;
 
 
                       }
@@ -194,7 +201,10 @@ namespace RaltaTor
                   fbGetState = false;
                   lblMessage.Text = s;
 
-                  // Only a clean end of enumeration, including -7, reports success.
+                  // Only a clean end of enumeration, including -7, with every record stored reports
+                  // success; otherwise the message names the last failure.
+                  if (result == 1)
+                      result = recordResult;
                   if (result == 1)
                       lblMessage.Text = "GetAllEnrollData OK";
                   else
@@ -217,6 +227,7 @@ namespace RaltaTor
         {
             Zaltezo._7.SyFingerTemplate pFTemplate;
             int result = 0;
+            int fingerResult = 0;
             byte SPData1 = 0x00;
             byte SPData2 = 0x00;
             byte SPData = 0x00;
@@ -333,7 +344,7 @@ namespace RaltaTor
                         }
                     if ((int)dt.Rows[0]["FingerNumber"] == 11)
                     {
-                        nCardNumber = int.Parse(dt.Rows[0]["pwd"].ToString());
+                        int.TryParse(dt.Rows[0]["pwd"].ToString(), out nCardNumber);
                     }
                     // FingerNumber values below 5 carry template bytes. They are appended to sb as
                     // two hex characters per byte, so one 512-byte template becomes 1024
@@ -381,22 +392,21 @@ namespace RaltaTor
                     }
                     try
                     {
-                        // dwCardID and dwPws are both read from the same pwd column. A value that
-                        // cannot be parsed leaves the zero set above, which clears the matching
-                        // flag below.
-                        pUserInfoEX.dwCardID = Convert.ToInt32(row["pwd"].ToString());
+                        // dwCardID and dwPws take the card number and password collected above. A
+                        // zero leaves the matching flag below cleared.
+                        pUserInfoEX.dwCardID = nCardNumber;
                     }
                     catch (Exception)
                     {
                     }
                     try
                     {
-                        pUserInfoEX.dwPws = Convert.ToInt32(row["pwd"].ToString());
+                        pUserInfoEX.dwPws = nPassWord;
                     }
                     catch (Exception)
                     {
                     }
-                    if (dt.Rows.Count > 0)
+                    if (dt.Rows.Count > 0 && sb.Length > 0)
                     {
                         // The device is told how many fingerprints to expect before any are sent.
                         // The count is the number of rows read for this id.
@@ -423,12 +433,14 @@ namespace RaltaTor
                                 }
                                 // Finger slots on the device are numbered from 1, hence j1 + 1.
                                 result = Zaltezo._7.SyFunctions.CmdSetUserFingerPrint(ref pFTemplate, pUserInfoEX.sUserInfo.wUserID, (ushort)(j1 + 1));
+                                if (result != 0)
+                                    fingerResult = result;
                             }
 
                         }
                     }
 
-                    SPData1 = (byte)dt.Rows.Count;
+                    SPData1 = (byte)(sb.Length > 0 ? dt.Rows.Count : 0);
 
                   
                     SPData = 0;
@@ -478,8 +490,10 @@ namespace RaltaTor
                 Application.DoEvents();
 
             }
-            // Only the result of the last device call decides the message. Earlier failures inside
-            // the loop are not shown.
+            // The last device call decides the message, unless a fingerprint upload failed
+            // earlier inside the loop.
+            if (result == 0)
+                result = fingerResult;
             if (result == 0)
             {
                 lblMessage.Text= "SetAllEnrollData OK";

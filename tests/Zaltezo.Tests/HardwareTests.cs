@@ -434,8 +434,8 @@ namespace Zaltezo.Tests
 
         /// <summary>The FK family (FKAttend.dll) on an "RP-Series" row: Download User, Clear All Users, Upload User, Upload
         /// Cards (the card in the block the program scrambles with Encrypt, or in hex for "M9") and Set Time, each
-        /// through its handler. Download keeps no password or face rows (FingerNumber 10 and 12 are skipped), so Upload
-        /// brings back the fingerprints and cards.</summary>
+        /// through its handler. Download keeps every record, the password (10) and face (12) too, so Upload brings
+        /// them all back.</summary>
         [Fact]
         public void FK_DownloadClearUploadCardsAndSetTime()
         {
@@ -450,7 +450,7 @@ namespace Zaltezo.Tests
             Click("cmdGetAllEnrollData");
             DataRow[] enroll = db.Rows("select EnrollNumber, FingerNumber, Privilige, pwd, FPData1 from tblEnroll order by EnrollNumber, FingerNumber")
                 .Rows.Cast<DataRow>().ToArray();
-            Assert.Equal(new[] { "1:0:1:0", "1:11:1:10000001", "2:0:0:0", "2:1:0:0", "2:11:0:10000002", "3:11:0:10000003" },
+            Assert.Equal(new[] { "1:0:1:0", "1:11:1:10000001", "2:0:0:0", "2:1:0:0", "2:10:0:1234", "2:11:0:10000002", "3:11:0:10000003", "3:12:0:0" },
                 enroll.Select(r => r[0] + ":" + r[1] + ":" + r[2] + ":" + r[3]).ToArray());
             Assert.Equal(template, ((byte[])enroll[3]["FPData1"]).Take(template.Length));
 
@@ -461,8 +461,8 @@ namespace Zaltezo.Tests
             LoadAndTick("EnrollNumber", 1, 2, 3);
             Click("cmdSetAllEnrollData");
             Assert.Equal("upload complete", Message);
-            Assert.Equal(new Dictionary<int, string> { { 1, "1:1:fp0+card" }, { 2, "0:1:fp0+fp1+card" }, { 3, "0:1:card" } }, DeviceUsers());
-            Assert.Equal("10000002", Device("getuser id=2")["card"]);
+            Assert.Equal(new Dictionary<int, string> { { 1, "1:1:fp0+card" }, { 2, "0:1:fp0+fp1+pwd+card" }, { 3, "0:1:card+face" } }, DeviceUsers());
+            Assert.Equal("1234 10000002", Device("getuser id=2")["pwd"] + " " + Device("getuser id=2")["card"]);
 
             Control<CheckBox>("checkBox1").Checked = true;
             LoadAndTick("EnrollNumber", "00000007");
