@@ -80,14 +80,25 @@ namespace RaltaTor
                 else
                 {
                     sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 0);
-                    for (int n = 0; n < dataGridView1.RowCount - 1; n++)
+                    try
                     {
-                        if (dataGridView1.Rows[n].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
+                        for (int n = 0; n < dataGridView1.RowCount - 1; n++)
                         {
-                            setDataSB(int.Parse(dataGridView1.Rows[n].Cells[0].Value.ToString()));
+                            if (dataGridView1.Rows[n].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
+                            {
+                                setDataSB(int.Parse(dataGridView1.Rows[n].Cells[0].Value.ToString()));
+                            }
                         }
                     }
-                    sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 1);
+                    catch
+                    {
+                        frmWait.Hide();
+                        throw;
+                    }
+                    finally
+                    {
+                        sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 1);
+                    }
                 }
             }
             #endregion
@@ -304,6 +315,10 @@ namespace RaltaTor
                                       0, int.Parse(dt3.Rows[Database.result1]["pwd"].ToString()), dt3.Rows[Database.result1]["FpData"].ToString());
                             }
                         }
+                        if (WebSocketLoader.GetSessionByID(id) == null)
+                            break;
+                        Application.DoEvents();
+                        Thread.Sleep(50);
                     }
                     Thread.Sleep(2000);
                     WebSocketLoader.enabledevice(id);
