@@ -160,13 +160,13 @@ namespace RaltaTor
         private void cmdEmptyEnrollData_Click(object sender, EventArgs e)
         {
 
-            // Only No returns here; Yes and Cancel both go on to the clearing steps below.
+            // Only Yes goes on to the clearing steps below; No and Cancel both return here.
             DialogResult dialogResult = MessageBox.Show("Are you confirm to delete", "Message", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
             if (dialogResult == DialogResult.Yes)
             {
 
             }
-            else if (dialogResult == DialogResult.No)
+            else
             {
                 return;
             }
