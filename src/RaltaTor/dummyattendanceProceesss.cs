@@ -206,12 +206,12 @@ namespace RaltaTor
                                         {
                                             try
                                             {
-                                                // Reads three characters one position past startPos,
+                                                // Reads the three-character code at startPos,
                                                 // which is the 1-based InStr position. When the
                                                 // slice runs past the end of inShift the exception
                                                 // is swallowed and Off_Day keeps whatever the
                                                 // previous day set.
-                                                Off_Day = inShift.Substring(startPos, 3);
+                                                Off_Day = inShift.Substring(startPos - 1, 3);
                                                 
                                             }
                                             catch (Exception)
@@ -645,9 +645,12 @@ namespace RaltaTor
                                         }
                                     }
                                 }
+                                if (startPos > inShift.Length)
+                                {
+                                    startPos = 1;
+                                }
                                 // Substring throws when startPos - 1 + 3 exceeds the trimmed
-                                // pattern length, for example after line 537 advanced past the
-                                // last slot without wrapping.
+                                // pattern length.
                                 if (inShift.ToString().Trim().Substring(startPos - 1, 3) == "   ")
                                 {
                                     startPos = 1;
@@ -679,7 +682,7 @@ namespace RaltaTor
             if (cn.State == ConnectionState.Open) cn.Close();
             cn.Open();
             // Generation is skipped if the employee has any row in mNDate's month, even though
-            // rows are then written for the entire current year.
+            // rows are then written for the entire year.
             string query = "SELECT Tran_Attendance.empid,dateoffice FROM Tran_Attendance WHERE ( ((Year([dateoffice]))=" + mNDate.Year.ToString() + " )    and  ((month([dateoffice]))=" + mNDate.Month.ToString() + " )    and Tran_Attendance.empid=" + eEmpId + "  ) ";
             OleDbDataAdapter da = new OleDbDataAdapter(query, cn);
             DataSet ds = new DataSet();
@@ -725,9 +728,9 @@ namespace RaltaTor
                 ToDate = mNDate; ;
 
 
-                // Starts from January 1 of the current system year, not the year of mNDate, unless
+                // Starts from January 1 of the year of mNDate, unless
                 // ShiftStartDate is later.
-                SvDate = Microsoft.VisualBasic.DateAndTime.DateSerial(System.DateTime.Now.Year, 1, 1);
+                SvDate = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, 1, 1);
 
                 query = " select a.empid,a.active,a.DateofJoin,a.DateofConfirm,a.DateofLeaving,s.ShortName,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.SectionId,a.GradeId,a.EmploymentTypeId,a.CategoryId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s.DuplidatePunchMin,s.MaxEarlyComming,s.MaxLateGoing,s.MinPresentForWO,s.AWAasAAA,a.ShiftCode,a.HalfDayShiftCode from Mst_Employee a,Mst_EmpOfficeTime b ,mst_SHift s where a.OTimePoliceId=b.OTimePoliceId and a.[Active]=1 and a.shiftid=s.shiftId and a.Empid =" + eEmpId;
                 try
@@ -821,11 +824,11 @@ namespace RaltaTor
                                         }
                                         else
                                         {
-                                            // As in the monthly method, this reads one character
-                                            // past the 1-based position. There is no try block
+                                            // As in the monthly method, this reads the code at
+                                            // the 1-based position. There is no try block
                                             // here, so a slice past the end fails the whole
                                             // generation.
-                                            Off_Day = inShift.Substring(startPos, 3);
+                                            Off_Day = inShift.Substring(startPos - 1, 3);
                                         }
                                     }
                                     else
@@ -854,6 +857,10 @@ namespace RaltaTor
                                     query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(?,?,?,?,?,?,?)";
                                     if (cn.State == ConnectionState.Open) cn.Close();
                                     cn.Open();
+                                    OleDbCommand dayCmd = new OleDbCommand("Select empid from Tran_Attendance Where Empid=? And dateoffice=?", cn);
+                                    dayCmd.Parameters.AddWithValue("@EmpId", MyTable.Rows[i]["EmpId"]);
+                                    dayCmd.Parameters.AddWithValue("@DateOffice", ToDate.Date);
+                                    bool dayExists = dayCmd.ExecuteScalar() != null;
                                     OleDbCommand Cmd2 = new OleDbCommand(query);
                                     Cmd2.Connection = cn;
                                     Cmd2.Parameters.AddWithValue("@EmpId", MyTable.Rows[i]["EmpId"]);
@@ -866,7 +873,7 @@ namespace RaltaTor
                                     // string-built inserts.
                                     Cmd2.Parameters.AddWithValue("@WO_Value", AbsentValue);
                                     Cmd2.Parameters.AddWithValue("@AbsentValue", Timeloss_val);
-                                    Cmd2.ExecuteReader();
+                                    if (!dayExists) Cmd2.ExecuteReader();
                                     cn.Close();
                                     ShiftCycle = ShiftCycle - 1;
                                     ToDate = ToDate.AddDays(1);
@@ -966,18 +973,18 @@ namespace RaltaTor
                 // unknown employee raises IndexOutOfRange, which is wrapped as DatabaseException.
                 mytbWoday = GetDataTable("Select RowId,ShiftAttended,Shift,LeaveAmount ,DateOffice from  Tran_Attendance where empid =" + mytbEmployee.Rows[0]["EmpId"].ToString() + " and dateoffice between  #" + mNDate.ToString("MM/dd/yyyy") + "# and  #" + MxDate.ToString("MM/dd/yyyy") + "#", con);
 
-                // Runs Rows.Count + 1 times and always reads Rows[0], so every pass evaluates the
-                // same first attendance row. With no rows, one pass does nothing.
-                for (int RowNo = 0; RowNo <= mytbWoday.Rows.Count; RowNo++)
+                // Runs once for each attendance row in the range. With no rows, the loop does
+                // nothing.
+                for (int RowNo = 0; RowNo < mytbWoday.Rows.Count; RowNo++)
                 {
                     if (mytbWoday.Rows.Count > 0)
                     {
-                        StrShift1 = mytbWoday.Rows[0]["ShiftAttended"].ToString();
-                        if (!(mytbWoday.Rows[0]["ShiftAttended"] == DBNull.Value))
+                        StrShift1 = mytbWoday.Rows[RowNo]["ShiftAttended"].ToString();
+                        if (!(mytbWoday.Rows[RowNo]["ShiftAttended"] == DBNull.Value))
                         {
-                            if (mytbWoday.Rows[0]["ShiftAttended"].ToString().Trim().Equals(""))
+                            if (mytbWoday.Rows[RowNo]["ShiftAttended"].ToString().Trim().Equals(""))
                             {
-                                StrShift1 = mytbWoday.Rows[0]["Shift"].ToString();
+                                StrShift1 = mytbWoday.Rows[RowNo]["Shift"].ToString();
                             }
                         }
                         StrShift1 = StrShift1.Trim();
