@@ -841,7 +841,7 @@ namespace TelreVo
             parameterValues[26].Value = HalfDayShiftCode;
             parameterValues[27].Value = By_User;
             parameterValues[28].Value = emailAddess;
-            parameterValues[29].Value = "0";
+            parameterValues[29].Value = BSalary;
 
 
             try
