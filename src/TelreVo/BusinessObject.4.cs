@@ -86,7 +86,7 @@ namespace TelreVo
             _params[26].Value = HalfDayShiftCode;
             _params[27].Value = By_User;
             _params[28].Value = emailAddess;
-            _params[29].Value = "0";
+            _params[29].Value = BSalary;
             try
             {
                 Database.ExecuteNonQuery(Database._WF_APPLICATION, "Insert_mst_employee", _params);
@@ -179,7 +179,7 @@ namespace TelreVo
             // update, and the insert puts @By_User in the same position.
             _params[27].Value = Empid;
             _params[28].Value = emailAddess;
-            _params[29].Value = "0";
+            _params[29].Value = BSalary;
             try
             {
                 Database.ExecuteNonQuery(Database._WF_APPLICATION, "Update_mst_employee", _params);
