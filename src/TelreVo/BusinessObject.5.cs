@@ -28,14 +28,13 @@ namespace TelreVo
 
         #region Employee Ropo Method
         /// <summary>
-        /// The procedure name includes the "dbo." schema text. The error message uses a different
-        /// spelling, so searching logs by procedure name will not find it.
+        /// This takes no parameters, and SQL errors are rethrown as DatabaseException.
         /// </summary>
         public static DataTable Selectmst_employeePrint()
         {
             try
             {
-                return Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_dbo.mst_employee_Print", null);
+                return Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_mst_employee_Print", null);
             }
             catch (SqlException sqlEx)
             {
