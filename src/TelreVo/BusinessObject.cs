@@ -1,6 +1,7 @@
 using Microsoft.VisualBasic;
 using System;
 using System.Data.SqlClient;
+using System.Globalization;
 using System.Data;
 
 namespace TelreVo
@@ -29,13 +30,13 @@ namespace TelreVo
             var mm = mdate.Substring(3, 2);
             var yy = mdate.Substring(6, 4);
             // The parts are rebuilt month first, so "DD.MM.YYYY" becomes "MM/DD/YYYY" before
-            // parsing. The parse uses the current culture, so the result depends on that culture
-            // reading month before day.
+            // parsing. The parse uses the invariant culture, which reads month before day, so the
+            // result does not depend on the server culture.
             var datee = mm + "/" + dd + "/" + yy;
             // The result of TryParse is not checked. Unparsable text leaves datedum at
             // default(DateTime), which is DateTime.MinValue, so callers get that value instead of
             // an exception.
-            DateTime.TryParse(datee, out datedum);
+            DateTime.TryParse(datee, CultureInfo.InvariantCulture, DateTimeStyles.None, out datedum);
             return datedum;
         }
 
