@@ -108,6 +108,7 @@ namespace Zaltezo._7
                 con.Close();
             }
             catch (Exception) {
+                throw;
             }
         }
     }
