@@ -262,7 +262,7 @@ namespace Zaltezo._7
 
 
                 // Write the JSON string to a file
-                System.IO.File.WriteAllText("output.json", jsonString);
+                try { System.IO.File.WriteAllText("output.json", jsonString); } catch (Exception) { }
                 string responseContent = string.Empty;
 
                 // Auth names are matched exactly after trimming, and the match is case-sensitive.
