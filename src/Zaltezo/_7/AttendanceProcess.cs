@@ -98,11 +98,10 @@ namespace Zaltezo._7
         /// </summary>
         public static void GenerateDutyRegisterNewclose(double eEmpId, DateTime mNDate, DateTime MxDate, string con)
         {
-            // If the employee already has any attendance row whose date text falls between the two
-            // bounds, nothing is generated. The date is converted with style 103 (dd/mm/yyyy) but
-            // compared with MM/dd/yyyy strings, so the match is a text comparison, not a date
-            // range.
-            DataTable dtCheckAttendance = Database.ExecuteTextDataTable(con, "select empid from Tran_Attendance where convert(char(10),dateoffice,103) Between  '" + mNDate.ToString("MM/dd/yyyy") + "' And   '" + MxDate.ToString("MM/dd/yyyy") + "' and empid='" + eEmpId + "'");
+            // If the employee already has any attendance row whose date falls between the two
+            // bounds, nothing is generated. The date is converted with style 112 (yyyymmdd) and
+            // compared with yyyyMMdd strings, so text order matches date order.
+            DataTable dtCheckAttendance = Database.ExecuteTextDataTable(con, "select empid from Tran_Attendance where convert(char(10),dateoffice,112) Between  '" + mNDate.ToString("yyyyMMdd") + "' And   '" + MxDate.ToString("yyyyMMdd") + "' and empid='" + eEmpId + "'");
             if (dtCheckAttendance.Rows.Count > 0)
             {
                 return;
@@ -265,11 +264,10 @@ namespace Zaltezo._7
                                     {
                                         try
                                         {
-                                            // This reads from position p, one character later than
-                                            // the p - 1 used for normal days. Any failure is
-                                            // swallowed, and tempShift1 then keeps the previous
-                                            // day's code.
-                                            tempShift1 = shiftPattern.Substring(p, 3);
+                                            // This reads the current slot's code at p - 1, as for
+                                            // normal days. Any failure is swallowed, and tempShift1
+                                            // then keeps the previous day's code.
+                                            tempShift1 = shiftPattern.Substring(p - 1, 3);
                                         }
                                         catch (Exception ex)
                                         {
@@ -613,14 +611,14 @@ namespace Zaltezo._7
                                                 {
                                                     // When GPSACTIVE is "1", every unlisted
                                                     // second-off-day occurrence is also OFF. Otherwise
-                                                    // the slot code is read at offset p.
+                                                    // the current slot's code is read at p - 1.
                                                     if (dtMstEmp.Rows[i1]["GPSACTIVE"].ToString().Trim() == "1")
                                                     {
                                                         tempShift1 = "OFF";
                                                     }
                                                     else
                                                     {
-                                                        tempShift1 = shiftPattern.Substring(p, 3);
+                                                        tempShift1 = shiftPattern.Substring(p - 1, 3);
                                                     }
                                                 }
                                                 catch (Exception ex)
@@ -909,7 +907,7 @@ namespace Zaltezo._7
                                                 }
                                                 else
                                                 {
-                                                    tempShift1 = shiftPattern.Substring(p, 3);
+                                                    tempShift1 = shiftPattern.Substring(p - 1, 3);
                                                 }
 
                                             }
@@ -1136,7 +1134,7 @@ namespace Zaltezo._7
                     // processed, including days without punches.
                     if (dtLeaves.Rows.Count > 0 || isholiday == 1)
                     {
-                        strquery = "Select distinct TOTALLOSSHRS,LEAVETYPE2, DateOffice,rowid,LEAVECODE,ShiftAttended,Sms1,Sms3,Sms2,latesms1,ShiftType,Reason   from  Tran_Attendance        where empid =" + dtMstEmp.Rows[i]["EmpId"].ToString() + " and Convert(char(10), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "'    order by dateoffice asc";
+                        strquery = "Select distinct TOTALLOSSHRS,LEAVETYPE2, DateOffice,rowid,LEAVECODE,ShiftAttended,Shift,Out2,Sms1,Sms3,Sms2,latesms1,ShiftType,Reason   from  Tran_Attendance        where empid =" + dtMstEmp.Rows[i]["EmpId"].ToString() + " and Convert(char(10), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "'    order by dateoffice asc";
 
                         dtTranAttendance = Database.ExecuteTextDataTable(con, strquery);
                     }
@@ -1150,12 +1148,12 @@ namespace Zaltezo._7
                         if (dtcheckapi.Rows.Count > 0)
                         {
 
-                            strquery = "Select distinct TOTALLOSSHRS,LEAVETYPE2,DateOffice,rowid,LEAVECODE,ShiftAttended,Sms1,Sms3,Sms2,latesms1,ShiftType,Reason   from  Tran_Attendance  a  left join  tran_machinerawpunch b on  CONVERT(char(10), a.dateoffice,112)=CONVERT(char(10), b.PunchDatetime,112) where a.empid =" + dtMstEmp.Rows[i]["EmpId"].ToString() + " and Convert(char(10), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "'  and Convert(char(10), b.PunchDatetime,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "' and(  b.cardno = '" + EscapeLiteral(dtMstEmp.Rows[i]["cardno"].ToString()) + "'  or( shift='OFF' or      HOLIDAY_VALUE>0  )) order by dateoffice asc";
+                            strquery = "Select distinct TOTALLOSSHRS,LEAVETYPE2,DateOffice,rowid,LEAVECODE,ShiftAttended,a.Shift,a.Out2,Sms1,Sms3,Sms2,latesms1,ShiftType,Reason   from  Tran_Attendance  a  left join  tran_machinerawpunch b on  CONVERT(char(10), a.dateoffice,112)=CONVERT(char(10), b.PunchDatetime,112) where a.empid =" + dtMstEmp.Rows[i]["EmpId"].ToString() + " and Convert(char(10), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "'  and Convert(char(10), b.PunchDatetime,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "' and(  b.cardno = '" + EscapeLiteral(dtMstEmp.Rows[i]["cardno"].ToString()) + "'  or( shift='OFF' or      HOLIDAY_VALUE>0  )) order by dateoffice asc";
 
                         }
                         else
                         {
-                            strquery = "Select   distinct TOTALLOSSHRS,LEAVETYPE2,DateOffice,rowid,LEAVECODE,ShiftAttended,Sms1,Sms3,Sms2,latesms1,ShiftType,Reason   from  Tran_Attendance        where empid =" + dtMstEmp.Rows[i]["EmpId"].ToString() + " and Convert(char(10), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "'    order by dateoffice asc";
+                            strquery = "Select   distinct TOTALLOSSHRS,LEAVETYPE2,DateOffice,rowid,LEAVECODE,ShiftAttended,Shift,Out2,Sms1,Sms3,Sms2,latesms1,ShiftType,Reason   from  Tran_Attendance        where empid =" + dtMstEmp.Rows[i]["EmpId"].ToString() + " and Convert(char(10), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "'    order by dateoffice asc";
                         }
 
                         dtTranAttendance = Database.ExecuteTextDataTable(con, strquery);
@@ -1619,6 +1617,7 @@ namespace Zaltezo._7
                             temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2End"].ToString());
                             tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
                             dEnd1 = DateTime.Parse(tempLunchEnd);
+                            tempLunchEnd = dEnd.ToString(Database.dateformatwithtime);
                             try
                             {
 
@@ -3005,9 +3004,9 @@ namespace Zaltezo._7
 
                         if (dtLeaves.Rows.Count > 0)
                         {
-                            // Matches every leave application covering this date, whatever its
-                            // approval state. Only the first match is used.
-                            DataTable dtleaveinfo = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where  convert(char(10),Fromdate,112) <='" + iDate.ToString("yyyyMMdd") + "' and  convert(char(10),Todate,112) >='" + iDate.ToString("yyyyMMdd") + "'      and empid=" + eEmpId + "");
+                            // Matches every approved leave application covering this date. Only
+                            // the first match is used.
+                            DataTable dtleaveinfo = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where  convert(char(10),Fromdate,112) <='" + iDate.ToString("yyyyMMdd") + "' and  convert(char(10),Todate,112) >='" + iDate.ToString("yyyyMMdd") + "'      and a.ApprovedStatus='Approved' and empid=" + eEmpId + "");
 
                             Leaveday = 0;
                             leaveTypeCode = "";
@@ -3340,7 +3339,7 @@ namespace Zaltezo._7
                                                     if (tempOutTime != "null")
                                                     {
                                                         string sid1 = ""; string smsdata1 = "";
-                                                        if ((dtTranAttendance.Rows[p]["Sms2"].ToString() == "") || ((dtTranAttendance.Rows[p]["Sms2"].ToString() == "0") && dtcheckapi.Rows[0]["OutStat"].ToString() == "1" || (dtTranAttendance.Rows[p]["Sms3"].ToString() == "0")))
+                                                        if ((dtTranAttendance.Rows[p]["Sms2"].ToString() == "") || ((dtTranAttendance.Rows[p]["Sms2"].ToString() == "0") && dtcheckapi.Rows[0]["OutStat"].ToString() == "1" && (dtTranAttendance.Rows[p]["Sms3"].ToString() == "0")))
                                                         {
                                                             Sms2 = "1";
                                                             // With andriodstate "1", an even punch count for the
@@ -3648,7 +3647,7 @@ namespace Zaltezo._7
                             LateArrival1 = 0;
                         }
                         string k3 = "";
-                        if (departureDiff < 0)
+                        if (departureDiff < 0 && EarlyDeparture > 0)
                         {
                             try
                             {
@@ -3996,6 +3995,7 @@ namespace Zaltezo._7
                         // This write goes through Database._WF_APPLICATION, while most reads above
                         // use con.
                         Database.ExecuteText(Database._WF_APPLICATION, updateQuery);
+                        dtTranAttendance.Rows[p]["Out2"] = (outTime == "null") ? (object)DBNull.Value : DateTime.Parse(outTime.Replace("'", ""));
 
                         issingle = false;
 
