@@ -36,7 +36,7 @@ namespace Zaltezo._7
 
             // Get Employee details
 
-            query = "select a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,'00.00'  MaxEarlyComming2, '00.00' as MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,'False'as HLAasAAA,otformula,b.OfficeTimePolicyName from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
+            query = "select a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,'00.00'  MaxEarlyComming2, '00.00' as MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,'False'as HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
 
             try
             {
@@ -44,7 +44,7 @@ namespace Zaltezo._7
 
                 using (SqlConnection connection = new SqlConnection(con))
                 {
-                    SqlDataAdapter adapter = new SqlDataAdapter("Select RowId,DateOffice,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Sms1,Sms2,shift,latesms1,Sms3 from  Tran_Attendance where empid =" + employee.Rows[0]["EmpId"].ToString() + " and Convert(char(10), dateoffice,101) between  '" + mNDate.ToString("MM/dd/yyyy") + "' and  '" + MxDate.ToString("MM/dd/yyyy") + "' order by dateoffice asc", con);
+                    SqlDataAdapter adapter = new SqlDataAdapter("Select RowId,DateOffice,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Sms1,Sms2,shift,latesms1,Sms3 from  Tran_Attendance where empid =" + employee.Rows[0]["EmpId"].ToString() + " and Convert(char(8), dateoffice,112) between  '" + mNDate.ToString("yyyyMMdd") + "' and  '" + MxDate.ToString("yyyyMMdd") + "' order by dateoffice asc", con);
                     DataSet dataSet = new DataSet();
                     adapter.Fill(dataSet, "Tran");
                     tran = dataSet.Tables["Tran"];
@@ -126,6 +126,10 @@ namespace Zaltezo._7
                                 }
                                 catch (Exception)
                                 {
+                                    if (employee.Rows[0]["IsAutoShift"].ToString().Trim() != "True")
+                                    {
+                                        continue;
+                                    }
                                 }
                             }
                         }
@@ -452,7 +456,7 @@ namespace Zaltezo._7
 
                                             int duplicateMinutes = (duplicateSpan.Hours * 60) + duplicateSpan.Minutes;
                                             int gap = ((secondSpan.Hours * 60) + secondSpan.Minutes) - ((firstSpan.Hours * 60) + firstSpan.Minutes);
-                                            bool duplicatePunch = (gap < duplicateMinutes) && (gap > 0);
+                                            bool duplicatePunch = (gap < duplicateMinutes) && (gap > 0) && ((punch + 2) < punches.Rows.Count);
                                             int pairEnd = duplicatePunch ? punch + 2 : punch + 1;
 
                                             DateTime pairIn = DateTime.Parse(DateTime.Parse(punches.Rows[punch]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss"));
@@ -646,7 +650,6 @@ namespace Zaltezo._7
                                     string tim = employee.Rows[0]["PresentDuration"].ToString();
                                     string halfDayText = employee.Rows[0]["HalfDayWorkHour"].ToString();
                                     string halfAbsentText = employee.Rows[0]["HalfDayAbsentHour"].ToString();
-                                    halfDayText = halfAbsentText;
                                     halfDayText = halfDayText.Replace(".", ":");
                                     halfAbsentText = halfAbsentText.Replace(".", ":");
                                     tim = tim.Replace(".", ":");
@@ -698,8 +701,8 @@ namespace Zaltezo._7
                                 {
                                     if (employee.Rows[0]["absentonsinglePunch"].ToString() == "1")
                                     {
-                                        presentValue = 1.0;
-                                        absentValue = 0.0;
+                                        presentValue = 0.0;
+                                        absentValue = 1.0;
                                         status = "A";
                                         remark = "Due to Single Punch";
                                     }
@@ -1065,7 +1068,7 @@ namespace Zaltezo._7
                                     {
                                         if (inTime != "null")
                                         {
-                                            if ((tran.Rows[0]["latesms1"].ToString() == "0") && (dtcheckapi.Rows[0]["LateStat"].ToString() == "1") && (lateArrival > 0L) && (tran.Rows[0]["Sms3"].ToString() == "0"))
+                                            if ((tran.Rows[i]["latesms1"].ToString() == "0") && (dtcheckapi.Rows[0]["LateStat"].ToString() == "1") && (lateArrival > 0L) && (tran.Rows[i]["Sms3"].ToString() == "0"))
                                             {
                                                 string lateApi = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 lateApi = lateApi.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
@@ -1081,20 +1084,20 @@ namespace Zaltezo._7
                                                 {
                                                     if (employee.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                     {
-                                                        SendSms.Late_Sms(lateApi, "", tran.Rows[0]["RowId"].ToString(), con, lateMessage);
-                                                        tran.Rows[0]["latesms1"] = "1";
+                                                        SendSms.Late_Sms(lateApi, "", tran.Rows[i]["RowId"].ToString(), con, lateMessage);
+                                                        tran.Rows[i]["latesms1"] = "1";
                                                     }
                                                 }
                                                 else
                                                 {
                                                     if (employee.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
                                                     {
-                                                        Database.ExecuteText(con, "update Tran_Attendance Set latesms1=1 WHere RowId=" + tran.Rows[0]["RowId"].ToString() + "");
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set latesms1=1 WHere RowId=" + tran.Rows[i]["RowId"].ToString() + "");
                                                         sendemail.sendmail(employee.Rows[0]["EmailAddress"].ToString().Trim(), lateMessage, "In Attendance Of : " + employee.Rows[0]["Empname"].ToString());
                                                     }
                                                 }
                                             }
-                                            if ((tran.Rows[0]["Sms1"].ToString() == "0") && (dtcheckapi.Rows[0]["inStat"].ToString() == "1") && (tran.Rows[0]["Sms3"].ToString() == "0"))
+                                            if ((tran.Rows[i]["Sms1"].ToString() == "0") && (dtcheckapi.Rows[0]["inStat"].ToString() == "1") && (tran.Rows[i]["Sms3"].ToString() == "0"))
                                             {
                                                 string inApi = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 inApi = inApi.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
@@ -1110,9 +1113,9 @@ namespace Zaltezo._7
                                                 {
                                                     if (employee.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                     {
-                                                        if (tran.Rows[0]["latesms1"].ToString() == "0")
+                                                        if (tran.Rows[i]["latesms1"].ToString() == "0")
                                                         {
-                                                            SendSms.Present_inSms(inApi, "", tran.Rows[0]["RowId"].ToString(), con, inMessage);
+                                                            SendSms.Present_inSms(inApi, "", tran.Rows[i]["RowId"].ToString(), con, inMessage);
                                                         }
                                                     }
                                                 }
@@ -1120,7 +1123,7 @@ namespace Zaltezo._7
                                                 {
                                                     if (employee.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
                                                     {
-                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms1=1 WHere RowId=" + tran.Rows[0]["RowId"].ToString() + "");
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms1=1 WHere RowId=" + tran.Rows[i]["RowId"].ToString() + "");
                                                         sendemail.sendmail(employee.Rows[0]["EmailAddress"].ToString().Trim(), inMessage, "In Attendance Of : " + employee.Rows[0]["Empname"].ToString());
                                                     }
                                                 }
@@ -1157,10 +1160,10 @@ namespace Zaltezo._7
                                                 outApi = outApi.Replace("MNO", employee.Rows[0]["PhoneNo"].ToString());
                                                 if (employee.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                 {
-                                                    SendSms.Present_OutSms(outApi, "", tran.Rows[0]["RowId"].ToString(), con, outMessage);
+                                                    SendSms.Present_OutSms(outApi, "", tran.Rows[i]["RowId"].ToString(), con, outMessage);
                                                 }
                                             }
-                                            else if ((tran.Rows[0]["Sms2"].ToString() == "0") && (dtcheckapi.Rows[0]["OutStat"].ToString() == "1") && (tran.Rows[0]["Sms3"].ToString() == "0"))
+                                            else if ((tran.Rows[i]["Sms2"].ToString() == "0") && (dtcheckapi.Rows[0]["OutStat"].ToString() == "1") && (tran.Rows[i]["Sms3"].ToString() == "0"))
                                             {
                                                 string outApi = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 outApi = outApi.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
@@ -1176,14 +1179,14 @@ namespace Zaltezo._7
                                                 {
                                                     if (employee.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                     {
-                                                        SendSms.Present_OutSms(outApi, "", tran.Rows[0]["RowId"].ToString(), con, outMessage);
+                                                        SendSms.Present_OutSms(outApi, "", tran.Rows[i]["RowId"].ToString(), con, outMessage);
                                                     }
                                                 }
                                                 else
                                                 {
                                                     if (employee.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
                                                     {
-                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms2=1 WHere RowId=" + tran.Rows[0]["RowId"].ToString() + "");
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms2=1 WHere RowId=" + tran.Rows[i]["RowId"].ToString() + "");
                                                         sendemail.sendmail(employee.Rows[0]["EmailAddress"].ToString().Trim(), outMessage, "Out Attendance Of : " + employee.Rows[0]["Empname"].ToString());
                                                     }
                                                 }
@@ -1205,7 +1208,7 @@ namespace Zaltezo._7
                             decimal minPresent = decimal.Parse(employee.Rows[0]["MinPresentForWO"].ToString().Trim());
                             DateTime weekEnd = DateTime.Parse(today.ToString("MM/dd/yyyy"));
                             DateTime weekStart = weekEnd.AddDays(-6.0);
-                            DataTable weekTotal = Database.ExecuteTextDataTable(con, "Select (sum(presentvalue)+sum(LeaveValue)) as total from tran_Attendance where convert(char(10), dateoffice,101)   between  '" + weekStart + "' and  '" + weekEnd + "'  and Empid=" + employee.Rows[0]["Empid"].ToString() + "");
+                            DataTable weekTotal = Database.ExecuteTextDataTable(con, "Select (sum(presentvalue)+sum(LeaveValue)) as total from tran_Attendance where convert(char(8), dateoffice,112)   between  '" + weekStart.ToString("yyyyMMdd") + "' and  '" + weekEnd.ToString("yyyyMMdd") + "'  and Empid=" + employee.Rows[0]["Empid"].ToString() + "");
                             if (weekTotal.Rows.Count > 0)
                             {
                                 if (decimal.Parse(weekTotal.Rows[0]["total"].ToString()) >= minPresent)
@@ -1346,7 +1349,7 @@ namespace Zaltezo._7
                         {
                             lateArrival = 0L;
                         }
-                        if (departureDiff < 0L)
+                        if ((departureDiff < 0L) && (earlyDeparture > 0L))
                         {
                             try
                             {
@@ -1366,6 +1369,7 @@ namespace Zaltezo._7
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
