@@ -71,7 +71,7 @@ namespace Zaltezo._7
 
             // Any existing row in the range skips generation completely, so the register is only
             // built once. Existing rows must be deleted before it can be rebuilt.
-            DataTable dt = Database.ExecuteTextDataTable(con, "select empid from Tran_Attendance where convert(char(10),dateoffice,103) Between  '" + mNDate.ToString("MM/dd/yyyy") + "' And   '" + MxDate.ToString("MM/dd/yyyy") + "' and empid='" + eEmpId + "'");
+            DataTable dt = Database.ExecuteTextDataTable(con, "select empid from Tran_Attendance where convert(char(10),dateoffice,112) Between  '" + mNDate.ToString("yyyyMMdd") + "' And   '" + MxDate.ToString("yyyyMMdd") + "' and empid='" + eEmpId + "'");
 
             if (dt.Rows.Count > 0)
             {
@@ -232,7 +232,7 @@ namespace Zaltezo._7
                                             // previous day's value.
                                             try
                                             {
-                                                vShiftAttenede = a1.Substring(vindex, 3);                                                 
+                                                vShiftAttenede = a1.Substring(vindex - 1, 3);                                                 
                                             }
                                             catch (Exception eX)
                                             {
@@ -565,7 +565,7 @@ namespace Zaltezo._7
                                                         }
                                                         else
                                                         {
-                                                            vShiftAttenede = a1.Substring(vindex, 3);
+                                                            vShiftAttenede = a1.Substring(vindex - 1, 3);
                                                         }
                                                     }
                                                     catch (Exception eX)
@@ -843,7 +843,7 @@ namespace Zaltezo._7
                                                     }
                                                     else
                                                     {
-                                                        vShiftAttenede = a1.Substring(vindex, 3);
+                                                        vShiftAttenede = a1.Substring(vindex - 1, 3);
                                                     }
                                                     #endregion
                                                 }
@@ -903,13 +903,12 @@ namespace Zaltezo._7
 
                                         dSucessLeave = "";
 
-                                        // Both BETWEEN ranges use the same day at each end. A
-                                        // leave application matches only when its from date or to
-                                        // date equals this day, compared on the date part through
-                                        // style 112 (yyyymmdd).
+                                        // An approved leave application matches when this day lies
+                                        // between its from date and to date, compared on the date part
+                                        // through style 112 (yyyymmdd).
                                         Anew_dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid " +
-                       " where (convert(char(10),Fromdate,112) between '" + dtTo.ToString("yyyyMMdd") + "'  and" +
-                       "'" + dtTo.ToString("yyyyMMdd") + "'  or convert(char(10),todate,112) between '" + dtTo.ToString("yyyyMMdd") + "'  and '" + dtTo.ToString("yyyyMMdd") + "') and " +
+                       " where ('" + dtTo.ToString("yyyyMMdd") + "' between convert(char(10),Fromdate,112)  and" +
+                       " convert(char(10),todate,112)) and a.ApprovedStatus='Approved' and " +
                        "empid=" + eEmpId + "");
 
 
