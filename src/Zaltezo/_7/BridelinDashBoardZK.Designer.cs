@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -119,7 +120,7 @@ namespace Zaltezo._7
                     System.Data.DataTable dtchk = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtchk = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno=" + enrollid + " and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                        dtchk = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno='" + enrollid + "' and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
                     }
                     else
                     {
@@ -163,7 +164,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception)
                                 {
@@ -172,7 +173,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     System.Data.DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, dtshift);
                                 }
                                 catch (Exception)
                                 {
@@ -184,7 +185,7 @@ namespace Zaltezo._7
 
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connstr);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connstr);
                                 }
                                 catch (Exception)
                                 {
@@ -193,7 +194,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     System.Data.DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connstr, dtshift, dtchkenabled, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connstr, dtshift, dtchkenabled, 1, null);
                                 }
                                 catch (Exception)
                                 {
@@ -275,7 +276,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception)
                                 {
@@ -284,7 +285,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     System.Data.DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, dtshift);
                                 }
                                 catch (Exception)
                                 {
@@ -296,7 +297,7 @@ namespace Zaltezo._7
 
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connstr);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connstr);
                                 }
                                 catch (Exception)
                                 {
@@ -305,7 +306,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     System.Data.DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connstr, dtshift, dtchkenabled, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connstr, dtshift, dtchkenabled, 1, null);
                                 }
                                 catch (Exception)
                                 {
