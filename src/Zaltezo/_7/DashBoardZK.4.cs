@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -697,7 +698,7 @@ namespace Zaltezo._7
                             {
                                 // The format-then-parse round trip drops the seconds. 08:59:47 is
                                 // passed as 08:59.
-                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), constr);
+                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr);
                             }
                             catch (Exception ex)
                             {
@@ -706,7 +707,7 @@ namespace Zaltezo._7
                             try
                             {
                                 DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), constr, dtshift, dt1, 1, null);
+                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr, dtshift, dt1, 1, null);
                             }
                             catch (Exception ex)
                             {
@@ -926,7 +927,7 @@ namespace Zaltezo._7
                         {
                             try
                             {
-                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), constr);
+                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr);
                             }
                             catch (Exception ex)
                             {
@@ -935,7 +936,7 @@ namespace Zaltezo._7
                             try
                             {
                                 DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), constr, dtshift, dt1, 1, null);
+                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr, dtshift, dt1, 1, null);
                             }
                             catch (Exception ex)
                             {
