@@ -23,6 +23,7 @@ namespace Zaltezo._7
             string fkdeviceid = "";
           
             string mresult = "";
+            bool punchSaved = true;
 
             JObject logobj = JObject.Parse(e.astrLogText);
             string logid = logobj["log_id"].ToString();
@@ -67,7 +68,7 @@ namespace Zaltezo._7
                     try
                     {
                         ss3 = StringToByteArray(e.astrLogImage);
-                        if (ss3.Length <1) return;
+                        if (ss3.Length <1) { Database.photodata1 = ""; throw new InvalidDataException(); }
                         var  pointer = new VariantWrapper(ss3);
                             MemoryStream ms3 = new MemoryStream(ss3);
                             System.Drawing.Image Image = System.Drawing.Image.FromStream(ms3);
@@ -265,10 +266,11 @@ namespace Zaltezo._7
                     Database.RealtimeEvent = 1;
                     Database.RealtimeEvent1 = 1;
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { punchSaved = false; }
 
             }
 
+            if (!punchSaved) return;
             JObject cobj = new JObject();
             cobj.Add("log_id", logid);
             cobj.Add("result", "OK");
