@@ -319,7 +319,7 @@ namespace Zaltezo._7
 
                             // EmployeeNumber is compared with the bare card number, which is the
                             // value stored for it by the insert below.
-                            DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select EmployeeNumber from  Attendance Where EmployeeNumber=" + num11 + " and AttDateandTime= '" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'");
+                            DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select EmployeeNumber from  Attendance Where EmployeeNumber=" + num11 + " and AttDateandTime= '" + date2.ToString("MMM dd yyyy HH:mm") + "'");
                             DateTime punchTime = date2;
                             if (dataTable5.Rows.Count > 0)
                             {
