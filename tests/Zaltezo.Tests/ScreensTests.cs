@@ -721,6 +721,11 @@ namespace Zaltezo.Tests
             LeaveApproval form = Open<LeaveApproval>();
             DataTable rows = (DataTable)Get<DataGridView>(form, "gv_ListEmp").DataSource;
             Assert.Equal("Asha fever Casual", string.Join(" | ", rows.Rows.Cast<DataRow>().Select(r => r["Employee NAme"] + " " + r["Reason"] + " " + r["Leave Type"])));
+
+            // A click on the listed application shows it, read from the Access database.
+            Pick(Get<DataGridView>(form, "gv_ListEmp"), 0);
+            Run(form, "gv_ListEmp_Click");
+            Assert.Equal("E1 Asha fever", Get<Control>(form, "txtEmpCode").Text + " " + Get<Control>(form, "txtEmpName").Text + " " + Get<Control>(form, "txtReason").Text);
         }
     }
 }

@@ -302,7 +302,10 @@ namespace Zaltezo._7
                   
                 }
             }
-            BindGridView();
+            if (Database.uid != null)
+            {
+                BindGridView();
+            }
 
         }
         private void BindGridView()
@@ -324,7 +327,7 @@ namespace Zaltezo._7
 
                 string branchterminalper = branchper.Rows[0]["Branch_per"].ToString();
 
-                if (branchterminalper[branchterminalper.Length - 1].ToString() == ",")
+                if (branchterminalper.EndsWith(","))
                 {
                     branchterminalper = branchterminalper.Remove(branchterminalper.Length - 1);
                 }
@@ -356,10 +359,30 @@ namespace Zaltezo._7
             }
         }
 
+        /// <summary>
+        /// The clicked application with its employee, company and leave type, as Load reads it in
+        /// MS ACCESS mode.
+        /// </summary>
+        private static DataTable AccessLeaveApplication(int rwid)
+        {
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("SELECT Leave.RwId,emp.EmailAddress,Format (FromDate,'mm/dd/yyyy') as fromDate, Reason,Remark,Format (ToDate,'mm/dd/yyyy') as ToDate,Leave.Leaveid,Dur1,Dur2,Dur3,Dur4,ApprovedStatus,emp.empid,emp.empcode,Emp.Empname,emp.FatherName,com.CompanyName,desig.Desig_Name,emp.companyid,emp.CardNo,Dept.Dept_name ,leavetype.LTypeName,Leave.ApplicationDate FROM mst_LeaveApplication Leave,mst_Employee emp,Mst_LeaveType leavetype,mst_department Dept,Mst_Company com ,Mst_Designation desig  WHERE Leave.empid=emp.empid and emp.deptid=dept.deptid and Leave.leaveid=leavetype.leaveTypeid and com.Companyid=emp.companyid and desig.desigId=emp.desigId and rwid = @rwid", new System.Data.OleDb.OleDbConnection(Database.con1));
+            cmd.Parameters.AddWithValue("@rwid", rwid);
+            DataTable dt = new DataTable();
+            new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(dt);
+            return dt;
+        }
         private void gv_ListEmp_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             ID = Convert.ToInt32(gv_ListEmp.Rows[e.RowIndex].Cells[0].Value.ToString());
-            DataTable dt = Database.ExecuteTextDataTable(Database.constr, "SELECT Leave.RwId,emp.EmailAddress,CONVERT(varchar(10), FromDate,103) as fromDate, Reason,Remark, CONVERT(varchar(10), ToDate,103) as ToDate,Leave.Leaveid,Dur1,Dur2,Dur3,Dur4,ApprovedStatus,emp.empid,emp.empcode,Emp.Empname,emp.FatherName,com.CompanyName,desig.Desig_Name,emp.companyid,emp.CardNo,Dept.Dept_name ,leavetype.LTypeName,Leave.ApplicationDate FROM mst_LeaveApplication Leave,mst_Employee emp,Mst_LeaveType leavetype,mst_department Dept,Mst_Company com ,Mst_Designation desig  WHERE Leave.empid=emp.empid and emp.deptid=dept.deptid and Leave.leaveid=leavetype.leaveTypeid and com.Companyid=emp.companyid and desig.desigId=emp.desigId and rwid =" + ID + "");
+            DataTable dt;
+            if (Database.dbtype == "MS ACCESS")
+            {
+                dt = AccessLeaveApplication(ID);
+            }
+            else
+            {
+                dt = Database.ExecuteTextDataTable(Database.constr, "SELECT Leave.RwId,emp.EmailAddress,CONVERT(varchar(10), FromDate,103) as fromDate, Reason,Remark, CONVERT(varchar(10), ToDate,103) as ToDate,Leave.Leaveid,Dur1,Dur2,Dur3,Dur4,ApprovedStatus,emp.empid,emp.empcode,Emp.Empname,emp.FatherName,com.CompanyName,desig.Desig_Name,emp.companyid,emp.CardNo,Dept.Dept_name ,leavetype.LTypeName,Leave.ApplicationDate FROM mst_LeaveApplication Leave,mst_Employee emp,Mst_LeaveType leavetype,mst_department Dept,Mst_Company com ,Mst_Designation desig  WHERE Leave.empid=emp.empid and emp.deptid=dept.deptid and Leave.leaveid=leavetype.leaveTypeid and com.Companyid=emp.companyid and desig.desigId=emp.desigId and rwid =" + ID + "");
+            }
             if (ID > 0)
             {
                 empid = Convert.ToInt32(dt.Rows[0]["Empid"].ToString());
@@ -534,7 +557,7 @@ namespace Zaltezo._7
 
                 string branchterminalper = branchper.Rows[0]["Branch_per"].ToString();
 
-                if (branchterminalper[branchterminalper.Length - 1].ToString() == ",")
+                if (branchterminalper.EndsWith(","))
                 {
                     branchterminalper = branchterminalper.Remove(branchterminalper.Length - 1);
                 }
@@ -611,7 +634,15 @@ namespace Zaltezo._7
             }
             else
             {
-                DataTable dt = Database.ExecuteTextDataTable(Database.constr, "SELECT Leave.RwId,emp.EmailAddress,CONVERT(varchar(10), FromDate,103) as fromDate, Reason,Remark, CONVERT(varchar(10), ToDate,103) as ToDate,Leave.Leaveid,Dur1,Dur2,Dur3,Dur4,ApprovedStatus,emp.empid,emp.empcode,Emp.Empname,emp.FatherName,com.CompanyName,desig.Desig_Name,emp.companyid,emp.CardNo,Dept.Dept_name ,leavetype.LTypeName,Leave.ApplicationDate FROM mst_LeaveApplication Leave,mst_Employee emp,Mst_LeaveType leavetype,mst_department Dept,Mst_Company com ,Mst_Designation desig  WHERE Leave.empid=emp.empid and emp.deptid=dept.deptid and Leave.leaveid=leavetype.leaveTypeid and com.Companyid=emp.companyid and desig.desigId=emp.desigId and rwid =" + ID + "");
+                DataTable dt;
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    dt = AccessLeaveApplication(ID);
+                }
+                else
+                {
+                    dt = Database.ExecuteTextDataTable(Database.constr, "SELECT Leave.RwId,emp.EmailAddress,CONVERT(varchar(10), FromDate,103) as fromDate, Reason,Remark, CONVERT(varchar(10), ToDate,103) as ToDate,Leave.Leaveid,Dur1,Dur2,Dur3,Dur4,ApprovedStatus,emp.empid,emp.empcode,Emp.Empname,emp.FatherName,com.CompanyName,desig.Desig_Name,emp.companyid,emp.CardNo,Dept.Dept_name ,leavetype.LTypeName,Leave.ApplicationDate FROM mst_LeaveApplication Leave,mst_Employee emp,Mst_LeaveType leavetype,mst_department Dept,Mst_Company com ,Mst_Designation desig  WHERE Leave.empid=emp.empid and emp.deptid=dept.deptid and Leave.leaveid=leavetype.leaveTypeid and com.Companyid=emp.companyid and desig.desigId=emp.desigId and rwid =" + ID + "");
+                }
                 if (ID > 0)
                 {
                     empid = Convert.ToInt32(dt.Rows[0]["Empid"].ToString());
