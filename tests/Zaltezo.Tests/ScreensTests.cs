@@ -151,6 +151,12 @@ namespace Zaltezo.Tests
             DataTable rows = db.Rows("select EmpId, LTypeCode, LeaveTypeId, Opening from Mst_LeaveOpening where YearNo = " + year + " order by EmpId, LTypeCode");
             Assert.Equal(new[] { "1 CL 1 6", "1 EL 2 17.5", "2 CL 1 6", "2 EL 2 10" },
                 rows.Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+
+            // A blanked amount stops the save before it deletes a row, and the wait form closes.
+            Get<TextBox>(form, "txtLeave1").Text = "";
+            Assert.Throws<TargetInvocationException>(() => Run(form, "btnSave_Click"));
+            Assert.Empty(Application.OpenForms.OfType<WaitForm>());
+            Assert.Equal(4, db.Rows("select * from Mst_LeaveOpening where YearNo = " + year).Rows.Count);
         }
     
 

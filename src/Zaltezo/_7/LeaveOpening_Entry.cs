@@ -641,8 +641,11 @@ namespace Zaltezo._7
                 MessageBox.Show("Message: Please Enter year No First");
                 return;
             }
-            // The wait form is closed on each return path below and again after the last slot.
+            // The wait form is closed on each return path below, after the last slot, and by the
+            // finally when a step throws.
             WaitForm frm = new WaitForm(); frm.Show();
+            try
+            {
             string empids = "";
             string empcode;
             if (rb_FewEmployee.Checked)
@@ -782,8 +785,8 @@ namespace Zaltezo._7
                     qry4 = "and Empid=Empid";
                 }
 
-                // If this insert fails, the error is swallowed. Temp_EmpId then stays empty, and
-                // the leave loops below write nothing.
+                // If this insert fails, the error is shown and the save stops before any leave
+                // slot is written.
                 try
                 {
                     if (Database.dbtype == "MS ACCESS")
@@ -801,6 +804,9 @@ namespace Zaltezo._7
                 }
                 catch (Exception ex)
                 {
+                    frm.Close();
+                    MessageBox.Show("Message: " + ex.Message);
+                    return;
                 }
             }
             // A user of type "emp" always has their own id added to Temp_EmpId, on top of whatever
@@ -855,7 +861,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave1.Text) + "'");
+                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave1.Text) + "'");
                     }
                     string Isaccrual = "";
                     DataTable dtbbal11;
@@ -903,13 +909,14 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
+                        // The accrual flag worked out above is stored in the ispaid column of the
+                        // new row. The insert is built first, so an amount that does not convert
+                        // throws before the delete has removed the row.
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave1.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave1.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         // The existing row for this year, code and employee is deleted before the
                         // insert. Saving the same selection twice therefore leaves one row, not
                         // two.
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave1.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
-                        // The accrual flag worked out above is stored in the ispaid column of the
-                        // new row.
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave1.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave1.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData(q);
                     }
                     else
@@ -944,7 +951,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave2.Text) + "'");
+                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave2.Text) + "'");
                     }
                     string Isaccrual = "";
                     DataTable dtbbal11;
@@ -984,9 +991,8 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave2.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
-
                         string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave2.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave2.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave2.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
@@ -1020,7 +1026,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave3.Text) + "'");
+                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave3.Text) + "'");
                     }
                     DataTable dtbbal11;
                     if (Database.dbtype == "MS ACCESS")
@@ -1060,8 +1066,8 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave3.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave3.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave3.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave3.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
@@ -1095,7 +1101,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave4.Text) + "'");
+                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave4.Text) + "'");
                     }
                     DataTable dtbbal11;
                     if (Database.dbtype == "MS ACCESS")
@@ -1135,8 +1141,8 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave4.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave4.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave4.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave4.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
@@ -1170,7 +1176,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave5.Text) + "'");
+                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave5.Text) + "'");
                     }
                     DataTable dtbbal11;
                     if (Database.dbtype == "MS ACCESS")
@@ -1210,8 +1216,8 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave5.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave5.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave5.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave5.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
@@ -1245,7 +1251,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave6.Text) + "'");
+                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave6.Text) + "'");
                     }
                     DataTable dtbbal11;
                     if (Database.dbtype == "MS ACCESS")
@@ -1286,9 +1292,8 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave6.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
-
                         string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave6.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave6.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave6.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
@@ -1301,6 +1306,11 @@ namespace Zaltezo._7
 
             frm.Close();
             MessageBox.Show(" Balance Entry Done.");
+            }
+            finally
+            {
+                frm.Close();
+            }
 
         }
 
