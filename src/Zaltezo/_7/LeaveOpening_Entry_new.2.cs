@@ -101,7 +101,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -178,9 +178,9 @@ namespace Zaltezo._7
                         {
                             // The existing row for this year, leave code and employee is deleted
                             // before the insert, so saving twice replaces the row instead of
-                            // duplicating it. The delete and the insert are separate calls. If the
-                            // insert throws, the year is left with no row for this employee and
-                            // leave type.
+                            // duplicating it. The opening is converted first, so an entry that is not
+                            // a number throws before the delete removes the row.
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -282,7 +282,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[j]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[j]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -327,6 +327,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -421,7 +422,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[k]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[k]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -465,6 +466,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -557,7 +559,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[l]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[l]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -601,6 +603,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -694,7 +697,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[m]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[m]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -738,6 +741,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -830,7 +834,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[n]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[n]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -874,6 +878,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -969,7 +974,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -1013,6 +1018,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -1107,7 +1113,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -1151,6 +1157,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -1245,7 +1252,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -1289,6 +1296,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -1381,7 +1389,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -1425,6 +1433,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -1517,7 +1526,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -1561,6 +1570,7 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
@@ -1654,7 +1664,7 @@ namespace Zaltezo._7
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
-                            ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
+                            ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=",
                             SqlNumber(employees.Rows[i]["Empid"].ToString()),
                             " and year(DateOffice)=",
                             previousYear,
@@ -1700,6 +1710,7 @@ namespace Zaltezo._7
                         {
                             // The old row for this year, leave code and employee is removed first,
                             // so repeated saves replace it rather than add a second row.
+                            Convert.ToDecimal(openingText);
                             AccessDataBase.InsertData(string.Concat(new object[]
                             {
                             "delete  from Mst_LeaveOpening  where  YearNo=",
