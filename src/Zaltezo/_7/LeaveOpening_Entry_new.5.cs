@@ -64,7 +64,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave1.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave1.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave1.Text + "'");
                                 }
                                 LastBalance1 = dt.Rows[0]["isAccrual"].ToString();
@@ -99,13 +99,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave1.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave1.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
 
                                 }
 
@@ -150,7 +149,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave2.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave2.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave2.Text + "'");
                                 }
                                 LastBalance2 = dt.Rows[0]["isAccrual"].ToString();
@@ -184,13 +183,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave2.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave2.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -237,7 +235,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave3.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave3.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave3.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -272,13 +270,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave3.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave3.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -324,7 +321,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave4.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave4.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave4.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -359,13 +356,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave4.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave4.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -408,7 +404,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave5.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave5.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave5.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -443,13 +439,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave5.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave5.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -492,7 +487,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave6.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave6.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave6.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -527,13 +522,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave6.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave6.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -575,7 +569,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave7.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave7.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave7.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -610,13 +604,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave7.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave7.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -659,7 +652,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave8.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave8.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave8.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -694,13 +687,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave8.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave8.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -743,7 +735,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave9.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave9.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave9.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -778,13 +770,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave9.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave9.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -827,7 +818,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave10.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave10.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave10.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -862,13 +853,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave10.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave10.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -912,7 +902,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave11.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave11.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave11.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -947,13 +937,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave11.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave11.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
@@ -996,7 +985,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave12.Text + "'");
+                                    prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave12.Text + "'");
                                     dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave12.Text + "'");
                                 }
                                 string LastBalance = "";
@@ -1031,13 +1020,12 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave12.Text + "'");
+                                    dtthis = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + curyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + curyear + " and m.LtypeCode='" + lblLeave12.Text + "'");
                                 }
 
                                 if (dtthis != null && dtthis.Rows.Count > 0)
                                 {
 
-                                    OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(dtthis.Rows[0]["Balance"].ToString().Trim())).ToString();
                                 }
                                 id = empid;
                                 if (Database.dbtype == "MS ACCESS")
