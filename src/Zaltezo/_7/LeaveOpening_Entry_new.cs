@@ -599,8 +599,8 @@ namespace Zaltezo._7
                     }
                 }
                 // qry1 has no leading "and" because it follows the "and" that comes after the
-                // branch clause. qry2 and qry3 bring their own "and". For example, "companyid
-                // in(1,2)and BranchID in(4)".
+                // branch clause. qry2 and qry3 bring their own "and" when a fragment comes before
+                // them. For example, "companyid in(1,2)and BranchID in(4)".
                 if (FewCompany.Checked == true)
                 {
                     qry1 = "companyid in(";
@@ -621,7 +621,7 @@ namespace Zaltezo._7
                 // the checked branch items.
                 if (Allshift1.Checked == true)
                 {
-                    qry2 = "and BranchID in(";
+                    qry2 = (qry1.Length > 0 ? "and " : "") + "BranchID in(";
                     foreach (DataRowView dr1 in Chkshiftlist.CheckedItems) {
                         qry2 = qry2 + dr1[0].ToString() + ",";
                     }
@@ -637,7 +637,7 @@ namespace Zaltezo._7
                 // checked.
                 if (optfewDesignation.Checked == true)
                 {
-                    qry3 = "and deptid in(";
+                    qry3 = (qry1.Length + qry2.Length > 0 ? "and " : "") + "deptid in(";
                     foreach (DataRowView dr2 in chkdepartmentlist.CheckedItems) {
                         qry3 = qry3 + dr2[0].ToString() + ",";
                     }
