@@ -511,6 +511,9 @@ namespace Zaltezo.Tests
                     Assert.StartsWith("%PDF", System.Text.Encoding.ASCII.GetString(Convert.FromBase64String(attachment.Replace("\n", ""))));
                 }
             }
+            // The monthly table puts each attendance row on its own day: Asha's one day, the 5th, is not day 1.
+            DataRow asha = Database.ExportTable.Rows.Cast<DataRow>().Single(r => r["Cardno"].ToString() == "E1");
+            Assert.Equal("00:00 09:00", asha["ArrTime1"] + " " + asha["ArrTime5"]);
             // The daily report's employees are the active ones, filled in afresh (the leftover row is not doubled).
             Assert.Equal(new object[] { 1, 2 }, db.Rows("select EmpId from Temp_EmpId order by EmpId").Rows.Cast<DataRow>().Select(r => (object)Convert.ToInt32(r[0])));
         }

@@ -633,10 +633,12 @@ namespace Zaltezo._7
                                     try
                                     {
                                         // Row st of dttranvalue is taken as day st + 1 of the
-                                        // month, so this relies on the query returning exactly one
-                                        // row per day in date order. A day past the last returned
-                                        // row makes Rows[st] throw, and the outer catch fills that
-                                        // day with "00:00" placeholders.
+                                        // month. When a day has no row, an empty row is inserted
+                                        // at st, which makes the outer catch fill that day with
+                                        // "00:00" placeholders. A day past the last returned
+                                        // row makes Rows[st] throw, with the same result.
+                                        if (dttranvalue.Rows.Count > st && DayOfRow(dttranvalue.Rows[st]) > st + 1)
+                                            dttranvalue.Rows.InsertAt(dttranvalue.NewRow(), st);
                                         if (dttranvalue.Rows.Count > 0)
                                         {
                                                 string date1 = "Date" + (st + 1).ToString();
@@ -658,13 +660,18 @@ namespace Zaltezo._7
                                                 // the Access path) or a non-numeric value makes
                                                 // double.Parse throw. Control then jumps to the
                                                 // outer catch, which overwrites the whole day with
-                                                // placeholders, while the sums already added for
-                                                // that day stay in the totals.
-                                                Present = Present + double.Parse(dttranvalue.Rows[st]["presentvalue"].ToString());
-                                                Wo = Wo + double.Parse(dttranvalue.Rows[st]["Wo_Value"].ToString());
-                                                PHoliday = PHoliday + double.Parse(dttranvalue.Rows[st]["Holiday_Value"].ToString());
-                                                Absent = Absent + double.Parse(dttranvalue.Rows[st]["absentvalue"].ToString());
-                                                Lave = Lave + double.Parse(dttranvalue.Rows[st]["LeaveAmount"].ToString());
+                                                // placeholders. All five are parsed before any is
+                                                // added, so that day adds nothing to the totals.
+                                                double dPresent = double.Parse(dttranvalue.Rows[st]["presentvalue"].ToString());
+                                                double dWo = double.Parse(dttranvalue.Rows[st]["Wo_Value"].ToString());
+                                                double dHoliday = double.Parse(dttranvalue.Rows[st]["Holiday_Value"].ToString());
+                                                double dAbsent = double.Parse(dttranvalue.Rows[st]["absentvalue"].ToString());
+                                                double dLave = double.Parse(dttranvalue.Rows[st]["LeaveAmount"].ToString());
+                                                Present = Present + dPresent;
+                                                Wo = Wo + dWo;
+                                                PHoliday = PHoliday + dHoliday;
+                                                Absent = Absent + dAbsent;
+                                                Lave = Lave + dLave;
  
                                                 try
                                                 {
@@ -795,13 +802,13 @@ namespace Zaltezo._7
                                         TimeSpan ts = TimeSpan.FromMinutes(TLate);
                                         string haw = "";
                                         // From 60 minutes up, the total is written as whole hours,
-                                        // a colon, and the remaining minutes. 130 gives "2:10".
-                                        // The parts are not padded, so 65 gives "1:5". When TLate
-                                        // is zero, TLateHrs is left null.
+                                        // a colon, and the remaining minutes in two digits. 130
+                                        // gives "2:10" and 65 gives "1:05". When TLate is zero,
+                                        // TLateHrs is left null.
                                         if (TLate > 59)
                                         {
                                             haw = (((int)(TLate / 60))).ToString() + ":";
-                                            haw = haw + ((TLate % 60)).ToString();
+                                            haw = haw + ((TLate % 60)).ToString().PadLeft(2, '0');
                                         }
                                         else
                                         {
@@ -827,14 +834,14 @@ namespace Zaltezo._7
                                     {
                                         TimeSpan ts = TimeSpan.FromMinutes(TWork);
                                         string haw = "";
-                                        // From 60 minutes up, the format is hours:minutes
-                                        // unpadded, so 610 gives "10:10". A total of 1 to 59
+                                        // From 60 minutes up, the format is hours:minutes with
+                                        // two-digit minutes, so 605 gives "10:05". A total of 1 to 59
                                         // minutes is written as "00:00". A total of zero leaves
                                         // TWorkHrs null.
                                         if (TWork > 59)
                                         {                                            
                                             haw = (((int)(TWork / 60))).ToString() + ":";
-                                            haw = haw + ((TWork % 60)).ToString();
+                                            haw = haw + ((TWork % 60)).ToString().PadLeft(2, '0');
                                         }
                                         else
                                         {
@@ -866,7 +873,7 @@ namespace Zaltezo._7
                                         {
 
                                             haw = (((int)(TOver / 60))).ToString() + ":";
-                                            haw = haw + ((TOver % 60)).ToString();
+                                            haw = haw + ((TOver % 60)).ToString().PadLeft(2, '0');
                                         }
                                         else
                                         {
@@ -958,6 +965,12 @@ namespace Zaltezo._7
                 // The report bytes go out with "Monthly" as the third argument to sendmail.
                 sendmail(CmpEmail, ba, "Monthly");
             }
+        }
+
+        private static int DayOfRow(DataRow r)
+        {
+            string s = r["Dateoffice"].ToString();
+            return Database.dbtype == "MS ACCESS" ? int.Parse(s) : DateTime.Parse(s).Day;
         }
     }
 }
