@@ -105,8 +105,11 @@ namespace Zaltezo.Tests
             }
         }
 
-        [Fact]
-        public void Start_ArmsTheSavedMailScheduleWhichMailsTheDailyReportAtItsTime()
+        // A start date two days back (its time has passed twice) mails at its time today too.
+        [Theory]
+        [InlineData(0)]
+        [InlineData(2)]
+        public void Start_ArmsTheSavedMailScheduleWhichMailsTheDailyReportAtItsTime(int daysBack)
         {
             using (TestDb db = new TestDb())
             using (new MessageBoxes())
@@ -118,9 +121,9 @@ namespace Zaltezo.Tests
                 DateTime at = DateTime.Today.AddSeconds((int)DateTime.Now.TimeOfDay.TotalSeconds + 5);
                 // The daily report is of the start date's attendance.
                 db.Insert("Mst_Employee", new { EmpId = 1, EmpCode = "E1", CardNo = "E1", EmpName = "Asha", CompanyId = 1, active = 1, ReginDate = "" });
-                db.Insert("Tran_Attendance", new { EmpId = 1, DateOffice = at.Date, ShiftAttended = "GEN", Status = "P", PresentValue = 1.0 });
+                db.Insert("Tran_Attendance", new { EmpId = 1, DateOffice = at.Date.AddDays(-daysBack), ShiftAttended = "GEN", Status = "P", PresentValue = 1.0 });
                 db.Insert("MailConfig_TableName", new { SmtpName = "127.0.0.1", PortNo = smtp.Port.ToString(), EmailAddress = "reports@example.com", EamilPassword = "secret",
-                    StartDate = at.ToString("MM/dd/yyyy"), StartTime = at.ToString("HH:mm:ss"), DailyCheck = "True", MonthlyCheck = "False", IsActive = "True" });
+                    StartDate = at.AddDays(-daysBack).ToString("MM/dd/yyyy"), StartTime = at.ToString("HH:mm:ss"), DailyCheck = "True", MonthlyCheck = "False", IsActive = "True" });
                 Selmelio_DashBoard dashboard = new Selmelio_DashBoard();
                 try
                 {

@@ -673,12 +673,12 @@ namespace Zaltezo._7
         // ✅ Always return future time
         public static TimeSpan GetDueTime(DateTime scheduledDateTime)
         {
-            // If the scheduled time is in the past, it moves forward by exactly one day. For
-            // example, a schedule of today at 08:30 with now at 10:00 gives tomorrow at 08:30, a
-            // due time of 22:30.
+            // If the scheduled time is in the past, it moves forward one day at a time until it
+            // lies in the future. For example, a schedule of today at 08:30 with now at 10:00
+            // gives tomorrow at 08:30, a due time of 22:30.
             DateTime now = DateTime.Now;
 
-            if (scheduledDateTime <= now)
+            while (scheduledDateTime <= now)
                 scheduledDateTime = scheduledDateTime.AddDays(1);
 
             return scheduledDateTime - now;
@@ -724,7 +724,7 @@ namespace Zaltezo._7
                                 }
 
                                 // Timer callback
-                                _timerCallback = new System.Threading.TimerCallback(async (_) => await RunScheduledTaskAsync(startTime.Hours, startTime.Minutes));
+                                _timerCallback = new System.Threading.TimerCallback(_ => System.Threading.Tasks.Task.Run(() => RunScheduledTaskAsync(startTime.Hours, startTime.Minutes)));
                                 TimeSpan dueTime = GetDueTimeForTodayAt(startTime.Hours, startTime.Minutes);
                                 _timer = new System.Threading.Timer(_timerCallback, null, dueTime, System.Threading.Timeout.InfiniteTimeSpan);
                             }
