@@ -594,6 +594,20 @@ namespace Zaltezo._7
                                 dtraw = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select SHIFTATTENDED as SHIFT, left(Datename(weekday, dateoffice),3)  as Days,   Dateoffice, isnull(presentvalue,0) as presentvalue ,isnull(absentvalue,0) as absentvalue ,isnull(OTDuration,0) as OTDuration, isnull(Holiday_Value,0) as Holiday_Value  ,isnull(Wo_Value,0) as Wo_Value ,isnull(HoursWorked,0)  as HoursWorked, isnull(EarlyDeparture,0) as EarlyDeparture ,isnull(LateArrival,0) as LateArrival, isnull(LeaveAmount,0) as LateArrival ,Status ,isnull( OTDURATION,0)  AS [OTDuration] , isnull( LeaveAmount,0) as LeaveAmount,  convert(char(5),IN1,108)  AS [InTime],  convert(char(5),OUT2,108)     AS [OutTime] from Tran_Attendance where convert(varchar,dateoffice,112) between convert(varchar,'" + DateTime.Parse(Database.rptfrdt).ToString("yyyyMMdd") + "',112) and  convert(varchar,'" + DateTime.Parse(Database.rpttodt).ToString("yyyyMMdd") + "',112) and empid=" + dt1.Rows[i]["empid"].ToString() + "  Order by Dateoffice ");
                             }
 
+                            // Lines the attendance rows up by day of month, so row d1 is day d1 + 1.
+                            // A day with no attendance row gets an empty row.
+                            DataTable dtday = dtraw.Clone();
+                            for (int d2 = 1; d2 <= tdt.Day; d2++)
+                            {
+                                DataRow rday = dtday.NewRow();
+                                foreach (DataRow rr in dtraw.Rows)
+                                {
+                                    if (DayOfRow(rr) == d2) { rday.ItemArray = rr.ItemArray; break; }
+                                }
+                                dtday.Rows.Add(rday);
+                            }
+                            if (dtraw.Rows.Count > 0) dtraw = dtday;
+
                             // tpd, twd, thd, tad and tld count days and may hold fractions such as
                             // 0.5. tlah, thr, twh and toth hold minutes. All of them restart at
                             // zero for each employee.
@@ -606,15 +620,13 @@ namespace Zaltezo._7
                             System.TimeSpan diff = tdt - frmdt;
                             // Runs diff.Days + 1 times, once per calendar day. A 30-day month
                             // fills Date1 to Date30 and leaves the Date31 group empty. Day d1
-                            // reads attendance row d1, so the rows have to come one per day, in
-                            // date order, starting on day 1.
+                            // reads attendance row d1, which the lining-up above makes day d1 + 1.
                             for (int d1 = 0; d1 <= diff.Days; d1++)
                             {
                                 // Any failure on a day goes to the catch below, which writes
-                                // placeholders for that day and moves on. This includes a row
-                                // index past the end when the query returned fewer rows than the
-                                // month has days. Totals and fields set for that day before the
-                                // failure stay in place.
+                                // placeholders for that day and moves on. This includes a day with
+                                // no attendance row, whose values are empty. Fields set for that day
+                                // before the failure stay in place.
                                 try
                                 {
                                     // With no attendance rows at all, every day gets the "00:00"
@@ -628,12 +640,19 @@ namespace Zaltezo._7
                                         else { dr1[ndrop] = DateTime.Parse(dtraw.Rows[d1]["Dateoffice"].ToString()).ToString("dd") ?? ""; }
                                         // These five parse without a guard. An empty or DBNull
                                         // value from the Access path throws here, and the day
-                                        // falls to the placeholder catch.
-                                        tpd = tpd + double.Parse(dtraw.Rows[d1]["presentvalue"].ToString());
-                                        twd = twd + double.Parse(dtraw.Rows[d1]["Wo_Value"].ToString());
-                                        thd = thd + double.Parse(dtraw.Rows[d1]["Holiday_Value"].ToString());
-                                        tad = tad + double.Parse(dtraw.Rows[d1]["absentvalue"].ToString());
-                                        tld = tld + double.Parse(dtraw.Rows[d1]["LeaveAmount"].ToString());
+                                        // falls to the placeholder catch. All five are parsed
+                                        // before any is added, so that day adds nothing to the
+                                        // totals.
+                                        double dpd = double.Parse(dtraw.Rows[d1]["presentvalue"].ToString());
+                                        double dwd = double.Parse(dtraw.Rows[d1]["Wo_Value"].ToString());
+                                        double dhd = double.Parse(dtraw.Rows[d1]["Holiday_Value"].ToString());
+                                        double dad = double.Parse(dtraw.Rows[d1]["absentvalue"].ToString());
+                                        double dld = double.Parse(dtraw.Rows[d1]["LeaveAmount"].ToString());
+                                        tpd = tpd + dpd;
+                                        twd = twd + dwd;
+                                        thd = thd + dhd;
+                                        tad = tad + dad;
+                                        tld = tld + dld;
                                         try
                                         {
                                             // An empty value is skipped. A value that will not
@@ -738,7 +757,7 @@ namespace Zaltezo._7
                                     if (tlah > 59)
                                     {
                                         answer = ((int)(tlah / 60)).ToString() + ":";
-                                        answer = answer + (tlah % 60).ToString();
+                                        answer = answer + (tlah % 60).ToString().PadLeft(2, '0');
                                     }
                                     else if (tlah > 0)
                                     {
@@ -766,7 +785,7 @@ namespace Zaltezo._7
                                     if (twh > 59)
                                     {
                                         answer = ((int)(twh / 60)).ToString() + ":";
-                                        answer = answer + (twh % 60).ToString();
+                                        answer = answer + (twh % 60).ToString().PadLeft(2, '0');
                                     }
                                     else
                                     {
@@ -793,7 +812,7 @@ namespace Zaltezo._7
                                     if (toth > 59)
                                     {
                                         answer = ((int)(toth / 60)).ToString() + ":";
-                                        answer = answer + (toth % 60).ToString();
+                                        answer = answer + (toth % 60).ToString().PadLeft(2, '0');
                                     }
                                     else if (toth > 0)
                                     {
