@@ -249,7 +249,7 @@ namespace Zaltezo._7
 
                 catch (Exception ex)
                 {
-
+                    MessageBox.Show("Csv Export failed: " + ex.Message);
                 }
 
 
