@@ -149,9 +149,10 @@ namespace Zaltezo._7
                 Binddata();
                 MessageBox.Show("Message:Record Deleted Successfully");
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show("Message:" + ex.Message);
+                try { Binddata(); } catch (Exception) { }
             }
         }
         private void pictureBox_Cancel_Click(object sender, EventArgs e)
