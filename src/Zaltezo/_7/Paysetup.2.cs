@@ -267,13 +267,12 @@ namespace Zaltezo._7
                             TxtFDed4.Visible = true;
                         }
 
-                        // Unlike the other slots, this block sets the fifth FDed caption and box
-                        // to Visible false.
+                        // Like the other slots, this block shows the fifth FDed caption and box.
                         if (dtcompany.Rows[0]["FDed5"].ToString().Length > 0)
                         {
                             Label26.Text = dtcompany.Rows[0]["FDed5"].ToString();
-                            Label26.Visible = false;
-                            TxtFDed5.Visible = false;
+                            Label26.Visible = true;
+                            TxtFDed5.Visible = true;
 
                         }
                     }
@@ -603,13 +602,13 @@ namespace Zaltezo._7
                                 TxtFDed4.Visible = true;
                             }
 
-                            // As in the first branch, this block sets the fifth FDed caption and
-                            // box to Visible false.
+                            // As in the first branch, this block shows the fifth FDed caption and
+                            // box.
                             if (dtcompany.Rows[0]["FDed5"].ToString().Length > 0)
                             {
                                 Label26.Text = dtcompany.Rows[0]["FDed5"].ToString();
-                                Label26.Visible = false;
-                                TxtFDed5.Visible = false;
+                                Label26.Visible = true;
+                                TxtFDed5.Visible = true;
 
                             }
 
