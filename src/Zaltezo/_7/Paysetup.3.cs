@@ -415,7 +415,8 @@ namespace Zaltezo._7
         {
             try
             {
-                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("EmployeeName LIKE '{0}%'", textBox1.Text.Replace("'", "''"));
+                string search = textBox1.Text == "Enter Employee Name" ? "" : textBox1.Text;
+                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("EmployeeName LIKE '{0}%'", search.Replace("'", "''"));
             }
             catch (Exception)
             {
