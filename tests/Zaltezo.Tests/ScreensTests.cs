@@ -344,8 +344,23 @@ namespace Zaltezo.Tests
             Pick(grid, 0);
             Run(form, "Grid1_Click");
             Assert.Equal("1500", Get<TextBox>(form, "txtadd1").Text);
+            Get<TextBox>(form, "txtadd2").Text = "";
+            Run(form, "btn_Save_Click");
+            Assert.Equal("Please Check Your Inputs", boxes.Last);
+            Assert.Equal(1500.0, db.Rows("select Addition1 from Mst_SalaryDetails").Rows[0][0]);
             Run(form, "btnDelete_Click");
             Assert.Equal(0, db.Rows("select * from Mst_SalaryDetails").Rows.Count);
+
+            // A new setup for a code typed into the box (a save leaves the static status at 1)
+            Paysetup.status = 0;
+            form = Open<Paysetup>();
+            Get<TextBox>(form, "txtempcode").Text = "E2";
+            Get<TextBox>(form, "txtpflimit").Text = "15000";
+            Get<CheckBox>(form, "txtpflimitCheck").Checked = true;
+            Run(form, "btn_Save_Click");
+            Assert.Equal("Message: Your Record Successfully Saved", boxes.Last);
+            Assert.Equal("2 12 15000 True",
+                string.Join(" ", db.Rows("select EmpId, PF, PfAmount, IsPfamount from Mst_SalaryDetails").Rows.Cast<DataRow>().Single().ItemArray));
         }
 
         [Fact]

@@ -31,8 +31,8 @@ namespace Zaltezo._7
                 {
                     txtempname.Text = dtemp.Rows[0]["empname"].ToString();
                     // empid is kept in a field because the insert on the new-record path uses it
-                    // as EmpId. It is only set here, when the code matches a row, so an unmatched
-                    // code leaves the previous employee's id in place.
+                    // as EmpId. It is set here when the code matches a row, and reset to 0 when
+                    // the code matches no row.
                     empid = Convert.ToDecimal(dtemp.Rows[0]["Empid"].ToString());
                     txtdept.Text = dtemp.Rows[0]["Dept_Name"].ToString();
                     txtfname.Text = dtemp.Rows[0]["Fathername"].ToString();
@@ -40,11 +40,9 @@ namespace Zaltezo._7
                     DataTable dtcom;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        // In Access mode the company row is not filtered by the employee's
-                        // CompanyId. The WHERE clause compares the column with itself, so every
-                        // company with a non-null id comes back and Rows[0] is the lowest
-                        // CompanyId. The SQL Server branch passes company.
-                        dtcom = AccessDataBase.GetDataTable("SELECT [CompanyId],[CompanyName],[Description],[Address],[PhoneNo],[EmailId],[Vat_No],[Pf_No],[Tan_No],[Reg_No],[Esi_No],[Pan_No],[PF],[FPF],    [ESI],[Addition1],[Addition2],[Addition3],[Addition4],[Addition5], [Addition6],[Addition7],[Addition8],[Addition9],[Addition10],    [Ded1],[Ded2],[Ded3],[Ded4],[Ded5] ,[FDed1],[FDed2],[FDed3],[FDed4],[FDed5],PPF  FROM [Mst_Company]  WHERe [CompanyId] = [Mst_Company].CompanyId ORDER BY [CompanyId]     ");
+                        // In Access mode the company row is filtered by the employee's
+                        // CompanyId, as the SQL Server branch does by passing company.
+                        dtcom = AccessDataBase.GetDataTable("SELECT [CompanyId],[CompanyName],[Description],[Address],[PhoneNo],[EmailId],[Vat_No],[Pf_No],[Tan_No],[Reg_No],[Esi_No],[Pan_No],[PF],[FPF],    [ESI],[Addition1],[Addition2],[Addition3],[Addition4],[Addition5], [Addition6],[Addition7],[Addition8],[Addition9],[Addition10],    [Ded1],[Ded2],[Ded3],[Ded4],[Ded5] ,[FDed1],[FDed2],[FDed3],[FDed4],[FDed5],PPF  FROM [Mst_Company]  WHERe [CompanyId] = " + company + " ORDER BY [CompanyId]     ");
                     }
                     else
                     {
@@ -225,6 +223,10 @@ namespace Zaltezo._7
                     }
 
                 }
+                else
+                {
+                    empid = 0;
+                }
             }
         }
 
@@ -241,6 +243,23 @@ namespace Zaltezo._7
         private static string ToSqlNumber(string text)
         {
             return decimal.Parse(text.Trim(), NumberStyles.Number, CultureInfo.InvariantCulture).ToString(CultureInfo.InvariantCulture);
+        }
+
+        /// <summary>
+        /// Returns true when every amount box read by the salary insert parses as a decimal in the
+        /// current culture.
+        /// </summary>
+        private bool AmountsAreNumbers()
+        {
+            decimal value;
+            foreach (Control box in new Control[] { txtadd1, txtadd2, txtadd3, txtadd4, txtadd5, txtadd6, txtadd7, txtadd8, txtadd9, txtadd10, txtded1, txtded2, txtded3, txtded4, txtded5, TxtFDed1, TxtFDed2, TxtFDed3, TxtFDed4, TxtFDed5, txtpf, txtepf, txtppf, txtesi, txtotrate, txtTdsAmount, txtTdsper })
+            {
+                if (!decimal.TryParse(box.Text, out value))
+                {
+                    return false;
+                }
+            }
+            return true;
         }
 
         /// <summary>
@@ -367,10 +386,11 @@ namespace Zaltezo._7
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        // The Access text is built with the current culture's decimal formatting.
-                        // Values are concatenated in the same order as the column list, so adding
-                        // or moving a column means changing both lists together. Booleans are
-                        // written as the text True or False.
+                        // The unquoted amounts are written in invariant form, the quoted ones with
+                        // the current culture's decimal formatting. Values are concatenated in the
+                        // same order as the column list, so adding or moving a column means
+                        // changing both lists together. Booleans are written as the text True or
+                        // False.
                         string str444 = "INSERT INTO [Mst_SalaryDetails]" +
                                             "([EmpId]" +
                                             ",[Addition1]" +
@@ -407,16 +427,16 @@ namespace Zaltezo._7
                                             ",TdsPer)" +
                                             " VALUES (" +
                                             Convert.ToDecimal(empid) + "," +
-                                            Convert.ToDecimal(txtadd1.Text) + "," +
-                                            Convert.ToDecimal(txtadd2.Text) + "," +
-                                            Convert.ToDecimal(txtadd3.Text) + ",'" +
+                                            Convert.ToDecimal(txtadd1.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd2.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd3.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
                                             Convert.ToDecimal(txtadd4.Text) + "'," +
-                                            Convert.ToDecimal(txtadd5.Text) + "," +
-                                            Convert.ToDecimal(txtadd6.Text) + "," +
-                                            Convert.ToDecimal(txtadd7.Text) + "," +
-                                            Convert.ToDecimal(txtadd8.Text) + "," +
-                                            Convert.ToDecimal(txtadd9.Text) + "," +
-                                            Convert.ToDecimal(txtadd10.Text) + ",'" +
+                                            Convert.ToDecimal(txtadd5.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd6.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd7.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd8.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd9.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd10.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
                                             Convert.ToDecimal(txtded1.Text) + "','" +
                                             Convert.ToDecimal(txtded2.Text) + "','" +
                                             Convert.ToDecimal(txtded3.Text) + "','" +
@@ -445,7 +465,7 @@ namespace Zaltezo._7
                     {
                         // The SQL Server path goes through the business object. Its return code
                         // drives the messages below: 0 is taken as saved, 1 as duplicate and 9 as
-                        // query error. Any exception while parsing the inputs leaves icount at 0
+                        // query error. Any exception while parsing the inputs ends the save
                         // after the "check inputs" message.
                         icount = TelreVo.BusinessObject.InsertMst_SalaryDetail(Convert.ToDecimal(empid), Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
                     }
@@ -454,14 +474,12 @@ namespace Zaltezo._7
                 {
                     
                   MessageBox.Show("Please Check Your Inputs");
+                  return;
                 }
                 // icount also stays 0 in Access mode, because the Access insert does not return a
-                // count. On the new-record path, however, this follow-up UPDATE always targets the
-                // SQL Server table, even in Access mode.
+                // count. In Access mode the follow-up UPDATE targets the Access table.
                 if (icount == 0)
                 {
-                    // The max id result is read but not used by the UPDATE that follows.
-                    DataTable dt_emp1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select isnull(max(id),0) as empid   from dbo.Mst_SalaryDetail");
                     int pfflag = 0;
                     if (txtpflimitCheck.Checked == true)
                     { pfflag = 1; }
@@ -470,18 +488,25 @@ namespace Zaltezo._7
                     try
                     {
 
-                    // This UPDATE runs only after the SQL Server insert reports icount 0. It
+                    // This UPDATE runs only after the insert reports icount 0. It
                     // rewrites the rates, the day-rate flag, the PF amount and IsPfamount for
                     // every salary row with this Empid. PfAmount and IsPfamount are not in the
                     // insert column list, so this statement is the only place they are written.
-                    // Any failure here is swallowed, so the success message still shows.
+                    // A failure here sets icount to 9, so the error message shows.
+                    if (Database.dbtype == "MS ACCESS")
+                    { AccessDataBase.InsertData("Update Mst_SalaryDetails Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + Convert.ToDecimal(empid) + ""); }
+                    else
+                    {
+                    // The max id result is read but not used by the UPDATE that follows.
+                    DataTable dt_emp1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select isnull(max(id),0) as empid   from dbo.Mst_SalaryDetail");
                     Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Update  dbo.Mst_SalaryDetail Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + Convert.ToDecimal(empid) + "");
                     }
+                    }
                     catch (Exception ex)
-                    { }
+                    { icount = 9; }
              }
-                // The result message is chosen only from icount. An exception that was swallowed
-                // earlier can still end in the "Successfully Saved" message.
+                // The result message is chosen only from icount. A failed insert returns before
+                // this point, and a failed follow-up update sets icount to 9.
                 if (icount == 1)
                 {
                     MessageBox.Show("'Message: This Record Alaready Exist");
@@ -498,9 +523,15 @@ namespace Zaltezo._7
             else
             {
                 // On update the record is replaced, not edited in place. All rows for Empid = sid
-                // are deleted and then inserted again. If the delete succeeds and the insert then
-                // fails, both failures are swallowed, so the employee is left with no salary row.
+                // are deleted and then inserted again. Amounts that do not parse are refused before
+                // the delete; if the insert still fails, both failures are swallowed, so the
+                // employee is left with no salary row.
                 string ab = txtpf.Text;
+                if (!AmountsAreNumbers())
+                {
+                    MessageBox.Show("Please Check Your Inputs");
+                    return;
+                }
                 try
                 {
                     if (Database.dbtype == "MS ACCESS")
@@ -552,38 +583,38 @@ namespace Zaltezo._7
                                             ",[TdsAmt]" +
                                             ",[TdsPer])" +
                                             " VALUES ("+ Convert.ToDecimal(sid) + "," +
-                                            Convert.ToDecimal(txtadd1.Text) + "," +
-                                            Convert.ToDecimal(txtadd2.Text) + "," +
-                                            Convert.ToDecimal(txtadd3.Text) + "," +
-                                            Convert.ToDecimal(txtadd4.Text) + "," +
-                                            Convert.ToDecimal(txtadd5.Text) + "," +
-                                            Convert.ToDecimal(txtadd6.Text) + "," +
-                                            Convert.ToDecimal(txtadd7.Text) + "," +
-                                            Convert.ToDecimal(txtadd8.Text) + "," +
-                                            Convert.ToDecimal(txtadd9.Text) + "," +
-                                            Convert.ToDecimal(txtadd10.Text) + "," +
-                                            Convert.ToDecimal(txtded1.Text) + "," +
-                                            Convert.ToDecimal(txtded2.Text) + "," +
-                                            Convert.ToDecimal(txtded3.Text) + "," +
-                                            Convert.ToDecimal(txtded4.Text) + "," +
-                                            Convert.ToDecimal(txtded5.Text) + "," +
-                                            Convert.ToDecimal(TxtFDed1.Text) + "," +
-                                            Convert.ToDecimal(TxtFDed2.Text) + "," +
-                                            Convert.ToDecimal(TxtFDed3.Text) + "," +
-                                            Convert.ToDecimal(TxtFDed4.Text) + "," +
-                                            Convert.ToDecimal(TxtFDed5.Text) + "," +
+                                            Convert.ToDecimal(txtadd1.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd2.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd3.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd4.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd5.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd6.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd7.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd8.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd9.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtadd10.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtded1.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtded2.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtded3.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtded4.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(txtded5.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(TxtFDed1.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(TxtFDed2.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(TxtFDed3.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(TxtFDed4.Text).ToString(CultureInfo.InvariantCulture) + "," +
+                                            Convert.ToDecimal(TxtFDed5.Text).ToString(CultureInfo.InvariantCulture) + "," +
                                             "'" + txtpfno.Text.Replace("'", "''") + "'," +
                                             "'" + txtesino.Text.Replace("'", "''") + "'," +
                                             Showot.Checked.ToString() + "," +
                                             dayrateflag + "," +
                                             ChkIsEsi1.Checked.ToString() + "," + ChkIsPF1.Checked.ToString() + "," + ChkIsOt1.Checked.ToString() + "," + ChkIsEsi2.Checked.ToString() + "," + ChkIsPf2.Checked.ToString() + "," + ChkIsOt2.Checked.ToString() + "," + ChkIsEsi3.Checked.ToString() + "," + ChkIsPf3.Checked.ToString() + "," + ChkIsOt3.Checked.ToString() + "," + ChkIsEsi4.Checked.ToString() + "," + ChkIsPf4.Checked.ToString() + "," + ChkIsOt4.Checked.ToString() + "," + ChkIsEsi5.Checked.ToString() + "," + ChkIsPf5.Checked.ToString() + "," + ChkIsOt5.Checked.ToString() + "," + ChkIsEsi6.Checked.ToString() + "," + ChkIsPf6.Checked.ToString() + "," + ChkIsOt6.Checked.ToString() + "," + CHkIsEsi7.Checked.ToString() + "," + ChkIsPf7.Checked.ToString() + "," + ChkIsOt7.Checked.ToString() + "," + ChkIsEsi8.Checked.ToString() + "," + ChkIsPf8.Checked.ToString() + ", " + ChkIsOt8.Checked.ToString() + "," + ChkIsEsi9.Checked.ToString() + "," + ChkIsPf9.Checked.ToString() + "," + ChkIsOt9.Checked.ToString() + "," + ChkIsEsi10.Checked.ToString() + "," + ChkIsPf10.Checked.ToString() + "," + ChkIsOt10.Checked.ToString() + "" +
-                                            "," + decimal.Parse(txtpf.Text) + "" +
-                                            "," + decimal.Parse(txtepf.Text) + "" +
-                                            "," + decimal.Parse(txtppf.Text) + "" +
-                                             "," + decimal.Parse(txtesi.Text) + "" +
-                                            "," + decimal.Parse(txtotrate.Text) + "" +
-                                            "," + decimal.Parse(txtTdsAmount.Text) + "" +
-                                            "," + decimal.Parse(txtTdsper.Text) + ")";
+                                            "," + decimal.Parse(txtpf.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                            "," + decimal.Parse(txtepf.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                            "," + decimal.Parse(txtppf.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                             "," + decimal.Parse(txtesi.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                            "," + decimal.Parse(txtotrate.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                            "," + decimal.Parse(txtTdsAmount.Text).ToString(CultureInfo.InvariantCulture) + "" +
+                                            "," + decimal.Parse(txtTdsper.Text).ToString(CultureInfo.InvariantCulture) + ")";
                         AccessDataBase.InsertData(str444);
                     }
                     else
