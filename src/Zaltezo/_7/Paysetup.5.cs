@@ -11,8 +11,8 @@ namespace Zaltezo._7
     {
         /// <summary>
         /// Fills Grid1 from the salary-details branch when radioButton2 is checked, otherwise from
-        /// Binddata(). The search boxes filter on the EmployeeCode, DepartmentName and Designation
-        /// Name aliases, so a renamed alias stops that filter from matching.
+        /// Binddata(). The search boxes filter on the EmployeeCode, DepartmentName and
+        /// DesignationName aliases, so a renamed alias stops that filter from matching.
         /// </summary>
         private void binddatapayroll()
         {
@@ -149,7 +149,7 @@ namespace Zaltezo._7
             // applied.
             try
             {
-                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("EmployeeCode LIKE '{0}%'", txtsearchcode.Text.Replace("'", "''"));
+                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("EmployeeCode LIKE '{0}%'", (txtsearchcode.Text == "Search Employee Code" ? "" : txtsearchcode.Text).Replace("'", "''"));
             }
             catch (Exception)
             {
@@ -179,7 +179,7 @@ namespace Zaltezo._7
         {
             try
             {
-                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("DepartmentName LIKE '{0}%'", txtSearchDept.Text.Replace("'", "''"));
+                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("DepartmentName LIKE '{0}%'", (txtSearchDept.Text == "Search Department" ? "" : txtSearchDept.Text).Replace("'", "''"));
             }
             catch (Exception)
             {
@@ -202,7 +202,7 @@ namespace Zaltezo._7
         {
             try
             {
-                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("[DesignationName] LIKE '{0}%'", txtSearchDesig.Text.Replace("'", "''"));
+                (Grid1.DataSource as DataTable).DefaultView.RowFilter = string.Format("[DesignationName] LIKE '{0}%'", (txtSearchDesig.Text == "Search Designation" ? "" : txtSearchDesig.Text).Replace("'", "''"));
             }
             catch (Exception)
             {
