@@ -132,8 +132,8 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["Addition5"].ToString().Length > 0)
                     {
                         label5.Text = dtCompany.Rows[0]["Addition5"].ToString();
+                        label5.Visible = true;
                         txtadd5.Visible = true;
-                        txtadd4.Visible = true;
                         ChkIsEsi5.Visible = true;
                         ChkIsPf5.Visible = true;
                         ChkIsOt5.Visible = true;
@@ -243,8 +243,8 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["FDed5"].ToString().Length > 0)
                     {
                         Label26.Text = dtCompany.Rows[0]["FDed5"].ToString();
-                        Label26.Visible = false;
-                        TxtFDed5.Visible = false;
+                        Label26.Visible = true;
+                        TxtFDed5.Visible = true;
                     }
                 }
             }
