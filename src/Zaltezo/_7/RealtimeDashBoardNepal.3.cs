@@ -499,7 +499,7 @@ namespace Zaltezo._7
                         // machineno. Access needs the # delimiters around the date.
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            LogData = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno=" + enrollno + " and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                            LogData = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno='" + enrollno + "' and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
                         }
                         else
                         {
@@ -560,13 +560,10 @@ namespace Zaltezo._7
                                 {
                                     try
                                     {
-                                        // The date goes through text. In a custom format, '/' is
-                                        // the current culture's date separator, and DateTime.Parse
-                                        // reads the text with the current culture. The date
-                                        // therefore only survives unchanged when that culture
-                                        // reads month first with '/' as separator. Seconds are
+                                        // The punch time is cut to the minute directly, so the
+                                        // current culture does not affect it. Seconds are
                                         // dropped.
-                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, null, null);
                                     }
                                     catch (Exception s)
                                     {
@@ -575,7 +572,7 @@ namespace Zaltezo._7
                                     try
                                     {
                                         var Shift_List = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, Shift_List);
+                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, Shift_List);
                                     }
                                     catch (Exception s)
                                     {
@@ -585,7 +582,7 @@ namespace Zaltezo._7
                                 {
                                     try
                                     {
-                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), _APPLICATION);
+                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION);
                                     }
                                     catch (Exception s)
                                     {
@@ -596,7 +593,7 @@ namespace Zaltezo._7
                                         // The shift list is read through Database.constr, not
                                         // through _APPLICATION like the punch queries.
                                         var Shift_List = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), _APPLICATION, Shift_List, sms_api, 1, null);
+                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION, Shift_List, sms_api, 1, null);
 
                                     }
                                     catch (Exception s)
@@ -617,8 +614,7 @@ namespace Zaltezo._7
 
         /// <summary>
         /// Same steps as axRealSvrOcxTcp1_OnReceiveGLogData, for the extended log event. The only
-        /// difference is the MS ACCESS duplicate check, which selects cardno and quotes the card
-        /// number.
+        /// difference is the MS ACCESS duplicate check, which selects only cardno.
         /// </summary>
         private void axRealSvrOcxTcp1_OnReceiveGLogDataExtend(object sender, _DRealSvrOcxTcpEvents_OnReceiveGLogDataExtendEvent e)
         {
@@ -699,7 +695,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception s)
                                 {
@@ -708,7 +704,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     var Shift_List = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, Shift_List);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, Shift_List);
                                 }
                                 catch (Exception s)
                                 {
@@ -718,7 +714,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), _APPLICATION);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION);
                                 }
                                 catch (Exception s)
                                 {
@@ -727,7 +723,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     var Shift_List = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), _APPLICATION, Shift_List, sms_api, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION, Shift_List, sms_api, 1, null);
 
                                 }
                                 catch (Exception s)
