@@ -268,7 +268,7 @@ namespace Zaltezo._7
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
         public extern static int FK_SetUDiskFileFKModel(int anHandleIndex, string strFKModel);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
-        public extern static int FK_USBReadAllEnrollDataCount(int anHandleIndex, int apnValue);
+        public extern static int FK_USBReadAllEnrollDataCount(int anHandleIndex, ref int apnValue);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
         public extern static int FK_USBGetOneEnrollData(int anHandleIndex, ref int apnEnrollNumber, ref int apnBackupNumber, ref int apnMachinePrivilege, Byte[] apnEnrollData, ref int apnPassword, ref int apnEnableFlag, ref String apstrEnrollName);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
