@@ -811,7 +811,7 @@ namespace RaltaTor
                                                 }
                                                 else
                                                 {
-                                                    status = Shift_Pat.Substring(PatSup, 3);
+                                                    status = Shift_Pat.Substring(PatSup - 1, 3);
                                                 }
                                             }
                                             catch (Exception)

@@ -295,7 +295,7 @@ namespace RaltaTor
                                                     }
                                                     else
                                                     {
-                                                        shift = Ent_ShiftPatternArray.Substring(Ent_Pos, 3);
+                                                        shift = Ent_ShiftPatternArray.Substring(Ent_Pos - 1, 3);
                                                     }
                                                 }
                                                 catch (Exception EX)
@@ -673,7 +673,7 @@ namespace RaltaTor
                                                     }
                                                     else
                                                     {
-                                                        shift = Ent_ShiftPatternArray.Substring(Ent_Pos, 3);
+                                                        shift = Ent_ShiftPatternArray.Substring(Ent_Pos - 1, 3);
                                                     }
                                                 }
                                                 catch (Exception EX)
