@@ -125,7 +125,7 @@ namespace Zaltezo._7
             // 
             this.txtOld.Location = new System.Drawing.Point(41, 95);
             this.txtOld.Margin = new System.Windows.Forms.Padding(4);
-            this.txtOld.Multiline = true;
+            this.txtOld.Multiline = false;
             this.txtOld.Name = "txtOld";
             this.txtOld.PasswordChar = '*';
             this.txtOld.Size = new System.Drawing.Size(300, 24);
@@ -182,7 +182,7 @@ namespace Zaltezo._7
             // 
             this.txtNew.Location = new System.Drawing.Point(388, 95);
             this.txtNew.Margin = new System.Windows.Forms.Padding(4);
-            this.txtNew.Multiline = true;
+            this.txtNew.Multiline = false;
             this.txtNew.Name = "txtNew";
             this.txtNew.PasswordChar = '*';
             this.txtNew.Size = new System.Drawing.Size(300, 24);
