@@ -557,7 +557,7 @@ namespace Zaltezo._7
         public static extern int FK_SetUDiskFileFKModel(int anHandleIndex, string strFKModel);
 
         [DllImport("FKAttend.dll", EntryPoint = "FK_USBReadAllEnrollDataCount", CharSet = CharSet.Ansi)]
-        public static extern int FK_USBReadAllEnrollDataCount(int anHandleIndex, int apnValue);
+        public static extern int FK_USBReadAllEnrollDataCount(int anHandleIndex, ref int apnValue);
 
         [DllImport("FKAttend.dll", EntryPoint = "FK_USBGetOneEnrollData", CharSet = CharSet.Ansi)]
         public static extern int FK_USBGetOneEnrollData(int anHandleIndex, ref int apnEnrollNumber, ref int apnBackupNumber, ref int apnMachinePrivilege, byte[] apnEnrollData, ref int apnPassword, ref int apnEnableFlag, [MarshalAs(UnmanagedType.LPStr)] ref string apstrEnrollName);

@@ -316,7 +316,7 @@ namespace Zaltezo._7
         public static extern int FK_SetUDiskFileFKModel(int anHandleIndex, string strFKModel);
 
         [System.Runtime.InteropServices.DllImport("FKAttend.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-        public static extern int FK_USBReadAllEnrollDataCount(int anHandleIndex, int apnValue);
+        public static extern int FK_USBReadAllEnrollDataCount(int anHandleIndex, ref int apnValue);
 
         /// <summary>
         /// A ref string marked LPStr is copied into a native ANSI buffer sized from the string

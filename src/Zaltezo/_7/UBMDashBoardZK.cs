@@ -151,7 +151,7 @@ namespace Zaltezo._7
         [DllImport("FKAttend.dll")]
         public static extern int FK_SetUDiskFileFKModel(int anHandleIndex, [MarshalAs(UnmanagedType.LPStr)] String strFKModel);
         [DllImport("FKAttend.dll")]
-        public static extern int FK_USBReadAllEnrollDataCount(int anHandleIndex, int apnValue);
+        public static extern int FK_USBReadAllEnrollDataCount(int anHandleIndex, ref int apnValue);
         [DllImport("FKAttend.dll")]
         public static extern int FK_USBGetOneEnrollData(int anHandleIndex, ref int apnEnrollNumber, ref int apnBackupNumber, ref int apnMachinePrivilege, byte[] apnEnrollData, ref int apnPassword, ref int apnEnableFlag, [MarshalAs(UnmanagedType.LPStr)] ref String apstrEnrollName);
         [DllImport("FKAttend.dll")]
