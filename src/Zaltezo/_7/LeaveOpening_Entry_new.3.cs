@@ -116,7 +116,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -213,7 +213,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -317,7 +317,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -378,7 +378,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -471,7 +471,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -533,7 +533,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -622,7 +622,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -686,7 +686,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -772,7 +772,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -835,7 +835,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -919,7 +919,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -980,7 +980,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -1064,7 +1064,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -1123,7 +1123,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -1208,7 +1208,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -1268,7 +1268,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -1352,7 +1352,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -1413,7 +1413,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -1499,7 +1499,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -1559,7 +1559,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -1646,7 +1646,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -1707,7 +1707,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
@@ -1793,7 +1793,7 @@ namespace Zaltezo._7
                                     dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
-                                                             "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                             "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                              "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                              "and year(DateOffice)=" + previous_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                              "where Empid=" + empid + " " +
@@ -1854,7 +1854,7 @@ namespace Zaltezo._7
                                     dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
-                                                                         "m.Opening-(select isnull(sum(LeaveValue),0) as TotalConsume from TRan_Attendance " +
+                                                                         "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
                                                                          "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " " +
                                                                          "and year(DateOffice)=" + current_year + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m " +
                                                                          "where Empid=" + empid + " " +
