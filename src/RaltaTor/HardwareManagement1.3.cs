@@ -214,8 +214,9 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
 
                     // The loop runs until result1 passes the last row index. result1 is advanced
                     // elsewhere, apparently when the device acknowledges a row. If it never
-                    // advances, this loop spins without end on the UI thread. With zero rows, the
-                    // condition is already met and the loop is skipped.
+                    // advances, this loop resends until the device's session is gone, pumping the
+                    // UI as it waits. With zero rows, the condition is already met and the loop is
+                    // skipped.
                     while (!(Database.result1 > dtp.Rows.Count - 1))
                     {
 
@@ -261,7 +262,10 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
 
 
                         }
-
+                        if (WebSocketLoader.GetSessionByID(deviceserialno) == null)
+                            break;
+                        System.Windows.Forms.Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
                     }
 
                     System.Threading.Thread.Sleep(2000);
