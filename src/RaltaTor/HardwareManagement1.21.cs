@@ -332,6 +332,10 @@ namespace RaltaTor
 
                             }
                         }
+                        if (WebSocketLoader.GetSessionByID(whereloc) == null)
+                            break;
+                        Application.DoEvents();
+                        Thread.Sleep(50);
                     }
                     Thread.Sleep(2000);
                     WebSocketLoader.enabledevice(whereloc);
