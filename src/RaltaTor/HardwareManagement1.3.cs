@@ -33,30 +33,7 @@ namespace RaltaTor
             // are written and enabled again afterwards, even if one write throws.
             if (txtmachinetype.Text == "RS 70" || txtmachinetype.Text == "Finger+ Face Device(S)" || txtmachinetype.Text.Trim() == "AMF 24" || txtmachinetype.Text == "B-500" || txtmachinetype.Text == "B-520" || txtmachinetype.Text == "K 30")
             {   
-                sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 0);
-                try
-                {
-                    // RowCount - 1 skips the grid's trailing new-row placeholder. Column 1 holds the
-                    // Select flag and column 0 holds the enrolment id.
-                    for (int i = 0; i < dataGridView1.RowCount - 1; i++)
-                    {
-                        // Comparing the text "TRUE" accepts the checkbox value whether it is stored as
-                        // a bool or a string. A null cell throws here.
-                        if (dataGridView1.Rows[i].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
-                        {
-                            setDataSB_Set_Admin(int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString()));
-                        }
-                    }
-                }
-                catch
-                {
-                    k.Hide();
-                    throw;
-                }
-                finally
-                {
-                    sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 1);
-                }
+                WriteTickedRowsSB(setDataSB_Set_Admin, k);
             }
 
             // These models share the FK driver path with the two lists below. Each ticked id is

@@ -13,6 +13,37 @@ namespace RaltaTor
 {
     public partial class HardwareManagement1 : DoNetDrive.Protocol.Fingerprint.Test.frmNodeForm
     {
+        /// <summary>
+        /// Runs write for the enroll id (column 0) of each ticked row (column 1) of the grid with the
+        /// SBXPC device disabled, and enables it again afterwards, even if one write throws; a throw
+        /// also hides the wait form. RowCount - 1 skips the grid's trailing new-row placeholder, and
+        /// comparing the text "TRUE" accepts the tick whether it is stored as a bool or a string. A
+        /// null cell throws.
+        /// </summary>
+        private void WriteTickedRowsSB(Action<int> write, Form wait)
+        {
+            sbxpc.SBXPCDLL.EnableDevice(Program.gMachineNumber, 0);
+            try
+            {
+                for (int i = 0; i < dataGridView1.RowCount - 1; i++)
+                {
+                    if (dataGridView1.Rows[i].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
+                    {
+                        write(int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString()));
+                    }
+                }
+            }
+            catch
+            {
+                wait.Hide();
+                throw;
+            }
+            finally
+            {
+                sbxpc.SBXPCDLL.EnableDevice(Program.gMachineNumber, 1);
+            }
+        }
+
         private void Btn_RemoveAdmin_Click(object sender, EventArgs e)
         {
             DialogResult dlResult = MessageBox.Show(@"Are you confirm to delete Admin", "Message", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Exclamation);
@@ -54,28 +85,7 @@ namespace RaltaTor
             }
             if (txtmachinetype.Text == "RB-Series" || txtmachinetype.Text == "RS 70" || txtmachinetype.Text == "T304F+" || txtmachinetype.Text == "Pro 1400F" || txtmachinetype.Text == "Pro 1100F" || txtmachinetype.Text == "RS910" || txtmachinetype.Text == "T501F Mini" || txtmachinetype.Text == "Finger+ Face Device(S)" || txtmachinetype.Text.Trim() == "AMF 24" || txtmachinetype.Text == "生物识别考勤系统" || txtmachinetype.Text == "生物識別考勤系統" || txtmachinetype.Text == "Biometric Attendnace System" || txtmachinetype.Text.Trim() == "AMF 23+" || txtmachinetype.Text.Trim() == "AMF 60" || txtmachinetype.Text.Trim() == "AMF 1100 Mini" || txtmachinetype.Text == "RS 70F" || txtmachinetype.Text == "T 28F" || txtmachinetype.Text.Trim() == "EN-Finger" || txtmachinetype.Text.Trim() == "EN-Face/Finger" || txtmachinetype.Text == "T304-Mini" || txtmachinetype.Text == "RS9W" || txtmachinetype.Text == "RS9N" || txtmachinetype.Text == "AMF 700" || txtmachinetype.Text == "T302" || txtmachinetype.Text == "T304" || txtmachinetype.Text == "RS850" || txtmachinetype.Text == "T401 Old" || txtmachinetype.Text == "T501F" || txtmachinetype.Text == "RS850F+" || txtmachinetype.Text == "T6" || txtmachinetype.Text == "T11" || txtmachinetype.Text == "T52F (Old)" || txtmachinetype.Text == "T401F +")
             {
-                // The device is disabled during the per-user writes and enabled again afterwards,
-                // even if one write throws.
-                sbxpc.SBXPCDLL.EnableDevice(Program.gMachineNumber, 0);
-                try
-                {
-                    for (int i = 0; i < dataGridView1.RowCount - 1; i++)
-                    {
-                        if (dataGridView1.Rows[i].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
-                        {
-                            setDataSB_Remove_Admin(int.Parse(dataGridView1.Rows[i].Cells[0].Value.ToString()));
-                        }
-                    }
-                }
-                catch
-                {
-                    Wf.Hide();
-                    throw;
-                }
-                finally
-                {
-                    sbxpc.SBXPCDLL.EnableDevice(Program.gMachineNumber, 1);
-                }
+                WriteTickedRowsSB(setDataSB_Remove_Admin, Wf);
             }
             if (txtmachinetype.Text == "TF2001" || txtmachinetype.Text == "ST-00401F" || txtmachinetype.Text == "ST-0052F" || txtmachinetype.Text == "ST-0052F+" || txtmachinetype.Text == "ST-0061F" || txtmachinetype.Text == "pro ST-10001" || txtmachinetype.Text == "pro ST-11000" || txtmachinetype.Text == "pro ST-14000" || txtmachinetype.Text == "pro ST-17000" || txtmachinetype.Text == "pro ST-18000" || txtmachinetype.Text == "ST-14000T")
             {

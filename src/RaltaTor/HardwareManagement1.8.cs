@@ -79,26 +79,7 @@ namespace RaltaTor
                 }
                 else
                 {
-                    sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 0);
-                    try
-                    {
-                        for (int n = 0; n < dataGridView1.RowCount - 1; n++)
-                        {
-                            if (dataGridView1.Rows[n].Cells[1].Value.ToString().ToUpper().Equals("TRUE"))
-                            {
-                                setDataSB(int.Parse(dataGridView1.Rows[n].Cells[0].Value.ToString()));
-                            }
-                        }
-                    }
-                    catch
-                    {
-                        frmWait.Hide();
-                        throw;
-                    }
-                    finally
-                    {
-                        sbxpc.SBXPCDLL.EnableDevice(Zaltezo._7.Program.gMachineNumber, 1);
-                    }
+                    WriteTickedRowsSB(setDataSB, frmWait);
                 }
             }
             #endregion
