@@ -594,20 +594,6 @@ namespace Zaltezo._7
                                 dtraw = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select SHIFTATTENDED as SHIFT, left(Datename(weekday, dateoffice),3)  as Days,   Dateoffice, isnull(presentvalue,0) as presentvalue ,isnull(absentvalue,0) as absentvalue ,isnull(OTDuration,0) as OTDuration, isnull(Holiday_Value,0) as Holiday_Value  ,isnull(Wo_Value,0) as Wo_Value ,isnull(HoursWorked,0)  as HoursWorked, isnull(EarlyDeparture,0) as EarlyDeparture ,isnull(LateArrival,0) as LateArrival, isnull(LeaveAmount,0) as LateArrival ,Status ,isnull( OTDURATION,0)  AS [OTDuration] , isnull( LeaveAmount,0) as LeaveAmount,  convert(char(5),IN1,108)  AS [InTime],  convert(char(5),OUT2,108)     AS [OutTime] from Tran_Attendance where convert(varchar,dateoffice,112) between convert(varchar,'" + DateTime.Parse(Database.rptfrdt).ToString("yyyyMMdd") + "',112) and  convert(varchar,'" + DateTime.Parse(Database.rpttodt).ToString("yyyyMMdd") + "',112) and empid=" + dt1.Rows[i]["empid"].ToString() + "  Order by Dateoffice ");
                             }
 
-                            // Lines the attendance rows up by day of month, so row d1 is day d1 + 1.
-                            // A day with no attendance row gets an empty row.
-                            DataTable dtday = dtraw.Clone();
-                            for (int d2 = 1; d2 <= tdt.Day; d2++)
-                            {
-                                DataRow rday = dtday.NewRow();
-                                foreach (DataRow rr in dtraw.Rows)
-                                {
-                                    if (DayOfRow(rr) == d2) { rday.ItemArray = rr.ItemArray; break; }
-                                }
-                                dtday.Rows.Add(rday);
-                            }
-                            if (dtraw.Rows.Count > 0) dtraw = dtday;
-
                             // tpd, twd, thd, tad and tld count days and may hold fractions such as
                             // 0.5. tlah, thr, twh and toth hold minutes. All of them restart at
                             // zero for each employee.
@@ -620,7 +606,9 @@ namespace Zaltezo._7
                             System.TimeSpan diff = tdt - frmdt;
                             // Runs diff.Days + 1 times, once per calendar day. A 30-day month
                             // fills Date1 to Date30 and leaves the Date31 group empty. Day d1
-                            // reads attendance row d1, which the lining-up above makes day d1 + 1.
+                            // reads attendance row d1, which is taken as day d1 + 1. When a day has
+                            // no row, an empty row is inserted at d1, as optperfomence_Click
+                            // does.
                             for (int d1 = 0; d1 <= diff.Days; d1++)
                             {
                                 // Any failure on a day goes to the catch below, which writes
@@ -629,6 +617,8 @@ namespace Zaltezo._7
                                 // before the failure stay in place.
                                 try
                                 {
+                                    if (dtraw.Rows.Count > d1 && DayOfRow(dtraw.Rows[d1]) > d1 + 1)
+                                        dtraw.Rows.InsertAt(dtraw.NewRow(), d1);
                                     // With no attendance rows at all, every day gets the "00:00"
                                     // placeholders, and all totals stay 0.
                                     if (dtraw.Rows.Count > 0)
