@@ -513,7 +513,7 @@ namespace Zaltezo._7
                                     // because the calculation works from that day's duty roster.
                                     // Each step has its own try, so a failed roster does not stop
                                     // the attendance step.
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connectionString);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString);
 
                                 }
                                 catch (Exception ex)
