@@ -319,7 +319,7 @@ namespace Zaltezo._7
                         string sql = "Select Tran_MachineRawPunchId as Rwid,Empname,Dept_Name,t1.Cardno,t1.MachineNo,CONVERT(VARCHAR(26), PunchDateTime, 109) as PunchDateTime,ismanual as AttendanceType " +
                                      " from " +
                                      " dbo.Mst_Employee e, dbo.Temp_empid t ,dbo.Mst_department d ,dbo.Tran_MachineRawPunch t1 where e.empid=t.empid And e.Deptid=d.DeptId  and e.CardNo=t1.cardno " +
-                                     " and  t1.MachineNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and convert(char(10),punchdatetime,101) between '" + str_todate1 + "' and  '" + str_todate22 + "' order by PunchDateTime  ";
+                                     " and  t1.MachineNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and punchdatetime >= convert(datetime,'" + str_todate1 + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + str_todate22 + "',101)) order by PunchDateTime  ";
                         DataTable dt = Database.ExecuteTextDataTable(Database.constr, sql);
                         if (dt.Rows.Count > 0)
                         {
@@ -350,7 +350,7 @@ namespace Zaltezo._7
                     string sql = "Select Tran_MachineRawPunchId as Rwid,Empname,Dept_Name,t1.Cardno,t1.MachineNo,CONVERT(VARCHAR(26), PunchDateTime, 109) as PunchDateTime,ismanual as AttendanceType" +
                                  " from " +
                                  " dbo.Mst_Employee e, dbo.Temp_empid t ,dbo.Mst_department d ,dbo.Tran_MachineRawPunch t1 where e.empid=t.empid And e.Deptid=d.DeptId  and e.CardNo=t1.cardno " +
-                                 " and t1.CardNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and convert(char(10),punchdatetime,101) between '" + str_todate1 + "' and  '" + str_todate22 + "' order by PunchDateTime  ";
+                                 " and t1.CardNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and punchdatetime >= convert(datetime,'" + str_todate1 + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + str_todate22 + "',101)) order by PunchDateTime  ";
                     DataTable dt = Database.ExecuteTextDataTable(Database.constr, sql);
                     if (dt.Rows.Count > 0)
                     {
@@ -379,7 +379,7 @@ namespace Zaltezo._7
                     string sql = "Select Empname,Dept_Name,t1.Cardno,t1.MachineNo,CONVERT(VARCHAR(26), PunchDateTime, 109) as PunchDateTime,ismanual as AttendanceType " +
                                  " from " +
                                  " dbo.Mst_Employee e, dbo.Temp_empid t ,dbo.Mst_department d ,dbo.Tran_MachineRawPunch t1 where e.empid=t.empid And e.Deptid=d.DeptId  and e.CardNo=t1.cardno  " +
-                                 " and convert(char(10),punchdatetime,101) between '" + str_todate1 + "' and  '" + str_todate22 + "' order by PunchDateTime  ";
+                                 " and punchdatetime >= convert(datetime,'" + str_todate1 + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + str_todate22 + "',101)) order by PunchDateTime  ";
                     DataTable dt = Database.ExecuteTextDataTable(Database.constr, sql);
                     if (dt.Rows.Count > 0)
                     {
@@ -608,7 +608,7 @@ namespace Zaltezo._7
 
 
             DataTable dt;
-            dt = Database.ExecuteTextDataTable(Database.constr, "select empname,EmpCode,Cardno,Phoneno, Sms1Text as inSMS,Sms2Text as OutSMS,Sms3Text as OutSms  from tran_Attendance  t ,mst_employee e where e.empid=t.empid  and  convert(char(10),dateoffice,101)='" + dateTimePicker1.Text.Replace("'", "''") + "' ");
+            dt = Database.ExecuteTextDataTable(Database.constr, "select empname,EmpCode,Cardno,Phoneno, Sms1Text as inSMS,Sms2Text as OutSMS,Sms3Text as OutSms  from tran_Attendance  t ,mst_employee e where e.empid=t.empid  and  convert(char(10),dateoffice,101)='" + dateTimePicker1.Value.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' ");
             gv_Details.DataSource = dt;
         }
 
@@ -1004,7 +1004,7 @@ namespace Zaltezo._7
             // 
             // dateTimePicker1
             // 
-            // The SMS list matches convert(char(10),dateoffice,101), mm/dd/yyyy, with this Text.
+            // Shown as the SMS list matches the date: convert(char(10),dateoffice,101), mm/dd/yyyy.
             this.dateTimePicker1.CustomFormat = "MM/dd/yyyy";
             this.dateTimePicker1.Format = System.Windows.Forms.DateTimePickerFormat.Custom;
             this.dateTimePicker1.Location = new System.Drawing.Point(750, 48);
