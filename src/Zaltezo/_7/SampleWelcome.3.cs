@@ -900,7 +900,7 @@ namespace Zaltezo._7
                     // whose wo_value and Holiday_value are not 1.00, and whose leavevalue is 0.00.
                     // Both sides of the date test are MM/dd/yyyy strings, since convert style 101
                     // formats dates that way.
-                    DataTable dt2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select RowID,Sms3, e.empid,E.phoneNo,e.empname   FROM Tran_Attendance t,Mst_Employee e  wHERE in1 is null aND   convert(char(10),DateOffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + @"'  and  e.EmpId=t.EmpId and  e.active=1  And sms3=0 ANd len(e.phoneno )>9  and  wo_value<>1.00 and Holiday_value<>1.00 and leavevalue=0.00  and SHIFTATTENDED='" + shiftCode.Replace("'", "''") + "'");
+                    DataTable dt2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select RowID,Sms3, e.empid,E.phoneNo,e.empname   FROM Tran_Attendance t,Mst_Employee e  wHERE in1 is null aND   convert(char(10),DateOffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + @"'  and  e.EmpId=t.EmpId and  e.active=1  And sms3=0 ANd len(e.phoneno )>9  and  wo_value<>1.00 and Holiday_value<>1.00 and leavevalue=0.00  and SHIFTATTENDED='" + shiftCode.Replace("'", "''") + "'");
                     if (dt2.Rows.Count > 0)
                     {
                         // Nothing is sent unless the first Sms_Api row has both Active and
@@ -986,10 +986,10 @@ namespace Zaltezo._7
                         // shift starting at 09:30 with the default 01:30 delay gives sum2 = 11 *
                         // 60 + 0 = 660, so alerts go out from 11:01 onwards, not at 11:00.
                         int sum = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
-                        // Hours and Minutes drop the day part of the TimeSpan, so a start plus
-                        // delay past midnight wraps. For example, 23:00 + 01:30 gives sum2 = 0 *
-                        // 60 + 30 = 30.
-                        int sum2 = time.Hours * 60 + time.Minutes;
+                        // TotalMinutes keeps the day part of the TimeSpan, so a start plus
+                        // delay past midnight does not wrap. For example, 23:00 + 01:30 gives
+                        // sum2 = 1470, which sum never exceeds.
+                        int sum2 = (int)time.TotalMinutes;
                         if (sum > sum2)
                         {
                             // This can run on every pass after the shift deadline. Only rows whose
@@ -1003,6 +1003,7 @@ namespace Zaltezo._7
             }
             catch (Exception ex)
             {
+                timer4.Start();
             }
         }
 
