@@ -785,7 +785,7 @@ namespace Zaltezo._7
                 }
                 catch (Exception ex)
                 {
-
+                    timer3.Start();
                 }
             }
 
