@@ -137,6 +137,7 @@ namespace Zaltezo._7
                     // This punch's photo, or none: the in/out image below must not take the previous punch's.
                     Database.photodata1 = "";
                     byte[] bytes = null;
+                    byte[] photoBytes = null;
                     try
                     {
                         bytes = StringToByteArray(e.astrLogImage);
@@ -157,6 +158,7 @@ namespace Zaltezo._7
 
 
                         Database.photodata1 = Convert.ToBase64String(bytes);
+                        photoBytes = bytes;
                         Database.RealtimeEvent = 1;
                     }
                     catch (Exception ex)
@@ -290,7 +292,7 @@ namespace Zaltezo._7
 
                                     }
                                 }
-                                else
+                                else if (bytes != null)
                                 {
 
                                     Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(bytes) + "'," + dtDetMax + ")");
@@ -363,9 +365,9 @@ namespace Zaltezo._7
                                     dtpic1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt11.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + thisDate.ToString("yyyyMMdd") + "'");
 
                                 }
-                                if (dtpic1.Rows.Count > 0)
+                                if (dtpic1.Rows.Count > 0 && photoBytes != null)
                                 {
-                                    var bytes11 = Convert.FromBase64String(Database.photodata1);
+                                    var bytes11 = photoBytes;
 
                                     if (dtpic1.Rows[0]["in_imageData"].ToString().Trim() == "")
                                     {
