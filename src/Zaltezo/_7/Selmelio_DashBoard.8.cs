@@ -137,6 +137,7 @@ namespace Zaltezo._7
                     // This punch's photo, or none: the in/out image below must not take the previous punch's.
                     Database.photodata1 = "";
                     byte[] SampleBytes = null;
+                    string photoBase64 = null;
                     try
                     {
                         SampleBytes = StringToByteArray(e.astrLogImage);
@@ -150,6 +151,7 @@ namespace Zaltezo._7
                         Image returnImage = Image.FromStream(ms);
                         pictureBox57.Image = returnImage;
                         Database.photodata1 = Convert.ToBase64String(SampleBytes);
+                        photoBase64 = Database.photodata1;
                         Database.RealtimeEvent = 1;
                     }
                     catch (Exception ex)
@@ -338,7 +340,7 @@ namespace Zaltezo._7
 
                             if (dtvscib.Rows.Count > 0)
                             {
-                                Byte[] data = Convert.FromBase64String(Database.photodata1);
+                                Byte[] data = Convert.FromBase64String(photoBase64);
 
                                 if (dtvscib.Rows[0]["in_imageData"].ToString().Trim() == "")
                                 {
@@ -463,6 +465,7 @@ namespace Zaltezo._7
                 }
                 catch (Exception ex)
                 {
+                    return;
                 }
 
             }
