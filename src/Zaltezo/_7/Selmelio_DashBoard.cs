@@ -72,10 +72,16 @@ namespace Zaltezo._7
                 catch (Exception ex)
                 {
                     // On SQL Server, any failure of the read is treated as a missing table. The
-                    // table is created and seeded with English. On Access a failure leaves
-                    // Database.language as it was.
-                    Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-                    Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
+                    // table is created and seeded with English where that succeeds. On Access a
+                    // failure leaves Database.language as it was.
+                    try
+                    {
+                        Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
+                        Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
+                    }
+                    catch (Exception)
+                    {
+                    }
                     Database.language = "English";
                 }
             }
@@ -472,11 +478,12 @@ namespace Zaltezo._7
                         }
                         try
                         {
-                            // This runs whenever any candidate row exists, even when sending is
-                            // switched off. It marks every row for today with no in-punch, across
-                            // all shifts, so later calls for other shifts find nothing for those
-                            // rows.
-                            Database.ExecuteText(Database._WF_APPLICATION, "update Tran_Attendance Set Sms3=1  WHere convert(char,dateoffice,112) ='" + DateTime.Now.ToString("yyyyMMdd") + "'  and      in1 is null");
+                            // This runs when any candidate row exists and sending is switched on.
+                            // It marks every row for today with no in-punch in the given shift.
+                            if (dtSmsApi.Rows[0]["Active"].ToString().Trim() == "1" && dtSmsApi.Rows[0]["AbsentStat"].ToString().Trim() == "1")
+                            {
+                                Database.ExecuteText(Database._WF_APPLICATION, "update Tran_Attendance Set Sms3=1  WHere convert(char,dateoffice,112) ='" + DateTime.Now.ToString("yyyyMMdd") + "'  and      in1 is null  and SHIFTATTENDED='" + SqlEscape(shiftCode) + "'");
+                            }
                         }
                         catch (Exception ex)
                         {
