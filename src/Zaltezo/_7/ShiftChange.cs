@@ -71,8 +71,8 @@ namespace Zaltezo._7
                 }
                 string per1 = "";
                 // The form stays open only if entry 30 is in the comma-separated per list. An
-                // entry is compared when its comma is reached, so an entry with no comma after it
-                // is never compared: "30,21" passes and "21,30" does not.
+                // entry is compared when its comma is reached, and the last entry after the loop,
+                // so "30,21" and "21,30" both pass.
                 int str1 = 30;
                 bool b = false;
                 foreach (char c in per)
@@ -91,6 +91,7 @@ namespace Zaltezo._7
 
                     }
                 }
+                if (per1.Length > 0 && str1 == Convert.ToInt32(per1)) b = true;
                 if (b == true)
                 {
 
@@ -577,6 +578,11 @@ namespace Zaltezo._7
         {
             try
             {
+                if (cb_SelectShift.Text.Trim() == "--Select--")
+                {
+                    MessageBox.Show("Message: Please select a shift.");
+                    return;
+                }
                 qry4 = "";
                 string startdate = "";
                 string enddate = "";
@@ -587,9 +593,11 @@ namespace Zaltezo._7
                 startdate = txtdate.Text.Substring(3, 2) + "/" + txtdate.Text.Substring(0, 2) + "/" + txtdate.Text.Substring(6, 4);
                 enddate = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
                 // All Employee walks every listed item and ignores check marks. Few Employee takes
-                // only checked items, so with none checked nothing is updated. Each employee is a
-                // separate update with no shared transaction. An exception stops the loop, leaves
-                // earlier employees changed and skips the message below.
+                // only checked items, so with none checked nothing is updated. On Access the
+                // updates run after the loop in one transaction, so an error keeps none of them. On
+                // the server each employee is a separate call; an exception stops the loop, leaves
+                // earlier employees changed and is shown.
+                List<string> queries = new List<string>();
                 if (rb_AllEmployee.Checked == true)
                 {
                     foreach (DataRowView drFewEmp in checkedListBox5_Employee.Items)
@@ -600,7 +608,7 @@ namespace Zaltezo._7
                             // their value. SHIFT and SHIFTATTENDED both get the chosen code,
                             // trimmed, with single quotes doubled for the string literal.
                             string str = "  UPDATE  [Tran_Attendance] SET [SHIFT]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "',[SHIFTATTENDED]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "' Where  [DateOFFICE]  between  #" + startdate + "# and   #" + enddate + "# and  [SHIFT]<>'OFF' and [EmpId]=" + drFewEmp[0] + "";
-                            AccessDataBase.InsertData(str);
+                            queries.Add(str);
                         }
                         else
                         {
@@ -625,7 +633,7 @@ namespace Zaltezo._7
                         if (Database.dbtype == "MS ACCESS")
                         {
                             string str = "  UPDATE  [Tran_Attendance] SET [SHIFT]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "',[SHIFTATTENDED]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "' Where  [DateOFFICE]  between  #" + startdate + "# and   #" + enddate + "# and  [SHIFT]<>'OFF' and [EmpId]=" + drFewEmp1[0] + "";
-                            AccessDataBase.InsertData(str);
+                            queries.Add(str);
                         }
                         else
                         {
@@ -638,11 +646,16 @@ namespace Zaltezo._7
                     }
                 }
 
+                if (queries.Count > 0 && !AccessDataBase.ExecuteBatchUpdate(queries.ToArray()))
+                {
+                    MessageBox.Show("Message: Shift not changed.");
+                    return;
+                }
                 MessageBox.Show("Message: Shift Change Successfully.");
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show("Message: " + ex.Message);
             }
 
         }
@@ -806,6 +819,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    checkedListBox5_Employee.DataSource = null;
                     checkedListBox5_Employee.Items.Clear();
                 }
             }
@@ -823,7 +837,7 @@ namespace Zaltezo._7
 
         /// <summary>
         /// Works like fillemployeeDesig, but qry4 is cleared below, so designation does not narrow
-        /// the result. Changes in the designation list also land here.
+        /// the result. Changes in the designation list go to fillemployeeDesig.
         /// </summary>
         private void fillemployee()
         {
@@ -942,6 +956,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    checkedListBox5_Employee.DataSource = null;
                     checkedListBox5_Employee.Items.Clear();
                 }
             }
@@ -1057,9 +1072,8 @@ namespace Zaltezo._7
 
         /// <summary>
         /// CheckedChanged fires for both the button that gains the check and the one that loses it,
-        /// hence the Checked test. The handler checks every company, then reloads all branches
-        /// ordered by CompanyID on the server connection. This reload is not limited by the
-        /// Branch_Per list used at load.
+        /// hence the Checked test. The handler checks every company, then reloads the branches
+        /// of the Branch_Per list as the load does.
         /// </summary>
         private void rb_AllCompany_CheckedChanged(object sender, EventArgs e)
         {
@@ -1075,7 +1089,16 @@ namespace Zaltezo._7
             }
             if (rb_AllCompany.Checked)
             {
-                DataTable dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch order by CompanyID");
+                string str = (Database.Branch_Per == null || Database.Branch_Per.ToString().Length == 0) ? "0" : Database.Branch_Per.ToString();
+                DataTable dt;
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    dt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from   mst_branch where BranchId in(" + str + ") order by  Branch_Name");
+                }
+                else
+                {
+                    dt = Database.ExecuteTextDataTable(Database.constr, "Select  BranchId,Branch_name from   mst_branch where BranchId in(" + str + ") Order By  Branch_Name");
+                }
                 checkedListBox2_Branch.DataSource = dt;
                 checkedListBox2_Branch.DisplayMember = dt.Columns[1].ToString();
                 checkedListBox2_Branch.ValueMember = dt.Columns[0].ToString();
@@ -1184,7 +1207,7 @@ namespace Zaltezo._7
 
         private void checkedListBox4_Designation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            fillemployee();
+            fillemployeeDesig();
         }
 
         private void rb_FewEmployee_CheckedChanged(object sender, EventArgs e)
