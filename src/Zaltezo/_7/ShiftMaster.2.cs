@@ -272,6 +272,8 @@ namespace Zaltezo._7
                         }
 
 
+                        if (checkcode != 1 && checkcode != 9)
+                        {
                         DataTable dtdd = new DataTable();
 
                         if (Database.dbtype == "MS ACCESS")
@@ -329,11 +331,18 @@ namespace Zaltezo._7
                         else
                         {
                             // SqlNumber parses with the invariant culture and throws on empty or
-                            // non-numeric text. In this add branch there is no try block around
-                            // it, so the exception leaves the handler.
+                            // non-numeric text. As in the edit branch, a try block keeps the
+                            // exception from leaving the handler.
+                            try
+                            {
                             Database.ExecuteText(Database.constr, " Update  mst_shift  set  Earlyignore= '" + earlyignore + "' ," +
                                                       "MaxEarlyComming2=" + SqlNumber(txtmaxearly2.Text.Trim()) + "," +
                                                       "MaxLateGoing2=" + SqlNumber(txtmaxrate2.Text.Trim()) + " where shiftid=" + xx + "");
+                            }
+                            catch (Exception ex)
+                            {
+
+                            }
                         }
 
                         int twoshiftinaday = 0;
@@ -362,6 +371,7 @@ namespace Zaltezo._7
                         // From here on, shift_id refers to the saved row, so the lunch-deduction
                         // update below applies to the new shift as well.
                         shift_id = xx;
+                        }
                     }
                     else
                     {
