@@ -297,6 +297,8 @@ namespace Zaltezo._7
                             err = TelreVo.BusinessObject.InsertMst_Shift(txtShiftCode.Text.ToString().Trim(), txtShiftName.Text.ToString().Trim(), StartTime, EndTime, ShiftDuration, Break1Begun, Break1End, Break1Duration, Break2Begun, Break2End, Break2Duration, Convert.ToInt32(Database.uid.ToString()));
                         }
 
+                        if (err != 1 && err != 9)
+                        {
                         DataTable dt = new DataTable();
                         if (Database.dbtype == "MS ACCESS")
                         {
@@ -311,6 +313,7 @@ namespace Zaltezo._7
                         // The weekly-off, punch and two-shift settings are written in separate
                         // UPDATE statements after the insert, keyed on this id.
                         int ShiftIdno = Convert.ToInt32(dt.Rows[0]["shiftid"].ToString());
+                        exist = ShiftIdno;
                         if (Database.dbtype == "MS ACCESS")
                         {
                             AccessDataBase.InsertData(" Update  mst_shift  set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + ShiftIdno + "");
@@ -382,6 +385,7 @@ namespace Zaltezo._7
 
                         {
                             Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + ShiftIdno + "");
+                        }
                         }
                     }
                     else
@@ -559,8 +563,10 @@ namespace Zaltezo._7
                             }
                         }
 
-                        catch (Exception)
+                        catch (Exception ex)
                         {
+                            err = 9;
+                            MessageBox.Show(ex.Message);
                         }
                     }
 
