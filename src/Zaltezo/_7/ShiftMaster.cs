@@ -44,9 +44,9 @@ namespace Zaltezo._7
         int ID = 0;
         /// <summary>
         /// Loads every setting of the clicked shift into the form: the lookup lists first, then the
-        /// shift's own values. Any exception is swallowed by the outer catch, so a failure part way
-        /// through leaves the controls holding a mix of the new shift and whatever was shown
-        /// before.
+        /// shift's own values. The outer catch reports a failure to load a picked row, and a
+        /// failure part way through leaves the controls holding a mix of the new shift and
+        /// whatever was shown before.
         /// </summary>
         private void gv_ShiftDetails_Click(object sender, EventArgs e)
         {
@@ -640,9 +640,10 @@ namespace Zaltezo._7
 
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                if (gv_ShiftDetails.CurrentCell != null)
+                    MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             }
 
