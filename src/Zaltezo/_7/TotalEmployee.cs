@@ -183,7 +183,7 @@ namespace Zaltezo._7
             {
                 string query1 = "select EmpCode, CardNo, EmpName, FatherName, PhoneNo, EmailAddress from Mst_Employee " +
                     "  where EmpName like '" + txtSearchEmp.Text.Replace("'", "''") + "%'   order by Empcode";
-                DataTable dt = Database.ExecuteTextDataTable(Database.constr, query1);
+                DataTable dt = Database.dbtype == "MS ACCESS" ? AccessDataBase.GetDataTable(query1) : Database.ExecuteTextDataTable(Database.constr, query1);
                 // An empty box or a search with no matches leaves the grid showing its previous
                 // rows.
                 if (dt.Rows.Count > 0 && txtSearchEmp.Text.ToString().Length > 0)
@@ -227,10 +227,18 @@ namespace Zaltezo._7
 
         private void gv_TotalEmployee_Click(object sender, EventArgs e)
         {
+            if (gv_TotalEmployee.CurrentCell == null)
+            {
+                return;
+            }
             int s = gv_TotalEmployee.CurrentCell.RowIndex;
             // Cell 0 is read as the employee code, so every query on this form must keep EmpCode
             // as its first column.
-            Database.CountId = int.Parse(gv_TotalEmployee.Rows[s].Cells[0].Value.ToString());
+            int id;
+            if (int.TryParse(Convert.ToString(gv_TotalEmployee.Rows[s].Cells[0].Value), out id))
+            {
+                Database.CountId = id;
+            }
         }
     }
 }
