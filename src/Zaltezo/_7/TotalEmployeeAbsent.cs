@@ -75,6 +75,7 @@ namespace Zaltezo._7
                     else
                     {
                         Database.Branch_Per = "0";
+                        branch = "0";
                     }
                     DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
                     if (totalemployeeabsent.Rows.Count > 0)
@@ -139,6 +140,7 @@ namespace Zaltezo._7
                     else
                     {
                         Database.Branch_Per = "0";
+                        branch = "0";
                     }
                     DataTable totalemployeeabsent;
                     if (Database.dbtype == "MS ACCESS")
@@ -202,8 +204,16 @@ namespace Zaltezo._7
             try
             {
                 string searchName = txtSearchEmp.Text.Replace("'", "''");
-                DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.absentvalue=1  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' and  empname like '" + searchName + "%' order by dateoffice");
-                if (totalemployeeabsent.Rows.Count > 0 && txtSearchEmp.Text.ToString().Length > 0)
+                DataTable totalemployeeabsent;
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    totalemployeeabsent = AccessDataBase.GetDataTable("SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy") + "# and  me.EmpName like '" + searchName + "%' order by dateoffice");
+                }
+                else
+                {
+                    totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' and  empname like '" + searchName + "%' order by dateoffice");
+                }
+                if (txtSearchEmp.Text != "Search Employee")
                 {
                     gv_TotalEmployeeAbsent.DataSource = totalemployeeabsent;
                 }
