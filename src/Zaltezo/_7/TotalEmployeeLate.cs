@@ -70,9 +70,9 @@ namespace Zaltezo._7
         }
         public void Binddata()
         {
-            // Only Spanish and Korea get localized column headings, and they always query SQL
-            // Server. The Access path exists only in the final branch.
-            if (Database.language == "Spanish")
+            // Only Spanish and Korea on SQL Server get localized column headings. The Access
+            // path exists only in the final branch.
+            if (Database.language == "Spanish" && Database.dbtype != "MS ACCESS")
             {
                 try
                 {
@@ -96,7 +96,7 @@ namespace Zaltezo._7
                 {
                 }
             }
-            else if (Database.language == "Korea")
+            else if (Database.language == "Korea" && Database.dbtype != "MS ACCESS")
             {
                 try
                 {
@@ -149,6 +149,7 @@ namespace Zaltezo._7
                 }
                 catch (Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
         }
@@ -188,10 +189,18 @@ namespace Zaltezo._7
                 // literal.
                 string searchText = txtSearchEmp.Text.Replace("'", "''");
                 // The trailing % makes this a prefix match, so "Jo" finds "John" and "Joan". This
-                // query always uses SQL Server and English headings.
-                dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' and  empname like '" + searchText + "%' order by dateoffice");
-                // With no matches, or an emptied box, the grid keeps showing the previous rows.
-                if (dt.Rows.Count > 0 && txtSearchEmp.Text.ToString().Length > 0)
+                // query uses English headings.
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    string MSAexe = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')  AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy") + "# and  empname like '" + searchText + "%' order by dateoffice";
+                    dt = AccessDataBase.GetDataTable(MSAexe);
+                }
+                else
+                {
+                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' and  empname like '" + searchText + "%' order by dateoffice");
+                }
+                // The placeholder is not searched; an emptied box matches every row.
+                if (txtSearchEmp.Text != "Search Employee")
                 {
                     gv_totalEmployeeLate.DataSource = dt;
                 }
