@@ -116,7 +116,7 @@ namespace Zaltezo._7
                   ", dbo.Mst_Department where " +
                   " me.DeptId = dbo.Mst_Department.DeptId and Ta.EmpId = me.EmpId" +
                   "  and LEN(ta.IN1)>10 and convert(varchar(10),ta.dateoffice,101)=" +
-                              "'" + System.DateTime.Now.ToString("MM/dd/yyyy") + "'" +
+                              "'" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'" +
                    " order by dateoffice");
 
                     }
