@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -113,7 +114,7 @@ namespace Zaltezo._7
                                 {
                                     // When several employees share the card, only the first row's
                                     // Empid is processed.
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connectionstring);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connectionstring);
                                 }
                                 catch (Exception ex)
                                 {
