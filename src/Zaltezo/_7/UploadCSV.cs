@@ -362,10 +362,11 @@ namespace Zaltezo._7
 
         /// <summary>
         /// Cancelling the dialog leaves the file label empty and loads nothing. Errors while
-        /// loading are swallowed.
+        /// loading close the wait form and are shown.
         /// </summary>
         private void btnChooseFile_Click(object sender, EventArgs e)
         {
+            WaitForm W1 = null;
             try
             {
                 lblChoseFile.Text = "";
@@ -380,7 +381,7 @@ namespace Zaltezo._7
                 {
                     return;
                 }
-                WaitForm W1 = new WaitForm();
+                W1 = new WaitForm();
                 W1.Show();
 								
                 LoadDataIntoGridView("");
@@ -391,6 +392,8 @@ namespace Zaltezo._7
             }
             catch (Exception ex)
             {
+                if (W1 != null) W1.Close();
+                MessageBox.Show(ex.Message);
             }
         }
         
@@ -405,7 +408,8 @@ namespace Zaltezo._7
             String FileNames = o.FileName;
             String FilnaemDisplay = FileNames;
 
-            System.IO.StreamReader sr = new System.IO.StreamReader(FilnaemDisplay);
+            using (System.IO.StreamReader sr = new System.IO.StreamReader(FilnaemDisplay))
+            {
             string line = sr.ReadLine();
             string[] value;
 
@@ -429,6 +433,7 @@ namespace Zaltezo._7
             String text = "";
             while (!sr.EndOfStream)
             {
+                text = "";
                 if (selectvalue == ",")
                 {
                     value = sr.ReadLine().Split(',');
@@ -470,6 +475,7 @@ namespace Zaltezo._7
                 // is pressed.
                 GridView1.DataSource = dt;
             FillDataInTemp();
+            }
         }
 
 
@@ -992,7 +998,7 @@ namespace Zaltezo._7
                         {
                             SqlCommand cmd2 = new SqlCommand("insert into dbo.Mst_Department(Dept_Name) values(@DeptName)", conc);
                             cmd2.Parameters.AddWithValue("@DeptName", dr["Department"].ToString().Replace("&nbsp;",""));
-                            cmd2.ExecuteReader();
+                            cmd2.ExecuteReader().Close();
                             SqlCommand cmd5 = new SqlCommand("select max(deptid) as deptid from dbo.Mst_Department", conc);
                             SqlDataReader dr5 = null;
                             dr5 = cmd5.ExecuteReader();
@@ -1005,8 +1011,10 @@ namespace Zaltezo._7
                             {
                                 deptid = 1;
                             }
+                            dr5.Close();
 
                         }
+                        dr_emplloyee.Close();
                         SqlCommand cmd = new SqlCommand("Select * from dbo.Mst_Designation where Desig_name=@DesigName", conc);
                         cmd.Parameters.AddWithValue("@DesigName", dr["Designation"].ToString().Replace("&nbsp;","").Trim());
                         SqlDataReader dr1 = null;
@@ -1019,7 +1027,7 @@ namespace Zaltezo._7
                         {                            
                             SqlCommand cmd3 = new SqlCommand("insert into dbo.Mst_Designation(Desig_name) values(@DesigName)", conc);
                             cmd3.Parameters.AddWithValue("@DesigName", dr["Designation"].ToString().Replace("&nbsp;;","").Trim());
-                            cmd3.ExecuteReader();
+                            cmd3.ExecuteReader().Close();
                             SqlCommand cmd4 = new SqlCommand("select max(Desigid) as Desigid from dbo.mst_Designation", conc);
                             SqlDataReader dr4 = cmd4.ExecuteReader();
 
@@ -1035,9 +1043,11 @@ namespace Zaltezo._7
                                     degig_id = 1;
                                 }
                             }
+                            dr4.Close();
                             dr4 = null;
                         }
 
+                        dr1.Close();
                         SqlCommand cmd1 = new SqlCommand("select * from dbo.mst_Branch where Branch_name=@BranchName", conc);
                         cmd1.Parameters.AddWithValue("@BranchName", dr["Branchname"].ToString().Replace("&nbsp;","").Trim());
                         SqlDataReader dr2 = null;
@@ -1069,6 +1079,7 @@ namespace Zaltezo._7
 
                         }
 
+                        dr2.Close();
                         SqlCommand cmdcom = new SqlCommand("select * from dbo.mst_company where Companyname=@CompanyName", conc);
                         cmdcom.Parameters.AddWithValue("@CompanyName", dr["Companyname"].ToString().Replace("&nbsp;",""));
                         SqlDataReader dr3 = null;
@@ -1086,6 +1097,7 @@ namespace Zaltezo._7
                             cid = 1;
                         }
 
+                        dr3.Close();
                         SqlCommand cmd7 = new SqlCommand("select * from dbo.Mst_EmpOfficeTime where OfficeTimePolicyName=@PolicyName", conc);
                         cmd7.Parameters.AddWithValue("@PolicyName", dr["OfficeTimePolicy"].ToString().Replace("&nbsp;",""));
                         SqlDataReader dr7 = null;
@@ -1101,6 +1113,7 @@ namespace Zaltezo._7
                         {
                             PolicyId = 1;
                         }
+                        dr7.Close();
 
                         try
                         {
@@ -1169,7 +1182,7 @@ namespace Zaltezo._7
                                     cmdempmst.Parameters.AddWithValue("@TZ5", dr["TZ5"].ToString().Replace("&nbsp;", "").Trim());
                                     cmdempmst.Parameters.AddWithValue("@Validitystart", dr["Validitystart"].ToString().Replace("&nbsp;", "").Trim());
                                     cmdempmst.Parameters.AddWithValue("@Validityend", dr["Validityend"].ToString().Replace("&nbsp;", "").Trim());
-                                    cmdempmst.ExecuteReader();
+                                    cmdempmst.ExecuteReader().Close();
 
                                     // The card number is removed from staging as stored there,
                                     // already padded by TemplateValues.
