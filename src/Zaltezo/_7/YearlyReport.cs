@@ -266,6 +266,7 @@ namespace Zaltezo._7
 			}
 			catch (Exception)
 			{
+				Close();
 			}
 		}
 
@@ -695,6 +696,7 @@ namespace Zaltezo._7
 		private void fillBranch()
 		{
 			string text = "";
+			string text2 = (Database.Branch_Per != null && Database.Branch_Per.ToString().Length > 0) ? Database.Branch_Per.ToString() : "0";
 			if (FewCompany.Checked)
 			{
 				text = "CompanyID in(0,";
@@ -709,11 +711,11 @@ namespace Zaltezo._7
 					DataTable dataTable;
 					if (Database.dbtype == "MS ACCESS")
 					{
-						dataTable = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + text + ") order by Branch_Name");
+						dataTable = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + text + ") and BranchId in(" + text2 + ") order by Branch_Name");
 					}
 					else
 					{
-						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + text + ") order by Branch_Name");
+						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + text + ") and BranchId in(" + text2 + ") order by Branch_Name");
 					}
 					Chkshiftlist.DataSource = dataTable;
 					Chkshiftlist.DisplayMember = dataTable.Columns[1].ToString();
@@ -727,11 +729,11 @@ namespace Zaltezo._7
 			DataTable dataTable2;
 			if (Database.dbtype == "MS ACCESS")
 			{
-				dataTable2 = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch  Order by [Branch_Name]");
+				dataTable2 = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch where BranchId in(" + text2 + ")  Order by [Branch_Name]");
 			}
 			else
 			{
-				dataTable2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch  order by Branch_Name");
+				dataTable2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + text2 + ")  order by Branch_Name");
 			}
 			Chkshiftlist.DataSource = dataTable2;
 			Chkshiftlist.DisplayMember = dataTable2.Columns[1].ToString();
