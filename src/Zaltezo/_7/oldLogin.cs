@@ -696,7 +696,7 @@ namespace Zaltezo._7
                 }
                 catch (Exception)
                 {
-                    Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100)");
+                    Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
                     Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
                     Database.language = "English";
                     this.cb_Lang.Text = Database.language;
