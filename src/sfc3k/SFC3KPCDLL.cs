@@ -1074,6 +1074,8 @@ namespace sfc3k
             }
             finally
             {
+                pin1.Free();
+                pin2.Free();
             }
         }
 
@@ -1342,6 +1344,11 @@ namespace sfc3k
             catch (Exception)
             {
                 return false;
+            }
+            finally
+            {
+                pin1.Free();
+                pin2.Free();
             }
         }
 
@@ -1977,7 +1984,9 @@ namespace sfc3k
             {
                 // The native side receives a new VoipMessageCore delegate and a zero context.
                 // Events reach the public handler only through voip_message.
-                bool read = _VoIP_Init(ptr1, out ptr2, dwReserved, (IntPtr)0, new VoipMessageCore(voip_message_core)) > 0;
+                voip_message = voipEventHandler;
+                voip_message_core_delegate = new VoipMessageCore(voip_message_core);
+                bool read = _VoIP_Init(ptr1, out ptr2, dwReserved, (IntPtr)0, voip_message_core_delegate) > 0;
 
                 lpszErrorMessage = System.Runtime.InteropServices.Marshal.PtrToStringUni(ptr2);
                 return (read);
@@ -2303,6 +2312,7 @@ namespace sfc3k
         /// Cleared by VoIP_DeInit, so no intercom events are forwarded after shutdown.
         /// </summary>
         private static VoipMessage voip_message = null;
+        private static VoipMessageCore voip_message_core_delegate = null;
         #endregion
     }
 }
