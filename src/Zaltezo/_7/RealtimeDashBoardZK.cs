@@ -337,7 +337,7 @@ namespace Zaltezo._7
         public static extern int FK_USBReadAllEnrollDataFromFile_Color(int anHandleIndex, string astrFilePath);
 
         [System.Runtime.InteropServices.DllImport("FKAttend.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-        public static extern int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, string astrFilePath, long anNewsKind);
+        public static extern int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, string astrFilePath, int anNewsKind);
 
         /// <summary>
         /// The name output follows the ref string rule: pre-fill apstrEnrollName to the largest
@@ -467,7 +467,7 @@ namespace Zaltezo._7
         public static extern int FK_SetServerNetInfo(int nHandleIndex, string astrServerIPAddress, int anServerPort, int anServerRequest);
 
         [System.Runtime.InteropServices.DllImport("FKAttend.dll", CharSet = System.Runtime.InteropServices.CharSet.Ansi)]
-        public static extern int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, string apstrEnrollData, int anstrEnrollSize, byte[] apnEnrollData, long anBufferSize);
+        public static extern int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, string apstrEnrollData, int anstrEnrollSize, byte[] apnEnrollData, int anBufferSize);
 
         /// <summary>
         /// The photo buffer is pinned and written in place. Its allocation must cover any photo
