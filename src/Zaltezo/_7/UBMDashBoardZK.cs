@@ -161,7 +161,7 @@ namespace Zaltezo._7
         [DllImport("FKAttend.dll")]
         public static extern int FK_USBReadAllEnrollDataFromFile_Color(int anHandleIndex, [MarshalAs(UnmanagedType.LPStr)] String astrFilePath);
         [DllImport("FKAttend.dll")]
-        public static extern int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, [MarshalAs(UnmanagedType.LPStr)] String astrFilePath, long anNewsKind);
+        public static extern int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, [MarshalAs(UnmanagedType.LPStr)] String astrFilePath, int anNewsKind);
         [DllImport("FKAttend.dll")]
         public static extern int FK_USBGetOneEnrollData_Color(int anHandleIndex, ref int apnEnrollNumber, ref int apnBackupNumber, ref int apnMachinePrivilege, byte[] apnEnrollData, ref int apnPassWord, ref int apnEnableFlag, [MarshalAs(UnmanagedType.LPStr)] ref String apstrEnrollName, int anNewsKind);
         [DllImport("FKAttend.dll")]
@@ -231,7 +231,7 @@ namespace Zaltezo._7
         [DllImport("FKAttend.dll")]
         public static extern int FK_SetServerNetInfo(int nHandleIndex, String astrServerIPAddress, int anServerPort, int anServerRequest);
         [DllImport("FKAttend.dll")]
-        public static extern int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, String apstrEnrollData, int anstrEnrollSize, byte[] apnEnrollData, long anBufferSize);
+        public static extern int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, String apstrEnrollData, int anstrEnrollSize, byte[] apnEnrollData, int anBufferSize);
         [DllImport("FKAttend.dll")]
         public static extern int FK_GetEnrollPhoto(int anHandleIndex, int apEnrollNumber, byte[] apPhotoImage, ref int apnPhotoLength);
         [DllImport("FKAttend.dll")]
