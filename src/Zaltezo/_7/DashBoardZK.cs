@@ -572,7 +572,7 @@ namespace Zaltezo._7
         public static extern int FK_USBReadAllEnrollDataFromFile_Color(int anHandleIndex, string astrFilePath);
 
         [DllImport("FKAttend.dll", EntryPoint = "FK_USBWriteAllEnrollDataToFile_Color", CharSet = CharSet.Ansi)]
-        public static extern int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, string astrFilePath, long anNewsKind);
+        public static extern int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, string astrFilePath, int anNewsKind);
 
         [DllImport("FKAttend.dll", EntryPoint = "FK_USBGetOneEnrollData_Color", CharSet = CharSet.Ansi)]
         public static extern int FK_USBGetOneEnrollData_Color(int anHandleIndex, ref int apnEnrollNumber, ref int apnBackupNumber, ref int apnMachinePrivilege, byte[] apnEnrollData, ref int apnPassWord, ref int apnEnableFlag, [MarshalAs(UnmanagedType.LPStr)] ref string apstrEnrollName, int anNewsKind);
@@ -670,7 +670,7 @@ namespace Zaltezo._7
         public static extern int FK_SetServerNetInfo(int nHandleIndex, string astrServerIPAddress, int anServerPort, int anServerRequest);
 
         [DllImport("FKAttend.dll", EntryPoint = "FK_USBConvertDataFromBSToSDK", CharSet = CharSet.Ansi)]
-        public static extern int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, string apstrEnrollData, int anstrEnrollSize, byte[] apnEnrollData, long anBufferSize);
+        public static extern int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, string apstrEnrollData, int anstrEnrollSize, byte[] apnEnrollData, int anBufferSize);
 
         /// <summary>
         /// apnPhotoLength is passed by ref, so its value can change across the call. apPhotoImage

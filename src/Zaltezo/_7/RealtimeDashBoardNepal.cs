@@ -278,7 +278,7 @@ namespace Zaltezo._7
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
         public extern static int FK_USBReadAllEnrollDataFromFile_Color(int anHandleIndex, string astrFilePath);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
-        public extern static int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, string astrFilePath, long anNewsKind);
+        public extern static int FK_USBWriteAllEnrollDataToFile_Color(int anHandleIndex, string astrFilePath, int anNewsKind);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
         public extern static int FK_USBGetOneEnrollData_Color(int anHandleIndex, ref int apnEnrollNumber, ref int apnBackupNumber, ref int apnMachinePrivilege, Byte[] apnEnrollData, ref int apnPassWord, ref int apnEnableFlag, ref String apstrEnrollName, int anNewsKind);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
@@ -347,7 +347,7 @@ namespace Zaltezo._7
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
         public extern static int FK_SetServerNetInfo(int nHandleIndex, string astrServerIPAddress, int anServerPort, int anServerRequest);
         [System.Runtime.InteropServices.DllImport("FKAttend.dll")]
-        public extern static int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, string apstrEnrollData, int anstrEnrollSize, Byte[] apnEnrollData, long anBufferSize);
+        public extern static int FK_USBConvertDataFromBSToSDK(int anHandleIndex, int anBackupNumber, string apstrEnrollData, int anstrEnrollSize, Byte[] apnEnrollData, int anBufferSize);
         /// <summary>
         /// apnPhotoLength is passed by reference, so the library can both read and overwrite it.
         /// Read it back after the call instead of relying on apPhotoImage.Length.
