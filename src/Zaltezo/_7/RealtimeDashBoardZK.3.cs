@@ -484,7 +484,7 @@ namespace Zaltezo._7
                                     // Formatting to minutes and parsing back drops the seconds, so
                                     // 14:05:37 becomes 14:05. Start and end are the same punch, so
                                     // only that employee's punch day is rebuilt.
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
 
 
                                 }
@@ -496,7 +496,7 @@ namespace Zaltezo._7
                                 {
                                     // Shifts are passed in shiftcode order.
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshift);
 
                                 }
                                 catch (Exception ex)
@@ -526,7 +526,7 @@ namespace Zaltezo._7
                                     // dt1 holds the Sms_Api rows only on this path. On the Access
                                     // path it is never loaded and the Access calculation does not
                                     // take it.
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connectionString, dtshift, dt1, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString, dtshift, dt1, 1, null);
 
                                 }
                                 catch (Exception ex)
@@ -626,7 +626,7 @@ namespace Zaltezo._7
 
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
 
 
                                 }
@@ -637,7 +637,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshift);
 
                                 }
                                 catch (Exception ex)
@@ -650,7 +650,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connectionString);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString);
 
                                 }
                                 catch (Exception ex)
@@ -660,7 +660,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connectionString, dtshift, dt1, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString, dtshift, dt1, 1, null);
 
                                 }
                                 catch (Exception ex)
