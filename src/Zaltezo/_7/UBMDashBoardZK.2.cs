@@ -91,7 +91,7 @@ namespace Zaltezo._7
                                 {
                                     // Seconds are dropped and the same value is passed as start
                                     // and end, so only the punch date is rebuilt.
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -102,7 +102,7 @@ namespace Zaltezo._7
                                 {
                                     // Shifts are passed ordered by shiftcode.
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, dtshift);
                                 }
                                 catch (Exception ex)
                                 {
@@ -122,7 +122,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm")), connectionstring, dtshift, dtsms, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connectionstring, dtshift, dtsms, 1, null);
                                 }
                                 catch (Exception ex)
                                 {
