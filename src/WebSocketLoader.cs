@@ -404,7 +404,7 @@ public class WebSocketLoader
                                                     try
                                                     {
                                                         //Function routine to generate duty roster slot based on the shift pattern and the effective date
-                                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(userrow.Rows[0]["Empid"].ToString()), DateTime.Parse(t.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(t.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, null, null);
+                                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(userrow.Rows[0]["Empid"].ToString()), DateTime.ParseExact(t.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(t.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
 
                                                     }
                                                     catch (Exception ex)
@@ -414,7 +414,7 @@ public class WebSocketLoader
                                                     {
                                                         DataTable dtshiftLists = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");//Get the shift type
                                                         //Calculate the daily attendance for that particular day 
-                                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(userrow.Rows[0]["Empid"].ToString()), DateTime.Parse(t.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(t.ToString("MM/dd/yyyy HH:mm")), Database._WF_APPLICATION, dtshiftLists);
+                                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(userrow.Rows[0]["Empid"].ToString()), DateTime.ParseExact(t.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(t.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshiftLists);
                                                     }
                                                     catch (Exception ex)
                                                     {
@@ -426,7 +426,7 @@ public class WebSocketLoader
                                                     try
                                                     {
                                                         //Function routine to generate duty roster slot based on the shift pattern and the effective date
-                                                        Zaltezo._7.AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(userrow.Rows[0]["Empid"].ToString()), DateTime.Parse(t.ToString("MM/dd/yyyy HH:mm")), DateTime.Parse(t.ToString("MM/dd/yyyy HH:mm")), con);
+                                                        Zaltezo._7.AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(userrow.Rows[0]["Empid"].ToString()), DateTime.ParseExact(t.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(t.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), con);
                                                     }
                                                     catch (Exception ex)
                                                     {
@@ -1007,7 +1007,7 @@ public class WebSocketLoader
                                     int eventtype = r.Value<int>("event");
                                     DateTime t = DateTime.Parse(time);
 
-                                    DateTime downloaddate = DateTime.Parse(t.ToString("MM/dd/yyyy"));
+                                    DateTime downloaddate = t.Date;
 
                                     Database.todate = Database.todate.AddDays(1);
 
@@ -1026,7 +1026,7 @@ public class WebSocketLoader
                                                 {
                                                     DateTime fromdate = Database.fromdate;
                                                     DateTime todate = Database.todate;
-                                                    DateTime matchdate = DateTime.Parse(t.ToString("MM/dd/yyyy"));
+                                                    DateTime matchdate = t.Date;
 
                                                     if (matchdate >= fromdate && matchdate <= todate && userid > 0)
                                                     {
@@ -1083,7 +1083,7 @@ public class WebSocketLoader
                                     int eventtype = r.Value<int>("event");
                                     DateTime t = DateTime.Parse(time);
 
-                                    DateTime downloaddate = DateTime.Parse(t.ToString("MM/dd/yyyy"));
+                                    DateTime downloaddate = t.Date;
 
                                     Database.todate = Database.todate.AddDays(1);
 
@@ -1102,7 +1102,7 @@ public class WebSocketLoader
                                                 {
                                                     DateTime fromdate = Database.fromdate;
                                                     DateTime todate = Database.todate;
-                                                    DateTime matchdate = DateTime.Parse(t.ToString("MM/dd/yyyy"));
+                                                    DateTime matchdate = t.Date;
 
                                                     if (matchdate >= fromdate && matchdate <= todate && userid > 0)
                                                     {
