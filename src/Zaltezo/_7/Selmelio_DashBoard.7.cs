@@ -493,6 +493,7 @@ namespace Zaltezo._7
 
                     catch (Exception Ex)
                     {
+                        return;
                     }
                 }
                 catch (Exception ex)
