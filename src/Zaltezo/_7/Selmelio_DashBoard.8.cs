@@ -275,7 +275,7 @@ namespace Zaltezo._7
 
                                 }
                             }
-                            else
+                            else if (SampleBytes != null)
                             {
                                 Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(SampleBytes) + "'," + geid + ")");
 
