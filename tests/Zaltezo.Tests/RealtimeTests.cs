@@ -273,6 +273,18 @@ namespace Zaltezo.Tests
             Assert.Equal("00000001 2025-06-02 08:55:00 1", Raw());
         }
 
+        /// <summary>A punch that could not be saved is not answered OK, so the terminal does not drop it.</summary>
+        [Fact]
+        public void PunchNotSaved_IsNotAnswered()
+        {
+            Machine("RT0001", "LAN");
+            OpenDashboard();
+            db.Execute("alter table Tran_MachineRawPunch rename to Tran_MachineRawPunch_Away");
+
+            Assert.Contains("no reply", Terminal("textimage 1 1 1 time=20250602085500 logid=41 photo=none"));
+            Assert.Contains("no reply", Terminal("dooropen 2 1 1 time=20250602085700 logid=42 photo=none"));
+        }
+
         /// <summary>The first photo of a day is the in photo, a later one the out photo; a punch without a photo
         /// takes none, not the photo of the punch before it.</summary>
         [Fact]
