@@ -534,11 +534,11 @@ namespace Zaltezo._7
                         }
                         catch (Exception ex)
                         {
-
+                            checkcode = 9;
                         }
                     }
-                    // checkcode is changed only by the Access duplicate check and by the business
-                    // object. The Access update path leaves it at 0 and always reports success.
+                    // checkcode is changed by the Access duplicate check, by the business object and
+                    // by an edit that throws. The Access update path leaves it at 0.
                     if (checkcode == 1)
                     {
                         txtShiftCode.Focus();
