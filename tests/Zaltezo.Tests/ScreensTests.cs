@@ -198,6 +198,20 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void Shift_DuplicateCodeIsRefused_AndTheNewestShiftKeepsItsSettings()
+        {
+            ShiftMaster form = SaveShift(Open<ShiftMaster>(), "GEN", "General", "09:00", "17:30");
+            SaveShift(form, "NGT", "Night", "22:00", "06:00");
+            string night = string.Join(" ", db.Rows("select * from Mst_Shift where ShiftCode = 'NGT'").Rows[0].ItemArray);
+
+            Get<CheckBox>(form, "checkBox_1stWeekOff").Checked = true;
+            SaveShift(form, "GEN", "General again", "08:00", "16:00");
+            Assert.Equal("Message: This Record Alaready Exist", boxes.Last);
+            Assert.Equal(2, db.Rows("select * from Mst_Shift").Rows.Count);
+            Assert.Equal(night, string.Join(" ", db.Rows("select * from Mst_Shift where ShiftCode = 'NGT'").Rows[0].ItemArray));
+        }
+
+        [Fact]
         public void Shift_IsNotDeletedWhileAnEmployeeUsesIt()
         {
             ShiftMaster form = SaveShift(Open<ShiftMaster>(), "GEN", "General", "09:00", "17:30");
