@@ -250,6 +250,7 @@ namespace Zaltezo._7
             }
             catch (Exception)
             {
+                Close();
             }
         }
 
