@@ -839,13 +839,14 @@ namespace Zaltezo._7
             if (this.SelectAllCommany.Checked == true)
             {
                 DataTable dt;
+                string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
                 if ((Database.dbtype == "MS ACCESS"))
                 {
-                    dt = AccessDataBase.GetDataTable("Select * from Mst_Branch order by CompanyID");
+                    dt = AccessDataBase.GetDataTable("Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch order by CompanyID");
+                    dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
                 }
                 Chkshiftlist.DataSource = dt;
                 Chkshiftlist.DisplayMember = dt.Columns[1].ToString();

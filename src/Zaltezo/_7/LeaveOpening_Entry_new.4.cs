@@ -79,15 +79,16 @@ namespace Zaltezo._7
             {
 
                 DataTable dt = new DataTable();
+                string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
                 // Reads from the Access database only when dbtype is exactly "MS ACCESS"; any
                 // other value goes through the connection string.
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dt = AccessDataBase.GetDataTable("Select * from Mst_Branch order by CompanyID");
+                    dt = AccessDataBase.GetDataTable("Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch order by CompanyID");
+                    dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
 
                 }
 

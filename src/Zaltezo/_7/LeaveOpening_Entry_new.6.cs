@@ -358,12 +358,13 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// Lists branches of the checked companies when FewCompany is checked, otherwise every
-        /// branch. With no company checked the filter is CompanyID in(0).
+        /// Lists the permitted branches of the checked companies when FewCompany is checked,
+        /// otherwise every permitted branch. With no company checked the filter is CompanyID in(0).
         /// </summary>
         private void fillBranch()
         {
             string b = "";
+            string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
             if (FewCompany.Checked)
             {
                 b = "CompanyID in(0,";
@@ -380,14 +381,14 @@ namespace Zaltezo._7
                     System.Data.DataTable ds;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        ds = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + b + ") order by Branch_Name");
+                        ds = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + b + ") and BranchId in(" + branches + ") order by Branch_Name");
                     }
                     else
                     {
                         // Select * is bound here, so DisplayMember and ValueMember rely on
                         // Mst_Branch's first two columns being the id and the name, as in the
                         // Access query.
-                        ds = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + b + ") order by Branch_Name");
+                        ds = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + b + ") and BranchId in(" + branches + ") order by Branch_Name");
                     }
                     Chkshiftlist.DataSource = ds;
                     Chkshiftlist.DisplayMember = ds.Columns[1].ToString();
@@ -403,11 +404,11 @@ namespace Zaltezo._7
                 System.Data.DataTable dk;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dk = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch  Order by [Branch_Name]");
+                    dk = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch where BranchId in(" + branches + ")  Order by [Branch_Name]");
                 }
                 else
                 {
-                    dk = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch  order by Branch_Name");
+                    dk = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + branches + ")  order by Branch_Name");
                 }
                 Chkshiftlist.DataSource = dk;
                 Chkshiftlist.DisplayMember = dk.Columns[1].ToString();

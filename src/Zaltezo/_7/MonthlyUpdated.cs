@@ -1390,7 +1390,8 @@ namespace Zaltezo._7
                 qry1 = qry1 + ")";
                 try
                 {
-                    DataTable dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + qry1 + ") order by Branch_Name");
+                    string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
+                    DataTable dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + qry1 + ") and BranchId in(" + branches + ") order by Branch_Name");
 
                     Chkshiftlist.DataSource = dt;
 
@@ -1497,13 +1498,14 @@ namespace Zaltezo._7
             if (SelectAllCommany.Checked == true)
             {
                 DataTable dt2;
+                string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    string fillbarnch = "Select * from Mst_Branch order by CompanyID";
+                    string fillbarnch = "Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID";
                     dt2 = AccessDataBase.GetDataTable(fillbarnch);
                 }
                 else
-                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch order by CompanyID");
+                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
 
                 Chkshiftlist.DataSource = dt2;
 

@@ -1340,7 +1340,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
         }
 
         /// <summary>
-        /// Branches are reloaded for every company, ordered by CompanyID.
+        /// The branches of the Branch_Per list are reloaded as the load does.
         /// </summary>
         private void rb_AllCompany_CheckedChanged(object sender, EventArgs e)
         {
@@ -1353,8 +1353,16 @@ rb_FewCompany.Text="عدد قليل من الشركات";
             }
             if (rb_AllCompany.Checked == true)
             {
-
-                DataTable dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch order by CompanyID");
+                string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
+                DataTable dt;
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    dt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branches + ") Order By  Branch_Name ");
+                }
+                else
+                {
+                    dt = Database.ExecuteTextDataTable(Database.constr, "Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in(" + branches + ") Order By  Branch_Name ");
+                }
                 this.checkedListBox2_Branch.DataSource = dt;
                 checkedListBox2_Branch.DisplayMember = dt.Columns[1].ToString();
                 checkedListBox2_Branch.ValueMember = dt.Columns[0].ToString();

@@ -1215,16 +1215,16 @@ namespace Zaltezo._7
                     try
                     {
                         DataTable dt;
-
+                        string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dt = AccessDataBase.GetDataTable("Select * from Mst_Branch Where  (" + qry1 + ") order by Branch_Name");
+                            dt = AccessDataBase.GetDataTable("Select * from Mst_Branch Where  (" + qry1 + ") and BranchId in(" + branches + ") order by Branch_Name");
                         }
                         else
                         {
                             // Select * relies on BranchId and Branch_name being the first two
                             // columns of Mst_Branch.
-                            dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + qry1 + ") order by Branch_Name");
+                            dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + qry1 + ") and BranchId in(" + branches + ") order by Branch_Name");
                         }
                         Chkshiftlist.DataSource = dt;
                         Chkshiftlist.DisplayMember = dt.Columns[1].ToString();
@@ -1313,7 +1313,7 @@ namespace Zaltezo._7
 
         /// <summary>
         /// CheckedChanged also fires when the option is turned off, so the work runs only while it
-        /// is checked. This loads every branch ordered by CompanyID, not only those in Branch_Per.
+        /// is checked. This loads the branches in Branch_Per ordered by CompanyID.
         /// </summary>
         private void SelectAllCommany_CheckedChanged(object sender, EventArgs e)
         {
@@ -1327,14 +1327,15 @@ namespace Zaltezo._7
             if (SelectAllCommany.Checked)
             {
                 DataTable dt1;
+                string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dt1 = AccessDataBase.GetDataTable("Select * from Mst_Branch order by CompanyID");
+                    dt1 = AccessDataBase.GetDataTable("Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
                         
                 }
                 else
                 {
-                    dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch order by CompanyID");
+                    dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + branches + ") order by CompanyID");
                 }
                 Chkshiftlist.DataSource = dt1;
                 Chkshiftlist.DisplayMember = dt1.Columns[1].ToString();
