@@ -220,6 +220,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    chkemployeelist.DataSource = null;
                     chkemployeelist.Items.Clear();
                 }
             }
@@ -322,6 +323,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    chkemployeelist.DataSource = null;
                     chkemployeelist.Items.Clear();
                 }
             }

@@ -1543,6 +1543,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    checkedListBox5_Employee.DataSource = null;
                     checkedListBox5_Employee.Items.Clear();
                 }
             }
@@ -1709,6 +1710,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    checkedListBox5_Employee.DataSource = null;
                     checkedListBox5_Employee.Items.Clear();
                 }
             }

@@ -1253,6 +1253,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    chkemployeelist.DataSource = null;
                     chkemployeelist.Items.Clear();
                 }
             }
@@ -1365,6 +1366,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    chkemployeelist.DataSource = null;
                     chkemployeelist.Items.Clear();
                 }
             }

@@ -729,6 +729,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                 }
                 else
                 {
+                    checkedListBox5_Employee.DataSource = null;
                     checkedListBox5_Employee.Items.Clear();
                 }
             }
@@ -849,6 +850,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                 }
                 else
                 {
+                    checkedListBox5_Employee.DataSource = null;
                     checkedListBox5_Employee.Items.Clear();
                 }
             }

@@ -1006,6 +1006,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
+                    chkemployeelist.DataSource = null;
                     chkemployeelist.Items.Clear();
                 }
             }
