@@ -1841,7 +1841,7 @@ namespace Zaltezo._7
 
         private void checkedListBox4_Designation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            fillemployee();
+            fillemployeeDesig();
         }
 
         protected override void Dispose(bool disposing)

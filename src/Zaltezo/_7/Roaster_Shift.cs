@@ -1473,7 +1473,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
 
         private void checkedListBox4_Designation_SelectedIndexChanged(object sender, EventArgs e)
         {
-            this.fillemployee();
+            this.fillemployeeDesig();
         }
 
 
