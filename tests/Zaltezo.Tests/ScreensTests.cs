@@ -253,9 +253,11 @@ namespace Zaltezo.Tests
             }
 
             ShiftChange form = Open<ShiftChange>();
-            Get<ComboBox>(form, "cb_SelectShift").SelectedIndex = 2;
             Get<DateTimePicker>(form, "txtdate").Value = first.AddDays(1);
             Get<DateTimePicker>(form, "txttodate").Value = first.AddDays(3);
+            Run(form, "btnSave_Click");
+            Assert.Equal("Message: Please select a shift.", boxes.Last);
+            Get<ComboBox>(form, "cb_SelectShift").SelectedIndex = 2;
             Get<RadioButton>(form, "rb_FewEmployee").Checked = true;
             CheckedListBox employees = Get<CheckedListBox>(form, "checkedListBox5_Employee");
             employees.SetItemChecked(employees.Items.Cast<DataRowView>().ToList().FindIndex(r => r[0].ToString() == "1"), true);
@@ -265,6 +267,17 @@ namespace Zaltezo.Tests
             Assert.Equal("GEN NGT OFF NGT GEN | GEN GEN GEN GEN GEN",
                 string.Join(" ", db.Rows("select Shift from Tran_Attendance where EmpId = 1 order by DateOffice").Rows.Cast<DataRow>().Select(r => r[0])) + " | " +
                 string.Join(" ", db.Rows("select ShiftAttended from Tran_Attendance where EmpId = 2 order by DateOffice").Rows.Cast<DataRow>().Select(r => r[0])));
+        }
+
+        [Fact]
+        public void ShiftChange_AllCompany_ListsOnlyThePermittedBranches()
+        {
+            db.Insert("Mst_Branch", new { Branch_Name = "North", CompanyId = 1 });
+
+            ShiftChange form = Open<ShiftChange>();
+            Get<RadioButton>(form, "rb_FewCompany").Checked = true;
+            Get<RadioButton>(form, "rb_AllCompany").Checked = true;
+            Assert.Equal(new[] { "Main" }, Get<CheckedListBox>(form, "checkedListBox2_Branch").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
         }
     
 
