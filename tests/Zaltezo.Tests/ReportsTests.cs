@@ -218,6 +218,37 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void YearlyReport_CompanyChoice_ListsOnlyThePermittedBranches()
+        {
+            using (TestDb db = Seed())
+            using (YearlyReport form = new YearlyReport())
+            {
+                Database.Branch_Per = "1";
+                form.Show();
+                CheckedListBox branches = Get<CheckedListBox>(form, "Chkshiftlist");
+                Get<RadioButton>(form, "FewCompany").Checked = true;
+                Get<RadioButton>(form, "SelectAllCommany").Checked = true;
+                Assert.Equal(new[] { "Main" }, branches.Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+                // All Company has checked both companies; their branches are still only the permitted one.
+                Get<RadioButton>(form, "FewCompany").Checked = true;
+                Assert.Equal(new[] { "Main" }, branches.Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+            }
+        }
+
+        [Fact]
+        public void YearlyReport_UserWithoutTheRight_ClosesTheForm_AlsoWhenTheListHasAnEmptyEntry()
+        {
+            using (TestDb db = Seed(per: "36,,43,"))
+            using (YearlyReport form = new YearlyReport())
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Assert.False(form.Visible);
+            }
+        }
+
+        [Fact]
         public void SalaryReport_SalaryStatementCsv_WritesTheMonthsNetPayOfTheListedEmployees()
         {
             using (TestDb db = Seed())
