@@ -572,6 +572,8 @@ namespace Zaltezo.Tests
             File.WriteAllLines(csv, new[] {
                 "EmployeeName,FatherName,Paycode,CardNo,CardNo1,Email,Phone,Department,Designation,Branch,OfficeTimePolicy," +
                     "DateOfBirth,DateOfJoin,ShiftStartDate,ShiftCode,WeeklyOff,CompanyName,TZ1,TZ2,TZ3,TZ4,TZ5,ValidityStart,ValidityEnd",
+                // A quoted name with a comma has one field too many: the line is left out and its name stays out too.
+                "\"Doe, John\",X,E43,43,,,,Works,Fitter,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024,12/31/2030",
                 "Ravi,Mohan,E42,42,,ravi@example.com,555,Stores,Clerk,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024,12/31/2030",
                 "Asha again,X,E1,1,,,,Works,Fitter,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024,12/31/2030" });
 
