@@ -108,6 +108,7 @@ namespace Zaltezo._7
                     else
                     {
                         Database.Branch_Per = "0";
+                        branch = "0";
                     }
                     DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode as '직원 코드', me.EmpName AS '아버지 이름',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS '복귀 시간',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS '외출 시간',  Ta.STATUS AS '상태'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
                     if (totalemployeeabsent.Rows.Count > 0)
@@ -200,6 +201,7 @@ namespace Zaltezo._7
             else
             {
                 Database.Branch_Per = "0";
+                branch = "0";
             }
             try
             {
