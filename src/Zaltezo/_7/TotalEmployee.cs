@@ -184,9 +184,8 @@ namespace Zaltezo._7
                 string query1 = "select EmpCode, CardNo, EmpName, FatherName, PhoneNo, EmailAddress from Mst_Employee " +
                     "  where EmpName like '" + txtSearchEmp.Text.Replace("'", "''") + "%'   order by Empcode";
                 DataTable dt = Database.dbtype == "MS ACCESS" ? AccessDataBase.GetDataTable(query1) : Database.ExecuteTextDataTable(Database.constr, query1);
-                // An empty box or a search with no matches leaves the grid showing its previous
-                // rows.
-                if (dt.Rows.Count > 0 && txtSearchEmp.Text.ToString().Length > 0)
+                // The placeholder is not searched; an emptied box matches every row.
+                if (txtSearchEmp.Text != "Search Employee")
                 {
                     gv_TotalEmployee.DataSource = dt;
                 }

@@ -181,9 +181,8 @@ namespace Zaltezo._7
         private void TotalEmployeePresent_Load(object sender, EventArgs e)
         {
             SetLanguage();
-            // The placeholder is set before Binddata. Setting it fires TextChanged, which searches
-            // for the placeholder as a name, and Binddata then replaces whatever that search
-            // bound.
+            // The placeholder is set before Binddata. Setting it fires TextChanged, which leaves
+            // the grid to Binddata.
             txtSearchEmp.Text = "Search Employee";
             Binddata();
         }
@@ -241,9 +240,8 @@ namespace Zaltezo._7
                        );
                 }
 
-                // The grid is rebound only when something matches and the box is not empty.
-                // Otherwise the previous rows stay shown, including after the text is cleared.
-                if (table1.Rows.Count > 0 && txtSearchEmp.Text.ToString().Length > 0)
+                // The placeholder is not searched; an emptied box matches every row.
+                if (txtSearchEmp.Text != "Search Employee")
                 {
                     gv_TotalEmployeePresent.DataSource = table1;
                 }
@@ -279,7 +277,7 @@ namespace Zaltezo._7
         private void txtSearchEmp_MouseLeave(object sender, EventArgs e)
         {
             // Restores the placeholder when the pointer leaves an empty box. This fires
-            // TextChanged, which searches for the placeholder.
+            // TextChanged, which keeps the rows shown.
             if (txtSearchEmp.Text == "")
             {
                 txtSearchEmp.Text = "Search Employee";
@@ -288,8 +286,7 @@ namespace Zaltezo._7
 
         private void txtSearchEmp_MouseClick(object sender, MouseEventArgs e)
         {
-            // Clearing the placeholder fires TextChanged with empty text, which leaves the grid as
-            // it is.
+            // Clearing the placeholder fires TextChanged with empty text, which lists every row.
             if (txtSearchEmp.Text == "Search Employee")
             {
                 txtSearchEmp.Text = "";
