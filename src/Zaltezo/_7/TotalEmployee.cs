@@ -63,9 +63,9 @@ namespace Zaltezo._7
         }
         protected void LoadData()
         {
-            // Grid headers come from the SQL aliases, so Spanish and Korean show translated
-            // headers and every other language shows the raw column names.
-            if (Database.language == "Spanish")
+            // Grid headers come from the SQL aliases, so Spanish and Korean on SQL Server show
+            // translated headers and every other case shows the raw column names.
+            if (Database.language == "Spanish" && Database.dbtype != "MS ACCESS")
             {
 
                 try
@@ -89,7 +89,7 @@ namespace Zaltezo._7
                 {
                 }
             }
-            else if (Database.language == "Korea")
+            else if (Database.language == "Korea" && Database.dbtype != "MS ACCESS")
             {
                 try
                 {

@@ -59,7 +59,7 @@ namespace Zaltezo._7
         }
         public void Binddata()
         {
-            if (Database.language == "Spanish")
+            if (Database.language == "Spanish" && Database.dbtype != "MS ACCESS")
             {
                 try
                 {
@@ -92,7 +92,7 @@ namespace Zaltezo._7
                 {
                 }
             }
-            else if (Database.language == "Korea")
+            else if (Database.language == "Korea" && Database.dbtype != "MS ACCESS")
             {
                 try
                 {

@@ -33,7 +33,7 @@ namespace Zaltezo._7
         /// </summary>
         public void Binddata()
         {
-            if (Database.language == "Spanish")
+            if (Database.language == "Spanish" && Database.dbtype != "MS ACCESS")
             {
                 // Any failure is swallowed. The grid stays unbound and the window stays open with
                 // no message.
@@ -41,8 +41,8 @@ namespace Zaltezo._7
                 {
                     DataTable table1 = new DataTable();
 
-                    // Spanish and Korean always query SQL Server. Only the last branch chooses
-                    // between Access and SQL Server.
+                    // Spanish and Korean query SQL Server. The Access path exists only in the
+                    // last branch.
                     table1 = Database
                         .ExecuteTextDataTable(Database._WF_APPLICATION,
                       "SELECT      me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'   FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where " +
@@ -66,7 +66,7 @@ namespace Zaltezo._7
                 {
                 }
             }
-            else if (Database.language == "Korea")
+            else if (Database.language == "Korea" && Database.dbtype != "MS ACCESS")
             {
                 try
                 {
