@@ -77,7 +77,7 @@ namespace Zaltezo._7
                         Database.Branch_Per = "0";
                         branch = "0";
                     }
-                    DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                    DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
                     if (totalemployeeabsent.Rows.Count > 0)
                     {
                         gv_TotalEmployeeAbsent.DataSource = totalemployeeabsent;
@@ -110,7 +110,7 @@ namespace Zaltezo._7
                         Database.Branch_Per = "0";
                         branch = "0";
                     }
-                    DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode as '직원 코드', me.EmpName AS '아버지 이름',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS '복귀 시간',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS '외출 시간',  Ta.STATUS AS '상태'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                    DataTable totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode as '직원 코드', me.EmpName AS '아버지 이름',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS '복귀 시간',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS '외출 시간',  Ta.STATUS AS '상태'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
                     if (totalemployeeabsent.Rows.Count > 0)
                     {
                         gv_TotalEmployeeAbsent.DataSource = totalemployeeabsent;
@@ -146,12 +146,12 @@ namespace Zaltezo._7
                     DataTable totalemployeeabsent;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string strempname1 = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy") + "# order by dateoffice";
+                        string strempname1 = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# order by dateoffice";
                         totalemployeeabsent = AccessDataBase.GetDataTable(strempname1);
                     }
                     else
                     {
-                        totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                        totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
 
                     }
                     if (totalemployeeabsent.Rows.Count > 0)
@@ -209,11 +209,11 @@ namespace Zaltezo._7
                 DataTable totalemployeeabsent;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    totalemployeeabsent = AccessDataBase.GetDataTable("SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy") + "# and  me.EmpName like '" + searchName + "%' order by dateoffice");
+                    totalemployeeabsent = AccessDataBase.GetDataTable("SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# and  me.EmpName like '" + searchName + "%' order by dateoffice");
                 }
                 else
                 {
-                    totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' and  empname like '" + searchName + "%' order by dateoffice");
+                    totalemployeeabsent = Database.ExecuteTextDataTable(Database.constr, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  empname like '" + searchName + "%' order by dateoffice");
                 }
                 if (txtSearchEmp.Text != "Search Employee")
                 {

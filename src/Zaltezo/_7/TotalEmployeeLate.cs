@@ -78,7 +78,7 @@ namespace Zaltezo._7
                 {
                     DataTable dt = new DataTable();
 
-                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT   me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT   me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
                     // With no rows, the message is shown and the window closes straight from Load,
                     // so an empty grid is never displayed.
                     if (dt.Rows.Count > 0)
@@ -102,7 +102,7 @@ namespace Zaltezo._7
                 {
                     DataTable dt = new DataTable();
 
-                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT      me.EmpCode as '직원 코드', me.EmpName AS '아버지 이름',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS '복귀 시간',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS '외출 시간',  Ta.STATUS AS '상태'   FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT      me.EmpCode as '직원 코드', me.EmpName AS '아버지 이름',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS '복귀 시간',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS '외출 시간',  Ta.STATUS AS '상태'   FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
                     if (dt.Rows.Count > 0)
                     {
                         gv_totalEmployeeLate.DataSource = dt;
@@ -126,7 +126,7 @@ namespace Zaltezo._7
                     if (Database.dbtype == "MS ACCESS")
                     {
                         // In Access SQL, #...# marks a date literal.
-                        string MSAexe = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')  AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy") + "# order by dateoffice";
+                        string MSAexe = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')  AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# order by dateoffice";
                         dt = AccessDataBase.GetDataTable(MSAexe);
                     }
                     else
@@ -134,7 +134,7 @@ namespace Zaltezo._7
                         // Style 108 gives hh:mi:ss, and VARCHAR(5) keeps only hh:mi, so 09:15:42
                         // becomes 09:15. Style 101 gives mm/dd/yyyy, the same pattern as the C#
                         // format, so the string compare matches the whole day whatever the time.
-                        dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                        dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
                     }
                     if (dt.Rows.Count > 0)
                     {
@@ -192,12 +192,12 @@ namespace Zaltezo._7
                 // query uses English headings.
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    string MSAexe = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')  AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy") + "# and  empname like '" + searchText + "%' order by dateoffice";
+                    string MSAexe = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')  AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# and  empname like '" + searchText + "%' order by dateoffice";
                     dt = AccessDataBase.GetDataTable(MSAexe);
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy") + "' and  empname like '" + searchText + "%' order by dateoffice");
+                    dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS [InTime],Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS [OutTime],  Ta.STATUS AS Status  FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where    me.DeptId = dbo.Mst_Department.DeptId and   ta.Latearrival>0 and  Ta.EmpId = me.EmpId  and convert(varchar(10),ta.dateoffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  empname like '" + searchText + "%' order by dateoffice");
                 }
                 // The placeholder is not searched; an emptied box matches every row.
                 if (txtSearchEmp.Text != "Search Employee")

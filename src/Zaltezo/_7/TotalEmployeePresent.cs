@@ -47,7 +47,7 @@ namespace Zaltezo._7
                         .ExecuteTextDataTable(Database._WF_APPLICATION,
                       "SELECT      me.EmpCode as 'Emp. Código', me.EmpName AS 'Nombre de empleado',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS 'A tiempo',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS 'Fuera de tiempo',  Ta.STATUS AS 'Estado'   FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where " +
                       " me.DeptId = dbo.Mst_Department.DeptId and Ta.EmpId = me.EmpId  and LEN(ta.IN1)>10 and convert(varchar(10),ta.dateoffice,101)=" +
-                      "'" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                      "'" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
 
 
                     if (table1.Rows.Count > 0)
@@ -75,7 +75,7 @@ namespace Zaltezo._7
                         .ExecuteTextDataTable(Database._WF_APPLICATION,
                         "SELECT      me.EmpCode as '직원 코드', me.EmpName AS '아버지 이름',  Right(CONVERT(VARCHAR(5),Ta.IN1,108),7) AS '복귀 시간',Right(CONVERT(VARCHAR(7),Ta.OUT2,108),7)   AS '외출 시간',  Ta.STATUS AS '상태'   FROM dbo.Tran_Attendance AS Ta ,dbo.Mst_Employee AS me, dbo.Mst_Department where " +
                     " me.DeptId = dbo.Mst_Department.DeptId and Ta.EmpId = me.EmpId  and LEN(ta.IN1)>10 and convert(varchar(10),ta.dateoffice,101)=" +
-                               "'" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice");
+                               "'" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice");
 
                     if (table1.Rows.Count > 0)
                     {
@@ -104,7 +104,7 @@ namespace Zaltezo._7
                         string strSQL =
                            " SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')  AS [OutTime],  Ta.STATUS AS Status" +
                     "  FROM Tran_Attendance AS Ta ,Mst_Employee AS me,Mst_Department where " +
-                    "   me.DeptId = Mst_Department.DeptId and Ta.EmpId = me.EmpId  and LEN(ta.IN1)>10 and Format(ta.dateoffice,'mm/dd/yyyy')= '" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' order by dateoffice";
+                    "   me.DeptId = Mst_Department.DeptId and Ta.EmpId = me.EmpId  and LEN(ta.IN1)>10 and Format(ta.dateoffice,'mm/dd/yyyy')= '" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' order by dateoffice";
 
                         table1 = AccessDataBase.GetDataTable(strSQL);
                     }
@@ -219,7 +219,7 @@ namespace Zaltezo._7
                     string strSQL =
                        "SELECT     me.EmpCode, me.EmpName AS [EmployeeName],Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status" +
                 "  FROM Tran_Attendance AS Ta ,Mst_Employee AS me,Mst_Department where " +
-                "   me.DeptId = Mst_Department.DeptId and Ta.EmpId = me.EmpId  and LEN(ta.IN1)>10 and Format(ta.dateoffice,'mm/dd/yyyy')= '" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' " +
+                "   me.DeptId = Mst_Department.DeptId and Ta.EmpId = me.EmpId  and LEN(ta.IN1)>10 and Format(ta.dateoffice,'mm/dd/yyyy')= '" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' " +
                 "  and  empname like '" + searchText + "%' order by dateoffice";
                     table1 = AccessDataBase.GetDataTable(strSQL);
                 }
@@ -232,7 +232,7 @@ namespace Zaltezo._7
              ", dbo.Mst_Department where " +
              " me.DeptId = dbo.Mst_Department.DeptId and Ta.EmpId = me.EmpId" +
              "  and LEN(ta.IN1)>10 and convert(varchar(10),ta.dateoffice,101)=" +
-                         "'" + System.DateTime.Now.ToString("MM/dd/yyyy") + "'" +
+                         "'" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'" +
                    "  and  empname like '" + searchText + "%' order by dateoffice"
 
 
