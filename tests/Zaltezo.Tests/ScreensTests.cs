@@ -656,6 +656,49 @@ namespace Zaltezo.Tests
             Assert.Equal("E2", Codes(Open<TotalEmployeeAbsent>(), "gv_TotalEmployeeAbsent"));
             Assert.Equal("E1", Codes(Open<TotalEmployeeLate>(), "gv_totalEmployeeLate"));
         }
+
+        // Asha and Chitra late, Anand on time, Bala and Arun absent, all today.
+        void TodaysAttendance()
+        {
+            DateTime today = DateTime.Today;
+            Employee("E1", "Asha");
+            Employee("E2", "Bala");
+            Employee("E3", "Chitra");
+            Employee("E4", "Anand");
+            Employee("E5", "Arun");
+            db.Insert("Tran_Attendance", new { EmpId = 1, DateOffice = today, In1 = today.AddHours(9.25), LateArrival = 15.0, Status = "P" });
+            db.Insert("Tran_Attendance", new { EmpId = 2, DateOffice = today, Status = "A" });
+            db.Insert("Tran_Attendance", new { EmpId = 3, DateOffice = today, In1 = today.AddHours(9.5), LateArrival = 30.0, Status = "P" });
+            db.Insert("Tran_Attendance", new { EmpId = 4, DateOffice = today, In1 = today.AddHours(8.9), Status = "P" });
+            db.Insert("Tran_Attendance", new { EmpId = 5, DateOffice = today, Status = "A" });
+        }
+
+        static string Search(Form form, string grid, string text)
+        {
+            Get<TextBox>(form, "txtSearchEmp").Text = text;
+            return Codes(form, grid);
+        }
+
+        [Fact]
+        public void CountGrids_SearchByName_AndListAllAgainWhenTheBoxIsEmptied()
+        {
+            TodaysAttendance();
+            var grids = new[] { Tuple.Create((Form)Open<TotalEmployee>(), "gv_TotalEmployee", "E1 E4 E5", "E1 E2 E3 E4 E5"),
+                Tuple.Create((Form)Open<TotalEmployeePresent>(), "gv_TotalEmployeePresent", "E1 E4", "E1 E3 E4"),
+                Tuple.Create((Form)Open<TotalEmployeeAbsent>(), "gv_TotalEmployeeAbsent", "E5", "E2 E5"),
+                Tuple.Create((Form)Open<TotalEmployeeLate>(), "gv_totalEmployeeLate", "E1", "E1 E3") };
+            foreach (var g in grids)
+            {
+                Assert.Equal(g.Item3, Search(g.Item1, g.Item2, "A"));
+                Assert.Equal("", Search(g.Item1, g.Item2, "Zed"));
+                Assert.Equal(g.Item4, Search(g.Item1, g.Item2, ""));
+            }
+
+            // A click on a found row whose code is not a number passes without an error.
+            Search(grids[0].Item1, "gv_TotalEmployee", "As");
+            Pick(Get<DataGridView>(grids[0].Item1, "gv_TotalEmployee"), 0);
+            Run(grids[0].Item1, "gv_TotalEmployee_Click");
+        }
     
 
         // ---- master-data report choice and employee CSV export (Master) ----
