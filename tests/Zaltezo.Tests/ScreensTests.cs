@@ -699,6 +699,30 @@ namespace Zaltezo.Tests
             Pick(Get<DataGridView>(grids[0].Item1, "gv_TotalEmployee"), 0);
             Run(grids[0].Item1, "gv_TotalEmployee_Click");
         }
+
+        [Fact]
+        public void CountGrids_ListTodaysEmployees_InSpanishAndUnderAThaiCulture()
+        {
+            TodaysAttendance();
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                foreach (string language in new[] { "Spanish", "English" })
+                {
+                    Database.language = language;
+                    if (language == "English")
+                        System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+                    Assert.Equal("E1 E2 E3 E4 E5", Codes(Open<TotalEmployee>(), "gv_TotalEmployee"));
+                    Assert.Equal("E1 E3 E4", Codes(Open<TotalEmployeePresent>(), "gv_TotalEmployeePresent"));
+                    Assert.Equal("E2 E5", Codes(Open<TotalEmployeeAbsent>(), "gv_TotalEmployeeAbsent"));
+                    Assert.Equal("E1 E3", Codes(Open<TotalEmployeeLate>(), "gv_totalEmployeeLate"));
+                }
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     
 
         // ---- master-data report choice and employee CSV export (Master) ----
