@@ -1847,7 +1847,17 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                 string query = "Select empid,LOWER(empname) +'('+Empcode +')'   as Empname " +
                     " from dbo.mst_employee where active=1  and len(ReginDate)<6    and branchid in(" + qry1 + ") and EmpName like '%" +
                     txtSearchEmployee.Text.Replace("'", "''") + "_%_%'  Order By Empname";
-                DataTable dt = Database.ExecuteTextDataTable(Database.constr, query);
+                DataTable dt;
+                if (Database.dbtype == "MS ACCESS")
+                {
+                    dt = AccessDataBase.GetDataTable("Select empid,Lcase(empname) +'('+Empcode +')'   as Empname " +
+                        " from mst_employee where active=1  and len(ReginDate)<6    and branchid in(" + qry1 + ") and EmpName like '%" +
+                        txtSearchEmployee.Text.Replace("'", "''") + "_%_%'  Order By Empname");
+                }
+                else
+                {
+                    dt = Database.ExecuteTextDataTable(Database.constr, query);
+                }
                 // An empty search box or an empty result keeps the current list instead of
                 // clearing it.
                 if (dt.Rows.Count > 0 && txtSearchEmployee.Text.ToString().Length > 0)
