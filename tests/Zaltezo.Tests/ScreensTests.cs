@@ -341,6 +341,17 @@ namespace Zaltezo.Tests
             Assert.Equal("1 GEN, 1 DAY, 1 OFF, 1 NGT, 1 GEN, 2 GEN",
                 string.Join(", ", db.Rows("select EmpId, ShiftAttended from Tran_Attendance order by EmpId, DateOffice").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
         }
+
+        [Fact]
+        public void Roster_SearchListsTheMatchingEmployees()
+        {
+            Employee("E1", "Ramesh");
+            Employee("E2", "Bala");
+            Roaster_Shift form = Open<Roaster_Shift>();
+            Get<RadioButton>(form, "rb_FewEmployee").Checked = true;
+            Get<TextBox>(form, "txtSearchEmployee").Text = "ram";
+            Assert.Equal(new[] { "ramesh(E1)" }, Get<CheckedListBox>(form, "checkedListBox5_Employee").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+        }
     
 
         // ---- pay setup (Paysetup) ----
