@@ -182,6 +182,22 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void SampleWelcome_AbsentSmsTimerRunsOnAfterADelayItCannotRead()
+        {
+            using (TestDb db = new TestDb())
+            using (new MessageBoxes())
+            using (SampleWelcome form = new SampleWelcome())
+            {
+                db.Insert("Mst_Shift", new { ShiftCode = "GEN", StartTime = "9.00", EndTime = "18.00" });
+                System.IO.File.WriteAllText(System.IO.Path.Combine(db.Folder, "DelayTime.txt"), "1.30");
+                Timer timer4 = (Timer)Field(form, "timer4");
+                timer4.Start();
+                Click(form, "timer4_Tick");
+                Assert.True(timer4.Enabled);
+            }
+        }
+
         /// <summary>Does the click and returns the type name of the modal screen it opened (closed again), or null.</summary>
         static string ScreenOpenedBy(Action click)
         {
