@@ -266,7 +266,7 @@ namespace Zaltezo._7
                     // CONVERT style 101 yields mm/dd/yyyy, which matches the MM/dd/yyyy string
                     // passed from .NET.
                     SqlCommand cmd5 = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as Latetotal"
-            + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' and  e.EmpId=t.EmpId  And lateArrival>0 and e.active=1", Conn);
+            + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId  And lateArrival>0 and e.active=1", Conn);
 
                     SqlDataAdapter da55 = new SqlDataAdapter(cmd5);
                     da55.Fill(dt55);
@@ -358,7 +358,7 @@ namespace Zaltezo._7
 
 
                     SqlCommand cmd11 = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TOtalAbsent"
-               + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' And   len(ReginDate)<1   and  e.EmpId=t.EmpId  And IN1 is NULL and e.active=1 ", Conn);
+               + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' And   len(ReginDate)<1   and  e.EmpId=t.EmpId  And IN1 is NULL and e.active=1 ", Conn);
 
                     SqlDataAdapter da11 = new SqlDataAdapter(cmd11);
                     da11.Fill(dt11);
