@@ -891,7 +891,7 @@ namespace Zaltezo._7
                     dt = AccessDataBase.GetDataTable(account);
                 }
                 else
-                    dt = Database.ExecuteTextDataTable(Database.constr, " select  ROW_NUMBER() OVER (ORDER BY cardno) As 'NO' ,  machineno as TMNo,  Cast(cardno as INT)  as EnNo ,'' as Name,'0' as INOUT,'0' as Mode  ,  REPLACE(convert(varchar(10), punchdatetime, 121),'-','/') +' '+ convert(char(8),punchdatetime,108)   as Datetime from Tran_MachineRawpunch where  convert(char(10),punchdatetime,101)  between '" + date.Trim() + "'  and '" + todate1.Trim() + "' order by  punchdatetime");
+                    dt = Database.ExecuteTextDataTable(Database.constr, " select  ROW_NUMBER() OVER (ORDER BY cardno) As 'NO' ,  machineno as TMNo,  Cast(cardno as INT)  as EnNo ,'' as Name,'0' as INOUT,'0' as Mode  ,  REPLACE(convert(varchar(10), punchdatetime, 121),'-','/') +' '+ convert(char(8),punchdatetime,108)   as Datetime from Tran_MachineRawpunch where  punchdatetime >= convert(datetime,'" + date.Trim() + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + todate1.Trim() + "',101)) order by  punchdatetime");
                 dataGridView1.DataSource = dt;
                 string strTimeWiseData = string.Empty;
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
@@ -930,11 +930,11 @@ namespace Zaltezo._7
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    string account = " select    machineno as TMNo,Format(punchdatetime,'yyyymmdd')  as date1,Format(punchdatetime, 'hhnnss')  as time1,  Cstr(cardno)  as EnNo   from Tran_MachineRawpunch where  Format(punchdatetime,'mm/dd/yyyy')  between '" + fromdatediff.Trim() + "'  and '" + tidate.Trim() + "' order by  punchdatetime";
+                    string account = " select    machineno as TMNo,Format(punchdatetime,'yyyymmdd')  as date1,Format(punchdatetime, 'hhnnss')  as time1,  Cstr(cardno)  as EnNo   from Tran_MachineRawpunch where  Format(punchdatetime,'mm/dd/yyyy')  between #" + fromdatediff.Trim() + "#  and #" + tidate.Trim() + "# order by  punchdatetime";
                     dt = AccessDataBase.GetDataTable(account);
                 }
                 else
-                    dt = Database.ExecuteTextDataTable(Database.constr, " select    machineno as TMNo,REPLACE(convert(varchar(10), punchdatetime, 121),'-','')  as date1, REPLACE(convert(varchar(10), punchdatetime, 108),':','')  as time1,  Cast(cardno as INT)  as EnNo   from Tran_MachineRawpunch where  convert(char(10),punchdatetime,101)  between '" + fromdatediff.Trim() + "'  and '" + tidate.Trim() + "' order by  punchdatetime");
+                    dt = Database.ExecuteTextDataTable(Database.constr, " select    machineno as TMNo,REPLACE(convert(varchar(10), punchdatetime, 121),'-','')  as date1, REPLACE(convert(varchar(10), punchdatetime, 108),':','')  as time1,  Cast(cardno as INT)  as EnNo   from Tran_MachineRawpunch where  punchdatetime >= convert(datetime,'" + fromdatediff.Trim() + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + tidate.Trim() + "',101)) order by  punchdatetime");
                 dataGridView1.DataSource = dt;
                 string strTimeWiseData = string.Empty;
                 foreach (DataGridViewRow dr in dataGridView1.Rows)
