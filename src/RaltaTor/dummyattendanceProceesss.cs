@@ -552,7 +552,7 @@ namespace RaltaTor
                                     // is SQL Server syntax, although it goes through the same
                                     // AccessDataBase helper as the Access-style # dates in the
                                     // other method.
-                                    DataTable exist = AccessDataBase.GetDataTable("Select EmpId from Tran_Attendance Where Empid=" + MyTable.Rows[0]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + ToDate.ToString("MM/dd/yyyy") + "'");
+                                    DataTable exist = AccessDataBase.GetDataTable("Select EmpId from Tran_Attendance Where Empid=" + MyTable.Rows[0]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + ToDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'");
 
                                     if (exist.Rows.Count > 0)
                                     {
@@ -624,7 +624,7 @@ namespace RaltaTor
                                         // ended on consecutive off days on the same slot.
                                         System.DateTime xxxdate = ToDate;
                                         xxxdate = xxxdate.AddDays(-2);
-                                        DataTable attshift = Zaltezo._7.AccessDataBase.GetDataTable("Select Shift from Tran_Attendance Where Empid=" + MyTable.Rows[0]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + xxxdate.ToString("MM/dd/yyyy") + "'  and month(DateOffice)='" + ToDate.ToString("MM") + "'");
+                                        DataTable attshift = Zaltezo._7.AccessDataBase.GetDataTable("Select Shift from Tran_Attendance Where Empid=" + MyTable.Rows[0]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + xxxdate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'  and month(DateOffice)='" + ToDate.ToString("MM") + "'");
 
                                         if (attshift.Rows.Count > 0)
                                         {

@@ -311,7 +311,7 @@ namespace Zaltezo._7
                                 // A row is inserted only if none exists for that employee and
                                 // date, so a rerun does not duplicate days that were already
                                 // written.
-                                DataTable ds = Database.ExecuteTextDataTable(con, "Select * from Tran_Attendance Where Empid=" + dtMstEmp.Rows[i1]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + iDate.ToString("MM/dd/yyyy") + "'");
+                                DataTable ds = Database.ExecuteTextDataTable(con, "Select * from Tran_Attendance Where Empid=" + dtMstEmp.Rows[i1]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + iDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'");
                                 if (!(ds.Rows.Count > 0))
                                 {
                                     // The date is written as "MMM dd yyyy", which SQL Server

@@ -138,7 +138,7 @@ namespace Zaltezo._7
                         DateTime previousDay = today;
                         previousDay = previousDay.AddDays(-1.0);
 
-                        DataTable previousOut = Database.ExecuteTextDataTable(con, "Select min(Out2) as Out2 from tran_Attendance  where  convert(char(10),Dateoffice,101)='" + previousDay.ToString("MM/dd/yyyy") + "'  and  Empid=" + employee.Rows[0]["Empid"].ToString() + "");
+                        DataTable previousOut = Database.ExecuteTextDataTable(con, "Select min(Out2) as Out2 from tran_Attendance  where  convert(char(10),Dateoffice,101)='" + previousDay.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'  and  Empid=" + employee.Rows[0]["Empid"].ToString() + "");
 
                         DataTable firstPunch = null;
 
@@ -149,16 +149,16 @@ namespace Zaltezo._7
                                 string lastOut = DateTime.Parse(previousOut.Rows[0]["Out2"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
                                 afterLastOut = "and  punchdatetime>  '" + lastOut + "'";
 
-                                firstPunch = ExecuteAttendanceQuery(con, "select min(convert(char(5),punchdatetime,108)) as intime from Tran_MachineRawPunch where cardno =@cardNo and  convert(char(10),punchdatetime,101) ='" + today.Date.ToString("MM/dd/yyyy") + "'  and  punchdatetime>'" + lastOut + "'", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
+                                firstPunch = ExecuteAttendanceQuery(con, "select min(convert(char(5),punchdatetime,108)) as intime from Tran_MachineRawPunch where cardno =@cardNo and  convert(char(10),punchdatetime,101) ='" + today.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'  and  punchdatetime>'" + lastOut + "'", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
                             }
                             catch (Exception)
                             {
-                                firstPunch = ExecuteAttendanceQuery(con, "select min(convert(char(5),punchdatetime,108)) as intime from Tran_MachineRawPunch where cardno =@cardNo and convert(char(10),punchdatetime,101) ='" + today.Date.ToString("MM/dd/yyyy") + "'", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
+                                firstPunch = ExecuteAttendanceQuery(con, "select min(convert(char(5),punchdatetime,108)) as intime from Tran_MachineRawPunch where cardno =@cardNo and convert(char(10),punchdatetime,101) ='" + today.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
                             }
                         }
                         else
                         {
-                            firstPunch = ExecuteAttendanceQuery(con, "select min(convert(char(5),punchdatetime,108)) as intime from Tran_MachineRawPunch where cardno =@cardNo and convert(char(10),punchdatetime,101) ='" + today.Date.ToString("MM/dd/yyyy") + "'", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
+                            firstPunch = ExecuteAttendanceQuery(con, "select min(convert(char(5),punchdatetime,108)) as intime from Tran_MachineRawPunch where cardno =@cardNo and convert(char(10),punchdatetime,101) ='" + today.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
                         }
 
                         if (firstPunch.Rows.Count > 0)
@@ -1034,7 +1034,7 @@ namespace Zaltezo._7
                         if (inTime == "null")
                         {
                             DateTime officeDate = DateTime.Parse(tran.Rows[i]["DateOffice"].ToString());
-                            DataTable leave = Database.ExecuteTextDataTable(con, "select LeaveID,Dur2,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  convert(char(10),Fromdate,101) <='" + today.ToString("MM/dd/yyyy") + "' and  convert(char(10),Todate,101) >='" + today.ToString("MM/dd/yyyy") + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + officeDate.Year + "  and  year(Todate)=" + officeDate.Year + "  ANd Empid=" + employee.Rows[0]["empid"].ToString() + "");
+                            DataTable leave = Database.ExecuteTextDataTable(con, "select LeaveID,Dur2,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  convert(char(10),Fromdate,101) <='" + today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  convert(char(10),Todate,101) >='" + today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + officeDate.Year + "  and  year(Todate)=" + officeDate.Year + "  ANd Empid=" + employee.Rows[0]["empid"].ToString() + "");
                             if (leave.Rows.Count > 0)
                             {
                                 if (leave.Rows[0]["Dur4"].ToString().Trim() == "Half Day")
@@ -1139,7 +1139,7 @@ namespace Zaltezo._7
                                         {
                                             if (dtcheckapi.Rows[0]["andriodstate"].ToString() == "1")
                                             {
-                                                DataTable dayPunches = ExecuteAttendanceQuery(con, "Select * from  Tran_MachineRawPunch Where cardno=@cardNo and convert(char(10),punchdatetime,101)= '" + today.ToString("MM/dd/yyyy") + "'", new SqlParameter("@cardNo", employee.Rows[0]["cardno"].ToString()));
+                                                DataTable dayPunches = ExecuteAttendanceQuery(con, "Select * from  Tran_MachineRawPunch Where cardno=@cardNo and convert(char(10),punchdatetime,101)= '" + today.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'", new SqlParameter("@cardNo", employee.Rows[0]["cardno"].ToString()));
                                                 string outApi = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 string outMessage;
                                                 if (dayPunches.Rows.Count % 2 == 0)

@@ -279,7 +279,7 @@ namespace Zaltezo._7
 
                                     // A day that already has a row is skipped, so a rerun only
                                     // fills in missing days.
-                                    DataTable dt22 = Database.ExecuteTextDataTable(con, "Select * from Tran_Attendance Where Empid=" + dt1.Rows[zz]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + dtTo.ToString("MM/dd/yyyy") + "'");
+                                    DataTable dt22 = Database.ExecuteTextDataTable(con, "Select * from Tran_Attendance Where Empid=" + dt1.Rows[zz]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + dtTo.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'");
                                     if (dt22.Rows.Count > 0)                                  
                                     {
                                     }
@@ -982,7 +982,7 @@ namespace Zaltezo._7
                                         // Holidays are matched by date only, and the query is not
                                         // filtered by empid. Any Mst_Holiday row on this date
                                         // marks the day for every employee.
-                                        holidy_dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT holidaydate,empid  from Mst_Holiday where    convert(char(10) ,holidaydate,101) = '" + dtTo.ToString("MM/dd/yyyy") + "'");
+                                        holidy_dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT holidaydate,empid  from Mst_Holiday where    convert(char(10) ,holidaydate,101) = '" + dtTo.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'");
 
                                         if (holidy_dt.Rows.Count > 0)
                                         {
