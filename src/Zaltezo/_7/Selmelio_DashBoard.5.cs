@@ -772,7 +772,7 @@ namespace Zaltezo._7
                                 int sendsmstime;
 
                                 CurrentTime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
-                                sendsmstime = tt.Hours * 60 + tt.Minutes;
+                                sendsmstime = (int)tt.TotalMinutes;
 
                                 if (CurrentTime > sendsmstime)
                                 {
