@@ -185,8 +185,14 @@ namespace Zaltezo._7
 				}
 				catch (Exception)
 				{
-					Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-					Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
+					try
+					{
+						Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
+						Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
+					}
+					catch (Exception)
+					{
+					}
 					Database.language = "English";
 				}
 			}
