@@ -65,6 +65,7 @@ namespace Zaltezo._7
                     catch (Exception ex) { }
                     empid = sReplicate1(userid.ToString(), 8);
                     byte[] ss3 = null;
+                    string photoBase64 = null;
                     try
                     {
                         ss3 = StringToByteArray(e.astrLogImage);
@@ -74,6 +75,7 @@ namespace Zaltezo._7
                             System.Drawing.Image Image = System.Drawing.Image.FromStream(ms3);
                             pictureBox57.Image = Image;
                             Database.photodata1 = Convert.ToBase64String(ss3);
+                            photoBase64 = Database.photodata1;
                             Database.RealtimeEvent = 1;
                     }
                     catch (Exception ex) { }
@@ -148,7 +150,7 @@ namespace Zaltezo._7
                                     }
                                 }
                             }
-                            else    
+                            else if (ss3 != null)
                               Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(ss3) + "'," + id + ")");
 
                         }
@@ -167,7 +169,7 @@ namespace Zaltezo._7
                             else GpsNof = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + GpsNo.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + result.ToString("yyyyMMdd") + "'");
                             if (GpsNof.Rows.Count > 0)
                             {
-                                byte[] bitmapData1 = Convert.FromBase64String(Database.photodata1);
+                                byte[] bitmapData1 = Convert.FromBase64String(photoBase64);
                                 if (GpsNof.Rows[0]["in_imageData"].ToString().Trim() == "")
                                 {
                                     if (Database.dbtype == "MS ACCESS")
