@@ -200,7 +200,7 @@ namespace Zaltezo._7
                         // Present means an attendance row for today whose IN1 has more than 10
                         // characters, for an active employee. Today is passed as MM/dd/yyyy text.
                         dt5 = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TotalPresent"
-                   + "    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10 aND Format (DateOffice,'mm/dd/yyyy') ='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' and  e.EmpId=t.EmpId and  e.active=1");
+                   + "    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10 aND Format (DateOffice,'mm/dd/yyyy') ='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId and  e.active=1");
 
                         if (dt5.Rows.Count > 0)
                         {
@@ -255,7 +255,7 @@ namespace Zaltezo._7
                      // Late means today's rows with lateArrival greater than 0, for active
                      // employees.
                      dt55 = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as Latetotal"
-             + "    FROM Tran_Attendance t,Mst_Employee e  wHERE  Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' and  e.EmpId=t.EmpId  And lateArrival>0 and e.active=1");
+             + "    FROM Tran_Attendance t,Mst_Employee e  wHERE  Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId  And lateArrival>0 and e.active=1");
                 }
                 else
                 {
@@ -347,7 +347,7 @@ namespace Zaltezo._7
                 {
 
                     dt11 = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TOtalAbsent"
-               + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' And   len(ReginDate)<1   and  e.EmpId=t.EmpId  And IN1 is NULL and e.active=1 ");
+               + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' And   len(ReginDate)<1   and  e.EmpId=t.EmpId  And IN1 is NULL and e.active=1 ");
                 }
                 else
                 {
@@ -401,11 +401,11 @@ namespace Zaltezo._7
                 // text through Cstr. Every row gets Rownumber 1.
                 DataTable dt = AccessDataBase.GetDataTable("select  1 As Rownumber,  count(t.MAchineNo) as TotalPunch " + ",t.machineno as MachineNo"
              + ",(select  format(max(punchdatetime),'MM/dd/yyyy HH:mm')  from Tran_MachineRawPunch   " +
-"Where MachineNo=t.MachineNo and format(punchdatetime,'MM/dd/yyyy') ='"+System.DateTime.Now.ToString("MM/dd/yyyy")+"') " 
+"Where MachineNo=t.MachineNo and format(punchdatetime,'MM/dd/yyyy') ='"+System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)+"') " 
 +"as LastStatus,( select  TimeZone1  from  " +
 "mst_machineType1 where Cstr(MachineNo)=t.MachineNo) as Location   from" +
 " Tran_MachineRawPunch t " +
-"Where format(punchdatetime,'MM/dd/yyyy')  =#"+System.DateTime.Now.ToString("MM/dd/yyyy")+"# Group By t.MachineNo order by t.MachineNo");
+"Where format(punchdatetime,'MM/dd/yyyy')  =#"+System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)+"# Group By t.MachineNo order by t.MachineNo");
 
                 // The Access branch has no try block here, so a failed query propagates to the
                 // caller.
@@ -452,7 +452,7 @@ namespace Zaltezo._7
                       ",(select format(max(punchdatetime),'MM/dd/yyyy')  from Tran_MachineRawPunch   Where MachineNo=Cstr(m.MachineNo)) as LastOnline" +
                       "   from mst_machineType1 m where Cstr(m.MachineNo)" +
                       " not in( select distinct MachineNo  " +
-"from Tran_MachineRawPunch    Where Format(punchdatetime,'MM/dd/yyyy')  ='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "')   ");
+"from Tran_MachineRawPunch    Where Format(punchdatetime,'MM/dd/yyyy')  ='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "')   ");
 
 
                     gv_LastMachineConnected.DataSource = dt1;
