@@ -117,6 +117,30 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void Punches_UnderADayFirstCulture_MakeTheirDay()
+        {
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                StartTerminal("CT0004");
+                Type("punch 1 2025-06-02 08:55:00", "<< {\"ret\":\"sendlog\"");
+                Type("punch 1 2025-06-02 18:30:00", "<< {\"ret\":\"sendlog\"");
+            }
+            finally
+            {
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null;
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            DataTable day = db.Rows("select In1, Out2, ShiftStartTime, ShiftEndTime from Tran_Attendance where EmpId = 1 and DateOffice = '2025-06-02 00:00:00'");
+            Assert.Equal(1, day.Rows.Count);
+            Assert.Equal(new DateTime(2025, 6, 2, 8, 55, 0), day.Rows[0]["In1"]);
+            Assert.Equal(new DateTime(2025, 6, 2, 18, 30, 0), day.Rows[0]["Out2"]);
+            Assert.Equal(new DateTime(2025, 6, 2, 9, 0, 0), day.Rows[0]["ShiftStartTime"]);
+            Assert.Equal(new DateTime(2025, 6, 2, 18, 0, 0), day.Rows[0]["ShiftEndTime"]);
+        }
+
+        [Fact]
         public void Download_FillsTblEnrollPerBackupNumber_AndUploadReachesTheTerminal()
         {
             StartTerminal("CT0002", "--users 2");
