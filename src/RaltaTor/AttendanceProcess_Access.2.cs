@@ -1120,8 +1120,8 @@ namespace RaltaTor
                                     {
                                         TimeSpan intTime1 = TimeSpan.Parse(DateTime.Parse(dsf1s.Rows[0]["intime"].ToString()).ToString("HH:mm:ss"));
                                         TimeSpan outTime1 = TimeSpan.Parse(DateTime.Parse(dsf1s.Rows[0]["outtime"].ToString()).ToString("HH:mm:ss"));
-                                        timeIntime1 = dsf1s.Rows[0]["intime"].ToString();
-                                        tmeOuttime1 = dsf1s.Rows[0]["outtime"].ToString();
+                                        timeIntime1 = Convert.ToDateTime(dsf1s.Rows[0]["intime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                                        tmeOuttime1 = Convert.ToDateTime(dsf1s.Rows[0]["outtime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                                         if (timeIntime1.Trim() == tmeOuttime1.Trim())
                                         {
                                         }
