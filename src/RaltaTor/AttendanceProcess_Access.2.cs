@@ -775,9 +775,9 @@ namespace RaltaTor
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToShortDateString() + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToShortDateString() + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
@@ -885,9 +885,9 @@ namespace RaltaTor
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToShortDateString() + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToShortDateString() + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
