@@ -1862,7 +1862,7 @@ namespace RaltaTor
                                     DateTime doquery6 = rDate;
                                     DateTime doquery7 = rDate;
 
-                                    string y1 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(-1).ToShortDateString() + "#  and #" + rDate.ToString() + "#";
+                                    string y1 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(-1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + rDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
 
                                     DataTable tabkj = Zaltezo._7.AccessDataBase.GetDataTable(y1);
 
@@ -1875,7 +1875,7 @@ namespace RaltaTor
                                         doquery6 = doquery6.AddDays(-1);
                                     }
 
-                                    string y2 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(1).ToShortDateString() + "#  and #" + rDate.ToString() + "#";
+                                    string y2 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + rDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
 
                                     DataTable abck = Zaltezo._7.AccessDataBase.GetDataTable(y2);
 
