@@ -67,7 +67,7 @@ namespace Zaltezo.Tests
             terminal.OutputDataReceived += (s, e) => { if (e.Data != null) lock (output) output.Add(e.Data); };
             terminal.Start();
             terminal.BeginOutputReadLine();
-            WaitFor(() => Printed("registered as " + sn) > 0);
+            WaitFor(() => Printed("registered as " + sn) > 0 && WebSocketLoader._registeredDevices.ContainsKey(sn));
             Assert.True(WebSocketLoader._registeredDevices.ContainsKey(sn));
         }
 
