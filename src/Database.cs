@@ -882,6 +882,22 @@ public class Database
     }
 
 
+    /// <summary>
+    /// Creates the language table holding English, as the dashboards do when their read of it fails. A failure here
+    /// too (the table is there after all, or the server cannot be reached) is left, and the caller goes on in English.
+    /// </summary>
+    public static void CreateLanguageTable()
+    {
+        try
+        {
+            ExecuteText(_WF_APPLICATION, "Create Table          language (lanname varchar(100))");
+            ExecuteText(_WF_APPLICATION, "Insert into language values('English') ");
+        }
+        catch (Exception)
+        {
+        }
+    }
+
     public static int ExecuteText(string conectionString, string commandText)
 
     {

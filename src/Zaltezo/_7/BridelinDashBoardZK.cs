@@ -238,14 +238,7 @@ namespace Zaltezo._7
                     // Any failure of the select lands here, not only a missing table. The create
                     // and insert are guarded, so if they also fail the dashboard still opens in
                     // English.
-                    try
-                    {
-                        Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-                        Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    Database.CreateLanguageTable();
                     Database.language = "English";
                 }
             }

@@ -229,14 +229,7 @@ namespace Zaltezo._7
                     // Any failure of the select is treated as "table missing". The code creates
                     // the table with English as the default. If the table does exist, these
                     // statements fail quietly and the language stays English.
-                    try
-                    {
-                        Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-                        Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    Database.CreateLanguageTable();
                     Database.language = "English";
                 }
             }

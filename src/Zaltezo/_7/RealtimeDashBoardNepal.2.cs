@@ -118,14 +118,7 @@ namespace Zaltezo._7
                 }
                 catch (Exception ex)
                 {
-                    try
-                    {
-                        Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-                        Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    Database.CreateLanguageTable();
                     Database.language = "English";
                 }
             }

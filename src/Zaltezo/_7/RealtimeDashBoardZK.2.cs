@@ -185,14 +185,7 @@ namespace Zaltezo._7
 				}
 				catch (Exception)
 				{
-					try
-					{
-						Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-						Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
-					}
-					catch (Exception)
-					{
-					}
+					Database.CreateLanguageTable();
 					Database.language = "English";
 				}
 			}

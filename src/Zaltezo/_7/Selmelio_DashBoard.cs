@@ -74,14 +74,7 @@ namespace Zaltezo._7
                     // On SQL Server, any failure of the read is treated as a missing table. The
                     // table is created and seeded with English where that succeeds. On Access a
                     // failure leaves Database.language as it was.
-                    try
-                    {
-                        Database.ExecuteText(Database._WF_APPLICATION, "Create Table          language (lanname varchar(100))");
-                        Database.ExecuteText(Database._WF_APPLICATION, "Insert into language values('English') ");
-                    }
-                    catch (Exception)
-                    {
-                    }
+                    Database.CreateLanguageTable();
                     Database.language = "English";
                 }
             }
