@@ -1,74 +1,76 @@
 using Microsoft.Reporting.WinForms;
-using Microsoft.VisualBasic;
 using System;
-using System.Data;
+using System.ComponentModel;
 using System.Windows.Forms;
+
 
 namespace Zaltezo._7
 {
     public partial class Report_Viewer_Portuguese : Form
     {
         /// <summary>
-        /// Static, so all open viewers share these values.
+        /// Static, so every instance of this form shares one value.
         /// </summary>
-        public static DataTable subreport = null;
-        public static string Year = "";
-        public static string FYear = "";
+        public static string comp_name;
+        public static string comp_address;
+        public static string comp_phone;
+
+        public Report_Viewer_Portuguese()
+        {
+            InitializeComponent();
+        }
+
         /// <summary>
-        /// Copied once when the class is first used; later changes to Database.dateformat are not
-        /// picked up.
+        /// The report definitions are not in this program: the viewer opens titled with the report
+        /// that the calling form chose in GlobalVariable.ReportName.
         /// </summary>
-        public static string sysFormat = Database.dateformat;
-
-        protected override void Dispose(bool disposing)
+        private void Report_Viewer_Load(object sender, EventArgs e)
         {
-            if (disposing && (components != null))
+            SetLanguage();
+            this.Text = this.Text + " - " + GlobalVariable.ReportName;
+            reportViewer1.RefreshReport();
+        }
+
+        /// <summary>
+        /// ResizeEnd fires once after the user finishes moving or sizing, so the viewer is not
+        /// resized during the drag.
+        /// </summary>
+        private void Report_Viewer_ResizeEnd(object sender, EventArgs e)
+        {
+            reportViewer1.Width = this.Width;
+            reportViewer1.Height = this.Height;
+        }
+
+        private void Report_Viewer_MaximumSizeChanged(object sender, EventArgs e)
+        {
+            reportViewer1.Width = this.Width;
+            reportViewer1.Height = this.Height;
+        }
+
+        private void Report_Viewer_MinimumSizeChanged(object sender, EventArgs e)
+        {
+            reportViewer1.Width = this.Width;
+            reportViewer1.Height = this.Height;
+        }
+
+        /// <summary>
+        /// Only the exact, case-sensitive values "English", "Arabic" and "Persian" change the
+        /// title; any other value leaves the caption unchanged.
+        /// </summary>
+        private void SetLanguage()
+        {
+            if (Database.language == "English")
             {
-                components.Dispose();
+                this.Text = "View Report";
             }
-            base.Dispose(disposing);
+            else if (Database.language == "Arabic")
+            {
+                this.Text = "عرض التقرير";
+            }
+            else if (Database.language == "Persian")
+            {
+                this.Text = "مشاهده گزارش";
+            }
         }
-
-        private void InitializeComponent()
-        {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Report_Viewer));
-            reportViewer1 = new Microsoft.Reporting.WinForms.ReportViewer();
-            SuspendLayout();
-            // 
-            // reportViewer1
-            // 
-            reportViewer1.AutoScroll = true;
-            reportViewer1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
-            reportViewer1.Dock = System.Windows.Forms.DockStyle.Fill;
-            reportViewer1.DocumentMapWidth = 80;
-            reportViewer1.Location = new System.Drawing.Point(0, 0);
-            reportViewer1.Margin = new System.Windows.Forms.Padding(200, 3, 200, 3);
-            reportViewer1.Name = "reportViewer1";
-            reportViewer1.Padding = new System.Windows.Forms.Padding(50, 0, 50, 0);
-            reportViewer1.Size = new System.Drawing.Size(1505, 730);
-            reportViewer1.TabIndex = 0;
-            reportViewer1.ZoomPercent = 150;
-            // 
-            // Report_Viewer
-            // 
-            AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
-            AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            AutoScroll = true;
-            ClientSize = new System.Drawing.Size(1505, 730);
-            Controls.Add(reportViewer1);
-            Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
-            Name = "Report_Viewer";
-            StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            Text = "Report_Viewer";
-            WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            MaximumSizeChanged += new System.EventHandler(Report_Viewer_MaximumSizeChanged);
-            MinimumSizeChanged += new System.EventHandler(Report_Viewer_MinimumSizeChanged);
-            Load += new System.EventHandler(Report_Viewer_Load);
-            ResizeEnd += new System.EventHandler(Report_Viewer_ResizeEnd);
-            ResumeLayout(false);
-        }
-
-        private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;
-        private System.ComponentModel.IContainer components;
     }
 }
