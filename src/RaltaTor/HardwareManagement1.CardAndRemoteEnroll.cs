@@ -416,7 +416,7 @@ namespace RaltaTor
             int iIndex = 0;
             int vnPINWidth = 0;
             int vnEnrollNumber = 0;
-            int no1 = 0;
+            int fpNo = 0;
             int vnFingerIndex = 0;
             string vsTmpData = "";
             int vnTmpLength = 0;
@@ -465,7 +465,7 @@ namespace RaltaTor
 
                 string Name = "";
                 vnFingerIndex = int.Parse(dt.Rows[0]["FingerNumber"].ToString());
-                no1 = vnFingerIndex;
+                fpNo = vnFingerIndex;
                 nPrivilege = int.Parse(dt.Rows[0]["Privilige"].ToString());
                 mnCurPassword = int.Parse(dt.Rows[0]["pwd"].ToString());
                 byte[] bytPwdData = new byte[PWD_DATA_SIZE];
@@ -504,10 +504,10 @@ namespace RaltaTor
                     // The decimal digits of the password are zero-padded to 32 bytes and encrypted
                     // in place. They fill bytes 8 to 39, so PWD_DATA_SIZE must be at least 40.
                     byte[] databyte = new byte[32];
-                    byte[] databyte1 = new byte[32];
-                    databyte1 = Encoding.ASCII.GetBytes(mnCurPassword.ToString().Trim());
-                    for (int vi = 0; vi < databyte1.Length; vi++)
-                        databyte[vi] = databyte1[vi];
+                    byte[] pwdDigits = new byte[32];
+                    pwdDigits = Encoding.ASCII.GetBytes(mnCurPassword.ToString().Trim());
+                    for (int vi = 0; vi < pwdDigits.Length; vi++)
+                        databyte[vi] = pwdDigits[vi];
                     Encrypt(databyte, 32);
                     for (int vi = 0; vi < 32; vi++)
                         bytPwdData[vi + 8] = databyte[vi];
@@ -518,17 +518,17 @@ namespace RaltaTor
 
 
                 // Slot 11 is deleted first so the put replaces any existing entry. Both calls use
-                // 11 whatever FingerNumber holds, and no1 only feeds the message.
+                // 11 whatever FingerNumber holds, and fpNo only feeds the message.
                 Zaltezo._7.DashBoardZK.FK_DeleteEnrollData(DashBoardZK.gnCommHandleIndex, vnEnrollNumber, 11);
                 iRetVal = Zaltezo._7.DashBoardZK.FK_PutEnrollData(DashBoardZK.gnCommHandleIndex, vnEnrollNumber, 11, 0, mbytCurEnrollData, vnTmpLen);
                 if (iRetVal == 1)
                 {
                     // "000#" pads to four digits, so 7 shows as "0007".
-                    lblMessage.Text = "ID = " + vnEnrollNumber.ToString("000#") + ", FpNo = " + no1.ToString() + " Upload.";
+                    lblMessage.Text = "ID = " + vnEnrollNumber.ToString("000#") + ", FpNo = " + fpNo.ToString() + " Upload.";
                 }
                 else
                 {
-                    lblMessage.Text = "ID = " + vnEnrollNumber.ToString("000#") + ", FpNo = " + no1.ToString() + " Upload Fail";
+                    lblMessage.Text = "ID = " + vnEnrollNumber.ToString("000#") + ", FpNo = " + fpNo.ToString() + " Upload Fail";
                 }
                 System.Windows.Forms.Application.DoEvents();
                 fbGetState = false;

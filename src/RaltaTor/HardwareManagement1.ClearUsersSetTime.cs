@@ -35,17 +35,17 @@ namespace RaltaTor
         /// </summary>
         private void button5_Click(object sender, EventArgs e)
         {
-            DialogResult result1 = MessageBox.Show("Are you confirm to delete", "Message", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
+            DialogResult dlResult = MessageBox.Show("Are you confirm to delete", "Message", MessageBoxButtons.YesNoCancel, MessageBoxIcon.Warning);
             // Only Yes goes on. No and Cancel return before the wait form is created. Closing the
             // dialog with its close box also gives Cancel, so that returns too.
-            if (result1 == DialogResult.Yes)
+            if (dlResult == DialogResult.Yes)
             {
             }
-            else if (result1 == DialogResult.No)
+            else if (dlResult == DialogResult.No)
             {
                 return;
             }
-            else if (result1 == DialogResult.Cancel)
+            else if (dlResult == DialogResult.Cancel)
             {
 
                 return;

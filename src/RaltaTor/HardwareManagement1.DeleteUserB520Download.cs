@@ -209,7 +209,7 @@ namespace RaltaTor
                     // Points the shared connection string at the application database before any
                     // cloud lookups run.
                     Database.tempconstr = Database._WF_APPLICATION;
-                    string str = label8.Text.Trim();
+                    string strDevSN = label8.Text.Trim();
                     foreach (DataGridViewRow row in this.dataGridView1.Rows)
                     {
                         try
@@ -220,18 +220,18 @@ namespace RaltaTor
                             if (Convert.ToBoolean(row.Cells["Select"].Value) == true)
                             {
                                 int xx = Convert.ToInt32(row.Cells["id"].Value.ToString().Trim());
-                                DataTable datatable2;
+                                DataTable dtEnroll;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    datatable2 = AccessDataBase.GetDataTable("Select * from tblEnroll where id=" + xx + "");
+                                    dtEnroll = AccessDataBase.GetDataTable("Select * from tblEnroll where id=" + xx + "");
                                 }
                                 else
                                 {
-                                    datatable2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from tblEnroll where id=" + xx + "");
+                                    dtEnroll = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from tblEnroll where id=" + xx + "");
                                 }
                                 // A missing tblEnroll row makes Rows[0] throw. The catch below
                                 // skips that user and moves on to the next selected row.
-                                WebSocketLoader.deleteuser(str, int.Parse(datatable2.Rows[0]["EnrollNumber"].ToString()), int.Parse(datatable2.Rows[0]["FingerNumber"].ToString()));
+                                WebSocketLoader.deleteuser(strDevSN, int.Parse(dtEnroll.Rows[0]["EnrollNumber"].ToString()), int.Parse(dtEnroll.Rows[0]["FingerNumber"].ToString()));
                                 // Waits three seconds after each cloud delete request and blocks
                                 // the UI thread. Ten selected users hold the form for about thirty
                                 // seconds.
@@ -325,12 +325,12 @@ namespace RaltaTor
             DataRow enrollrow;
             DataRow[] selectedrows = null;
             DataTable existingRows = null;
-            int enrllno1 = 0;
+            int enrollNumber = 0;
             int MachineNo = (int)Program.gEquNo;
             int FPFF = 0;
             int fnum = 0;
             int prv = 0;
-            int pp2 = 0;
+            int enrollPwd = 0;
 
             this.Cursor = Cursors.WaitCursor;
             DataSet enrollDataSet = new DataSet();
@@ -408,14 +408,14 @@ namespace RaltaTor
                                             enrollrow = dtenroll.NewRow();
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
-                                            enrllno1 = (int)userID;
+                                            enrollNumber = (int)userID;
                                             enrollrow["FingerNumber"] = (int)11;
                                             FPFF = (int)11;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
 
                                             enrollrow["pwd"] = (int)userInfo.dwCardID;
-                                            pp2 = (int)userInfo.dwCardID;
+                                            enrollPwd = (int)userInfo.dwCardID;
 
                                             dtenroll.Rows.Add(enrollrow);
                                         }
@@ -432,14 +432,14 @@ namespace RaltaTor
                                             enrollrow = dtenroll.NewRow();
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
-                                            enrllno1 = (int)userID;
+                                            enrollNumber = (int)userID;
                                             enrollrow["FingerNumber"] = (int)11;
                                             FPFF = (int)11;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
 
                                             enrollrow["pwd"] = (int)userInfo.dwCardID;
-                                            pp2 = (int)userInfo.dwCardID;
+                                            enrollPwd = (int)userInfo.dwCardID;
 
                                             dtenroll.Rows.Add(enrollrow);
                                         }
@@ -460,13 +460,13 @@ namespace RaltaTor
                                             enrollrow = dtenroll.NewRow();
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
-                                            enrllno1 = (int)userID;
+                                            enrollNumber = (int)userID;
                                             enrollrow["FingerNumber"] = (int)10;
                                             FPFF = (int)10;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
                                             enrollrow["pwd"] = (int)userInfo.dwPws;
-                                            pp2 = (int)userInfo.dwPws;
+                                            enrollPwd = (int)userInfo.dwPws;
                                             dtenroll.Rows.Add(enrollrow);
                                         }
                                     }
@@ -481,13 +481,13 @@ namespace RaltaTor
                                             enrollrow = dtenroll.NewRow();
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
-                                            enrllno1 = (int)userID;
+                                            enrollNumber = (int)userID;
                                             enrollrow["FingerNumber"] = (int)10;
                                             FPFF = (int)10;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
                                             enrollrow["pwd"] = (int)userInfo.dwPws;
-                                            pp2 = (int)userInfo.dwPws;
+                                            enrollPwd = (int)userInfo.dwPws;
                                             dtenroll.Rows.Add(enrollrow);
                                         }
                                     }
@@ -522,14 +522,14 @@ namespace RaltaTor
                                                 enrollrow = dtenroll.NewRow();
                                                 enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                                 enrollrow["EnrollNumber"] = (int)userID;
-                                                enrllno1 = (int)userID;
+                                                enrollNumber = (int)userID;
                                                 enrollrow["FingerNumber"] = (int)fingeridx;
                                                 FPFF = (int)fingeridx;
                                                 enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                                 prv = (int)userInfo.sUserInfo.sUserType;
                                                 enrollrow["FPTemplate"] = FpTmpl.data;
                                                 enrollrow["pwd"] = "0";
-                                                pp2 = 0;
+                                                enrollPwd = 0;
                                                 dtenroll.Rows.Add(enrollrow);
                                             }
                                         }
@@ -548,14 +548,14 @@ namespace RaltaTor
                                                 enrollrow = dtenroll.NewRow();
                                                 enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                                 enrollrow["EnrollNumber"] = (int)userID;
-                                                enrllno1 = (int)userID;
+                                                enrollNumber = (int)userID;
                                                 enrollrow["FingerNumber"] = (int)fingeridx;
                                                 FPFF = (int)fingeridx;
                                                 enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                                 prv = (int)userInfo.sUserInfo.sUserType;
                                                 enrollrow["FPTemplate"] = FpTmpl.data;
                                                 enrollrow["pwd"] = "0";
-                                                pp2 = 0;
+                                                enrollPwd = 0;
                                                 dtenroll.Rows.Add(enrollrow);
                                             }
                                         }
@@ -586,20 +586,20 @@ namespace RaltaTor
                             selectedrows = dtenroll.Select("EnrollNumber=" + userID.ToString(), "", DataViewRowState.Added);
                             foreach (DataRow savedrow in selectedrows)
                             {
-                            enrllno1 = Convert.ToInt32(savedrow["EnrollNumber"]);
+                            enrollNumber = Convert.ToInt32(savedrow["EnrollNumber"]);
                             FPFF = Convert.ToInt32(savedrow["FingerNumber"]);
                             prv = Convert.ToInt32(savedrow["Privilige"]);
-                            pp2 = Convert.ToInt32(savedrow["pwd"]);
+                            enrollPwd = Convert.ToInt32(savedrow["pwd"]);
                             if (FPFF == 11)
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     System.Data.OleDb.OleDbConnection myconn = new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION);
                                     myconn.Open();
-                                    AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
+                                    AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + enrollNumber + " and  FingerNumber =" + FPFF + "");
                                     // Each write deletes any matching row before inserting, so the
                                     // table keeps a single row per enroll and finger pair.
-                                    System.Data.OleDb.OleDbCommand resb = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + userInfo.sUserInfo.sUserType + "," + pp2 + ")", myconn);
+                                    System.Data.OleDb.OleDbCommand resb = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd) Values(" + MachineNo + "," + enrollNumber + "," + FPFF + "," + userInfo.sUserInfo.sUserType + "," + enrollPwd + ")", myconn);
                                     resb.ExecuteReader();
                                     myconn.Close();
                                 }
@@ -607,8 +607,8 @@ namespace RaltaTor
                                 {
                                     System.Data.SqlClient.SqlConnection myconn = new System.Data.SqlClient.SqlConnection(Database._WF_APPLICATION);
                                     myconn.Open();
-                                    Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
-                                    System.Data.SqlClient.SqlCommand resb = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + userInfo.sUserInfo.sUserType + "," + pp2 + ")", myconn);
+                                    Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrollNumber + " and  FingerNumber =" + FPFF + "");
+                                    System.Data.SqlClient.SqlCommand resb = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd) Values(" + MachineNo + "," + enrollNumber + "," + FPFF + "," + userInfo.sUserInfo.sUserType + "," + enrollPwd + ")", myconn);
                                     resb.ExecuteReader();
                                     myconn.Close();
                                 }
@@ -619,10 +619,10 @@ namespace RaltaTor
                                 {
                                     System.Data.OleDb.OleDbConnection myconn = new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION);
                                     myconn.Open();
-                                    AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
+                                    AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + enrollNumber + " and  FingerNumber =" + FPFF + "");
                                     // The template goes in as a parameter so that the binary data
                                     // is passed as bytes and not spliced into the SQL text.
-                                    System.Data.OleDb.OleDbCommand resb = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + prv + "," + pp2 + ",@FPData1)", myconn);
+                                    System.Data.OleDb.OleDbCommand resb = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + MachineNo + "," + enrollNumber + "," + FPFF + "," + prv + "," + enrollPwd + ",@FPData1)", myconn);
                                     resb.Parameters.Add(new System.Data.OleDb.OleDbParameter("@FPData1", System.Data.OleDb.OleDbType.VarBinary) { Value = savedrow["FPTemplate"] });
                                     resb.ExecuteReader();
                                     myconn.Close();
@@ -631,8 +631,8 @@ namespace RaltaTor
                                 {
                                     System.Data.SqlClient.SqlConnection myconn = new System.Data.SqlClient.SqlConnection(Database._WF_APPLICATION);
                                     myconn.Open();
-                                    Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrllno1 + " and  FingerNumber =" + FPFF + "");
-                                    System.Data.SqlClient.SqlCommand resb = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + MachineNo + "," + enrllno1 + "," + FPFF + "," + prv + "," + pp2 + ",@FPData1)", myconn);
+                                    Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + enrollNumber + " and  FingerNumber =" + FPFF + "");
+                                    System.Data.SqlClient.SqlCommand resb = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + MachineNo + "," + enrollNumber + "," + FPFF + "," + prv + "," + enrollPwd + ",@FPData1)", myconn);
                                     resb.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FPData1", SqlDbType.VarBinary) { Value = savedrow["FPTemplate"] });
                                     resb.ExecuteReader();
                                     myconn.Close();
@@ -820,8 +820,8 @@ namespace RaltaTor
                 // stored value rather than the display form.
                 string cardno = person.CardData.ToString();
                 string strQry = "  update  user_info  set  DeviceSrno='" + SqlText(Program.Devicesrno) + "', UserName='" + SqlText(ui_person.PName) + "',UserDepartment='" + SqlText(ui_person.Dept) + "',UserPosition='" + SqlText(ui_person.PCode) + "',CardNo='" + SqlText(cardno) + "',Password_1='" + SqlText(ui_person.Password) + "',Status='" + SqlText(ui_person.CardStatus) + "',Face='" + SqlText(ui_person.IsFaceFeature) + "' ,Numberoffingerprint='" + ui_person.FingerprintCount.ToString() + "',UserID='" + SqlText(ui_person.Identity) + "',ExpirationDate='" + SqlText(ui_person.Expiry) + "',OpeningTimePeriod='" + SqlText(ui_person.OpenTimes) + "',EffectiveTimes='" + SqlText(ui_person.TimeGroup) + "' ";
-                string str2 = "  where  UserNo='" + ui_person.UserCode + "'";
-                strQry = strQry + " " + str2;
+                string whereClause = "  where  UserNo='" + ui_person.UserCode + "'";
+                strQry = strQry + " " + whereClause;
                 if (Database.dbtype == "MS ACCESS")
                 {
                     AccessDataBase.InsertData(strQry);
@@ -838,8 +838,8 @@ namespace RaltaTor
                 cardno = person.CardData.ToString();
 
                 string strQry = " Insert into user_info(DeviceSrno,UserNo,UserName,UserDepartment,UserPosition,CardNo,Password_1,Face ,Numberoffingerprint,UserID,ExpirationDate,OpeningTimePeriod,EffectiveTimes,status)";
-                string str2 = " Values('" + SqlText(Program.Devicesrno) + "','" + ui_person.UserCode + "','" + SqlText(ui_person.PName) + "','" + SqlText(ui_person.Dept) + "','" + SqlText(ui_person.PCode) + "','" + SqlText(cardno) + "','" + SqlText(ui_person.Password) + "','" + SqlText(ui_person.IsFaceFeature) + "','" + ui_person.FingerprintCount.ToString() + "','" + SqlText(ui_person.Identity) + "','" + SqlText(ui_person.Expiry) + "','" + SqlText(ui_person.OpenTimes) + "','" + SqlText(ui_person.TimeGroup) + "','" + SqlText(ui_person.CardStatus) + "')";
-                strQry = strQry + " " + str2;
+                string valuesClause = " Values('" + SqlText(Program.Devicesrno) + "','" + ui_person.UserCode + "','" + SqlText(ui_person.PName) + "','" + SqlText(ui_person.Dept) + "','" + SqlText(ui_person.PCode) + "','" + SqlText(cardno) + "','" + SqlText(ui_person.Password) + "','" + SqlText(ui_person.IsFaceFeature) + "','" + ui_person.FingerprintCount.ToString() + "','" + SqlText(ui_person.Identity) + "','" + SqlText(ui_person.Expiry) + "','" + SqlText(ui_person.OpenTimes) + "','" + SqlText(ui_person.TimeGroup) + "','" + SqlText(ui_person.CardStatus) + "')";
+                strQry = strQry + " " + valuesClause;
                 if (Database.dbtype == "MS ACCESS")
                 {
                     AccessDataBase.InsertData(strQry);

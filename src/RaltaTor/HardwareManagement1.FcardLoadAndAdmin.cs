@@ -207,17 +207,17 @@ namespace RaltaTor
                         }
                         if (Dtbl.Rows.Count > 0)
                         {
-                            DataTable Dtbl1;
+                            DataTable dtEmpName;
                             if (Database.dbtype == "MS ACCESS")
                             {
                                 // The card number used for the lookup is built from enNumber by
                                 // sReplicate1 with 8. The employee name from mst_employee is used
                                 // when it exists, and UserName from user_info otherwise.
-                                Dtbl1 = Zaltezo._7.AccessDataBase.GetDataTable("select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
+                                dtEmpName = Zaltezo._7.AccessDataBase.GetDataTable("select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
                             }
                             else
                             {
-                                Dtbl1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
+                                dtEmpName = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
 
                             }
 
@@ -229,9 +229,9 @@ namespace RaltaTor
                             Application.DoEvents();
 
 
-                            if (Dtbl1.Rows.Count > 0)
+                            if (dtEmpName.Rows.Count > 0)
                             {
-                                Person1.PName = Dtbl1.Rows[0]["Empname"].ToString();
+                                Person1.PName = dtEmpName.Rows[0]["Empname"].ToString();
                             }
                             else
                             {
@@ -459,14 +459,14 @@ namespace RaltaTor
                         }
                         if (Dtbl.Rows.Count > 0)
                         {
-                            DataTable Dtbl1;
+                            DataTable dtEmpName;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                Dtbl1 = Zaltezo._7.AccessDataBase.GetDataTable("select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
+                                dtEmpName = Zaltezo._7.AccessDataBase.GetDataTable("select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
                             }
                             else
                             {
-                                Dtbl1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
+                                dtEmpName = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
 
                             }
 
@@ -478,9 +478,9 @@ namespace RaltaTor
                             Person1.UserCode = uint.Parse(enNumber.ToString());
                             Application.DoEvents();
 
-                            if (Dtbl1.Rows.Count > 0)
+                            if (dtEmpName.Rows.Count > 0)
                             {
-                                Person1.PName = Dtbl1.Rows[0]["Empname"].ToString();
+                                Person1.PName = dtEmpName.Rows[0]["Empname"].ToString();
                             }
                             else
                             {
@@ -695,14 +695,14 @@ namespace RaltaTor
                         }
                         if (Dtbl.Rows.Count > 0)
                         {
-                            DataTable Dtbl1;
+                            DataTable dtEmpName;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                Dtbl1 = Zaltezo._7.AccessDataBase.GetDataTable("select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
+                                dtEmpName = Zaltezo._7.AccessDataBase.GetDataTable("select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
                             }
                             else
                             {
-                                Dtbl1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
+                                dtEmpName = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Empname  from mst_employee  where cardno='" + WebSocketLoader.sReplicate1(enNumber.ToString(), System.Convert.ToInt32("8")) + "'");
 
                             }
 
@@ -713,9 +713,9 @@ namespace RaltaTor
                             Person1.UserCode = uint.Parse(enNumber.ToString());
                             Application.DoEvents();
 
-                            if (Dtbl1.Rows.Count > 0)
+                            if (dtEmpName.Rows.Count > 0)
                             {
-                                Person1.PName = Dtbl1.Rows[0]["Empname"].ToString();
+                                Person1.PName = dtEmpName.Rows[0]["Empname"].ToString();
                             }
                             else
                             {

@@ -413,20 +413,20 @@ namespace RaltaTor
                         result = Zaltezo._7.SyFunctions.CmdSetCountOfUserFingerPrint(pUserInfoEX.sUserInfo.wUserID, (ushort)dt.Rows.Count);
                         if (result == 0)
                         {
-                            string s1 = "";
+                            string templateHex = "";
                             for (int j1 = 0; j1 < dt.Rows.Count; j1++)
                             {
 
                                 // Each pass rebuilds the template from the start of the hex
                                 // string. Missing characters leave the trailing bytes zero, so the
                                 // template is always exactly 512 bytes.
-                                s1 = sb.ToString();
+                                templateHex = sb.ToString();
                                 pFTemplate.data = new byte[512];
                                 for (int j2 = 0; j2 < 512; j2++)
                                 {
-                                    if (s1.Length >= (j2 + 1) * 2)
+                                    if (templateHex.Length >= (j2 + 1) * 2)
                                     {
-                                        pFTemplate.data[j2] = Convert.ToByte(s1.Substring(j2 * 2, 2), 16);
+                                        pFTemplate.data[j2] = Convert.ToByte(templateHex.Substring(j2 * 2, 2), 16);
                                     }
                                     else
                                         pFTemplate.data[j2] = 0;

@@ -226,8 +226,8 @@ namespace RaltaTor
 
             this.Cursor = Cursors.WaitCursor;
 
-            Boolean flag1;
-            flag1 = false;
+            Boolean downloadOk;
+            downloadOk = false;
             while (true)
             {
                 try
@@ -238,7 +238,7 @@ namespace RaltaTor
                         break;
                     }
 
-                    flag1 =true;
+                    downloadOk =true;
 
                     if (BackupNumber == 10) BackupNumber = 15;
                     
@@ -260,7 +260,7 @@ namespace RaltaTor
 
                     if (bFlag == false)
                     {
-                        flag1 = false;
+                        downloadOk = false;
                         Result = "GetEnrollData";
                         sbxpc.SBXPCDLL.GetLastError(Zaltezo._7.Program.gMachineNumber, out idwError);
                         lblMessage.Text = util.ErrorPrint(idwError);
@@ -524,7 +524,7 @@ namespace RaltaTor
                         }
                         catch (Exception ex)
                         {
-                            flag1 = false;
+                            downloadOk = false;
                             Result = ex.Message;
                             break;
                         }
@@ -540,7 +540,7 @@ namespace RaltaTor
 
 
 
-            if (flag1)
+            if (downloadOk)
             {
                 if (Database.language.ToString() == "Simplified Chinese")
                 {

@@ -432,21 +432,21 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
             {
 
 
-                System.Data.DataTable dt303;
+                System.Data.DataTable dtEmpName;
                 if (Database.dbtype == "MS ACCESS")
                 {
                     // The employee name is looked up by the enrolment number padded to 8 through
                     // sReplicate. Quotes are doubled for SQL. A missing row leaves the name empty,
                     // and any error is ignored.
-                    dt303 = Zaltezo._7.AccessDataBase.GetDataTable("select empname from mst_employee where  cardno='" + sReplicate(dt1.Rows[0]["EnrollNumber"].ToString(), 8).Replace("'", "''") + "'");
+                    dtEmpName = Zaltezo._7.AccessDataBase.GetDataTable("select empname from mst_employee where  cardno='" + sReplicate(dt1.Rows[0]["EnrollNumber"].ToString(), 8).Replace("'", "''") + "'");
                 }
                 else
                 {
-                    dt303 = (Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select empname from mst_employee where  cardno='" + sReplicate(dt1.Rows[0]["EnrollNumber"].ToString(), 8).Replace("'", "''") + "'"));
+                    dtEmpName = (Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select empname from mst_employee where  cardno='" + sReplicate(dt1.Rows[0]["EnrollNumber"].ToString(), 8).Replace("'", "''") + "'"));
                 }
-                if (dt303.Rows.Count > 0)
+                if (dtEmpName.Rows.Count > 0)
                 {
-                    item = dt303.Rows[0]["empname"].ToString();
+                    item = dtEmpName.Rows[0]["empname"].ToString();
                 }
                 else
                 {

@@ -31,7 +31,7 @@ namespace RaltaTor
             // that is not an integer throws here, before the device is touched.
             Zaltezo._7.Program.gMachineNumber = Int32.Parse(cbomno.Text.Trim());
             bool blRet, blRetTemp;
-            int iMachineNumber;
+            int iEnrollNumber;
             int i2TmpIndex;
             string sErr = "";
 
@@ -72,12 +72,12 @@ namespace RaltaTor
                     // GetEnrollData leaves in lpPass is what gets stored as FPData1.
                     byte[] lpPass = new byte[SFC3KCSharpSample.Constants.ENROLL_DATA_SIZE];
                     GCHandle gh1Del = GCHandle.Alloc(lpPass, GCHandleType.Pinned);
-                    blRetTemp = sfc3k.SFC3KPCDLL.GetAllUserID(Zaltezo._7.Program.gMachineNumber, out iMachineNumber, gh1Del.AddrOfPinnedObject());
+                    blRetTemp = sfc3k.SFC3KPCDLL.GetAllUserID(Zaltezo._7.Program.gMachineNumber, out iEnrollNumber, gh1Del.AddrOfPinnedObject());
 
 
                     if (!blRetTemp) break;
 
-                    blRetTemp = sfc3k.SFC3KPCDLL.GetEnrollData(Zaltezo._7.Program.gMachineNumber, iMachineNumber, gh1Del.AddrOfPinnedObject());
+                    blRetTemp = sfc3k.SFC3KPCDLL.GetEnrollData(Zaltezo._7.Program.gMachineNumber, iEnrollNumber, gh1Del.AddrOfPinnedObject());
 
                     // blRet turns true once at least one user has been read. That decides whether
                     // the grid is refreshed or an error is shown.
@@ -85,23 +85,23 @@ namespace RaltaTor
                     // CardNo in mst_employee is compared as a whole string, so the enroll number
                     // must go through sReplicate1 with width 8, the same form the other CardNo
                     // queries in this class use.
-                    string sdwEnrollNumber1 = WebSocketLoader.sReplicate1(iMachineNumber.ToString(), 8);
+                    string sCardNo = WebSocketLoader.sReplicate1(iEnrollNumber.ToString(), 8);
                     try
                     {
-                        DataTable d1;
+                        DataTable dtEmployee;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            d1 = AccessDataBase.GetDataTable("Select * from mst_employee where CardNo='" + sdwEnrollNumber1 + "'");
+                            dtEmployee = AccessDataBase.GetDataTable("Select * from mst_employee where CardNo='" + sCardNo + "'");
                         }
                         else
                         {
-                            d1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from mst_employee where CardNo='" + sdwEnrollNumber1 + "'");
+                            dtEmployee = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from mst_employee where CardNo='" + sCardNo + "'");
                         }
                         // An employee is created only when no row has this CardNo yet, so running
                         // the download again does not add duplicates.
-                        if (d1.Rows.Count == 0)
+                        if (dtEmployee.Rows.Count == 0)
                         {
-                            DataTable d2;
+                            DataTable dtTemplateEmployee;
 
                             if (Database.dbtype == "MS ACCESS")
                             {
@@ -109,23 +109,23 @@ namespace RaltaTor
                                 // employee, which copies its company, department, designation,
                                 // branch, overtime policy and shift. If mst_employee is empty, no
                                 // employee is created.
-                                d2 = AccessDataBase.GetDataTable("SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
+                                dtTemplateEmployee = AccessDataBase.GetDataTable("SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
                             }
                             else
                             {
-                                d2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
+                                dtTemplateEmployee = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT  * FROM mst_employee where empid=(select min(empid) from Mst_Employee)");
                             }
-                            if (d2.Rows.Count > 0)
+                            if (dtTemplateEmployee.Rows.Count > 0)
                             {
                                 string username = "";
-                                blRetTemp = sfc3k.SFC3KPCDLL.GetUserName(Zaltezo._7.Program.gMachineNumber, iMachineNumber, out username);
+                                blRetTemp = sfc3k.SFC3KPCDLL.GetUserName(Zaltezo._7.Program.gMachineNumber, iEnrollNumber, out username);
                                 // The name stored on the device is used only when it is longer
                                 // than two characters. Otherwise the enroll number is the employee
                                 // name.
                                 if (username.Length > 2)
                                     msg = username;
                                 else
-                                    msg = iMachineNumber.ToString();
+                                    msg = iEnrollNumber.ToString();
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     // Text values go through SqlText and numeric ids through
@@ -139,16 +139,16 @@ namespace RaltaTor
                                                     ",[SecondOffDay] ,[HalfDayShiftId]  ,[SecondWeekOffDays],[ShiftRemaindays],[CDays],[ShiftStartDate] ,[ShiftCode],[HalfDayShiftCode] " +
                                                     ",[ImagePath],[active] ,[On_Date],[By_User],[EmailAddress] ,[BSalary]  ,[LeaveActive] ,[LaveBalance] " +
                                                     ",[PhoneNo],[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1]) VALUES " +
-                                                    " ('" + SqlText(msg) + "','','" + iMachineNumber + "','" + iMachineNumber + "','"
-                                                    + SqlText(sdwEnrollNumber1) + "'," + SqlNumber(d2.Rows[0]["CompanyId"]) + "," + SqlNumber(d2.Rows[0]["Deptid"]) + "," + SqlNumber(d2.Rows[0]["DesigId"]) + "," + SqlNumber(d2.Rows[0]["BranchId"]) + "," + SqlNumber(d2.Rows[0]["OTimePoliceId"]) + "" +
-                                                    ",'" + System.DateTime.Now.ToString("01/01/yyyy") + "','','','" + SqlText(d2.Rows[0]["ShiftId"]) + "','','',0,'','','','',1,'',1,1,DATE()" +
+                                                    " ('" + SqlText(msg) + "','','" + iEnrollNumber + "','" + iEnrollNumber + "','"
+                                                    + SqlText(sCardNo) + "'," + SqlNumber(dtTemplateEmployee.Rows[0]["CompanyId"]) + "," + SqlNumber(dtTemplateEmployee.Rows[0]["Deptid"]) + "," + SqlNumber(dtTemplateEmployee.Rows[0]["DesigId"]) + "," + SqlNumber(dtTemplateEmployee.Rows[0]["BranchId"]) + "," + SqlNumber(dtTemplateEmployee.Rows[0]["OTimePoliceId"]) + "" +
+                                                    ",'" + System.DateTime.Now.ToString("01/01/yyyy") + "','','','" + SqlText(dtTemplateEmployee.Rows[0]["ShiftId"]) + "','','',0,'','','','',1,'',1,1,DATE()" +
                                                     ",'','','',1,DATE(),1,'','','','','',1,'',1,'')";
                                     AccessDataBase.InsertData(insertemp);
                                     // The shift details are written in a separate update aimed at
                                     // the row with the highest empid. This relies on the row just
                                     // inserted having the largest empid.
-                                    AccessDataBase.InsertData("update [Mst_Employee]  Set  shiftType ='" + SqlText(d2.Rows[0]["shiftType"]) + "',SecondOffDayType='" + SqlText(d2.Rows[0]["SecondOffDayType"]) + "'" +
-                                ",SecondOffDay='" + SqlText(d2.Rows[0]["SecondOffDay"].ToString().Trim()) + "',HalfDayShiftId=" + SqlNumber(d2.Rows[0]["HalfDayShiftId"]) + ",ShiftCode='" + SqlText(d2.Rows[0]["ShiftCode"]) + "',HalfDayShiftCode='" + SqlText(d2.Rows[0]["HalfDayShiftCode"]) + "',ShiftRemainDays=" + SqlNumber(d2.Rows[0]["ShiftRemainDays"]) + ",CDays=" + SqlNumber(d2.Rows[0]["CDays"]) + " where empid=(select max(empid) from mst_employee)");
+                                    AccessDataBase.InsertData("update [Mst_Employee]  Set  shiftType ='" + SqlText(dtTemplateEmployee.Rows[0]["shiftType"]) + "',SecondOffDayType='" + SqlText(dtTemplateEmployee.Rows[0]["SecondOffDayType"]) + "'" +
+                                ",SecondOffDay='" + SqlText(dtTemplateEmployee.Rows[0]["SecondOffDay"].ToString().Trim()) + "',HalfDayShiftId=" + SqlNumber(dtTemplateEmployee.Rows[0]["HalfDayShiftId"]) + ",ShiftCode='" + SqlText(dtTemplateEmployee.Rows[0]["ShiftCode"]) + "',HalfDayShiftCode='" + SqlText(dtTemplateEmployee.Rows[0]["HalfDayShiftCode"]) + "',ShiftRemainDays=" + SqlNumber(dtTemplateEmployee.Rows[0]["ShiftRemainDays"]) + ",CDays=" + SqlNumber(dtTemplateEmployee.Rows[0]["CDays"]) + " where empid=(select max(empid) from mst_employee)");
                                 }
                                 else
                                 {
@@ -169,31 +169,31 @@ namespace RaltaTor
                                         econ.Open();
                                         System.Data.SqlClient.SqlCommand cmdEmp = new System.Data.SqlClient.SqlCommand(insertemp, econ);
                                         cmdEmp.Parameters.AddWithValue("@EmpName", msg);
-                                        cmdEmp.Parameters.AddWithValue("@EmpCode", iMachineNumber.ToString());
-                                        cmdEmp.Parameters.AddWithValue("@Pwd", iMachineNumber.ToString());
-                                        cmdEmp.Parameters.AddWithValue("@CardNo", sdwEnrollNumber1);
-                                        cmdEmp.Parameters.AddWithValue("@CompanyId", d2.Rows[0]["CompanyId"]);
-                                        cmdEmp.Parameters.AddWithValue("@DeptId", d2.Rows[0]["Deptid"]);
-                                        cmdEmp.Parameters.AddWithValue("@DesigId", d2.Rows[0]["DesigId"]);
-                                        cmdEmp.Parameters.AddWithValue("@BranchId", d2.Rows[0]["BranchId"]);
-                                        cmdEmp.Parameters.AddWithValue("@OTimePoliceId", d2.Rows[0]["OTimePoliceId"]);
+                                        cmdEmp.Parameters.AddWithValue("@EmpCode", iEnrollNumber.ToString());
+                                        cmdEmp.Parameters.AddWithValue("@Pwd", iEnrollNumber.ToString());
+                                        cmdEmp.Parameters.AddWithValue("@CardNo", sCardNo);
+                                        cmdEmp.Parameters.AddWithValue("@CompanyId", dtTemplateEmployee.Rows[0]["CompanyId"]);
+                                        cmdEmp.Parameters.AddWithValue("@DeptId", dtTemplateEmployee.Rows[0]["Deptid"]);
+                                        cmdEmp.Parameters.AddWithValue("@DesigId", dtTemplateEmployee.Rows[0]["DesigId"]);
+                                        cmdEmp.Parameters.AddWithValue("@BranchId", dtTemplateEmployee.Rows[0]["BranchId"]);
+                                        cmdEmp.Parameters.AddWithValue("@OTimePoliceId", dtTemplateEmployee.Rows[0]["OTimePoliceId"]);
                                         // As in the Access branch, this sends the first of January
                                         // of the current year as text, and the server converts it
                                         // to the column type.
                                         cmdEmp.Parameters.AddWithValue("@DateofJoin", System.DateTime.Now.ToString("01/01/yyyy"));
-                                        cmdEmp.Parameters.AddWithValue("@ShiftId", d2.Rows[0]["ShiftId"].ToString());
+                                        cmdEmp.Parameters.AddWithValue("@ShiftId", dtTemplateEmployee.Rows[0]["ShiftId"].ToString());
                                         cmdEmp.ExecuteNonQuery();
 
                                         System.Data.SqlClient.SqlCommand cmdUpd = new System.Data.SqlClient.SqlCommand("update mst_employee  Set  shiftType =@ShiftType,SecondOffDayType=@SecondOffDayType" +
                                 ",SecondOffDay=@SecondOffDay,HalfDayShiftId=@HalfDayShiftId,ShiftCode=@ShiftCode,HalfDayShiftCode=@HalfDayShiftCode,ShiftRemainDays=@ShiftRemainDays,CDays=@CDays where empid=(select max(empid) from mst_employee)", econ);
-                                        cmdUpd.Parameters.AddWithValue("@ShiftType", d2.Rows[0]["shiftType"].ToString());
-                                        cmdUpd.Parameters.AddWithValue("@SecondOffDayType", d2.Rows[0]["SecondOffDayType"].ToString());
-                                        cmdUpd.Parameters.AddWithValue("@SecondOffDay", d2.Rows[0]["SecondOffDay"].ToString().Trim());
-                                        cmdUpd.Parameters.AddWithValue("@HalfDayShiftId", d2.Rows[0]["HalfDayShiftId"]);
-                                        cmdUpd.Parameters.AddWithValue("@ShiftCode", d2.Rows[0]["ShiftCode"].ToString());
-                                        cmdUpd.Parameters.AddWithValue("@HalfDayShiftCode", d2.Rows[0]["HalfDayShiftCode"].ToString());
-                                        cmdUpd.Parameters.AddWithValue("@ShiftRemainDays", d2.Rows[0]["ShiftRemainDays"]);
-                                        cmdUpd.Parameters.AddWithValue("@CDays", d2.Rows[0]["CDays"]);
+                                        cmdUpd.Parameters.AddWithValue("@ShiftType", dtTemplateEmployee.Rows[0]["shiftType"].ToString());
+                                        cmdUpd.Parameters.AddWithValue("@SecondOffDayType", dtTemplateEmployee.Rows[0]["SecondOffDayType"].ToString());
+                                        cmdUpd.Parameters.AddWithValue("@SecondOffDay", dtTemplateEmployee.Rows[0]["SecondOffDay"].ToString().Trim());
+                                        cmdUpd.Parameters.AddWithValue("@HalfDayShiftId", dtTemplateEmployee.Rows[0]["HalfDayShiftId"]);
+                                        cmdUpd.Parameters.AddWithValue("@ShiftCode", dtTemplateEmployee.Rows[0]["ShiftCode"].ToString());
+                                        cmdUpd.Parameters.AddWithValue("@HalfDayShiftCode", dtTemplateEmployee.Rows[0]["HalfDayShiftCode"].ToString());
+                                        cmdUpd.Parameters.AddWithValue("@ShiftRemainDays", dtTemplateEmployee.Rows[0]["ShiftRemainDays"]);
+                                        cmdUpd.Parameters.AddWithValue("@CDays", dtTemplateEmployee.Rows[0]["CDays"]);
                                         cmdUpd.ExecuteNonQuery();
                                     }
                                 }
@@ -213,10 +213,10 @@ namespace RaltaTor
                             // Any existing enroll row with this number is deleted before the
                             // insert, whatever machine it came from, so each enroll number keeps
                             // only one downloaded row.
-                            AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + iMachineNumber.ToString() + "");
+                            AccessDataBase.InsertData("Delete From  tblEnroll  where  EnrollNumber=" + iEnrollNumber.ToString() + "");
                             // j and k are never assigned in this method, so FingerNumber and
                             // Privilige are always stored as 0 here.
-                            System.Data.OleDb.OleDbCommand cmdAcc = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + Zaltezo._7.Program.gMachineNumber + "," + iMachineNumber + "," + j + "," + k + ",0,@FPData1)", new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION));
+                            System.Data.OleDb.OleDbCommand cmdAcc = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + Zaltezo._7.Program.gMachineNumber + "," + iEnrollNumber + "," + j + "," + k + ",0,@FPData1)", new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION));
                             cmdAcc.Parameters.AddWithValue("@FPData1", lpPass);
                             cmdAcc.Connection.Open();
                             cmdAcc.ExecuteNonQuery();
@@ -233,8 +233,8 @@ namespace RaltaTor
                             // lands in the catch below, and the loop carries on.
                             ccon.Open();
 
-                            Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + iMachineNumber + " ");
-                            System.Data.SqlClient.SqlCommand cmdAtt = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + Zaltezo._7.Program.gMachineNumber + "," + iMachineNumber + "," + j + "," + k + ",0,@FPData1)", ccon);
+                            Database.ExecuteText(Database._WF_APPLICATION, "Delete From  tblEnroll  where  EnrollNumber=" + iEnrollNumber + " ");
+                            System.Data.SqlClient.SqlCommand cmdAtt = new System.Data.SqlClient.SqlCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + Zaltezo._7.Program.gMachineNumber + "," + iEnrollNumber + "," + j + "," + k + ",0,@FPData1)", ccon);
                             cmdAtt.Parameters.Add(new System.Data.SqlClient.SqlParameter("@FPData1", lpPass));
                             cmdAtt.ExecuteReader();
                             ccon.Close();
@@ -437,14 +437,14 @@ namespace RaltaTor
 
                     // Only the first DATASIZE_FACE * 5 bytes are copied, so gbyt1 holds exactly
                     // the packed template, even if gbytEnrollData is larger.
-                    byte[] temp1 = new byte[DATASIZE_FACE * 5];
+                    byte[] packedTemplate = new byte[DATASIZE_FACE * 5];
 
                     for (idx = 0; idx < DATASIZE_FACE * 5; idx++)
                     {
-                        temp1[idx] = gbytEnrollData[idx];
+                        packedTemplate[idx] = gbytEnrollData[idx];
                     }
-                    gbyt1 = temp1;
-                    hex = BitConverter.ToString(temp1);
+                    gbyt1 = packedTemplate;
+                    hex = BitConverter.ToString(packedTemplate);
 
 
 

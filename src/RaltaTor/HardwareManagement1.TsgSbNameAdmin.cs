@@ -57,19 +57,19 @@ namespace RaltaTor
                  enrollNumber =int.Parse(dr.Rows[0]["EnrollNumber"].ToString());
                  string txtCardNo = sReplicate(enrollNumber, 8);
 
-                    DataTable dr1;
+                    DataTable dtEmpName;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dr1 = Zaltezo._7.AccessDataBase.GetDataTable("Select Empname from mst_employee  Where cardno='" + txtCardNo + "'");
+                    dtEmpName = Zaltezo._7.AccessDataBase.GetDataTable("Select Empname from mst_employee  Where cardno='" + txtCardNo + "'");
 
 
                 }
                 else
                 {
-                    dr1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empname from mst_employee  Where cardno='" + txtCardNo + "'");
+                    dtEmpName = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empname from mst_employee  Where cardno='" + txtCardNo + "'");
 
                 }
-                if (dr1.Rows.Count>0)
+                if (dtEmpName.Rows.Count>0)
                 {
                 
                    
@@ -77,7 +77,7 @@ namespace RaltaTor
                     int vEnrollNumber = 0;
                     vMachineNumber =Deviceid;
                     iMachineNumber = vMachineNumber;
-                    string strEmployeeName = dr1.Rows[0]["Empname"].ToString();
+                    string strEmployeeName = dtEmpName.Rows[0]["Empname"].ToString();
              
              
                     if (txtmachinetype.Text == "TSG")
@@ -430,7 +430,7 @@ namespace RaltaTor
             bool bret;
             int idwErrorCode = 0;
             int fingerIndex;
-            byte[] temp2 = null;
+            byte[] storedTemplate = null;
             int iTmpLength;
             string strTemp;
             Zaltezo._7.Program.gMachineNumber = int.Parse(cbomno.Text);
@@ -472,7 +472,7 @@ namespace RaltaTor
                 glngEnrollPData = int.Parse(dr.Rows[0]["pwd"].ToString());
                 try
                 {
-                    temp2 = (byte[])dr.Rows[0]["FPData1"];;
+                    storedTemplate = (byte[])dr.Rows[0]["FPData1"];;
                 }
                 catch (Exception e)
                 { }
@@ -482,19 +482,19 @@ namespace RaltaTor
                 {
                     iTmpCount++;
                     // A fingerprint index of 17 marks a face record, so DATASIZE_FACE values are
-                    // unpacked, not DATASIZE1. temp2 must hold at least 5 * DATASIZE_FACE bytes.
-                    // If FPData1 was not a byte array, temp2 stays null and the loop throws into
+                    // unpacked, not DATASIZE1. storedTemplate must hold at least 5 * DATASIZE_FACE bytes.
+                    // If FPData1 was not a byte array, storedTemplate stays null and the loop throws into
                     // the outer empty catch, so nothing is sent.
                     for (int iTmpValue = 0; iTmpValue < DATASIZE_FACE; iTmpValue++)
                     {
                         // Each stored value takes 5 bytes: byte 0 is a sign flag, bytes 1 to 4 are
                         // the magnitude in big-endian order. Bytes 00 00 00 01 2C give -300,
                         // because 1*256 + 44 = 300 and a zero flag byte negates it.
-                        gTemplngEnrollData[iTmpValue] = temp2[iTmpValue * 5 + 1];
-                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 2];
-                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 3];
-                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 4];
-                        if (temp2[iTmpValue * 5] == 0)
+                        gTemplngEnrollData[iTmpValue] = storedTemplate[iTmpValue * 5 + 1];
+                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 2];
+                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 3];
+                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 4];
+                        if (storedTemplate[iTmpValue * 5] == 0)
                             gTemplngEnrollData[iTmpValue] = 0 - gTemplngEnrollData[iTmpValue];
                     }
                     // The array is pinned so the native call can read it through a raw pointer
@@ -524,11 +524,11 @@ namespace RaltaTor
                         // previous upload left there, and that is what gets sent.
                         for (int iTmpValue = 0; iTmpValue < DATASIZE1; iTmpValue++)
                         {
-                            gTemplngEnrollData[iTmpValue] = temp2[iTmpValue * 5 + 1];
-                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 2];
-                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 3];
-                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 4];
-                            if (temp2[iTmpValue * 5] == 0)
+                            gTemplngEnrollData[iTmpValue] = storedTemplate[iTmpValue * 5 + 1];
+                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 2];
+                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 3];
+                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 4];
+                            if (storedTemplate[iTmpValue * 5] == 0)
                                 gTemplngEnrollData[iTmpValue] = 0 - gTemplngEnrollData[iTmpValue];
                         }
                     }
@@ -573,7 +573,7 @@ namespace RaltaTor
             bool bret;
             int idwErrorCode = 0;
             int fingerIndex;
-            byte[] temp2 = null;
+            byte[] storedTemplate = null;
             int iTmpLength;
             string strTemp;
           
@@ -619,18 +619,18 @@ namespace RaltaTor
                 glngEnrollPData =int.Parse(ds.Rows[0]["pwd"].ToString());
                 try
                 {
-                temp2 = (byte[])ds.Rows[0]["FPData1"];
+                storedTemplate = (byte[])ds.Rows[0]["FPData1"];
                 } catch(Exception e) {}
                 if (fingerIndex == 17)
                 {
                     iTmpCount++;
                     for (int iTmpValue = 0; iTmpValue < DATASIZE_FACE; iTmpValue++)
                     {
-                        gTemplngEnrollData[iTmpValue] = temp2[iTmpValue * 5 + 1];
-                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 2];
-                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 3];
-                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 4];
-                        if (temp2[iTmpValue * 5] == 0)
+                        gTemplngEnrollData[iTmpValue] = storedTemplate[iTmpValue * 5 + 1];
+                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 2];
+                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 3];
+                        gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 4];
+                        if (storedTemplate[iTmpValue * 5] == 0)
                             gTemplngEnrollData[iTmpValue] = 0 - gTemplngEnrollData[iTmpValue];
                     }
                     GCHandle gch = GCHandle.Alloc(gTemplngEnrollData, GCHandleType.Pinned);
@@ -654,11 +654,11 @@ namespace RaltaTor
                     {
                         for (int iTmpValue = 0; iTmpValue < DATASIZE1; iTmpValue++)
                         {
-                            gTemplngEnrollData[iTmpValue] = temp2[iTmpValue * 5 + 1];
-                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 2];
-                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 3];
-                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + temp2[iTmpValue * 5 + 4];
-                            if (temp2[iTmpValue * 5] == 0)
+                            gTemplngEnrollData[iTmpValue] = storedTemplate[iTmpValue * 5 + 1];
+                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 2];
+                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 3];
+                            gTemplngEnrollData[iTmpValue] = gTemplngEnrollData[iTmpValue] * 256 + storedTemplate[iTmpValue * 5 + 4];
+                            if (storedTemplate[iTmpValue * 5] == 0)
                                 gTemplngEnrollData[iTmpValue] = 0 - gTemplngEnrollData[iTmpValue];
                         }
                     }

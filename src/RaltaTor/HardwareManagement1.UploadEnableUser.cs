@@ -232,22 +232,22 @@ namespace RaltaTor
                                 var wsl = WebSocketLoader.GetSessionByID(id);
                                 if (wsl == null)
                                     continue;
-                                int enrollmachineid1 = Convert.ToInt32(rw.Cells["id"].Value.ToString().Trim());
-                                System.Data.DataTable dataSet1;
+                                int enrollId = Convert.ToInt32(rw.Cells["id"].Value.ToString().Trim());
+                                System.Data.DataTable dtEnroll;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dataSet1 = Zaltezo._7.AccessDataBase.GetDataTable(" Select EnrollNumber,FingerNumber,pwd as pwd, Privilige as Privilige  ,  FpData as fpData  from  tblEnroll where id=" + enrollmachineid1 + "");
+                                    dtEnroll = Zaltezo._7.AccessDataBase.GetDataTable(" Select EnrollNumber,FingerNumber,pwd as pwd, Privilige as Privilige  ,  FpData as fpData  from  tblEnroll where id=" + enrollId + "");
                                 }
                                 else
                                 {
-                                    dataSet1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, " Select EnrollNumber,FingerNumber,isnull(pwd,0) as pwd, isnull(Privilige,'') as Privilige  , isnull(FpData,'') as fpData  from  tblEnroll where id=" + enrollmachineid1 + "");
+                                    dtEnroll = Database.ExecuteTextDataTable(Database._WF_APPLICATION, " Select EnrollNumber,FingerNumber,isnull(pwd,0) as pwd, isnull(Privilige,'') as Privilige  , isnull(FpData,'') as fpData  from  tblEnroll where id=" + enrollId + "");
                                 }
                                 DataRow dr3 = dt3.NewRow();
-                                dr3["EnrollNumber"] = dataSet1.Rows[0]["EnrollNumber"].ToString();
-                                dr3["FingerNumber"] = dataSet1.Rows[0]["FingerNumber"].ToString();
-                                dr3["pwd"] = dataSet1.Rows[0]["pwd"].ToString();
-                                dr3["Privilige"] = dataSet1.Rows[0]["Privilige"].ToString();
-                                dr3["fpData"] = dataSet1.Rows[0]["FpData"].ToString();
+                                dr3["EnrollNumber"] = dtEnroll.Rows[0]["EnrollNumber"].ToString();
+                                dr3["FingerNumber"] = dtEnroll.Rows[0]["FingerNumber"].ToString();
+                                dr3["pwd"] = dtEnroll.Rows[0]["pwd"].ToString();
+                                dr3["Privilige"] = dtEnroll.Rows[0]["Privilige"].ToString();
+                                dr3["fpData"] = dtEnroll.Rows[0]["FpData"].ToString();
 
                                 dt3.Rows.Add(dr3);
                             }
@@ -284,9 +284,9 @@ namespace RaltaTor
                                          usrrole, usrpwd, dt3.Rows[Database.result1]["FpData"].ToString());
                         }
 
-                        var tim1 = TimeSpan.Parse(DateTime.Now.ToString("HH:mm:ss")).Subtract(Database.tcp);
+                        var elapsed = TimeSpan.Parse(DateTime.Now.ToString("HH:mm:ss")).Subtract(Database.tcp);
 
-                        if (tim1.Seconds > 20)
+                        if (elapsed.Seconds > 20)
                         {
                             Database.result2 = -1;
                             if (Database.result1 > 1)
