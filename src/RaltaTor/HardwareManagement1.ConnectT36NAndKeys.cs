@@ -122,14 +122,14 @@ namespace RaltaTor
             Password = Convert.ToInt32("0");
             // The 1500 ms timeout replaces the 5000 set at declaration, so every connect attempt
             // below uses 1500.
-            commtimeout = (int)(Convert.ToInt32("1500"));
+            commtimeout = Convert.ToInt32("1500");
 
             // Only this model has a fallback chain: it tries protocol codes 1262, 1263, 12631 and
             // then 5300, and the first one that connects returns early. If all four fail, the
             // handle is still not 1, so the shared check further down logs the failure.
             if (txtmachinetype.Text == "Finger+ Face Device(P)")
             {
-                commtimeout = (int)(Convert.ToInt32("1500"));
+                commtimeout = Convert.ToInt32("1500");
                 gMachineType1 = 1262;
                 if (RdIsdydns.Checked == true)
                 {
@@ -336,7 +336,7 @@ namespace RaltaTor
             ip_address = ip.TrimStart();
             trans_port = int.Parse(lblport.Text.Trim());
             Password = Convert.ToInt32("0");
-            commtimeout = (int)(Convert.ToInt32("1500"));
+            commtimeout = Convert.ToInt32("1500");
             // USB always uses the code picked above. Only the network path for RP-Series retries
             // other codes.
             if (RdIsdydns.Checked == true)

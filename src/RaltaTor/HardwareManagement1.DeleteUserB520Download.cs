@@ -409,8 +409,8 @@ namespace RaltaTor
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
                                             enrollNumber = (int)userID;
-                                            enrollrow["FingerNumber"] = (int)11;
-                                            FPFF = (int)11;
+                                            enrollrow["FingerNumber"] = 11;
+                                            FPFF = 11;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
 
@@ -433,8 +433,8 @@ namespace RaltaTor
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
                                             enrollNumber = (int)userID;
-                                            enrollrow["FingerNumber"] = (int)11;
-                                            FPFF = (int)11;
+                                            enrollrow["FingerNumber"] = 11;
+                                            FPFF = 11;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
 
@@ -461,8 +461,8 @@ namespace RaltaTor
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
                                             enrollNumber = (int)userID;
-                                            enrollrow["FingerNumber"] = (int)10;
-                                            FPFF = (int)10;
+                                            enrollrow["FingerNumber"] = 10;
+                                            FPFF = 10;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
                                             enrollrow["pwd"] = (int)userInfo.dwPws;
@@ -482,8 +482,8 @@ namespace RaltaTor
                                             enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                             enrollrow["EnrollNumber"] = (int)userID;
                                             enrollNumber = (int)userID;
-                                            enrollrow["FingerNumber"] = (int)10;
-                                            FPFF = (int)10;
+                                            enrollrow["FingerNumber"] = 10;
+                                            FPFF = 10;
                                             enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                             prv = (int)userInfo.sUserInfo.sUserType;
                                             enrollrow["pwd"] = (int)userInfo.dwPws;
@@ -523,8 +523,8 @@ namespace RaltaTor
                                                 enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                                 enrollrow["EnrollNumber"] = (int)userID;
                                                 enrollNumber = (int)userID;
-                                                enrollrow["FingerNumber"] = (int)fingeridx;
-                                                FPFF = (int)fingeridx;
+                                                enrollrow["FingerNumber"] = fingeridx;
+                                                FPFF = fingeridx;
                                                 enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                                 prv = (int)userInfo.sUserInfo.sUserType;
                                                 enrollrow["FPTemplate"] = FpTmpl.data;
@@ -549,8 +549,8 @@ namespace RaltaTor
                                                 enrollrow["EMachineNumber"] = (int)Program.gEquNo;
                                                 enrollrow["EnrollNumber"] = (int)userID;
                                                 enrollNumber = (int)userID;
-                                                enrollrow["FingerNumber"] = (int)fingeridx;
-                                                FPFF = (int)fingeridx;
+                                                enrollrow["FingerNumber"] = fingeridx;
+                                                FPFF = fingeridx;
                                                 enrollrow["Privilige"] = (int)userInfo.sUserInfo.sUserType;
                                                 prv = (int)userInfo.sUserInfo.sUserType;
                                                 enrollrow["FPTemplate"] = FpTmpl.data;

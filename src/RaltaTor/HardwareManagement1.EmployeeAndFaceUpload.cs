@@ -655,7 +655,7 @@ namespace RaltaTor
                         }
 
                         nSize = (int)fs.Length;
-                        bData = new byte[(int)nSize];
+                        bData = new byte[nSize];
                         fs.Read(bData, 0, nSize);
                         fs.Close();
                         fs.Dispose();

@@ -144,9 +144,9 @@ namespace RaltaTor
                 if (AccessDataBase.cn1.State == ConnectionState.Closed)
                     AccessDataBase.cn1.Open();
                 OleDbCommand cmd = new OleDbCommand(strQuery_1, AccessDataBase.cn1);
-                cmd.Parameters.Add(new OleDbParameter("@pwd", (object)strFPData1));
-                cmd.Parameters.Add(new OleDbParameter("@FPData", (object)(strFPData2 ?? "")));
-                cmd.Parameters.Add(new OleDbParameter("@EnrollName", (object)(anEnrollName ?? "")));
+                cmd.Parameters.Add(new OleDbParameter("@pwd", strFPData1));
+                cmd.Parameters.Add(new OleDbParameter("@FPData", strFPData2 ?? ""));
+                cmd.Parameters.Add(new OleDbParameter("@EnrollName", anEnrollName ?? ""));
                 cmd.ExecuteNonQuery();
             }
             else
@@ -154,9 +154,9 @@ namespace RaltaTor
                 SqlConnection conn = new SqlConnection(Database._WF_APPLICATION);
                 conn.Open();
                 SqlCommand cmd = new SqlCommand(strQuery_1, conn);
-                cmd.Parameters.Add(new SqlParameter("@pwd", (object)strFPData1));
-                cmd.Parameters.Add(new SqlParameter("@FPData", (object)(strFPData2 ?? "")));
-                cmd.Parameters.Add(new SqlParameter("@EnrollName", (object)(anEnrollName ?? "")));
+                cmd.Parameters.Add(new SqlParameter("@pwd", strFPData1));
+                cmd.Parameters.Add(new SqlParameter("@FPData", strFPData2 ?? ""));
+                cmd.Parameters.Add(new SqlParameter("@EnrollName", anEnrollName ?? ""));
                 cmd.ExecuteNonQuery();
                 conn.Close();
             }
@@ -692,7 +692,7 @@ namespace RaltaTor
                 Marshal.Copy(P, d, 0, d.Length);
                 Marshal.FreeHGlobal(P);
 
-                 var CardNumbertmp = WebSocketLoader.sReplicate1(lEnrollNumber.ToString(), (int)8);
+                 var CardNumbertmp = WebSocketLoader.sReplicate1(lEnrollNumber.ToString(), 8);
                  try
                  {
                      DataTable dt1;
