@@ -36,7 +36,7 @@ namespace Zaltezo._7
         {
             string enrollnumber = cardno;
             DateTime dateTime = punchdate;
-            DataTable Empdt = null;
+            DataTable existing = null;
             // These shared Database fields are set before any lookup, so other code reading them
             // sees this punch even when the insert is skipped as a duplicate.
             Database.punchtime = dateTime.ToString("dd-MMM-yyyy HH:mm:ss");
@@ -45,7 +45,7 @@ namespace Zaltezo._7
             Random random = new Random();
             string temp = "";
             // A device with no row in Mst_MachineType1 is still recorded, under machine number 1.
-            string mn = "1";
+            string machineNo = "1";
             DataTable machinedt = null;
             if (Database.dbtype == "MS ACCESS")
             {
@@ -57,25 +57,25 @@ namespace Zaltezo._7
             }
             if (machinedt.Rows.Count > 0)
             {
-                mn = machinedt.Rows[0]["MachineNo"].ToString();
+                machineNo = machinedt.Rows[0]["MachineNo"].ToString();
             }
             if (Database.dbtype == "MS ACCESS")
             {
                 // Access only treats a punch as a duplicate when cardno and the timestamp match to
                 // the second.
-                Empdt = AccessDataBase.GetDataTable("Select top 1 cardno from  Tran_MachineRawPunch Where cardno='" + SqlText(cardno) + "' and punchdatetime= #" + dateTime.ToString(Database.dateformatwithtimewithdecond) + "#");
+                existing = AccessDataBase.GetDataTable("Select top 1 cardno from  Tran_MachineRawPunch Where cardno='" + SqlText(cardno) + "' and punchdatetime= #" + dateTime.ToString(Database.dateformatwithtimewithdecond) + "#");
             }
             else
             {
                 // The SQL path skips a punch when the same card has one in the minute up to and
                 // including this time. A punch at 10:15:30 is checked against 10:14:30 through
                 // 10:15:30.
-                DateTime d = dateTime.AddMinutes(-1);
-                Empdt = Database.ExecuteTextDataTable(Database.constr, "Select top 1 cardno from  Tran_MachineRawPunch Where cardno='" + SqlText(cardno) + "' and punchdatetime between '" + d.ToString("MMM dd yyyy HH:mm:ss") + "'   and  '" + dateTime.ToString("MMM dd yyyy HH:mm:ss") + "'");
+                DateTime minuteBefore = dateTime.AddMinutes(-1);
+                existing = Database.ExecuteTextDataTable(Database.constr, "Select top 1 cardno from  Tran_MachineRawPunch Where cardno='" + SqlText(cardno) + "' and punchdatetime between '" + minuteBefore.ToString("MMM dd yyyy HH:mm:ss") + "'   and  '" + dateTime.ToString("MMM dd yyyy HH:mm:ss") + "'");
             }
 
             // An existing row means this punch is already stored, so nothing is written.
-            if (Empdt.Rows.Count > 0)
+            if (existing.Rows.Count > 0)
             {
                 string Result = "";
             }
@@ -84,7 +84,7 @@ namespace Zaltezo._7
                 if (Database.dbtype == "MS ACCESS")
                 {
                     AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id) values('" +
-                       SqlText(cardno.Trim()) + "','" + dateTime.ToString(Database.dateformatwithtimewithdecond) + "','" + SqlText(mn) + "','N','" + SqlText(attmark) + "', '" + temp + "','" + SqlText(DeviceSrno) + "','" + SqlText(srno) + "')");
+                       SqlText(cardno.Trim()) + "','" + dateTime.ToString(Database.dateformatwithtimewithdecond) + "','" + SqlText(machineNo) + "','N','" + SqlText(attmark) + "', '" + temp + "','" + SqlText(DeviceSrno) + "','" + SqlText(srno) + "')");
                 }
                 else
                 {
@@ -108,7 +108,7 @@ namespace Zaltezo._7
                     // The date is written as month/day/year, unlike the Access path, which uses
                     // Database.dateformatwithtimewithdecond.
                     Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id) values('" +
-                       SqlText(cardno) + "','" + dateTime.ToString("MM/dd/yyyy HH:mm:ss") + "','" + SqlText(mn) + "','N','" + SqlText(attmark) + "','" + temp + "','" + SqlText(DeviceSrno) + "','" + SqlText(srno) + "')");
+                       SqlText(cardno) + "','" + dateTime.ToString("MM/dd/yyyy HH:mm:ss") + "','" + SqlText(machineNo) + "','N','" + SqlText(attmark) + "','" + temp + "','" + SqlText(DeviceSrno) + "','" + SqlText(srno) + "')");
                 }
               
             }
@@ -628,14 +628,14 @@ namespace Zaltezo._7
                 MsgErr("！Incorrect port number");
                 return;
             }
-            var prot = txtUDPLocalPort.Text.ToInt32();
+            var localPort = txtUDPLocalPort.Text.ToInt32();
             var localIP = cmbLocalIP.SelectedItem?.ToString();
             if (string.IsNullOrEmpty(localIP))
             {
                 MsgErr("！ No local IP is bound");
                 return;
             }
-            var serverDetail = new DoNetDrive.Core.Connector.UDP.UDPServerDetail(localIP, prot);
+            var serverDetail = new DoNetDrive.Core.Connector.UDP.UDPServerDetail(localIP, localPort);
             if (mUDPIsBind)
             {
                 mAllocator.CloseConnector(serverDetail);
@@ -737,10 +737,10 @@ namespace Zaltezo._7
                     {
                         if (WebSocketLoader._NewegisteredDevices.ContainsKey(d_srno))
                         {
-                            string ipRd = "";
-                            bool chk_il = WebSocketLoader._NewegisteredDevices.TryGetValue(d_srno, out ipRd);
+                            string ipPort = "";
+                            bool found = WebSocketLoader._NewegisteredDevices.TryGetValue(d_srno, out ipPort);
 
-                            if (chk_il)
+                            if (found)
                             {
                                 try
                                 {
@@ -748,7 +748,7 @@ namespace Zaltezo._7
                                     // An entry without ":" throws at ip_port[1] after txtmachineip
                                     // is already updated, leaving the port and Program fields
                                     // unchanged.
-                                    string[] ip_port = ipRd.Split(':');
+                                    string[] ip_port = ipPort.Split(':');
                                     txtmachineip.Text = ip_port[0].ToString();
                                     txtUDPPort.Text = ip_port[1].ToString();
                                     Program.localip = ip_port[0].ToString();
@@ -780,22 +780,22 @@ namespace Zaltezo._7
             cmbDownloadSerialNumber.Items.Clear();
             if (cmbDownloadType.SelectedIndex == 0)
             {
-                var str = new string[5];
-                for (Int32 num = 1; num <= 5; num++)
+                var numbers = new string[5];
+                for (Int32 number = 1; number <= 5; number++)
                 {
-                    str[num - 1] = num.ToString();
+                    numbers[number - 1] = number.ToString();
                 }
-                cmbDownloadSerialNumber.Items.AddRange(str);
+                cmbDownloadSerialNumber.Items.AddRange(numbers);
                 cmbDownloadSerialNumber.SelectedIndex = 0;
             }
             if (cmbDownloadType.SelectedIndex == 1)
             {
-                var str2 = new string[10];
-                for (Int32 num2 = 0; num2 <= 9; num2++)
+                var digits = new string[10];
+                for (Int32 digit = 0; digit <= 9; digit++)
                 {
-                    str2[num2] = num2.ToString();
+                    digits[digit] = digit.ToString();
                 }
-                cmbDownloadSerialNumber.Items.AddRange(str2);
+                cmbDownloadSerialNumber.Items.AddRange(digits);
                 cmbDownloadSerialNumber.SelectedIndex = 0;
             }
             if (cmbDownloadType.SelectedIndex == 3 || cmbDownloadType.SelectedIndex == 2)

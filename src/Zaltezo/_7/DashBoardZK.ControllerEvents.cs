@@ -578,7 +578,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
 
                         try
                         {
-                            DateTime dates1 = System.DateTime.Now;
+                            DateTime now = System.DateTime.Now;
                             cardno = WebSocketLoader.sReplicate1(cardno, 8);
 
                             DataTable dtApi = null;
@@ -610,14 +610,14 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
 
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt1 = (AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + dates1.Day + "   and  month(dateoffice)= " + dates1.Month + " and year(dateoffice)= " + dates1.Year+""));
+                                    dt1 = (AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + now.Day + "   and  month(dateoffice)= " + now.Month + " and year(dateoffice)= " + now.Year+""));
 
 
                                 }
                                 else
                                 {
 
-                                    dt1 = (Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + dates1.ToString("yyyyMMdd") + "'"));
+                                    dt1 = (Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + now.ToString("yyyyMMdd") + "'"));
 
                                 }
 
@@ -706,7 +706,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                                     {
                                         var empid = dt.Rows[0]["Empid"].ToString();
                                       
-                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(empid), dates1, dates1, Database._WF_APPLICATION, null,null);
+                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(empid), now, now, Database._WF_APPLICATION, null,null);
 
                                     }
                                     catch (Exception cb)
@@ -718,7 +718,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                                         var empid = dt.Rows[0]["Empid"].ToString();
 
                                         DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(empid), dates1, dates1, Database._WF_APPLICATION, dtshift);
+                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(empid), now, now, Database._WF_APPLICATION, dtshift);
                                      }
                                     catch (Exception cb)
                                     {
@@ -734,7 +734,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                                     {
                                         var empid = dt.Rows[0]["Empid"].ToString();
 
-                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(empid), dates1, dates1, Database._WF_APPLICATION);
+                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(empid), now, now, Database._WF_APPLICATION);
 
                                     }
                                     catch (Exception cb)
@@ -748,7 +748,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                                         var empid = dt.Rows[0]["Empid"].ToString();
 
                                         DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(empid), dates1, dates1, Database._WF_APPLICATION, dtshift, dtApi, 1, null);
+                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(empid), now, now, Database._WF_APPLICATION, dtshift, dtApi, 1, null);
 
                                     
 
@@ -872,10 +872,10 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                     var devicesrno = (fcTrn.SN ?? "").Replace("'", "''");
                     var body = bodyTrn.BodyTemperature.ToString();
                     var animal = body;
-                    string lion = animal.Substring(0, 2) + "." + animal.Substring(2, 1) + " C";
+                    string temperatureText = animal.Substring(0, 2) + "." + animal.Substring(2, 1) + " C";
 
-                    body = lion;
-                    Database.temp = lion;
+                    body = temperatureText;
+                    Database.temp = temperatureText;
 
 
                     try
@@ -920,7 +920,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                                 Database.punchtime = dt.Rows[0]["date1"].ToString() + " " + dt.Rows[0]["time1"].ToString();
                                 Database.deviceid = "1";
                                 Database.enrollid = cardno;
-                                Database.temp = lion;
+                                Database.temp = temperatureText;
 
                             }
 
@@ -942,7 +942,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
                                 Database.punchtime = dt.Rows[0]["date1"].ToString() + " " + dt.Rows[0]["time1"].ToString();
                                 Database.deviceid = "1";
                                 Database.enrollid = cardno;
-                                Database.temp = lion;
+                                Database.temp = temperatureText;
 
 
                             }

@@ -499,25 +499,25 @@ namespace Zaltezo._7
                 }
                 if (dt.Rows.Count > 0)
                 {
-                    string str = "";
-                    int chkval = 333;
-                    bool chk80flg = false;
-                    string allflg = dt.Rows[0]["per"].ToString();
+                    string entry = "";
+                    int requiredRight = 333;
+                    bool hasRight = false;
+                    string rights = dt.Rows[0]["per"].ToString();
                     // An entry is compared only when a comma follows it, so a final entry with no
                     // trailing comma is never checked. Whitespace is dropped character by
                     // character, so " 3 33," reads as 333.
-                    for (int j = 0; j < allflg.Length; j++)
+                    for (int j = 0; j < rights.Length; j++)
                     {
-                        object t = allflg[j];
+                        object t = rights[j];
                         if (t.ToString() == ",")
                         {
                             // An empty entry, such as between ",,", makes Convert.ToInt32 throw.
                             // The catch then ends the whole check.
-                            if (chkval == Convert.ToInt32(str))
-                                chk80flg = true;
-                            str = "";
+                            if (requiredRight == Convert.ToInt32(entry))
+                                hasRight = true;
+                            entry = "";
                         }
-                        else str += t.ToString().Trim();
+                        else entry += t.ToString().Trim();
                     }
                     string valid = dt.Rows[0]["AllowAccess"].ToString();
                     if (valid.Trim() == "1")

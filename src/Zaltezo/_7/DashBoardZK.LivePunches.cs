@@ -188,15 +188,15 @@ namespace Zaltezo._7
                         // The raw reading must have at least four characters, such as "36.5".
                         // Shorter text throws on the next line, and the outer catch then skips the
                         // rest of the tick, including the counter update.
-                        string tempTrue = label24.Text.Trim().Substring(0, 2);
+                        string wholeDegrees = label24.Text.Trim().Substring(0, 2);
 
-                        string tempfalse = label24.Text.Trim().Substring(0, 4);
+                        string reading = label24.Text.Trim().Substring(0, 4);
                         label25.Visible = true;
-                        var objectivenderval = Double.Parse(tempfalse);
+                        var readingValue = Double.Parse(reading);
                         if (Program.calcius == 1)
                         {
                           
-                            label24.Text = tempfalse + " C";
+                            label24.Text = reading + " C";
                             if (label24.Text.Length > 2)
                             {
                                 label25.Visible = true;
@@ -214,9 +214,9 @@ namespace Zaltezo._7
                         {
                             // The conversion uses the four-character reading. "36.5" becomes 36.5
                             // * 9 / 5 + 32 = 97.7, shown as "97.7 F".
-                            string fir = ((objectivenderval * 9 / 5) + 32).ToString();
+                            string fahrenheit = ((readingValue * 9 / 5) + 32).ToString();
 
-                            label24.Text = fir + " F";
+                            label24.Text = fahrenheit + " F";
                             if (label24.Text.Length > 2)
                             {
                                 label25.Visible = true;
@@ -234,7 +234,7 @@ namespace Zaltezo._7
                         // Only the first two characters of the raw reading are compared, as whole
                         // degrees, whatever unit is shown. "37.8" gives 37, which meets the
                         // fallback alert of 37 and turns the display red.
-                        if (Int32.Parse(tempTrue) >= Database.temp_Alert)
+                        if (Int32.Parse(wholeDegrees) >= Database.temp_Alert)
                         {
 
                             label25.ForeColor = Color.Red;
@@ -546,16 +546,16 @@ namespace Zaltezo._7
         public static String sReplicate1(string sVal, int maxlength)
         {
 
-            int intLoop = 0;
-            string K = "";
-            string tstr1;
-            intLoop = maxlength - sVal.ToString().Length;
-            for (var i = 0; i < intLoop; i++)
+            int zeroCount = 0;
+            string zeros = "";
+            string padded;
+            zeroCount = maxlength - sVal.ToString().Length;
+            for (var i = 0; i < zeroCount; i++)
             {
-                K = K + "0";
+                zeros = zeros + "0";
             }
-            tstr1 = K + sVal.ToString().Trim();
-            return tstr1;
+            padded = zeros + sVal.ToString().Trim();
+            return padded;
 
         }
 
@@ -565,11 +565,11 @@ namespace Zaltezo._7
             {
                 // The device number is left-padded to eight digits so it matches the stored cardno
                 // format. 123 becomes "00000123".
-                string lbl3 = sReplicate1(e.anSEnrollNumber.ToString(), 8);
+                string enrollNo = sReplicate1(e.anSEnrollNumber.ToString(), 8);
                 string constr = Database._WF_APPLICATION;
-                string dev = "0";
+                string deviceId = "0";
                 
-                    dev = e.anDeviceID.ToString();
+                    deviceId = e.anDeviceID.ToString();
                
                 try
                 {
@@ -579,7 +579,7 @@ namespace Zaltezo._7
                 {
 
                 }
-                Database.enrollid = lbl3;
+                Database.enrollid = enrollNo;
                 // The flag is raised before the duplicate check, so the dashboard still shows a
                 // punch that was already stored.
                 Database.RealtimeEvent = 1;
@@ -599,7 +599,7 @@ namespace Zaltezo._7
 
 
             Database.punchtime = e.anLogDate.ToString("dd-MM-yyyy HH:mm:ss");
-            Database.enrollid = lbl3;
+            Database.enrollid = enrollNo;
             Application.DoEvents();
 
                 // This handler stores an empty senddata. The extended handler stores the
@@ -613,12 +613,12 @@ namespace Zaltezo._7
                 {
                     // Access needs the date wrapped in #...#. The match is on card plus time to
                     // the second, so a punch is stored only when that pair is new.
-                    dt = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + lbl3 + "' and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                    dt = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
 
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(constr, "Select * from  Tran_MachineRawPunch Where cardno='" + lbl3 + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  ");
+                    dt = Database.ExecuteTextDataTable(constr, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  ");
                 }
                 // When a row already exists, nothing is inserted and nothing is recalculated. Only
                 // new punches reach the steps below.
@@ -627,15 +627,15 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    DataTable dt1 = null;
+                    DataTable smsApi = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
                     }
                     else
                     {
-                        // The Sms_Api rows are loaded only for the non-Access path. dt1 stays null
+                        // The Sms_Api rows are loaded only for the non-Access path. smsApi stays null
                         // for Access and is passed only to CalculateAttendanceFast.
-                        dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                        smsApi = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
                     }
 
 
@@ -644,27 +644,27 @@ namespace Zaltezo._7
                         // In the Access insert, machineno is unquoted and the date uses
                         // Database.dateformatwithtime. The other database quotes both and uses
                         // month-first text.
-                        AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + lbl3.Trim() + "','" + e.anLogDate.ToString(Database.dateformatwithtime) + "'," + dev.Trim() + ",'N','" + strLogData + "')");
+                        AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo.Trim() + "','" + e.anLogDate.ToString(Database.dateformatwithtime) + "'," + deviceId.Trim() + ",'N','" + strLogData + "')");
 
                     }
                     else
                     {
-                        string str = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + lbl3 + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + dev + "','N','" + strLogData + "')";
+                        string str = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + strLogData + "')";
                         Database.ExecuteTextDataTable(constr, str);
                     }
-                    DataTable dt2 = null;
+                    DataTable employees = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dt2 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + lbl3.Trim() + "'");
+                        employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
                     }
                     else
                     {
-                        dt2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + lbl3.Trim() + "'");
+                        employees = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
                     }
 
                     // Recalculation runs only for a card that belongs to an employee. A punch from
                     // an unknown card is stored but affects no attendance.
-                    if (dt2.Rows.Count > 0)
+                    if (employees.Rows.Count > 0)
                     {
                         if (Database.dbtype == "MS ACCESS")
                         {
@@ -674,7 +674,7 @@ namespace Zaltezo._7
                                 // punch is reprocessed. The duty register is built before
                                 // attendance is calculated. Each step has its own catch, so a
                                 // failure in the first still lets the second run.
-                                RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, null, null);
+                                RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(Int32.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, null, null);
                             }
                             catch (Exception ex)
                             {
@@ -684,7 +684,7 @@ namespace Zaltezo._7
                             {
                                 // The shift table is passed sorted by shiftcode.
                                 DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                RaltaTor.AttendanceProcess_Access.CalculateAttendance(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, dtshift);
+                                RaltaTor.AttendanceProcess_Access.CalculateAttendance(Int32.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, dtshift);
                             }
                             catch (Exception ex)
                             {
@@ -698,7 +698,7 @@ namespace Zaltezo._7
                             {
                                 // The format-then-parse round trip drops the seconds. 08:59:47 is
                                 // passed as 08:59.
-                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr);
+                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr);
                             }
                             catch (Exception ex)
                             {
@@ -707,7 +707,7 @@ namespace Zaltezo._7
                             try
                             {
                                 DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr, dtshift, dt1, 1, null);
+                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr, dtshift, smsApi, 1, null);
                             }
                             catch (Exception ex)
                             {
@@ -725,87 +725,87 @@ namespace Zaltezo._7
         }
         public static string FormStringforpafic(int aVerifyMode, int nEnrollNum)
         {
-            string temp = "";
+            string modeText = "";
             // Only the remainder modulo 32 selects the text. 33 maps to "Fp", the same as 1. Codes
             // 18, 19, anything above 24, and negative remainders all give "--".
             switch (aVerifyMode % 32)
             {
                 case 1:
-                    temp = "Fp";
+                    modeText = "Fp";
                     break;
                 case 2:
-                    temp = "Password";
+                    modeText = "Password";
                     break;
                 case 3:
-                    temp = "Card";
+                    modeText = "Card";
                     break;
                 case 4:
-                    temp = "Fp+Password";
+                    modeText = "Fp+Password";
                     break;
                 case 5:
-                    temp = "Fp+Card";
+                    modeText = "Fp+Card";
                     break;
                 case 6:
-                    temp = "Password+Fp";
+                    modeText = "Password+Fp";
                     break;
                 case 7:
-                    temp = "Card+Fp";
+                    modeText = "Card+Fp";
 
                     break;
 
                 case 8:
-                    temp = "Job No";
+                    modeText = "Job No";
                     break;
                 case 9:
-                    temp = "Card+Pass";
+                    modeText = "Card+Pass";
                     break;
 
 
                 case 10:
-                    temp = "Close Door";
+                    modeText = "Close Door";
                     break;
                 case 11:
-                    temp = "Hand Open";
+                    modeText = "Hand Open";
                     break;
                 case 12:
-                    temp = "Prog Open";
+                    modeText = "Prog Open";
                     break;
                 case 13:
-                    temp = "PC Close";
+                    modeText = "PC Close";
                     break;
                 case 14:
-                    temp = "Iregal Open";
+                    modeText = "Iregal Open";
                     break;
                 case 15:
-                    temp = "Iregal Close";
+                    modeText = "Iregal Close";
                     break;
                 case 16:
-                    temp = "Cover Open";
+                    modeText = "Cover Open";
                     break;
                 case 17:
-                    temp = "Cover Close";
+                    modeText = "Cover Close";
                     break;
                 case 20:
-                    temp = "Face";
+                    modeText = "Face";
                     break;
                 case 21:
-                    temp = "Face+Card";
+                    modeText = "Face+Card";
                     break;
                 case 22:
-                    temp = "Face+Pass";
+                    modeText = "Face+Pass";
                     break;
                 case 24:
-                    temp = "Pass+Face";
+                    modeText = "Pass+Face";
                     break;
                 case 23:
-                    temp = "Card+Face";
+                    modeText = "Card+Face";
                     break;
                 default:
-                    temp = "--";
+                    modeText = "--";
                     break;
             }
 
-            return temp;
+            return modeText;
         }
         /// <summary>
         /// This handler follows the same flow as OnReceiveGLogData. The only difference is that
@@ -815,9 +815,9 @@ namespace Zaltezo._7
         {
             try
             {
-                string lbl3 = sReplicate1(e.anSEnrollNumber.ToString(), 8);
+                string enrollNo = sReplicate1(e.anSEnrollNumber.ToString(), 8);
                 string constr = Database._WF_APPLICATION;
-                string  dev = "0";
+                string  deviceId = "0";
                 try
                 {
                     pictureBox74.Image = null;
@@ -826,8 +826,8 @@ namespace Zaltezo._7
                 {
 
                 }
-                dev = e.anDeviceID.ToString();
-                Database.enrollid = lbl3;
+                deviceId = e.anDeviceID.ToString();
+                Database.enrollid = enrollNo;
                 Database.RealtimeEvent = 1;
                 Database.RealtimeEvent1 = 1;
                 Database.punchtime = e.anLogDate.ToString("dd-MM-yyyy HH:mm:ss");
@@ -845,7 +845,7 @@ namespace Zaltezo._7
 
 
                 Database.punchtime = e.anLogDate.ToString("dd-MM-yyyy HH:mm:ss");
-                Database.enrollid = lbl3;
+                Database.enrollid = enrollNo;
                 Application.DoEvents();
 
                 string strLogData = "";
@@ -858,55 +858,55 @@ namespace Zaltezo._7
                 Database.temp = "";
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dt = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + lbl3 + "' and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                    dt = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= #" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
 
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(constr, "Select * from  Tran_MachineRawPunch Where cardno='" + lbl3 + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  ");
+                    dt = Database.ExecuteTextDataTable(constr, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  ");
                 }
                 if (dt.Rows.Count > 0)
                 {
                 }
                 else
                 {
-                    DataTable dt1 = null;
+                    DataTable smsApi = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
                     }
                     else
                     {
-                        dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                        smsApi = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
                     }
 
 
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + lbl3.Trim() + "','" + e.anLogDate.ToString(Database.dateformatwithtime) + "'," + dev.Trim() + ",'N','" + strLogData + "')");
+                        AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo.Trim() + "','" + e.anLogDate.ToString(Database.dateformatwithtime) + "'," + deviceId.Trim() + ",'N','" + strLogData + "')");
 
                     }
                     else
                     {
-                        string str = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + lbl3 + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + dev + "','N','" + strLogData + "')";
+                        string str = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + strLogData + "')";
                         Database.ExecuteTextDataTable(constr, str);
                     }
-                    DataTable dt2 = null;
+                    DataTable employees = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dt2 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + lbl3.Trim() + "'");
+                        employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
                     }
                     else
                     {
-                        dt2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + lbl3.Trim() + "'");
+                        employees = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
                     }
 
-                    if (dt2.Rows.Count > 0)
+                    if (employees.Rows.Count > 0)
                     {
                         if (Database.dbtype == "MS ACCESS")
                         {
                             try
                             {
-                                RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, null, null);
+                                RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(Int32.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, null, null);
                             }
                             catch (Exception ex)
                             {
@@ -915,7 +915,7 @@ namespace Zaltezo._7
                             try
                             {
                                 DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                RaltaTor.AttendanceProcess_Access.CalculateAttendance(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, dtshift);
+                                RaltaTor.AttendanceProcess_Access.CalculateAttendance(Int32.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate, e.anLogDate, Database._WF_APPLICATION, dtshift);
                             }
                             catch (Exception ex)
                             {
@@ -927,7 +927,7 @@ namespace Zaltezo._7
                         {
                             try
                             {
-                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr);
+                                AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr);
                             }
                             catch (Exception ex)
                             {
@@ -936,7 +936,7 @@ namespace Zaltezo._7
                             try
                             {
                                 DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr, dtshift, dt1, 1, null);
+                                AttendanceProcess.CalculateAttendanceFast(Int32.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), "MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), constr, dtshift, smsApi, 1, null);
                             }
                             catch (Exception ex)
                             {

@@ -43,10 +43,10 @@ namespace Zaltezo._7
             p.Y = tabControl2.Location.Y;
             gfrmMain = this;
             string[] _ArrayOnline = { "User photo", "Fingerprint Feature Code", "Infrared Face Feature Code", "Dynamic Facial Feature Code" };
-            string[] _Array = { "User photo", "Fingerprint Feature Code", "Record photos", "Infrared Face Feature Code", "Dynamic Facial Feature Code" };
+            string[] downloadTypes = { "User photo", "Fingerprint Feature Code", "Record photos", "Infrared Face Feature Code", "Dynamic Facial Feature Code" };
             cmbDownloadType.Items.Clear();
-            cmbDownloadType.Items.AddRange(_Array);
-            // Index 2 of _Array is "Record photos". This needs at least three items in the list.
+            cmbDownloadType.Items.AddRange(downloadTypes);
+            // Index 2 of downloadTypes is "Record photos". This needs at least three items in the list.
             cmbDownloadType.SelectedIndex = 2;
             _IsClosed = false;
             // IniForm runs on the UI thread only when that thread next pumps messages. Load keeps
@@ -190,22 +190,22 @@ namespace Zaltezo._7
 
             // Reads the logged-in user's row after the column changes above, so AllowAccess is
             // present in the result.
-            System.Data.DataTable dt11 = new System.Data.DataTable();
+            System.Data.DataTable currentUser = new System.Data.DataTable();
             if (Database.dbtype == "MS ACCESS")
             {
-                dt11 = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "");
+                currentUser = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "");
 
             }
             else
             {
                 // This branch uses the Database._WF_APPLICATION connection string, not the
                 // Database.constr used for the other queries in Load.
-                dt11 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "");
+                currentUser = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "");
 
             }
-            if (dt11.Rows.Count > 0)
+            if (currentUser.Rows.Count > 0)
             {
-                if (dt11.Rows[0]["AllowAccess"].ToString() == "0")
+                if (currentUser.Rows[0]["AllowAccess"].ToString() == "0")
                 {
                   
                 }

@@ -22,7 +22,7 @@ namespace Zaltezo._7
             int userid = 0;
             string fkdeviceid = "";
           
-            string mresult = "";
+            string response = "";
             bool punchSaved = true;
 
             JObject logobj = JObject.Parse(e.astrLogText);
@@ -31,9 +31,9 @@ namespace Zaltezo._7
             fkdeviceid = logobj.Value<string>("fk_device_id");
             string iotime = logobj.Value<string>("io_time");
             string verifymode = logobj["verify_mode"].ToString();
-            string provider = "yyyyMMddHHmmss";
-            DateTime result = DateTime.ParseExact(iotime, provider, null);
-            string hh = "";
+            string ioTimeFormat = "yyyyMMddHHmmss";
+            DateTime punchTime = DateTime.ParseExact(iotime, ioTimeFormat, null);
+            string temperatureText = "";
             if (verifymode != "0.0")
             {
                 try
@@ -41,46 +41,46 @@ namespace Zaltezo._7
                     String empid;
                     try
                     {
-                        double ss;
+                        double temperature;
                         try
                         {
-                            ss = Double.Parse(logobj["temperature"].ToString());
-                            ss = ss / 10;
+                            temperature = Double.Parse(logobj["temperature"].ToString());
+                            temperature = temperature / 10;
                         }
-                        catch (Exception ex) { ss = Double.Parse(verifymode); }
-                        if (ss > 65)
+                        catch (Exception ex) { temperature = Double.Parse(verifymode); }
+                        if (temperature > 65)
                         {
-                            Database.temp = string.Format("{0:0.00}", (double)((double)(ss - 32) * (double)5) / (double)9);
+                            Database.temp = string.Format("{0:0.00}", (double)((double)(temperature - 32) * (double)5) / (double)9);
                             Database.temp += " C";
-                            hh = Database.temp;
+                            temperatureText = Database.temp;
                         }
 
                         else
                         {
-                            Database.temp = String.Format("{0:0.00}", ss);
-                            hh = Database.temp + " C";
+                            Database.temp = String.Format("{0:0.00}", temperature);
+                            temperatureText = Database.temp + " C";
                         }
 
                     }
                     catch (Exception ex) { }
                     empid = sReplicate1(userid.ToString(), 8);
-                    byte[] ss3 = null;
+                    byte[] photoBytes = null;
                     string photoBase64 = null;
                     try
                     {
-                        ss3 = StringToByteArray(e.astrLogImage);
-                        if (ss3.Length <1) { Database.photodata1 = ""; throw new InvalidDataException(); }
-                        var  pointer = new VariantWrapper(ss3);
-                            MemoryStream ms3 = new MemoryStream(ss3);
-                            System.Drawing.Image Image = System.Drawing.Image.FromStream(ms3);
-                            pictureBox57.Image = Image;
-                            Database.photodata1 = Convert.ToBase64String(ss3);
+                        photoBytes = StringToByteArray(e.astrLogImage);
+                        if (photoBytes.Length <1) { Database.photodata1 = ""; throw new InvalidDataException(); }
+                        var  pointer = new VariantWrapper(photoBytes);
+                            MemoryStream ms3 = new MemoryStream(photoBytes);
+                            System.Drawing.Image photo = System.Drawing.Image.FromStream(ms3);
+                            pictureBox57.Image = photo;
+                            Database.photodata1 = Convert.ToBase64String(photoBytes);
                             photoBase64 = Database.photodata1;
                             Database.RealtimeEvent = 1;
                     }
                     catch (Exception ex) { }
                     
-                    Database.punchtime = result.ToString("dd-MM-yyyy HH:mm:ss");
+                    Database.punchtime = punchTime.ToString("dd-MM-yyyy HH:mm:ss");
                     Database.deviceid = fkdeviceid.ToString();
                     Database.enrollid = empid;
                     Database.deviceid = fkdeviceid;
@@ -92,17 +92,17 @@ namespace Zaltezo._7
                     DataTable dt = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dt = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + empid + "' and punchdatetime= #" + result.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                        dt = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + empid + "' and punchdatetime= #" + punchTime.ToString("MM/dd/yyyy HH:mm:ss") + "#");
 
                     }
-                    else { dt = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select cardno from  Tran_MachineRawPunch Where cardno='" + empid + "' and punchdatetime= '" + result.ToString("MM/dd/yyyy HH:mm:ss") + "' "); }
+                    else { dt = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select cardno from  Tran_MachineRawPunch Where cardno='" + empid + "' and punchdatetime= '" + punchTime.ToString("MM/dd/yyyy HH:mm:ss") + "' "); }
 
                     if (dt.Rows.Count > 0) { }
                     else
                     {
-                        DataTable GpsNow = null;
+                        DataTable smsApi = null;
                         if (Database.dbtype == "MS ACCESS") { }
-                        else GpsNow = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                        else smsApi = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
                         string sendata = "";
                         if (Database.dbtype == "MS ACCESS")
                         {
@@ -110,7 +110,7 @@ namespace Zaltezo._7
                             {
                                 conn.Open();
                                 OleDbCommand command = new OleDbCommand();
-                                command.CommandText = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + empid.Trim() + "','" + result.ToString(Database.dateformatwithtime) + "',@machineno,'N','" + sendata + "','" + hh + "')";
+                                command.CommandText = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + empid.Trim() + "','" + punchTime.ToString(Database.dateformatwithtime) + "',@machineno,'N','" + sendata + "','" + temperatureText + "')";
                                 command.Connection = conn;
                                 command.Parameters.AddWithValue("@machineno", machineip.Trim());
                                 command.ExecuteNonQuery();
@@ -124,7 +124,7 @@ namespace Zaltezo._7
                             {
                                 conn.Open();
                                 SqlCommand command = new SqlCommand();
-                                command.CommandText = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + empid + "','" + result.ToString("MM/dd/yyyy HH:mm:ss") + "',@machineno,'N','" + sendata + "','" + hh + "')";
+                                command.CommandText = "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + empid + "','" + punchTime.ToString("MM/dd/yyyy HH:mm:ss") + "',@machineno,'N','" + sendata + "','" + temperatureText + "')";
                                 command.Connection = conn;
                                 command.Parameters.AddWithValue("@machineno", machineip);
                                 command.ExecuteNonQuery();
@@ -143,34 +143,34 @@ namespace Zaltezo._7
                                     pathString = pathString + @"\" + id + ".jpg";
                                     try
                                     {
-                                        File.WriteAllBytes(pathString, ss3);
+                                        File.WriteAllBytes(pathString, photoBytes);
                                     }
                                     catch (Exception ex)
                                     {
                                     }
                                 }
                             }
-                            else if (ss3 != null)
-                              Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(ss3) + "'," + id + ")");
+                            else if (photoBytes != null)
+                              Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(photoBytes) + "'," + id + ")");
 
                         }
-                        DataTable GpsNo = null;
+                        DataTable employees = null;
                         if (Database.dbtype == "MS ACCESS")
-                            GpsNo = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + empid.Trim() + "'");
-                        else GpsNo = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + empid.Trim() + "'");
+                            employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + empid.Trim() + "'");
+                        else employees = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + empid.Trim() + "'");
 
                         try
                         {
-                            DataTable GpsNof = null;
+                            DataTable attendance = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                GpsNof = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + GpsNo.Rows[0]["Empid"].ToString() +" and   day(dateoffice)= " + result.Day  + "   and  month(dateoffice)= " + result.Month  +  " and year(dateoffice)= " + result.Year +  "" );
+                                attendance = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + employees.Rows[0]["Empid"].ToString() +" and   day(dateoffice)= " + punchTime.Day  + "   and  month(dateoffice)= " + punchTime.Month  +  " and year(dateoffice)= " + punchTime.Year +  "" );
                             }
-                            else GpsNof = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + GpsNo.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + result.ToString("yyyyMMdd") + "'");
-                            if (GpsNof.Rows.Count > 0)
+                            else attendance = Database.ExecuteTextDataTable(_WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + employees.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + punchTime.ToString("yyyyMMdd") + "'");
+                            if (attendance.Rows.Count > 0)
                             {
                                 byte[] bitmapData1 = Convert.FromBase64String(photoBase64);
-                                if (GpsNof.Rows[0]["in_imageData"].ToString().Trim() == "")
+                                if (attendance.Rows[0]["in_imageData"].ToString().Trim() == "")
                                 {
                                     if (Database.dbtype == "MS ACCESS")
                                     {
@@ -181,7 +181,7 @@ namespace Zaltezo._7
                                         command.Connection = conn;
 
                                         command.Parameters.AddWithValue("@img", bitmapData1);
-                                        command.Parameters.AddWithValue("@rowid", GpsNof.Rows[0]["rowid"]);
+                                        command.Parameters.AddWithValue("@rowid", attendance.Rows[0]["rowid"]);
                                         command.ExecuteNonQuery();
                                         conn.Close();
                                     }
@@ -194,7 +194,7 @@ namespace Zaltezo._7
                                         command.Connection = conn;
 
                                         command.Parameters.AddWithValue("@img", bitmapData1);
-                                        command.Parameters.AddWithValue("@rowid", GpsNof.Rows[0]["rowid"]);
+                                        command.Parameters.AddWithValue("@rowid", attendance.Rows[0]["rowid"]);
                                         command.ExecuteNonQuery();
                                         conn.Close();
                                     }
@@ -209,7 +209,7 @@ namespace Zaltezo._7
                                         command.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=@rowid";
                                         command.Connection = conn;
                                         command.Parameters.AddWithValue("@img", bitmapData1);
-                                        command.Parameters.AddWithValue("@rowid", GpsNof.Rows[0]["rowid"]);
+                                        command.Parameters.AddWithValue("@rowid", attendance.Rows[0]["rowid"]);
                                         command.ExecuteNonQuery();
                                         conn.Close();
                                     }
@@ -221,7 +221,7 @@ namespace Zaltezo._7
                                         command.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=@rowid";
                                         command.Connection = conn;
                                         command.Parameters.AddWithValue("@img", bitmapData1);
-                                        command.Parameters.AddWithValue("@rowid", GpsNof.Rows[0]["rowid"]);
+                                        command.Parameters.AddWithValue("@rowid", attendance.Rows[0]["rowid"]);
                                         command.ExecuteNonQuery();
                                         conn.Close();
                                     }
@@ -230,19 +230,19 @@ namespace Zaltezo._7
                         }
                         catch (Exception ex){}
 
-                        if (GpsNo.Rows.Count > 0)
+                        if (employees.Rows.Count > 0)
                         {
                             if (Database.dbtype == "MS ACCESS")
                             {
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(Int32.Parse(GpsNo.Rows[0]["Empid"].ToString()), result, result, Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(Int32.Parse(employees.Rows[0]["Empid"].ToString()), punchTime, punchTime, Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception ex) { }
                                 try
                                 {
                                     DataTable dtShiftm = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(Int32.Parse(GpsNo.Rows[0]["Empid"].ToString()), result, result, Database._WF_APPLICATION, dtShiftm);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(Int32.Parse(employees.Rows[0]["Empid"].ToString()), punchTime, punchTime, Database._WF_APPLICATION, dtShiftm);
                                 }
                                 catch (Exception ex) { }
                             }
@@ -250,21 +250,21 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(GpsNo.Rows[0]["Empid"].ToString()), result, result, _WF_APPLICATION);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(Int32.Parse(employees.Rows[0]["Empid"].ToString()), punchTime, punchTime, _WF_APPLICATION);
                                 }
                                 catch (Exception ex) { }
                                 try
                                 {
                                     int pt = 1;
                                     DataTable dtShift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(GpsNo.Rows[0]["Empid"].ToString()), result, result, _WF_APPLICATION, dtShift, GpsNow, pt, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(employees.Rows[0]["Empid"].ToString()), punchTime, punchTime, _WF_APPLICATION, dtShift, smsApi, pt, null);
                                 }
                                 catch (Exception ex) { }
                             }
                         }
 
                     }
-                    hh = "";
+                    temperatureText = "";
                     Database.RealtimeEvent = 1;
                     Database.RealtimeEvent1 = 1;
                 }
@@ -273,17 +273,17 @@ namespace Zaltezo._7
             }
 
             if (!punchSaved) return;
-            JObject cobj = new JObject();
-            cobj.Add("log_id", logid);
-            cobj.Add("result", "OK");
-            mresult = cobj.ToString();
+            JObject reply = new JObject();
+            reply.Add("log_id", logid);
+            reply.Add("result", "OK");
+            response = reply.ToString();
 
-            mresult = mresult.Replace("\r\n ", "");
-            mresult = mresult.Replace("\r\n}", "}");
-            mresult = mresult.Replace("\": \"", "\":\"");
+            response = response.Replace("\r\n ", "");
+            response = response.Replace("\r\n}", "}");
+            response = response.Replace("\": \"", "\":\"");
 
 
-            axRealSvrOcxTcp1.SendResponse(e.astrClientIP, e.anClientPort, mresult);
+            axRealSvrOcxTcp1.SendResponse(e.astrClientIP, e.anClientPort, response);
 
         }
 
@@ -291,18 +291,18 @@ namespace Zaltezo._7
         {
             try
             {
-                DataTable GPS_RTCe;
+                DataTable machines;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    GPS_RTCe = AccessDataBase.GetDataTable("  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where MachineType in('pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500') order by MachineNo");
+                    machines = AccessDataBase.GetDataTable("  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where MachineType in('pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500') order by MachineNo");
                 }
                 else
                 {
-                    GPS_RTCe = Database.ExecuteTextDataTable(Database.constr, "  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where  MachineType in('pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500') order by MachineNo  ");
+                    machines = Database.ExecuteTextDataTable(Database.constr, "  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where  MachineType in('pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500') order by MachineNo  ");
                 }
-                cbomanhineNo.DataSource = GPS_RTCe;
-                cbomanhineNo.DisplayMember = GPS_RTCe.Columns["MachineNo"].ToString();
-                cbomanhineNo.ValueMember = GPS_RTCe.Columns["MachineIP"].ToString();
+                cbomanhineNo.DataSource = machines;
+                cbomanhineNo.DisplayMember = machines.Columns["MachineNo"].ToString();
+                cbomanhineNo.ValueMember = machines.Columns["MachineIP"].ToString();
             }
             catch (Exception ex) { }
             tabControl2.Visible = true;
@@ -315,18 +315,18 @@ namespace Zaltezo._7
             
             try
             {
-                DataTable GPS_RTCe;
+                DataTable machines;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    GPS_RTCe = AccessDataBase.GetDataTable("  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where MachineType='pro2k' order by MachineNo");
+                    machines = AccessDataBase.GetDataTable("  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where MachineType='pro2k' order by MachineNo");
                 }
                 else
                 {
-                    GPS_RTCe = Database.ExecuteTextDataTable(Database.constr, "  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where  MachineType='pro2k' order by MachineNo  ");
+                    machines = Database.ExecuteTextDataTable(Database.constr, "  select top 1 0 as MachineNo, 'Select' as MachineIP  from Mst_MachineType1 union all Select MachineNo,MachineIP from Mst_MachineType1  where  MachineType='pro2k' order by MachineNo  ");
                 }
-                cbomanhineNo.DataSource = GPS_RTCe;
-                cbomanhineNo.DisplayMember = GPS_RTCe.Columns["MachineNo"].ToString();
-                cbomanhineNo.ValueMember = GPS_RTCe.Columns["MachineIP"].ToString();
+                cbomanhineNo.DataSource = machines;
+                cbomanhineNo.DisplayMember = machines.Columns["MachineNo"].ToString();
+                cbomanhineNo.ValueMember = machines.Columns["MachineIP"].ToString();
             }
             catch (Exception ex) { }
             tabControl2.Visible = true;
@@ -366,7 +366,7 @@ namespace Zaltezo._7
             int  Count = WebSocketLoader.maincombo.Items.Count;
             try
             {
-                DataTable GPS_RTCe = null;
+                DataTable machines = null;
                 if (cbomanhineNo.Text == "System.Data.DataRowView") {
                     cbomanhineNo.Text = "0";
                 }
@@ -374,26 +374,26 @@ namespace Zaltezo._7
                 if (!int.TryParse(cbomanhineNo.Text.Trim(), out machineNo)) return;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    GPS_RTCe = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo =" + cbomanhineNo.Text.Trim() + "");
+                    machines = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo =" + cbomanhineNo.Text.Trim() + "");
                 }
-                else { GPS_RTCe = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim() + "' "); }
+                else { machines = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim() + "' "); }
 
-                if (GPS_RTCe.Rows.Count > 0)
+                if (machines.Rows.Count > 0)
                 {
                     Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
-                    string srno = GPS_RTCe.Rows[0]["MachineIP"].ToString();
+                    string srno = machines.Rows[0]["MachineIP"].ToString();
                     Program.Devicesrno = srno;
                     if (srno.Length > 0)
                     {
                         if (WebSocketLoader._NewegisteredDevices.ContainsKey(srno))
                         {
-                            string _ws;
-                            bool _s = WebSocketLoader._NewegisteredDevices.TryGetValue(srno, out _ws);
-                            if (_s)
+                            string ipPort;
+                            bool found = WebSocketLoader._NewegisteredDevices.TryGetValue(srno, out ipPort);
+                            if (found)
                             {
                                 try
                                 {
-                                    string[] ipdetails = _ws.Split(':');
+                                    string[] ipdetails = ipPort.Split(':');
                                     txtmachineip.Text = ipdetails[0].ToString();
                                     txtUDPPort.Text = ipdetails[1].ToString();
                                     Program.localip = ipdetails[0].ToString();
@@ -410,8 +410,8 @@ namespace Zaltezo._7
                                     else
                                     {
                                         cmdDtl.UserData = "AutoReadSN";
-                                        DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN.ReadSN sb = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN.ReadSN(cmdDtl);
-                                        this.AddCommand(sb);
+                                        DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN.ReadSN readSN = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN.ReadSN(cmdDtl);
+                                        this.AddCommand(readSN);
                                         Program.cmdDtlnew = cmdDtl;
 
                                         if (txtSN.Text.Length > 2)
