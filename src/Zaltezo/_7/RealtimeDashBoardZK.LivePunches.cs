@@ -368,19 +368,19 @@ namespace Zaltezo._7
         /// </summary>
         public static string sReplicate1(string sVal, int maxlength)
         {
-            int iLast = 0;
-            string sLast = "";
-            string ssLeft = "";
-            iLast = maxlength - sVal.ToString().Length;
+            int zeroCount = 0;
+            string zeros = "";
+            string padded = "";
+            zeroCount = maxlength - sVal.ToString().Length;
 
-            // A negative iLast skips the loop.
-            for (int i = 0; i < iLast; i++)
+            // A negative zeroCount skips the loop.
+            for (int i = 0; i < zeroCount; i++)
             {
-                sLast = sLast + "0";
+                zeros = zeros + "0";
             }
-            ssLeft = sLast + sVal.ToString().Trim();
+            padded = zeros + sVal.ToString().Trim();
 
-            return ssLeft;
+            return padded;
         }
 
         private void axRealSvrOcxTcp1_OnReceiveGLogData(object sender, AxRealSvrOcxTcpLib._DRealSvrOcxTcpEvents_OnReceiveGLogDataEvent e)
@@ -398,9 +398,9 @@ namespace Zaltezo._7
                     // "00000123".
                     string enrollNo = sReplicate1(e.anSEnrollNumber.ToString(), 8);
                     string connectionString = Database._WF_APPLICATION;
-                    string devicid = "0";
-                    devicid = e.anDeviceID.ToString();
-                    Database.deviceid = devicid;
+                    string deviceId = "0";
+                    deviceId = e.anDeviceID.ToString();
+                    Database.deviceid = deviceId;
 
 
                     
@@ -424,7 +424,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dt = Database.ExecuteTextDataTable(connectionString, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + devicid + "'");
+                        dt = Database.ExecuteTextDataTable(connectionString, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + deviceId + "'");
 
                     }
                     // A matching row means the device is resending a punch already stored, so
@@ -436,14 +436,14 @@ namespace Zaltezo._7
                     else
                     {
 
-                        DataTable dt1 = null;
+                        DataTable smsApi = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
 
                         }
                         else
                         {
-                           dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                           smsApi = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
 
                         }
                         // Always stored empty for a new punch.
@@ -452,29 +452,29 @@ namespace Zaltezo._7
                         {
                             // machineno goes in unquoted here, so the Access column receives a
                             // number, while the other database gets it quoted.
-                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + devicid.Trim() + ",'N','" + sendData + "')");
+                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + deviceId.Trim() + ",'N','" + sendData + "')");
 
                         }
                         else
                         {
-                            Database.ExecuteTextDataTable(connectionString, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + devicid + "','N','" + sendData + "')");
+                            Database.ExecuteTextDataTable(connectionString, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + sendData + "')");
 
                         }
 
-                        DataTable dt2 = null;
+                        DataTable employees = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dt2 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
+                            employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
 
                         }
                         else
                         {
-                            dt2 = Database.ExecuteTextDataTable(connectionString, "Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
+                            employees = Database.ExecuteTextDataTable(connectionString, "Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
 
                         }
                         // Only cards that match an employee are processed. An unknown card is
                         // still stored as a raw punch but gets no roster or attendance.
-                        if (dt2.Rows.Count > 0)
+                        if (employees.Rows.Count > 0)
                         {
                             if (Database.dbtype == "MS ACCESS")
                             {
@@ -484,7 +484,7 @@ namespace Zaltezo._7
                                     // Formatting to minutes and parsing back drops the seconds, so
                                     // 14:05:37 becomes 14:05. Start and end are the same punch, so
                                     // only that employee's punch day is rebuilt.
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
 
 
                                 }
@@ -496,7 +496,7 @@ namespace Zaltezo._7
                                 {
                                     // Shifts are passed in shiftcode order.
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshift);
 
                                 }
                                 catch (Exception ex)
@@ -513,7 +513,7 @@ namespace Zaltezo._7
                                     // because the calculation works from that day's duty roster.
                                     // Each step has its own try, so a failed roster does not stop
                                     // the attendance step.
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString);
 
                                 }
                                 catch (Exception ex)
@@ -523,10 +523,10 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    // dt1 holds the Sms_Api rows only on this path. On the Access
+                                    // smsApi holds the Sms_Api rows only on this path. On the Access
                                     // path it is never loaded and the Access calculation does not
                                     // take it.
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString, dtshift, dt1, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString, dtshift, smsApi, 1, null);
 
                                 }
                                 catch (Exception ex)
@@ -560,9 +560,9 @@ namespace Zaltezo._7
                 {
                     string enrollNo = sReplicate1(e.anSEnrollNumber.ToString(), 8);
                     string connectionString = Database._WF_APPLICATION;
-                    string devicid = "0";
-                    devicid = e.anDeviceID.ToString();
-                    Database.deviceid = devicid;
+                    string deviceId = "0";
+                    deviceId = e.anDeviceID.ToString();
+                    Database.deviceid = deviceId;
 
 
 
@@ -576,7 +576,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dt = Database.ExecuteTextDataTable(connectionString, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + devicid + "'");
+                        dt = Database.ExecuteTextDataTable(connectionString, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollNo + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + deviceId + "'");
 
                     }
 
@@ -586,47 +586,47 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        DataTable dt1 = null;
+                        DataTable smsApi = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
 
                         }
                         else
                         {
-                            dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                            smsApi = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
 
                         }
                         string sendData = "";
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + devicid.Trim() + ",'N','" + sendData + "')");
+                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + deviceId.Trim() + ",'N','" + sendData + "')");
 
                         }
                         else
                         {
-                            Database.ExecuteTextDataTable(connectionString, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + devicid + "','N','" + sendData + "')");
+                            Database.ExecuteTextDataTable(connectionString, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollNo + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + sendData + "')");
 
                         }
-                        DataTable dt2 = null;
+                        DataTable employees = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dt2 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
+                            employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
 
                         }
                         else
                         {
-                            dt2 = Database.ExecuteTextDataTable(connectionString, "Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
+                            employees = Database.ExecuteTextDataTable(connectionString, "Select Empid from  Mst_Employee Where cardno='" + enrollNo.Trim() + "'");
 
                         }
-                        if (dt2.Rows.Count > 0)
+                        if (employees.Rows.Count > 0)
                         {
                             if (Database.dbtype == "MS ACCESS")
                             {
 
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, null, null);
 
 
                                 }
@@ -637,7 +637,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), Database._WF_APPLICATION, dtshift);
 
                                 }
                                 catch (Exception ex)
@@ -650,7 +650,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString);
 
                                 }
                                 catch (Exception ex)
@@ -660,7 +660,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dt2.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString, dtshift, dt1, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), DateTime.ParseExact(e.anLogDate.ToString("MM/dd/yyyy HH:mm"), "MM/dd/yyyy HH:mm", null), connectionString, dtshift, smsApi, 1, null);
 
                                 }
                                 catch (Exception ex)

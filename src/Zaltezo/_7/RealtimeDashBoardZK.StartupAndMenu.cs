@@ -100,14 +100,14 @@ namespace Zaltezo._7
 			{
 				// The size is the unmanaged layout size from Marshal.SizeOf, which can differ from
 				// the managed field sizes.
-				int num = Marshal.SizeOf(aType);
-				if (aByteArray.Length < num)
+				int size = Marshal.SizeOf(aType);
+				if (aByteArray.Length < size)
 				{
 					result = null;
 					return result;
 				}
-				IntPtr intPtr = Marshal.AllocHGlobal(num);
-				Marshal.Copy(aByteArray, 0, intPtr, num);
+				IntPtr intPtr = Marshal.AllocHGlobal(size);
+				Marshal.Copy(aByteArray, 0, intPtr, size);
 				object obj = Marshal.PtrToStructure(intPtr, aType);
 				Marshal.FreeHGlobal(intPtr);
 				result = obj;
@@ -130,14 +130,14 @@ namespace Zaltezo._7
 			try
 			{
 				IntPtr ptr = IntPtr.Zero;
-				int num = Marshal.SizeOf(aStruct);
-				if (aByteArray.Length >= num)
+				int size = Marshal.SizeOf(aStruct);
+				if (aByteArray.Length >= size)
 				{
-					ptr = Marshal.AllocHGlobal(num);
+					ptr = Marshal.AllocHGlobal(size);
 					// fDeleteOld is false because the block was just allocated and holds no
 					// earlier structure to free.
 					Marshal.StructureToPtr(aStruct, ptr, false);
-					Marshal.Copy(ptr, aByteArray, 0, num);
+					Marshal.Copy(ptr, aByteArray, 0, size);
 					Marshal.FreeHGlobal(ptr);
 				}
 			}
@@ -177,10 +177,10 @@ namespace Zaltezo._7
 			{
 				try
 				{
-					DataTable dataTable2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
-					if (dataTable2.Rows.Count > 0)
+					DataTable languageTable = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
+					if (languageTable.Rows.Count > 0)
 					{
-						Database.language = dataTable2.Rows[0]["lanname"].ToString();
+						Database.language = languageTable.Rows[0]["lanname"].ToString();
 					}
 				}
 				catch (Exception)
@@ -190,53 +190,53 @@ namespace Zaltezo._7
 				}
 			}
 			this.setLanguage();
-			string text = Screen.PrimaryScreen.Bounds.Width.ToString();
-			string text2 = Screen.PrimaryScreen.Bounds.Height.ToString();
-			this.tabControl1.Height = int.Parse(text2);
+			string screenWidth = Screen.PrimaryScreen.Bounds.Width.ToString();
+			string screenHeight = Screen.PrimaryScreen.Bounds.Height.ToString();
+			this.tabControl1.Height = int.Parse(screenHeight);
 			// The tab control is 10 pixels wider than the screen and shifted to x = -4, which
 			// hides its side borders off-screen.
-			this.tabControl1.Width = int.Parse(text) + 10;
-			Point loc = default(Point);
+			this.tabControl1.Width = int.Parse(screenWidth) + 10;
+			Point center = default(Point);
 			// The offsets 260 and 203 are half of 520 and 406. This places the top-left corner so
 			// that a 520-by-406 image sits centered on the primary screen. Example: 1920x1080
 			// gives (700, 337). All eight logo pictures share this one point and overlap exactly.
-			loc.X = int.Parse(text) / 2 - 260;
-			loc.Y = int.Parse(text2) / 2 - 203;
-			this.pictureBox45.Location = loc;
-			this.pictureBox46.Location = loc;
-			this.pictureBox47.Location = loc;
-			this.pictureBox48.Location = loc;
-			this.pictureBox49.Location = loc;
-			this.pictureBox50.Location = loc;
-			this.pictureBox51.Location = loc;
-			this.pictureBox61.Location = loc;
-			Point loc2 = default(Point);
-			loc2.X = -10;
+			center.X = int.Parse(screenWidth) / 2 - 260;
+			center.Y = int.Parse(screenHeight) / 2 - 203;
+			this.pictureBox45.Location = center;
+			this.pictureBox46.Location = center;
+			this.pictureBox47.Location = center;
+			this.pictureBox48.Location = center;
+			this.pictureBox49.Location = center;
+			this.pictureBox50.Location = center;
+			this.pictureBox51.Location = center;
+			this.pictureBox61.Location = center;
+			Point bottomLeft = default(Point);
+			bottomLeft.X = -10;
 			// The bottom strip starts at x = -10 and is 40 pixels wider than the screen, so it
 			// overhangs both edges. Example: on 1920x1080 it spans -10 to 1950, with Y = 920 minus
 			// pictureBox38's height.
-			loc2.Y = int.Parse(text2) - this.pictureBox38.Height - 160;
-			Point loc3 = default(Point);
-			loc3.X = -4;
+			bottomLeft.Y = int.Parse(screenHeight) - this.pictureBox38.Height - 160;
+			Point top = default(Point);
+			top.X = -4;
 			// The designer Y of tabControl1 is kept; only X changes.
-			loc3.Y = this.tabControl1.Location.Y;
-			this.tabControl1.Location = loc3;
-			this.pictureBox38.Width = int.Parse(text) + 40;
-			this.pictureBox39.Width = int.Parse(text) + 40;
-			this.pictureBox40.Width = int.Parse(text) + 40;
-			this.pictureBox41.Width = int.Parse(text) + 40;
-			this.pictureBox42.Width = int.Parse(text) + 40;
-			this.pictureBox43.Width = int.Parse(text) + 40;
-			this.pictureBox44.Width = int.Parse(text) + 40;
-			this.pictureBox60.Width = int.Parse(text) + 40;
-			this.pictureBox38.Location = loc2;
-			this.pictureBox39.Location = loc2;
-			this.pictureBox40.Location = loc2;
-			this.pictureBox41.Location = loc2;
-			this.pictureBox42.Location = loc2;
-			this.pictureBox43.Location = loc2;
-			this.pictureBox44.Location = loc2;
-			this.pictureBox60.Location = loc2;
+			top.Y = this.tabControl1.Location.Y;
+			this.tabControl1.Location = top;
+			this.pictureBox38.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox39.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox40.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox41.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox42.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox43.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox44.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox60.Width = int.Parse(screenWidth) + 40;
+			this.pictureBox38.Location = bottomLeft;
+			this.pictureBox39.Location = bottomLeft;
+			this.pictureBox40.Location = bottomLeft;
+			this.pictureBox41.Location = bottomLeft;
+			this.pictureBox42.Location = bottomLeft;
+			this.pictureBox43.Location = bottomLeft;
+			this.pictureBox44.Location = bottomLeft;
+			this.pictureBox60.Location = bottomLeft;
 			// tabPage8 is always removed here. CheckRights is the only shown code that adds it
 			// back.
 			this.tabControl1.TabPages.Remove(this.tabPage8);
@@ -249,9 +249,9 @@ namespace Zaltezo._7
 				// The file is Language\<name>.xml in the executable's folder, with the name taken
 				// from Database.language trimmed. Any failure, including a missing file or a null
 				// language, is swallowed, so the UI keeps its designer text.
-				string text = Database.language.ToString().Trim();
+				string language = Database.language.ToString().Trim();
 				string directoryName = Path.GetDirectoryName(Assembly.GetEntryAssembly().Location);
-				string filename = Path.Combine(directoryName, "Language\\" + text + ".xml");
+				string filename = Path.Combine(directoryName, "Language\\" + language + ".xml");
 				XmlTextReader xmlTextReader = new XmlTextReader(filename);
 				// With XmlResolver set to null, no external DTD or entity referenced by the
 				// language file is fetched.
@@ -290,31 +290,31 @@ namespace Zaltezo._7
 					// compared only when a comma follows it. So "12,333," shows tabPage8 and
 					// "12,333" does not. An empty entry such as ",," makes Convert.ToInt32("")
 					// throw, and the catch below then leaves the tab as it was.
-					string text = "";
+					string entry = "";
 					// 333 is the permission code that unlocks tabPage8. The constructor always
 					// removes that page first, so it stays hidden unless this code is present.
-					int num = 333;
-					bool flag = false;
-					string text2 = dataTable.Rows[0]["per"].ToString();
-					for (int i = 0; i < text2.Length; i++)
+					int requiredRight = 333;
+					bool hasRight = false;
+					string rights = dataTable.Rows[0]["per"].ToString();
+					for (int i = 0; i < rights.Length; i++)
 					{
-						object obj = text2[i];
+						object obj = rights[i];
 						if (obj.ToString() == ",")
 						{
-							if (num == Convert.ToInt32(text))
+							if (requiredRight == Convert.ToInt32(entry))
 							{
-								flag = true;
+								hasRight = true;
 							}
-							text = "";
+							entry = "";
 						}
 						else
 						{
 							// Characters are appended one at a time and trimmed, so spaces inside
 							// the list are dropped: " 333 ," still matches.
-							text += obj.ToString().Trim();
+							entry += obj.ToString().Trim();
 						}
 					}
-					if (flag)
+					if (hasRight)
 					{
 						this.tabControl1.TabPages.Add(this.tabPage8);
 					}
