@@ -444,17 +444,17 @@ namespace Zaltezo._7
         /// </summary>
         public static string sReplicate1(string sVal, int maxlength)
         {
-            int i = 0;
-            string zero = "";
+            int zeroCount = 0;
+            string zeros = "";
             string strRet = "";
 
-            i = maxlength - sVal.ToString().Length;
+            zeroCount = maxlength - sVal.ToString().Length;
 
-            for (int l = 0; l < i; l++)
+            for (int l = 0; l < zeroCount; l++)
             {
-                zero = zero + "0";
+                zeros = zeros + "0";
             }
-            strRet = zero + sVal.ToString().Trim();
+            strRet = zeros + sVal.ToString().Trim();
             return strRet;
         }
 
@@ -484,10 +484,10 @@ namespace Zaltezo._7
 
 
 
-                        String machinename = "0";
-                        machinename = e.anDeviceID.ToString();
+                        String deviceId = "0";
+                        deviceId = e.anDeviceID.ToString();
 
-                        Database.deviceid = machinename;
+                        Database.deviceid = deviceId;
                         Database.enrollid = enrollno;
                         // This is the display form of the time, day first. The queries below use
                         // month-first text instead.
@@ -503,7 +503,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            LogData = Database.ExecuteTextDataTable(_APPLICATION, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollno + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + machinename + "'");
+                            LogData = Database.ExecuteTextDataTable(_APPLICATION, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollno + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + deviceId + "'");
                         }
 
                         if (LogData.Rows.Count > 0)
@@ -535,23 +535,23 @@ namespace Zaltezo._7
                             // is written as a string.
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + machinename.Trim() + ",'N','" + sendData + "')");
+                                AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + deviceId.Trim() + ",'N','" + sendData + "')");
                             }
                             else
                             {
-                                Database.ExecuteTextDataTable(_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + machinename + "','N','" + sendData + "')");
+                                Database.ExecuteTextDataTable(_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + sendData + "')");
                             }
 
-                            DataTable Employee = null;
+                            DataTable employees = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                Employee = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
+                                employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
                             }
                             else
                             {
-                                Employee = Database.ExecuteTextDataTable(_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
+                                employees = Database.ExecuteTextDataTable(_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
                             }
-                            if (Employee.Rows.Count > 0)
+                            if (employees.Rows.Count > 0)
                             {
                                 // Each step has its own try, so a failure while building the duty
                                 // register still lets attendance be calculated. Both bounds are
@@ -563,7 +563,7 @@ namespace Zaltezo._7
                                         // The punch time is cut to the minute directly, so the
                                         // current culture does not affect it. Seconds are
                                         // dropped.
-                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, null, null);
+                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, null, null);
                                     }
                                     catch (Exception s)
                                     {
@@ -572,7 +572,7 @@ namespace Zaltezo._7
                                     try
                                     {
                                         var Shift_List = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, Shift_List);
+                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, Shift_List);
                                     }
                                     catch (Exception s)
                                     {
@@ -582,7 +582,7 @@ namespace Zaltezo._7
                                 {
                                     try
                                     {
-                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION);
+                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION);
                                     }
                                     catch (Exception s)
                                     {
@@ -593,7 +593,7 @@ namespace Zaltezo._7
                                         // The shift list is read through Database.constr, not
                                         // through _APPLICATION like the punch queries.
                                         var Shift_List = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION, Shift_List, sms_api, 1, null);
+                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION, Shift_List, sms_api, 1, null);
 
                                     }
                                     catch (Exception s)
@@ -633,10 +633,10 @@ namespace Zaltezo._7
 
 
 
-                    String machinename = "0";
-                    machinename = e.anDeviceID.ToString();
+                    String deviceId = "0";
+                    deviceId = e.anDeviceID.ToString();
 
-                    Database.deviceid = machinename;
+                    Database.deviceid = deviceId;
                     Database.enrollid = enrollno;
                     Database.punchtime = e.anLogDate.ToString("dd-MM-yyyy HH:mm:ss");
 
@@ -647,7 +647,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        LogData = Database.ExecuteTextDataTable(_APPLICATION, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollno + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + machinename + "'");
+                        LogData = Database.ExecuteTextDataTable(_APPLICATION, "Select * from  Tran_MachineRawPunch Where cardno='" + enrollno + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + deviceId + "'");
                     }
 
                     if (LogData.Rows.Count > 0)
@@ -673,29 +673,29 @@ namespace Zaltezo._7
                         String sendData = "";
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + machinename.Trim() + ",'N','" + sendData + "')");
+                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + deviceId.Trim() + ",'N','" + sendData + "')");
                         }
                         else
                         {
-                            Database.ExecuteTextDataTable(_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + machinename + "','N','" + sendData + "')");
+                            Database.ExecuteTextDataTable(_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + enrollno + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + sendData + "')");
                         }
 
-                        DataTable Employee = null;
+                        DataTable employees = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            Employee = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
+                            employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
                         }
                         else
                         {
-                            Employee = Database.ExecuteTextDataTable(_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
+                            employees = Database.ExecuteTextDataTable(_APPLICATION, "Select Empid from  Mst_Employee Where cardno='" + enrollno.Trim() + "'");
                         }
-                        if (Employee.Rows.Count > 0)
+                        if (employees.Rows.Count > 0)
                         {
                             if (Database.dbtype == "MS ACCESS")
                             {
                                 try
                                 {
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception s)
                                 {
@@ -704,7 +704,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     var Shift_List = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, Shift_List);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), Database._WF_APPLICATION, Shift_List);
                                 }
                                 catch (Exception s)
                                 {
@@ -714,7 +714,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION);
                                 }
                                 catch (Exception s)
                                 {
@@ -723,7 +723,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     var Shift_List = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(Employee.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION, Shift_List, sms_api, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(employees.Rows[0]["Empid"].ToString()), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), e.anLogDate.AddTicks(-(e.anLogDate.Ticks % TimeSpan.TicksPerMinute)), _APPLICATION, Shift_List, sms_api, 1, null);
 
                                 }
                                 catch (Exception s)

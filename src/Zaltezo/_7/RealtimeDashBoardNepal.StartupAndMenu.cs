@@ -91,10 +91,10 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    var dbLike = AccessDataBase.GetDataTable("select   lanname from   language1");
-                    if (dbLike.Rows.Count > 0)
+                    var languageTable = AccessDataBase.GetDataTable("select   lanname from   language1");
+                    if (languageTable.Rows.Count > 0)
                     {
-                        Database.language = dbLike.Rows[0]["lanname"].ToString();
+                        Database.language = languageTable.Rows[0]["lanname"].ToString();
                     }
 
                     if (Database.language == "Spanish")
@@ -110,10 +110,10 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    var dbLike = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
-                    if (dbLike.Rows.Count > 0)
+                    var languageTable = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
+                    if (languageTable.Rows.Count > 0)
                     {
-                        Database.language = dbLike.Rows[0]["lanname"].ToString();
+                        Database.language = languageTable.Rows[0]["lanname"].ToString();
                     }
                 }
                 catch (Exception ex)
@@ -128,20 +128,20 @@ namespace Zaltezo._7
             var height = System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height.ToString();
             tabControl1.Height = int.Parse(height);
             tabControl1.Width = int.Parse(width) + 10;
-            System.Drawing.Point newlocation = new System.Drawing.Point();
-            newlocation.X = int.Parse(width) / 2 - 260;
-            newlocation.Y = int.Parse(height) / 2 - 203;
-            this.pictureBox45.Location = newlocation;
-            this.pictureBox46.Location = newlocation;
-            this.pictureBox47.Location = newlocation;
-            this.pictureBox48.Location = newlocation;
-            this.pictureBox49.Location = newlocation;
-            this.pictureBox50.Location = newlocation;
-            this.pictureBox51.Location = newlocation;
-            this.pictureBox61.Location = newlocation;
-            System.Drawing.Point Otherlocation = new System.Drawing.Point();
-            Otherlocation.X = -10;
-            Otherlocation.Y = int.Parse(height) - this.pictureBox38.Height - 160;
+            System.Drawing.Point center = new System.Drawing.Point();
+            center.X = int.Parse(width) / 2 - 260;
+            center.Y = int.Parse(height) / 2 - 203;
+            this.pictureBox45.Location = center;
+            this.pictureBox46.Location = center;
+            this.pictureBox47.Location = center;
+            this.pictureBox48.Location = center;
+            this.pictureBox49.Location = center;
+            this.pictureBox50.Location = center;
+            this.pictureBox51.Location = center;
+            this.pictureBox61.Location = center;
+            System.Drawing.Point bottomLeft = new System.Drawing.Point();
+            bottomLeft.X = -10;
+            bottomLeft.Y = int.Parse(height) - this.pictureBox38.Height - 160;
             System.Drawing.Point tablocation = new System.Drawing.Point();
 
             tablocation.X = -4;
@@ -157,14 +157,14 @@ namespace Zaltezo._7
             this.pictureBox44.Width = int.Parse(width) + 40;
             this.pictureBox60.Width = int.Parse(width) + 40;
 
-            this.pictureBox38.Location = Otherlocation;
-            this.pictureBox39.Location = Otherlocation;
-            this.pictureBox40.Location = Otherlocation;
-            this.pictureBox41.Location = Otherlocation;
-            this.pictureBox42.Location = Otherlocation;
-            this.pictureBox43.Location = Otherlocation;
-            this.pictureBox44.Location = Otherlocation;
-            this.pictureBox60.Location = Otherlocation;
+            this.pictureBox38.Location = bottomLeft;
+            this.pictureBox39.Location = bottomLeft;
+            this.pictureBox40.Location = bottomLeft;
+            this.pictureBox41.Location = bottomLeft;
+            this.pictureBox42.Location = bottomLeft;
+            this.pictureBox43.Location = bottomLeft;
+            this.pictureBox44.Location = bottomLeft;
+            this.pictureBox60.Location = bottomLeft;
             tabControl1.TabPages.Remove(tabPage8);
         }
 
@@ -206,27 +206,27 @@ namespace Zaltezo._7
                 }
                 if (dt.Rows.Count > 0)
                 {
-                    string val = "";
-                    int formval = 333;
-                    bool fvisible = false;
-                    string result = dt.Rows[0]["per"].ToString();
-                    for (int i = 0; i < result.Length; i++)
+                    string entry = "";
+                    int requiredRight = 333;
+                    bool hasRight = false;
+                    string rights = dt.Rows[0]["per"].ToString();
+                    for (int i = 0; i < rights.Length; i++)
                     {
-                        object strval = result[i];
-                        if (strval.ToString() == ",")
+                        object ch = rights[i];
+                        if (ch.ToString() == ",")
                         {
-                            if (formval == Convert.ToInt32(val))
+                            if (requiredRight == Convert.ToInt32(entry))
                             {
-                                fvisible = true;
+                                hasRight = true;
                             }
-                            val = "";
+                            entry = "";
                         }
                         else
                         {
-                            val = val + strval.ToString().Trim();
+                            entry = entry + ch.ToString().Trim();
                         }
                     }
-                    if (fvisible)
+                    if (hasRight)
                     {
                         this.tabControl1.TabPages.Add(tabPage8);
                     }
