@@ -18,9 +18,9 @@ namespace Zaltezo._7
                 {
                     string cardno = Database.sReplicate1(e.anSEnrollNumber.ToString(), 8);
                     string connectionstring = Database._WF_APPLICATION;
-                    string ldevice = "0".ToString();
-                    ldevice = e.anDeviceID.ToString();
-                    Database.deviceid = ldevice;
+                    string deviceId = "0".ToString();
+                    deviceId = e.anDeviceID.ToString();
+                    Database.deviceid = deviceId;
                     Database.enrollid = cardno;
                     // These shared values use day-first order, unlike the month-first text used in
                     // the queries below.
@@ -36,7 +36,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        dt = Database.ExecuteTextDataTable(connectionstring, "Select * from  Tran_MachineRawPunch Where cardno='" + cardno + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + ldevice + "'");
+                        dt = Database.ExecuteTextDataTable(connectionstring, "Select * from  Tran_MachineRawPunch Where cardno='" + cardno + "' and punchdatetime= '" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + deviceId + "'");
                     }
                     // A match means this punch is already stored, so nothing is inserted or
                     // recalculated.
@@ -64,25 +64,25 @@ namespace Zaltezo._7
                         {
                             // The Access insert writes machineno unquoted, as a number; the server
                             // insert quotes it.
-                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardno.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + ldevice.Trim() + ",'N','" + senddata + "')");
+                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardno.Trim() + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "'," + deviceId.Trim() + ",'N','" + senddata + "')");
                         }
                         else
                         {
-                            Database.ExecuteTextDataTable(connectionstring, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardno + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + ldevice + "','N','" + senddata + "')");
+                            Database.ExecuteTextDataTable(connectionstring, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardno + "','" + e.anLogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceId + "','N','" + senddata + "')");
                         }
-                        DataTable dtempid = null;
+                        DataTable employees = null;
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dtempid = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + cardno.Trim() + "'");
+                            employees = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + cardno.Trim() + "'");
                         }
                         else
                         {
-                            dtempid = Database.ExecuteTextDataTable(connectionstring, "Select Empid from  Mst_Employee Where cardno='" + cardno.Trim() + "'");
+                            employees = Database.ExecuteTextDataTable(connectionstring, "Select Empid from  Mst_Employee Where cardno='" + cardno.Trim() + "'");
                         }
                         // A punch whose card matches no employee is still stored but triggers no
                         // roster or attendance work.
-                        if (dtempid.Rows.Count > 0)
+                        if (employees.Rows.Count > 0)
                         {
 
                             if (Database.dbtype == "MS ACCESS")
@@ -91,7 +91,7 @@ namespace Zaltezo._7
                                 {
                                     // Seconds are dropped and the same value is passed as start
                                     // and end, so only the punch date is rebuilt.
-                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, null, null);
+                                    RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, null, null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -102,7 +102,7 @@ namespace Zaltezo._7
                                 {
                                     // Shifts are passed ordered by shiftcode.
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, dtshift);
+                                    RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), Database._WF_APPLICATION, dtshift);
                                 }
                                 catch (Exception ex)
                                 {
@@ -114,7 +114,7 @@ namespace Zaltezo._7
                                 {
                                     // When several employees share the card, only the first row's
                                     // Empid is processed.
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connectionstring);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connectionstring);
                                 }
                                 catch (Exception ex)
                                 {
@@ -122,7 +122,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = Database.ExecuteTextDataTable(Database.constr, "Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtempid.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connectionstring, dtshift, dtsms, 1, null);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(employees.Rows[0]["Empid"].ToString()), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), DateTime.Parse(e.anLogDate.ToString("MM/dd/yyyy HH:mm", CultureInfo.InvariantCulture), CultureInfo.InvariantCulture), connectionstring, dtshift, dtsms, 1, null);
                                 }
                                 catch (Exception ex)
                                 {
