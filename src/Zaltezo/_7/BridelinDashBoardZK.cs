@@ -256,34 +256,34 @@ namespace Zaltezo._7
             tabControl1.Width = int.Parse(sWidth) + 10;
 
             #region Positioning the background image
-            Point open = new Point();
+            Point center = new Point();
             // At 1366x768 the centred images sit at (1366/2 - 260, 768/2 - 203) = (423, 181).
-            open.X = ((int.Parse(sWidth)) / 2) - 260;
-            open.Y = ((int.Parse(sHeight)) / 2) - 203;
+            center.X = ((int.Parse(sWidth)) / 2) - 260;
+            center.Y = ((int.Parse(sHeight)) / 2) - 203;
 
-            pictureBox45.Location = open;
-            pictureBox46.Location = open;
-            pictureBox47.Location = open;
-            pictureBox48.Location = open;
-            pictureBox49.Location = open;
-            pictureBox50.Location = open;
-            pictureBox51.Location = open;
+            pictureBox45.Location = center;
+            pictureBox46.Location = center;
+            pictureBox47.Location = center;
+            pictureBox48.Location = center;
+            pictureBox49.Location = center;
+            pictureBox50.Location = center;
+            pictureBox51.Location = center;
 
-            pictureBox61.Location = open;
+            pictureBox61.Location = center;
             #endregion
 
             #region Positioning the image at the footer
-            Point p = new Point();
-            p.X = -12;
+            Point bottomLeft = new Point();
+            bottomLeft.X = -12;
             // The footer Y uses pictureBox38's height for every footer box. On a screen 768 high
             // with a 60-pixel box, Y = 768 - 60 - 125 = 583.
-            p.Y = (int.Parse(sHeight)) - (pictureBox38.Height) - 125;
+            bottomLeft.Y = (int.Parse(sHeight)) - (pictureBox38.Height) - 125;
 
-            Point p3 = new Point();
-            p3.X = -4;
+            Point top = new Point();
+            top.X = -4;
             // Shifts tabControl1 4 pixels left and keeps its Y.
-            p3.Y = tabControl1.Location.Y;
-            tabControl1.Location = p3;
+            top.Y = tabControl1.Location.Y;
+            tabControl1.Location = top;
 
             // A width of screen + 40 starting at X = -12 overhangs both edges. At 1366 wide it
             // spans -12 to 1394.
@@ -297,15 +297,15 @@ namespace Zaltezo._7
 
             pictureBox60.Width = (int.Parse(sWidth)) + 40;
 
-            pictureBox38.Location = p;
-            pictureBox39.Location = p;
-            pictureBox40.Location = p;
-            pictureBox41.Location = p;
-            pictureBox42.Location = p;
-            pictureBox43.Location = p;
-            pictureBox44.Location = p;
+            pictureBox38.Location = bottomLeft;
+            pictureBox39.Location = bottomLeft;
+            pictureBox40.Location = bottomLeft;
+            pictureBox41.Location = bottomLeft;
+            pictureBox42.Location = bottomLeft;
+            pictureBox43.Location = bottomLeft;
+            pictureBox44.Location = bottomLeft;
 
-            pictureBox60.Location = p;
+            pictureBox60.Location = bottomLeft;
             #endregion
 
             // tabPage8, the access-control tab, starts detached. CheckRights is what adds it back.
@@ -412,19 +412,19 @@ namespace Zaltezo._7
                 }
                 if (dt.Rows.Count > 0)
                 {
-                    String p = "";
-                    Int32 sup = 333;
-                    Boolean isnotallowdisplay = false;
-                    String a = dt.Rows[0]["per"].ToString();
+                    String entry = "";
+                    Int32 requiredRight = 333;
+                    Boolean hasRight = false;
+                    String rights = dt.Rows[0]["per"].ToString();
 
                     // The per column is read as a comma-separated list of numbers. A number is
                     // only checked when its closing comma is reached, so a last entry with no
                     // trailing comma is never compared. For example, "12,333," adds the tab and
                     // "12,333" does not.
-                    for (int i = 0; i < a.Length; i++)
+                    for (int i = 0; i < rights.Length; i++)
                     {
 
-                        Object obj = a[i];
+                        Object obj = rights[i];
 
 
                         if (obj.ToString() == ",")
@@ -433,26 +433,26 @@ namespace Zaltezo._7
                             // An empty entry, as in ",," or a leading comma, or a non-numeric one
                             // throws a FormatException here. The catch below then leaves tabPage8
                             // as it was.
-                            if (sup == (Convert.ToInt32(p)))
+                            if (requiredRight == (Convert.ToInt32(entry)))
                             {
 
-                                isnotallowdisplay = true;
+                                hasRight = true;
 
 
                             }
 
-                            p = "";
+                            entry = "";
                         }
                         else
                         {
                             // Trimming single characters drops spaces, so "12, 333," still yields
                             // 12 and 333.
-                            p = p + obj.ToString().Trim();
+                            entry = entry + obj.ToString().Trim();
                         }
                     }
-                    // The tab is shown when 333 is in the list, whatever the flag name says. Add
+                    // The tab is shown when 333 is in the list. Add
                     // puts it at the end of the tab strip.
-                    if (isnotallowdisplay)
+                    if (hasRight)
                     {
                         tabControl1.TabPages.Add(this.tabPage8);
                     }
@@ -856,13 +856,13 @@ namespace Zaltezo._7
 
             tabControl1.Height = (this.Height) - 77;
 
-            Point p3 = new Point();
+            Point panelLocation = new Point();
             // panel4 sits flush with the form's right edge and 85 pixels above the tab control's
             // bottom. With a 1366x768 form and a 300x150 panel, the tab height is 691 and the
             // location is (1066, 456).
-            p3.X = ((this.Width) - (panel4.Width));
-            p3.Y = tabControl1.Height - panel4.Height - 85;
-            panel4.Location = p3;
+            panelLocation.X = ((this.Width) - (panel4.Width));
+            panelLocation.Y = tabControl1.Height - panel4.Height - 85;
+            panel4.Location = panelLocation;
 
 
             // ShowDialog blocks here. Everything below, including the reads of Database.uid, runs
@@ -978,24 +978,24 @@ namespace Zaltezo._7
                 }
             }
 
-            DataTable data1 = new DataTable();
+            DataTable currentUser = new DataTable();
             if (Database.dbtype == "MS ACCESS")
             {
-                data1 = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "" + "");
+                currentUser = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "" + "");
             }
             else
             {
                 // The columns above were added through Database.constr, but this read uses
                 // Database._WF_APPLICATION. The AllowAccess lookup below needs the column to exist
                 // in the table reached here.
-                data1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "" + "");
+                currentUser = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "" + "");
             }
-            if (data1.Rows.Count > 0)
+            if (currentUser.Rows.Count > 0)
             {
 
                 // Only the exact text "0" hides the access-control items. Null, empty or any other
                 // value leaves them visible.
-                if (data1.Rows[0]["AllowAccess"].ToString() == "0")
+                if (currentUser.Rows[0]["AllowAccess"].ToString() == "0")
                 {
                     pictureBox16.Visible = false;
                     lbltimezone.Visible = false;
