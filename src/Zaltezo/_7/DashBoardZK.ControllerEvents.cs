@@ -426,8 +426,8 @@ namespace Zaltezo._7
             {
                 int originalWidth = image.Width;
                 int originalHeight = image.Height;
-                float percentWidth = (float)size.Width / (float)originalWidth;
-                float percentHeight = (float)size.Height / (float)originalHeight;
+                float percentWidth = (float)size.Width / originalWidth;
+                float percentHeight = (float)size.Height / originalHeight;
                 float percent = percentHeight < percentWidth ? percentHeight : percentWidth;
                 newWidth = (int)(originalWidth * percent);
                 newHeight = (int)(originalHeight * percent);
@@ -871,8 +871,7 @@ dt = AccessDataBase.GetDataTable("Select  Tran_MachineRawPunchId ,cardno from  T
 
                     var devicesrno = (fcTrn.SN ?? "").Replace("'", "''");
                     var body = bodyTrn.BodyTemperature.ToString();
-                    var animal = body;
-                    string temperatureText = animal.Substring(0, 2) + "." + animal.Substring(2, 1) + " C";
+                    string temperatureText = body.Substring(0, 2) + "." + body.Substring(2, 1) + " C";
 
                     body = temperatureText;
                     Database.temp = temperatureText;

@@ -50,7 +50,7 @@ namespace Zaltezo._7
                         catch (Exception ex) { temperature = Double.Parse(verifymode); }
                         if (temperature > 65)
                         {
-                            Database.temp = string.Format("{0:0.00}", (double)((double)(temperature - 32) * (double)5) / (double)9);
+                            Database.temp = string.Format("{0:0.00}", (temperature - 32) * 5 / 9);
                             Database.temp += " C";
                             temperatureText = Database.temp;
                         }

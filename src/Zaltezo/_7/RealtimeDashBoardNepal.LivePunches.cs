@@ -152,7 +152,7 @@ namespace Zaltezo._7
                                     // The stream stays open because the Bitmap reads from it for
                                     // its whole lifetime.
                                     MemoryStream ms = new MemoryStream((byte[])PicTable.Rows[0]["ProfilePic"]);
-                                    pictureBox57.Image = (Image)new Bitmap(ms);
+                                    pictureBox57.Image = new Bitmap(ms);
                                 }
                                 catch (Exception b)
                                 {

@@ -29,9 +29,8 @@ namespace Zaltezo._7
 		/// </summary>
 		public static string ReturnResultPrint(long anResultCode)
 		{
-			long num = anResultCode;
 			string result;
-			switch (num)
+			switch (anResultCode)
 			{
 			case -15L:
 				result = "mistake fp data version.";

@@ -18,7 +18,7 @@ namespace Zaltezo._7
                 {
                     string cardno = Database.sReplicate1(e.anSEnrollNumber.ToString(), 8);
                     string connectionstring = Database._WF_APPLICATION;
-                    string deviceId = "0".ToString();
+                    string deviceId = "0";
                     deviceId = e.anDeviceID.ToString();
                     Database.deviceid = deviceId;
                     Database.enrollid = cardno;
