@@ -196,15 +196,15 @@ namespace Zaltezo._7
                 string company_EmailId = string.Empty;
                 try
                 {
-                    string comppar = Database.Company_Per.ToString();
+                    string companyIds = Database.Company_Per.ToString();
                     System.Data.DataTable dt1 = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dt1 = AccessDataBase.GetDataTable("SELECT TOP 1 EmailId FROM Mst_Company  where companyId in(" + comppar + ") AND CompanyName<>'Demo' Order by [CompanyId]");
+                        dt1 = AccessDataBase.GetDataTable("SELECT TOP 1 EmailId FROM Mst_Company  where companyId in(" + companyIds + ") AND CompanyName<>'Demo' Order by [CompanyId]");
                     }
                     else
                     {
-                        dt1 = Database.ExecuteTextDataTable(Database.constr, "SELECT TOP 1 EmailId FROM dbo.Mst_Company  where companyId in(" + comppar + ") AND CompanyName<>'Demo' Order by [CompanyId] ");
+                        dt1 = Database.ExecuteTextDataTable(Database.constr, "SELECT TOP 1 EmailId FROM dbo.Mst_Company  where companyId in(" + companyIds + ") AND CompanyName<>'Demo' Order by [CompanyId] ");
                     }
                     if (dt1?.Rows.Count > 0)
                     {

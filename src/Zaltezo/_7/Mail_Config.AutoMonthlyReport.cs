@@ -27,12 +27,12 @@ namespace Zaltezo._7
                 get_filter_1();
                 DateTime d = txtdate.Date;
                 // The range always covers the whole month of txtdate, whatever its day. For a
-                // 30-day month, frmdt is day 1 at 00:00 and nd is day 30 at 23:59:59.
+                // 30-day month, frmdt is day 1 at 00:00 and monthEnd is day 30 at 23:59:59.
                 DateTime frmdt = new DateTime(d.Year, d.Month, 1);
-                DateTime nd = frmdt.AddMonths(1).AddSeconds(-1);
-                // Dropping the time from nd gives midnight of the last day. Both ends are then
+                DateTime monthEnd = frmdt.AddMonths(1).AddSeconds(-1);
+                // Dropping the time from monthEnd gives midnight of the last day. Both ends are then
                 // whole dates, so the day count at the loop below comes out exact.
-                DateTime tdt = new DateTime(nd.Year, nd.Month, nd.Day);
+                DateTime tdt = new DateTime(monthEnd.Year, monthEnd.Month, monthEnd.Day);
                 // These strings use the current culture's short date format. The SQL Server query
                 // parses them back with DateTime.Parse, which works only while the culture stays
                 // the same between the two steps.
@@ -528,24 +528,24 @@ namespace Zaltezo._7
                 dtmain.Columns.Add(new DataColumn("Late31", typeof(string)));
                 dtmain.Columns.Add(new DataColumn("EarlyDept31", typeof(string)));
                 dtmain.Columns.Add(new DataColumn("EarlyDeptArrival31", typeof(string)));
-                DataTable dt1 = null;
+                DataTable employeeIds = null;
                 if (Database.dbtype == "MS ACCESS")
                 {
                     // Rows come out ordered by employee code, and that order becomes the row order
                     // of the report.
-                    dt1 = AccessDataBase.GetDataTable(" SELECT te.EmpId FROM temp_empid AS te INNER JOIN mst_employee AS e ON te.EmpId = e.EmpId ORDER BY e.EmpCode ASC ");
+                    employeeIds = AccessDataBase.GetDataTable(" SELECT te.EmpId FROM temp_empid AS te INNER JOIN mst_employee AS e ON te.EmpId = e.EmpId ORDER BY e.EmpCode ASC ");
                 }
                 else
                 {
-                    dt1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, " SELECT te.EmpId FROM temp_empid te,mst_employee e WHERE te.EmpId=e.EmpId ORDER BY empcode ASC ");
+                    employeeIds = Database.ExecuteTextDataTable(Database._WF_APPLICATION, " SELECT te.EmpId FROM temp_empid te,mst_employee e WHERE te.EmpId=e.EmpId ORDER BY empcode ASC ");
                 }
 
                 // With no employees the table stays empty, and an empty report is still rendered
                 // and mailed.
-                if (dt1.Rows.Count > 0)
+                if (employeeIds.Rows.Count > 0)
                 {
                     int kk = 1;
-                    for (int i = 0; i <= dt1.Rows.Count - 1; i++)
+                    for (int i = 0; i <= employeeIds.Rows.Count - 1; i++)
                     {
                         kk = kk + 1;
                         // Keeps the form responsive through a long run. Other UI events can fire
@@ -553,10 +553,10 @@ namespace Zaltezo._7
                         Application.DoEvents();
                         DataTable dtemp;
                         if (Database.dbtype == "MS ACCESS")
-                        { dtemp = AccessDataBase.GetDataTable("Select empid,CompanyNames,Branch_Names, empcode  as Cardno,Empname,Desig_names,dept_names  from  mst_employee where empid=" + dt1.Rows[i]["empid"].ToString() + ""); }
+                        { dtemp = AccessDataBase.GetDataTable("Select empid,CompanyNames,Branch_Names, empcode  as Cardno,Empname,Desig_names,dept_names  from  mst_employee where empid=" + employeeIds.Rows[i]["empid"].ToString() + ""); }
                         else
                         {
-                            dtemp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select empid,CompanyNames,Branch_Names, empcode  as Cardno,Empname,Desig_names,dept_names  from  mst_employee where empid=" + dt1.Rows[i]["empid"].ToString() + "");
+                            dtemp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select empid,CompanyNames,Branch_Names, empcode  as Cardno,Empname,Desig_names,dept_names  from  mst_employee where empid=" + employeeIds.Rows[i]["empid"].ToString() + "");
                         }
                         DataRow dr1 = dtmain.NewRow();
                         // An empid with no matching mst_employee row still adds a row at the end,
@@ -583,7 +583,7 @@ namespace Zaltezo._7
                                 string dtcon = "   Dateoffice Between  DateSerial(" + frmdt.Year + ", " + frmdt.Month + ", " + frmdt.Day + ")   and DateSerial(" + tdt.Year + ", " + tdt.Month + ", " + tdt.Day + ") ";
                                 // Access already returns Dateoffice as the two-digit day ('dd'),
                                 // and the day loop stores it as is.
-                                dtraw = AccessDataBase.GetDataTable("Select SHIFTATTENDED as SHIFT, Format(dateoffice,'ddd')  as Days, Format(dateoffice,'dd') as Dateoffice,presentvalue,absentvalue,OTDuration,Holiday_Value ,Wo_Value,HoursWorked,EarlyDeparture,LateArrival,LeaveAmount , Status,  OTDURATION AS [OTDuration] , Format(IN1,'hh:mm')  AS [InTime],  Format(OUT2,'hh:mm')  AS [OutTime] from Tran_Attendance where  " + dtcon + "  and empid=" + dt1.Rows[i]["empid"].ToString() + "  Order by Dateoffice ");
+                                dtraw = AccessDataBase.GetDataTable("Select SHIFTATTENDED as SHIFT, Format(dateoffice,'ddd')  as Days, Format(dateoffice,'dd') as Dateoffice,presentvalue,absentvalue,OTDuration,Holiday_Value ,Wo_Value,HoursWorked,EarlyDeparture,LateArrival,LeaveAmount , Status,  OTDURATION AS [OTDuration] , Format(IN1,'hh:mm')  AS [InTime],  Format(OUT2,'hh:mm')  AS [OutTime] from Tran_Attendance where  " + dtcon + "  and empid=" + employeeIds.Rows[i]["empid"].ToString() + "  Order by Dateoffice ");
                             }
                             else
                             {
@@ -591,15 +591,15 @@ namespace Zaltezo._7
                                 // order. Every numeric field is wrapped in isnull, so a null
                                 // arrives as 0 rather than as an empty value. IN1 in style 108 is
                                 // hh:mi:ss, and char(5) keeps hh:mm, so 08:45:12 becomes 08:45.
-                                dtraw = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select SHIFTATTENDED as SHIFT, left(Datename(weekday, dateoffice),3)  as Days,   Dateoffice, isnull(presentvalue,0) as presentvalue ,isnull(absentvalue,0) as absentvalue ,isnull(OTDuration,0) as OTDuration, isnull(Holiday_Value,0) as Holiday_Value  ,isnull(Wo_Value,0) as Wo_Value ,isnull(HoursWorked,0)  as HoursWorked, isnull(EarlyDeparture,0) as EarlyDeparture ,isnull(LateArrival,0) as LateArrival, isnull(LeaveAmount,0) as LateArrival ,Status ,isnull( OTDURATION,0)  AS [OTDuration] , isnull( LeaveAmount,0) as LeaveAmount,  convert(char(5),IN1,108)  AS [InTime],  convert(char(5),OUT2,108)     AS [OutTime] from Tran_Attendance where convert(varchar,dateoffice,112) between convert(varchar,'" + DateTime.Parse(Database.rptfrdt).ToString("yyyyMMdd") + "',112) and  convert(varchar,'" + DateTime.Parse(Database.rpttodt).ToString("yyyyMMdd") + "',112) and empid=" + dt1.Rows[i]["empid"].ToString() + "  Order by Dateoffice ");
+                                dtraw = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select SHIFTATTENDED as SHIFT, left(Datename(weekday, dateoffice),3)  as Days,   Dateoffice, isnull(presentvalue,0) as presentvalue ,isnull(absentvalue,0) as absentvalue ,isnull(OTDuration,0) as OTDuration, isnull(Holiday_Value,0) as Holiday_Value  ,isnull(Wo_Value,0) as Wo_Value ,isnull(HoursWorked,0)  as HoursWorked, isnull(EarlyDeparture,0) as EarlyDeparture ,isnull(LateArrival,0) as LateArrival, isnull(LeaveAmount,0) as LateArrival ,Status ,isnull( OTDURATION,0)  AS [OTDuration] , isnull( LeaveAmount,0) as LeaveAmount,  convert(char(5),IN1,108)  AS [InTime],  convert(char(5),OUT2,108)     AS [OutTime] from Tran_Attendance where convert(varchar,dateoffice,112) between convert(varchar,'" + DateTime.Parse(Database.rptfrdt).ToString("yyyyMMdd") + "',112) and  convert(varchar,'" + DateTime.Parse(Database.rpttodt).ToString("yyyyMMdd") + "',112) and empid=" + employeeIds.Rows[i]["empid"].ToString() + "  Order by Dateoffice ");
                             }
 
-                            // tpd, twd, thd, tad and tld count days and may hold fractions such as
-                            // 0.5. tlah, thr, twh and toth hold minutes. All of them restart at
-                            // zero for each employee.
-                            double tpd, twd, thd, tad, tld, paiddays, tlah, thr, twh, toth;
-                            tlah = 0; thr = 0; twh = 0; toth = 0;
-                            tpd = 0; twd = 0; thd = 0; tad = 0; tld = 0; paiddays = 0;
+                            // totalPresent, totalWeekOff, totalHoliday, totalAbsent and totalLeave count days and
+                            // may hold fractions such as 0.5. totalLate, totalEarly, totalWork and totalOt hold
+                            // minutes. All of them restart at zero for each employee.
+                            double totalPresent, totalWeekOff, totalHoliday, totalAbsent, totalLeave, paiddays, totalLate, totalEarly, totalWork, totalOt;
+                            totalLate = 0; totalEarly = 0; totalWork = 0; totalOt = 0;
+                            totalPresent = 0; totalWeekOff = 0; totalHoliday = 0; totalAbsent = 0; totalLeave = 0; paiddays = 0;
 
                             // Both ends are midnight, so Days is the month length minus one. A
                             // 30-day month gives 29.
@@ -623,38 +623,38 @@ namespace Zaltezo._7
                                     // placeholders, and all totals stay 0.
                                     if (dtraw.Rows.Count > 0)
                                     {
-                                        string ndrop = "Date" + (d1 + 1);
+                                        string dateColumn = "Date" + (d1 + 1);
                                         // The SQL Server date comes back in full and is cut to the
                                         // two-digit day, so both paths store the same form.
-                                        if (Database.dbtype == "MS ACCESS") { dr1[ndrop] = dtraw.Rows[d1]["Dateoffice"].ToString() ?? ""; }
-                                        else { dr1[ndrop] = DateTime.Parse(dtraw.Rows[d1]["Dateoffice"].ToString()).ToString("dd") ?? ""; }
+                                        if (Database.dbtype == "MS ACCESS") { dr1[dateColumn] = dtraw.Rows[d1]["Dateoffice"].ToString() ?? ""; }
+                                        else { dr1[dateColumn] = DateTime.Parse(dtraw.Rows[d1]["Dateoffice"].ToString()).ToString("dd") ?? ""; }
                                         // These five parse without a guard. An empty or DBNull
                                         // value from the Access path throws here, and the day
                                         // falls to the placeholder catch. All five are parsed
                                         // before any is added, so that day adds nothing to the
                                         // totals.
-                                        double dpd = double.Parse(dtraw.Rows[d1]["presentvalue"].ToString());
-                                        double dwd = double.Parse(dtraw.Rows[d1]["Wo_Value"].ToString());
-                                        double dhd = double.Parse(dtraw.Rows[d1]["Holiday_Value"].ToString());
-                                        double dad = double.Parse(dtraw.Rows[d1]["absentvalue"].ToString());
-                                        double dld = double.Parse(dtraw.Rows[d1]["LeaveAmount"].ToString());
-                                        tpd = tpd + dpd;
-                                        twd = twd + dwd;
-                                        thd = thd + dhd;
-                                        tad = tad + dad;
-                                        tld = tld + dld;
+                                        double dayPresent = double.Parse(dtraw.Rows[d1]["presentvalue"].ToString());
+                                        double dayWeekOff = double.Parse(dtraw.Rows[d1]["Wo_Value"].ToString());
+                                        double dayHoliday = double.Parse(dtraw.Rows[d1]["Holiday_Value"].ToString());
+                                        double dayAbsent = double.Parse(dtraw.Rows[d1]["absentvalue"].ToString());
+                                        double dayLeave = double.Parse(dtraw.Rows[d1]["LeaveAmount"].ToString());
+                                        totalPresent = totalPresent + dayPresent;
+                                        totalWeekOff = totalWeekOff + dayWeekOff;
+                                        totalHoliday = totalHoliday + dayHoliday;
+                                        totalAbsent = totalAbsent + dayAbsent;
+                                        totalLeave = totalLeave + dayLeave;
                                         try
                                         {
                                             // An empty value is skipped. A value that will not
                                             // parse is ignored, and the day continues.
                                             if (dtraw.Rows[d1]["LateArrival"].ToString().Trim().Length > 0)
-                                                tlah = tlah + double.Parse(dtraw.Rows[d1]["LateArrival"].ToString());
+                                                totalLate = totalLate + double.Parse(dtraw.Rows[d1]["LateArrival"].ToString());
                                         }
                                         catch (Exception) { }
                                         try
                                         {
                                             if (dtraw.Rows[d1]["EarlyDeparture"].ToString().Trim().Length > 0)
-                                                thr = thr + double.Parse(dtraw.Rows[d1]["EarlyDeparture"].ToString());
+                                                totalEarly = totalEarly + double.Parse(dtraw.Rows[d1]["EarlyDeparture"].ToString());
                                         }
                                         catch (Exception) { }
                                         try
@@ -662,7 +662,7 @@ namespace Zaltezo._7
                                             // The total is added before the length check. An empty
                                             // value throws in double.Parse and is swallowed, so
                                             // neither the total nor that day's WorkingHrs changes.
-                                            twh = twh + double.Parse(dtraw.Rows[d1]["HoursWorked"].ToString());
+                                            totalWork = totalWork + double.Parse(dtraw.Rows[d1]["HoursWorked"].ToString());
                                             if (dtraw.Rows[d1]["HoursWorked"].ToString().Length > 0)
                                             {
                                                 // HoursWorked is read as minutes, so 510 becomes
@@ -687,9 +687,9 @@ namespace Zaltezo._7
                                         {
                                             if (dtraw.Rows[d1]["OTDuration"].ToString().Length > 0)
                                             {
-                                                // OTDuration is minutes too. 95 is added to toth as
+                                                // OTDuration is minutes too. 95 is added to totalOt as
                                                 // 95 and shown for the day as 01:35.
-                                                toth = toth + double.Parse(dtraw.Rows[d1]["OTDuration"].ToString());
+                                                totalOt = totalOt + double.Parse(dtraw.Rows[d1]["OTDuration"].ToString());
                                                 TimeSpan t = TimeSpan.FromMinutes(double.Parse(dtraw.Rows[d1]["OTDuration"].ToString()));
 
                                                 dr1["OTHrs" + (d1 + 1)] = t.ToString(@"hh\:mm");
@@ -728,94 +728,94 @@ namespace Zaltezo._7
                             }
                             // The doubles are stored as text in the string columns. Half days keep
                             // their decimals, so 21.5 prints as 21.5.
-                            dr1["TPresent"] = tpd;
-                            dr1["TWo"] = twd;
-                            dr1["THL"] = thd;
-                            dr1["TAbsent"] = tad;
-                            dr1["TLave"] = tld;
+                            dr1["TPresent"] = totalPresent;
+                            dr1["TWo"] = totalWeekOff;
+                            dr1["THL"] = totalHoliday;
+                            dr1["TAbsent"] = totalAbsent;
+                            dr1["TLave"] = totalLeave;
 
                             try
                             {
                                 // When there are no late minutes, TLateHrs is never set and stays
                                 // blank.
-                                if (tlah > 0)
+                                if (totalLate > 0)
                                 {
-                                    string answer = "";
+                                    string hoursText = "";
 
                                     // Whole hours and leftover minutes, joined with a colon. 135
                                     // minutes gives 2:15. The hour part is not capped at 24.
-                                    if (tlah > 59)
+                                    if (totalLate > 59)
                                     {
-                                        answer = ((int)(tlah / 60)).ToString() + ":";
-                                        answer = answer + (tlah % 60).ToString().PadLeft(2, '0');
+                                        hoursText = ((int)(totalLate / 60)).ToString() + ":";
+                                        hoursText = hoursText + (totalLate % 60).ToString().PadLeft(2, '0');
                                     }
-                                    else if (tlah > 0)
+                                    else if (totalLate > 0)
                                     {
                                         // Totals of 1 to 59 minutes take the "00:" prefix with the
                                         // value passed through sReplicate1_1.
-                                        answer = "00:" + sReplicate1_1(tlah.ToString(), 2);
+                                        hoursText = "00:" + sReplicate1_1(totalLate.ToString(), 2);
                                     }
                                     else
                                     {
-                                        answer = "00:00";
+                                        hoursText = "00:00";
                                     }
 
-                                    dr1["TLateHrs"] = answer;
+                                    dr1["TLateHrs"] = hoursText;
                                 }
                             }
                             catch (Exception) { }
                             try
                             {
-                                // twh is the month's worked minutes. 2430 gives 40:30. If nothing
+                                // totalWork is the month's worked minutes. 2430 gives 40:30. If nothing
                                 // was worked, TWorkHrs stays blank.
-                                if (twh > 0)
+                                if (totalWork > 0)
                                 {
-                                    string answer = "";
+                                    string hoursText = "";
 
-                                    if (twh > 59)
+                                    if (totalWork > 59)
                                     {
-                                        answer = ((int)(twh / 60)).ToString() + ":";
-                                        answer = answer + (twh % 60).ToString().PadLeft(2, '0');
+                                        hoursText = ((int)(totalWork / 60)).ToString() + ":";
+                                        hoursText = hoursText + (totalWork % 60).ToString().PadLeft(2, '0');
                                     }
                                     else
                                     {
                                         // A positive total under 60 minutes is written as 00:00.
-                                        answer = "00:00";
+                                        hoursText = "00:00";
                                     }
 
-                                    dr1["TWorkHrs"] = answer;
+                                    dr1["TWorkHrs"] = hoursText;
                                 }
                             }
                             catch (Exception) { }
                             // Absent days are not paid. 20 present + 4 weekly off + 1 holiday + 2
                             // leave gives 27.
-                            paiddays = tpd + twd + thd + tld;
+                            paiddays = totalPresent + totalWeekOff + totalHoliday + totalLeave;
                             dr1["Paiddays"] = paiddays;
                             try
                             {
                                 // The month's OT minutes use the same hours:minutes form as the
                                 // late total. 95 gives 1:35.
-                                if (toth > 0)
+                                if (totalOt > 0)
                                 {
-                                    string answer = "";
+                                    string hoursText = "";
 
-                                    if (toth > 59)
+                                    if (totalOt > 59)
                                     {
-                                        answer = ((int)(toth / 60)).ToString() + ":";
-                                        answer = answer + (toth % 60).ToString().PadLeft(2, '0');
+                                        hoursText = ((int)(totalOt / 60)).ToString() + ":";
+                                        hoursText = hoursText + (totalOt % 60).ToString().PadLeft(2, '0');
                                     }
-                                    else if (toth > 0)
+                                    else if (totalOt > 0)
                                     {
-                                        answer = "00:" + sReplicate1_1(toth.ToString(), 2);
+                                        hoursText = "00:" + sReplicate1_1(totalOt.ToString(), 2);
                                     }
                                     else
                                     {
-                                        answer = "00:00";
+                                        hoursText = "00:00";
                                     }
 
                                     // The overtime total goes into BreakHrs1 and overwrites any
                                     // placeholder written there for day 1.
-                                    dr1["BreakHrs1"] = answer;
+                                    dr1["BreakHrs1"] = hoursText;
                                 }
                             }
                             catch (Exception) { }
@@ -838,18 +838,18 @@ namespace Zaltezo._7
                 // PDF is dropped without being sent.
                 var pdfbytes = GenerateMonthlyPerformanceReport_1(dtmain, d.Year, d.Month);
 
-                string ddd = string.Empty;
+                string companyEmail = string.Empty;
                 try
                 {
                     // Company_Per is placed straight into the IN list, so it has to be a
                     // comma-separated list of numeric company ids.
-                    string abc = Database.Company_Per.ToString();
+                    string companyIds = Database.Company_Per.ToString();
                     DataTable dt = null;
                     // Only the lowest CompanyId among the listed companies is used, skipping the
                     // one named Demo.
-                    if (Database.dbtype == "MS ACCESS") dt = AccessDataBase.GetDataTable("SELECT TOP 1 EmailId FROM Mst_Company  where companyId in(" + abc + ") AND CompanyName<>'Demo' Order by [CompanyId]");
-                    else dt = Database.ExecuteTextDataTable(Database.constr, "SELECT TOP 1 EmailId FROM dbo.Mst_Company  where companyId in(" + abc + ") AND CompanyName<>'Demo' Order by [CompanyId] ");
-                    // A null table makes the comparison false. With no matching company, ddd stays
+                    if (Database.dbtype == "MS ACCESS") dt = AccessDataBase.GetDataTable("SELECT TOP 1 EmailId FROM Mst_Company  where companyId in(" + companyIds + ") AND CompanyName<>'Demo' Order by [CompanyId]");
+                    else dt = Database.ExecuteTextDataTable(Database.constr, "SELECT TOP 1 EmailId FROM dbo.Mst_Company  where companyId in(" + companyIds + ") AND CompanyName<>'Demo' Order by [CompanyId] ");
+                    // A null table makes the comparison false. With no matching company, companyEmail stays
                     // empty and sendmail_1 is still called.
                     if (dt?.Rows.Count > 0)
                     {
@@ -857,7 +857,7 @@ namespace Zaltezo._7
                         // without sending. The stored value is used untrimmed.
                         if (dt.Rows[0]["EmailId"].ToString().Trim().Length>3 )
                         {
-                            ddd = dt.Rows[0]["EmailId"].ToString();
+                            companyEmail = dt.Rows[0]["EmailId"].ToString();
                         }
                         else
                         {
@@ -872,7 +872,7 @@ namespace Zaltezo._7
                 }               
                 // The only point where mail goes out. It runs after every employee is processed
                 // and the PDF exists.
-                sendmail_1(ddd, pdfbytes, "Monthly",txtemailadd,  txtpwd, comboBox1, txtport);
+                sendmail_1(companyEmail, pdfbytes, "Monthly",txtemailadd,  txtpwd, comboBox1, txtport);
             }
             catch (Exception)
             {

@@ -641,19 +641,19 @@ namespace Zaltezo._7
                                             dttranvalue.Rows.InsertAt(dttranvalue.NewRow(), st);
                                         if (dttranvalue.Rows.Count > 0)
                                         {
-                                                string date1 = "Date" + (st + 1).ToString();
+                                                string dateColumn = "Date" + (st + 1).ToString();
                                                 if (Database.dbtype == "MS ACCESS")
                                                 {
                                                     // The Access query already returns the day as
                                                     // two-digit text.
-                                                    row1[date1] = dttranvalue.Rows[st]["Dateoffice"].ToString() + "";
+                                                    row1[dateColumn] = dttranvalue.Rows[st]["Dateoffice"].ToString() + "";
                                                 }
                                                 else
                                                 {
                                                     // The server path returns a full date, which is cut
                                                     // down to the two-digit day so both database paths
                                                     // fill Date columns alike, e.g. "07".
-                                                    row1[date1] = (DateTime.Parse(dttranvalue.Rows[st]["Dateoffice"].ToString()).ToString("dd") + "").ToString();
+                                                    row1[dateColumn] = (DateTime.Parse(dttranvalue.Rows[st]["Dateoffice"].ToString()).ToString("dd") + "").ToString();
                                                 }
                                                 // These five sums are outside the inner try blocks.
                                                 // An empty value (DBNull reads as an empty string on
@@ -766,7 +766,7 @@ namespace Zaltezo._7
                                             // When the employee has no attendance rows for the
                                             // month, every day gets "00:00" placeholders, Status
                                             // included. The Date columns stay empty.
-                                            string date1 = "Date" + (st + 1).ToString();
+                                            string dateColumn = "Date" + (st + 1).ToString();
                                             row1["ArrTime" + (st + 1).ToString()] = "00:00";
                                             row1["DeptTime" + (st + 1).ToString()] = "00:00";
                                             row1["WorkingHrs" + (st + 1).ToString()] = "00:00";
@@ -778,7 +778,7 @@ namespace Zaltezo._7
                                     }
                                     catch (Exception ex)
                                     {
-                                        string date1 = "Date" + (st + 1).ToString();                                        
+                                        string dateColumn = "Date" + (st + 1).ToString();                                        
                                         row1["ArrTime" + (st + 1).ToString()] = "00:00";
                                         row1["DeptTime" + (st + 1).ToString()] = "00:00";
                                         row1["WorkingHrs" + (st + 1).ToString()] = "00:00";
@@ -800,28 +800,28 @@ namespace Zaltezo._7
                                     if (TLate > 0)
                                     {
                                         TimeSpan ts = TimeSpan.FromMinutes(TLate);
-                                        string haw = "";
+                                        string hoursText = "";
                                         // From 60 minutes up, the total is written as whole hours,
                                         // a colon, and the remaining minutes in two digits. 130
                                         // gives "2:10" and 65 gives "1:05". When TLate is zero,
                                         // TLateHrs is left null.
                                         if (TLate > 59)
                                         {
-                                            haw = (((int)(TLate / 60))).ToString() + ":";
-                                            haw = haw + ((TLate % 60)).ToString().PadLeft(2, '0');
+                                            hoursText = (((int)(TLate / 60))).ToString() + ":";
+                                            hoursText = hoursText + ((TLate % 60)).ToString().PadLeft(2, '0');
                                         }
                                         else
                                         {
                                             if (TLate > 0)
                                             {
-                                                haw = "00:" + sReplicate1(TLate.ToString(), 2);
+                                                hoursText = "00:" + sReplicate1(TLate.ToString(), 2);
                                             }
                                             else
                                             {
-                                                haw = "00:00";
+                                                hoursText = "00:00";
                                             }
                                         }
-                                        row1["TLateHrs"] = haw;
+                                        row1["TLateHrs"] = hoursText;
                                     }
                                 }
                                 catch (Exception ex)
@@ -833,21 +833,21 @@ namespace Zaltezo._7
                                     if (TWork > 0)
                                     {
                                         TimeSpan ts = TimeSpan.FromMinutes(TWork);
-                                        string haw = "";
+                                        string hoursText = "";
                                         // From 60 minutes up, the format is hours:minutes with
                                         // two-digit minutes, so 605 gives "10:05". A total of 1 to 59
                                         // minutes is written as "00:00". A total of zero leaves
                                         // TWorkHrs null.
                                         if (TWork > 59)
                                         {                                            
-                                            haw = (((int)(TWork / 60))).ToString() + ":";
-                                            haw = haw + ((TWork % 60)).ToString().PadLeft(2, '0');
+                                            hoursText = (((int)(TWork / 60))).ToString() + ":";
+                                            hoursText = hoursText + ((TWork % 60)).ToString().PadLeft(2, '0');
                                         }
                                         else
                                         {
-                                            haw = "00:00";
+                                            hoursText = "00:00";
                                         }
-                                        row1["TWorkHrs"] = haw;
+                                        row1["TWorkHrs"] = hoursText;
                                     }
                                 }
                                 catch (Exception ex)
@@ -865,25 +865,25 @@ namespace Zaltezo._7
                                     if (TOver > 0)
                                     {
                                         TimeSpan ts = TimeSpan.FromMinutes(TOver);
-                                        string haw = "";
+                                        string hoursText = "";
                                         // Same split as the late total. 130 minutes gives "2:10",
                                         // and anything under an hour goes through sReplicate1 with
                                         // a width of 2.
                                         if (TOver > 59)
                                         {
 
-                                            haw = (((int)(TOver / 60))).ToString() + ":";
-                                            haw = haw + ((TOver % 60)).ToString().PadLeft(2, '0');
+                                            hoursText = (((int)(TOver / 60))).ToString() + ":";
+                                            hoursText = hoursText + ((TOver % 60)).ToString().PadLeft(2, '0');
                                         }
                                         else
                                         {
                                             if (TOver > 0)
                                             {
-                                                haw = "00:" + sReplicate1(TOver.ToString(), 2);
+                                                hoursText = "00:" + sReplicate1(TOver.ToString(), 2);
                                             }
                                             else
                                             {
-                                                haw = "00:00";
+                                                hoursText = "00:00";
                                             }
                                         }
                                         // The month's overtime total is written into BreakHrs1,
@@ -891,7 +891,7 @@ namespace Zaltezo._7
                                         // total column. It replaces any "00:00" the fallback paths
                                         // put there for day 1. When TOver is zero the column is
                                         // left as it was.
-                                        row1["BreakHrs1"] = haw;
+                                        row1["BreakHrs1"] = hoursText;
                                         
                                     }
                                 }
@@ -918,7 +918,7 @@ namespace Zaltezo._7
 
                 // The report is built from the finished table for the selected year and month. Its
                 // bytes are what gets mailed below.
-                byte[] ba = GenerateMonthlyPerformanceReport(dttran, selectedDate.Year, selectedDate.Month);
+                byte[] pdfBytes = GenerateMonthlyPerformanceReport(dttran, selectedDate.Year, selectedDate.Month);
 
                 // Send the report to email.
                 string CmpEmail = string.Empty;
@@ -963,7 +963,7 @@ namespace Zaltezo._7
                     return;
                 }
                 // The report bytes go out with "Monthly" as the third argument to sendmail.
-                sendmail(CmpEmail, ba, "Monthly");
+                sendmail(CmpEmail, pdfBytes, "Monthly");
             }
         }
 

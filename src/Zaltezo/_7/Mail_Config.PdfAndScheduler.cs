@@ -50,16 +50,16 @@ namespace Zaltezo._7
                 document.Add(compInfo);
                 AddLine(document);
 
-                int A = 0;
+                int blocksOnPage = 0;
                 for (int i = 0; i <= dt.Rows.Count - 1; i++)
                 {
                     // Each employee block takes its own page share, and after three blocks a new
                     // page starts. The first page also carries the report header and company lines
                     // above its three blocks.
-                    if (A == 3)
+                    if (blocksOnPage == 3)
                     {
                         document.NewPage();
-                        A = 0;
+                        blocksOnPage = 0;
                     }
 
                     PdfPTable headerTable2 = new PdfPTable(2);
@@ -107,23 +107,23 @@ namespace Zaltezo._7
                     int intMonth_1 = intMonth;
                     // DaysInMonth returns 28 to 31, so every daily table has one label column plus
                     // one column per day. A month of 30 days gives 31 columns.
-                    int Max_Row = DateTime.DaysInMonth(intYear_1, intMonth_1);
+                    int daysInMonth = DateTime.DaysInMonth(intYear_1, intMonth_1);
 
                     // Widths are relative. For 30 days the total is 6 + 30 × 2 = 66, so the label
                     // column gets 6/66 of the page width and each day gets 2/66.
-                    float[] col_Width = new float[Max_Row + 1];
+                    float[] col_Width = new float[daysInMonth + 1];
                     col_Width[0] = 6; // first column
-                    for (int cs = 1; cs <= Max_Row; cs++)
+                    for (int cs = 1; cs <= daysInMonth; cs++)
                     {
                         col_Width[cs] = 2;  // day columns
                     }
 
-                    PdfPTable headerdates = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerdates = new PdfPTable(daysInMonth + 1);
                     headerdates.WidthPercentage = 100;
                     headerdates.SetWidths(col_Width);
                     headerdates.AddCell(CreateCell("", headerFont, Element.ALIGN_CENTER));
                     // loop header cells (No Content) only values
-                    for (int j = 1; j <= Max_Row; j++)
+                    for (int j = 1; j <= daysInMonth; j++)
                     {
                         if (j > 9)
                         {
@@ -139,132 +139,132 @@ namespace Zaltezo._7
                     document.Add(headerdates);
 
                     //----- ArramveTime
-                    PdfPTable headerArrtime = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerArrtime = new PdfPTable(daysInMonth + 1);
                     headerArrtime.WidthPercentage = 100;
                     headerArrtime.SetWidths(col_Width);
                     headerArrtime.AddCell(CreateCell("Arrived Time", headerFont, Element.ALIGN_LEFT));
-                    //  loop Row (Employee worken Dates  Max_Row -(Total Days))
-                    for (int T = 1; T <= Max_Row; T++)
+                    //  loop Row (Employee worken Dates  daysInMonth -(Total Days))
+                    for (int T = 1; T <= daysInMonth; T++)
                     {
                         string COLUM_DAY1 = "ArrTime" + T;
                         // This is only the starting value. The next check replaces it with the
                         // trimmed cell text when the column exists and is not DBNull, so a printed
                         // cell is either trimmed text or "".
-                        string ARRIVTime_Cell1 = dt.Rows[i].Field<string>(COLUM_DAY1) ?? "";
+                        string cellText = dt.Rows[i].Field<string>(COLUM_DAY1) ?? "";
 
                         // Day columns run from 1 up to the real month length, so a 30-day month
                         // never reads the day-31 columns. The same applies to the Dept, Working,
                         // OT, Status and Shift rows below.
                         if (dt.Columns.Contains(COLUM_DAY1) && dt.Rows[i][COLUM_DAY1] != DBNull.Value)
                         {
-                            ARRIVTime_Cell1 = dt.Rows[i][COLUM_DAY1].ToString().Trim();
+                            cellText = dt.Rows[i][COLUM_DAY1].ToString().Trim();
                         }
 
-                        headerArrtime.AddCell(CreateCell(ARRIVTime_Cell1, cellFont, Element.ALIGN_CENTER));
+                        headerArrtime.AddCell(CreateCell(cellText, cellFont, Element.ALIGN_CENTER));
                     }
                     document.Add(headerArrtime);
 
                     // DeptTime
-                    PdfPTable headerDepttime = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerDepttime = new PdfPTable(daysInMonth + 1);
                     headerDepttime.WidthPercentage = 100;
                     headerDepttime.SetWidths(col_Width);
                     headerDepttime.AddCell(CreateCell("Dept. Time", headerFont, Element.ALIGN_LEFT));
-                    //  loop Row (Employee worken Dates  Max_Row -(Total Days))
-                    for (int T = 1; T <= Max_Row; T++)
+                    //  loop Row (Employee worken Dates  daysInMonth -(Total Days))
+                    for (int T = 1; T <= daysInMonth; T++)
                     {
                         string COLUM_DAY2 = "DeptTime" + T;
-                        string ARRIVTime_Cell2 = dt.Rows[i].Field<string>(COLUM_DAY2) ?? "";
+                        string cellText = dt.Rows[i].Field<string>(COLUM_DAY2) ?? "";
 
                         if (dt.Columns.Contains(COLUM_DAY2) && dt.Rows[i][COLUM_DAY2] != DBNull.Value)
                         {
-                            ARRIVTime_Cell2 = dt.Rows[i][COLUM_DAY2].ToString().Trim();
+                            cellText = dt.Rows[i][COLUM_DAY2].ToString().Trim();
                         }
 
-                        headerDepttime.AddCell(CreateCell(ARRIVTime_Cell2, cellFont, Element.ALIGN_CENTER));
+                        headerDepttime.AddCell(CreateCell(cellText, cellFont, Element.ALIGN_CENTER));
                     }
                     document.Add(headerDepttime);
 
                     // WorkingHrs
-                    PdfPTable headerWorkingHrs = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerWorkingHrs = new PdfPTable(daysInMonth + 1);
                     headerWorkingHrs.WidthPercentage = 100;
                     headerWorkingHrs.SetWidths(col_Width);
                     headerWorkingHrs.AddCell(CreateCell("Working Hrs.", headerFont, Element.ALIGN_LEFT));
-                    //  loop Row (Employee worken Dates  Max_Row -(Total Days))
-                    for (int T = 1; T <= Max_Row; T++)
+                    //  loop Row (Employee worken Dates  daysInMonth -(Total Days))
+                    for (int T = 1; T <= daysInMonth; T++)
                     {
                         string COLUM_DAY3 = "WorkingHrs" + T;
-                        string ARRIVTime_Cell3 = dt.Rows[i].Field<string>(COLUM_DAY3) ?? "";
+                        string cellText = dt.Rows[i].Field<string>(COLUM_DAY3) ?? "";
 
                         if (dt.Columns.Contains(COLUM_DAY3) && dt.Rows[i][COLUM_DAY3] != DBNull.Value)
                         {
-                            ARRIVTime_Cell3 = dt.Rows[i][COLUM_DAY3].ToString().Trim();
+                            cellText = dt.Rows[i][COLUM_DAY3].ToString().Trim();
                         }
 
-                        headerWorkingHrs.AddCell(CreateCell(ARRIVTime_Cell3, cellFont, Element.ALIGN_CENTER));
+                        headerWorkingHrs.AddCell(CreateCell(cellText, cellFont, Element.ALIGN_CENTER));
                     }
                     document.Add(headerWorkingHrs);
 
                     // O.Times Hrs.
-                    PdfPTable headerOTHrs = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerOTHrs = new PdfPTable(daysInMonth + 1);
                     headerOTHrs.WidthPercentage = 100;
                     headerOTHrs.SetWidths(col_Width);
                     headerOTHrs.AddCell(CreateCell("O.Times Hrs.", headerFont, Element.ALIGN_LEFT));
-                    //  loop Row (Employee worken Dates  Max_Row -(Total Days))
-                    for (int T = 1; T <= Max_Row; T++)
+                    //  loop Row (Employee worken Dates  daysInMonth -(Total Days))
+                    for (int T = 1; T <= daysInMonth; T++)
                     {
                         string COLUM_DAY4 = "OTHrs" + T;
-                        string ARRIVTime_Cell4 = dt.Rows[i].Field<string>(COLUM_DAY4) ?? "";
+                        string cellText = dt.Rows[i].Field<string>(COLUM_DAY4) ?? "";
 
                         if (dt.Columns.Contains(COLUM_DAY4) && dt.Rows[i][COLUM_DAY4] != DBNull.Value)
                         {
-                            ARRIVTime_Cell4 = dt.Rows[i][COLUM_DAY4].ToString().Trim();
+                            cellText = dt.Rows[i][COLUM_DAY4].ToString().Trim();
                         }
 
-                        headerOTHrs.AddCell(CreateCell(ARRIVTime_Cell4, cellFont, Element.ALIGN_CENTER));
+                        headerOTHrs.AddCell(CreateCell(cellText, cellFont, Element.ALIGN_CENTER));
                     }
                     document.Add(headerOTHrs);
 
                     // Status
-                    PdfPTable headerStatus = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerStatus = new PdfPTable(daysInMonth + 1);
                     headerStatus.WidthPercentage = 100;
                     headerStatus.SetWidths(col_Width);
                     headerStatus.AddCell(CreateCell("Status", headerFont, Element.ALIGN_LEFT));
-                    //  loop Row (Employee worken Dates  Max_Row -(Total Days))
-                    for (int T = 1; T <= Max_Row; T++)
+                    //  loop Row (Employee worken Dates  daysInMonth -(Total Days))
+                    for (int T = 1; T <= daysInMonth; T++)
                     {
                         string COLUM_DAY5 = "Status" + T;
-                        string ARRIVTime_Cell5 = dt.Rows[i].Field<string>(COLUM_DAY5) ?? "";
+                        string cellText = dt.Rows[i].Field<string>(COLUM_DAY5) ?? "";
 
                         if (dt.Columns.Contains(COLUM_DAY5) && dt.Rows[i][COLUM_DAY5] != DBNull.Value)
                         {
-                            ARRIVTime_Cell5 = dt.Rows[i][COLUM_DAY5].ToString().Trim();
+                            cellText = dt.Rows[i][COLUM_DAY5].ToString().Trim();
                         }
 
-                        headerStatus.AddCell(CreateCell(ARRIVTime_Cell5, cellFont, Element.ALIGN_CENTER));
+                        headerStatus.AddCell(CreateCell(cellText, cellFont, Element.ALIGN_CENTER));
                     }
                     document.Add(headerStatus);
 
                     // Shift
-                    PdfPTable headerShift = new PdfPTable(Max_Row + 1);
+                    PdfPTable headerShift = new PdfPTable(daysInMonth + 1);
                     headerShift.WidthPercentage = 100;
                     headerShift.SetWidths(col_Width);
                     headerShift.AddCell(CreateCell("Shift", headerFont, Element.ALIGN_LEFT));
-                    //  loop Row (Employee worken Dates  Max_Row -(Total Days))
-                    for (int T = 1; T <= Max_Row; T++)
+                    //  loop Row (Employee worken Dates  daysInMonth -(Total Days))
+                    for (int T = 1; T <= daysInMonth; T++)
                     {
                         string COLUM_DAY6 = "Shift" + T;
-                        string ARRIVTime_Cell6 = dt.Rows[i].Field<string>(COLUM_DAY6) ?? "";
+                        string cellText = dt.Rows[i].Field<string>(COLUM_DAY6) ?? "";
 
                         if (dt.Columns.Contains(COLUM_DAY6) && dt.Rows[i][COLUM_DAY6] != DBNull.Value)
                         {
-                            ARRIVTime_Cell6 = dt.Rows[i][COLUM_DAY6].ToString().Trim();
+                            cellText = dt.Rows[i][COLUM_DAY6].ToString().Trim();
                         }
 
-                        headerShift.AddCell(CreateCell(ARRIVTime_Cell6, cellFont, Element.ALIGN_CENTER));
+                        headerShift.AddCell(CreateCell(cellText, cellFont, Element.ALIGN_CENTER));
                     }
                     document.Add(headerShift);
 
-                    A = A + 1;
+                    blocksOnPage = blocksOnPage + 1;
                 }
 
                 document.Close();                
@@ -314,7 +314,7 @@ namespace Zaltezo._7
 
         public void MonthlymainperformencePDF(DataTable newTable)
         {
-            byte[] FILLE_CLOSE = null;
+            byte[] pdfBytes = null;
        
             try
             {
@@ -334,9 +334,9 @@ namespace Zaltezo._7
 
                     // Database.rptfrdt must parse as a date. A parse failure is caught below, and
                     // then no mail is sent.
-                    PdfPCell ReportBG = new PdfPCell(new Phrase("Report Date : " + DateTime.Parse(Database.rptfrdt).ToString("dd-MM-yyyy"), cellFont));
-                    ReportBG.Border = Rectangle.NO_BORDER;
-                    ReportBG.HorizontalAlignment = Element.ALIGN_LEFT;
+                    PdfPCell reportDateCell = new PdfPCell(new Phrase("Report Date : " + DateTime.Parse(Database.rptfrdt).ToString("dd-MM-yyyy"), cellFont));
+                    reportDateCell.Border = Rectangle.NO_BORDER;
+                    reportDateCell.HorizontalAlignment = Element.ALIGN_LEFT;
 
                     PdfPCell companyCell = new PdfPCell(new Phrase("Monthly Performance Report", companyFont));
                     companyCell.Border = Rectangle.NO_BORDER;
@@ -346,7 +346,7 @@ namespace Zaltezo._7
                     printCell.Border = Rectangle.NO_BORDER;
                     printCell.HorizontalAlignment = Element.ALIGN_RIGHT;
 
-                    header.AddCell(ReportBG);
+                    header.AddCell(reportDateCell);
                     header.AddCell(companyCell);
                     header.AddCell(printCell);
 
@@ -468,7 +468,7 @@ namespace Zaltezo._7
                     // it contains the finished PDF.
                     writer.Close();
 
-                    FILLE_CLOSE = ms.ToArray();
+                    pdfBytes = ms.ToArray();
                 }
 
             }
@@ -523,7 +523,7 @@ namespace Zaltezo._7
             }
 
             //-------------
-            sendmail(email_id, FILLE_CLOSE, "Monthly");
+            sendmail(email_id, pdfBytes, "Monthly");
         }
 
         private string sReplicate1(string sVal, int maxlength)
@@ -569,7 +569,7 @@ namespace Zaltezo._7
             // InsertEmpId.
             if (Database.utype.ToString() == "emp")
             {
-                string berk = Database.empid.ToString() + "|";
+                string empIdWithSeparator = Database.empid.ToString() + "|";
                 if (Database.dbtype == "MS ACCESS")
                 {
                     string sql = "Insert Into [Temp_EmpId] (EmpID) Values (" + Database.empid.ToString() + ")";
@@ -577,7 +577,7 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    BusinessObject.InsertEmpId(berk);
+                    BusinessObject.InsertEmpId(empIdWithSeparator);
                 }
             }
         }
@@ -710,13 +710,13 @@ namespace Zaltezo._7
                         try
                         {
                             DateTime StartDate = Convert.ToDateTime(dt_1.Rows[0]["StartDate"].ToString().Trim());
-                            string tim_Okk = dt_1.Rows[0]["StartTime"].ToString().Trim();
+                            string startTimeText = dt_1.Rows[0]["StartTime"].ToString().Trim();
                             // A timer is created only when StartDate is today. On any other date
                             // this method schedules nothing.
                             if (StartDate.Date == DateTime.Today)
                             {
                                 // ✅ Validate time
-                                if (!TimeSpan.TryParse(tim_Okk, out TimeSpan startTime))
+                                if (!TimeSpan.TryParse(startTimeText, out TimeSpan startTime))
                                 {
                                     // An unparsable time ends the method silently, with no log
                                     // entry.

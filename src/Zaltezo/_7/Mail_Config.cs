@@ -552,27 +552,27 @@ namespace Zaltezo._7
                         HorizontalAlignment = iTextSharp.text.Element.ALIGN_LEFT
                     };
 
-                    decimal totalpresent1 = 0;
+                    decimal totalAbsent = 0;
                     foreach (DataRow row in get_data.Rows)
                     {
-                        totalpresent1 += Convert.ToDecimal(row["ABSENTVALUE"].ToString());
+                        totalAbsent += Convert.ToDecimal(row["ABSENTVALUE"].ToString());
                     }
 
                     iTextSharp.text.pdf.PdfPCell mcell2 = new iTextSharp.text.pdf.PdfPCell(
-                        new iTextSharp.text.Phrase("Total Absent : " + totalpresent1.ToString("0.00"), bold))
+                        new iTextSharp.text.Phrase("Total Absent : " + totalAbsent.ToString("0.00"), bold))
                     {
                         Border = 0,
                         HorizontalAlignment = iTextSharp.text.Element.ALIGN_CENTER
                     };
 
-                    decimal totalpresent2 = 0;
+                    decimal totalLeave = 0;
                     foreach (DataRow row in get_data.Rows)
                     {
-                        totalpresent2 += Convert.ToDecimal(row["LEAVEVALUE"].ToString());
+                        totalLeave += Convert.ToDecimal(row["LEAVEVALUE"].ToString());
                     }
 
                     iTextSharp.text.pdf.PdfPCell mcell3 = new iTextSharp.text.pdf.PdfPCell(
-                        new iTextSharp.text.Phrase("Total Leave : " + totalpresent2.ToString("0.00"), bold))
+                        new iTextSharp.text.Phrase("Total Leave : " + totalLeave.ToString("0.00"), bold))
                     {
                         Border = 0,
                         HorizontalAlignment = iTextSharp.text.Element.ALIGN_RIGHT

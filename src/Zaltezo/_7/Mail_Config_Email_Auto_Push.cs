@@ -61,12 +61,12 @@ namespace Zaltezo._7
                             // The daily report reads these shared statics, so they must be set
                             // before the call.
                             GlobalVariable.ReportName = "Dailyperfomence";
-                            DateTime dt0 = fromDT.Date;
+                            DateTime reportDate = fromDT.Date;
                             DateTime dt1 = fromDT.Date;
                             // From and to are the same day, so the report covers the start date
                             // alone.
-                            Database.rptfrdt = dt0.ToString("yyyy-MM-dd");
-                            Database.rpttodt = dt0.ToString("yyyy-MM-dd");
+                            Database.rptfrdt = reportDate.ToString("yyyy-MM-dd");
+                            Database.rpttodt = reportDate.ToString("yyyy-MM-dd");
                             lnkGeneratePDF_Click_1(dt.Rows[0]["EmailAddress"].ToString().Trim(), dt.Rows[0]["EamilPassword"].ToString().Trim(), dt.Rows[0]["SmtpName"].ToString().Trim(), dt.Rows[0]["PortNo"].ToString().Trim());
                         }
 
