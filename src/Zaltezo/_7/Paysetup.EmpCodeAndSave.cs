@@ -362,7 +362,7 @@ namespace Zaltezo._7
             tabPage1.Show();
             status = 1;
 
-            int icount = 0;
+            int saveResult = 0;
             decimal sid;
             // dayrateflag is the pay basis stored in IsDayRate: 1 is day-wise, 2 is monthly and 3
             // is hourly. The checks run in order, so if more than one button were checked, the
@@ -391,7 +391,7 @@ namespace Zaltezo._7
                         // same order as the column list, so adding or moving a column means
                         // changing both lists together. Booleans are written as the text True or
                         // False.
-                        string str444 = "INSERT INTO [Mst_SalaryDetails]" +
+                        string insertSql = "INSERT INTO [Mst_SalaryDetails]" +
                                             "([EmpId]" +
                                             ",[Addition1]" +
                                             ",[Addition2]" +
@@ -459,7 +459,7 @@ namespace Zaltezo._7
                                             ",'" + decimal.Parse(txtotrate.Text) + "'" +
                                             ",'" + decimal.Parse(txtTdsAmount.Text) + "'" +
                                             ",'" + decimal.Parse(txtTdsper.Text)  + "')";
-                        AccessDataBase.InsertData(str444);
+                        AccessDataBase.InsertData(insertSql);
                     }
                     else
                     {
@@ -467,7 +467,7 @@ namespace Zaltezo._7
                         // drives the messages below: 0 is taken as saved, 1 as duplicate and 9 as
                         // query error. Any exception while parsing the inputs ends the save
                         // after the "check inputs" message.
-                        icount = TelreVo.BusinessObject.InsertMst_SalaryDetail(Convert.ToDecimal(empid), Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
+                        saveResult = TelreVo.BusinessObject.InsertMst_SalaryDetail(Convert.ToDecimal(empid), Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
                     }
                 }
                 catch (Exception ex)
@@ -476,9 +476,9 @@ namespace Zaltezo._7
                   MessageBox.Show("Please Check Your Inputs");
                   return;
                 }
-                // icount also stays 0 in Access mode, because the Access insert does not return a
+                // saveResult also stays 0 in Access mode, because the Access insert does not return a
                 // count. In Access mode the follow-up UPDATE targets the Access table.
-                if (icount == 0)
+                if (saveResult == 0)
                 {
                     int pfflag = 0;
                     if (txtpflimitCheck.Checked == true)
@@ -488,11 +488,11 @@ namespace Zaltezo._7
                     try
                     {
 
-                    // This UPDATE runs only after the insert reports icount 0. It
+                    // This UPDATE runs only after the insert reports saveResult 0. It
                     // rewrites the rates, the day-rate flag, the PF amount and IsPfamount for
                     // every salary row with this Empid. PfAmount and IsPfamount are not in the
                     // insert column list, so this statement is the only place they are written.
-                    // A failure here sets icount to 9, so the error message shows.
+                    // A failure here sets saveResult to 9, so the error message shows.
                     if (Database.dbtype == "MS ACCESS")
                     { AccessDataBase.InsertData("Update Mst_SalaryDetails Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + Convert.ToDecimal(empid) + ""); }
                     else
@@ -503,15 +503,15 @@ namespace Zaltezo._7
                     }
                     }
                     catch (Exception ex)
-                    { icount = 9; }
+                    { saveResult = 9; }
              }
-                // The result message is chosen only from icount. A failed insert returns before
-                // this point, and a failed follow-up update sets icount to 9.
-                if (icount == 1)
+                // The result message is chosen only from saveResult. A failed insert returns before
+                // this point, and a failed follow-up update sets saveResult to 9.
+                if (saveResult == 1)
                 {
                     MessageBox.Show("'Message: This Record Alaready Exist");
                 }
-                else if (icount == 9)
+                else if (saveResult == 9)
                 {
                     MessageBox.Show("Message: Error In Executing Query");
                 }
@@ -548,7 +548,7 @@ namespace Zaltezo._7
                     {
                         // This mirrors the new-record Access insert, but here the numbers and
                         // booleans are written unquoted, and sid is used as EmpId.
-                        string str444 = "INSERT INTO [Mst_SalaryDetails]" +
+                        string insertSql = "INSERT INTO [Mst_SalaryDetails]" +
                                             "([EmpId]" +
                                             ",[Addition1]" +
                                             ",[Addition2]" +
@@ -615,18 +615,18 @@ namespace Zaltezo._7
                                             "," + decimal.Parse(txtotrate.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                             "," + decimal.Parse(txtTdsAmount.Text).ToString(CultureInfo.InvariantCulture) + "" +
                                             "," + decimal.Parse(txtTdsper.Text).ToString(CultureInfo.InvariantCulture) + ")";
-                        AccessDataBase.InsertData(str444);
+                        AccessDataBase.InsertData(insertSql);
                     }
                     else
                     {
                     // The re-insert passes sid as the employee id, so an update always stays
                     // attached to the Empid held in ID, whatever code is showing on screen.
-                    icount = TelreVo.BusinessObject.InsertMst_SalaryDetail(sid, Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
+                    saveResult = TelreVo.BusinessObject.InsertMst_SalaryDetail(sid, Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
                     }
                 }
                 catch (Exception ex)
                 { }
-              if (icount == 0)
+              if (saveResult == 0)
                 {
                    
                     DataTable dt_emp;
@@ -653,8 +653,8 @@ namespace Zaltezo._7
                         // the EmpId the re-insert wrote. It sits outside any try, so a bad number
                         // in these fields throws out of the click handler, and the grid refresh
                         // and the clearing of the form are skipped.
-                        String str44 = "Update Mst_SalaryDetails Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) +",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + sid +"";
-                        AccessDataBase.InsertData(str44);
+                        String updateSql = "Update Mst_SalaryDetails Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) +",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + sid +"";
+                        AccessDataBase.InsertData(updateSql);
                     }
                     else
                     {
@@ -663,11 +663,11 @@ namespace Zaltezo._7
                      }
                 }
 
-                if (icount == 1)
+                if (saveResult == 1)
                 {
                     MessageBox.Show("Message: This Record Alaready Exist");
                 }
-                else if (icount == 9)
+                else if (saveResult == 9)
                 {
                     MessageBox.Show("Message: Error In Executing Query");
                 }

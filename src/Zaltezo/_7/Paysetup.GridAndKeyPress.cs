@@ -86,16 +86,16 @@ namespace Zaltezo._7
             {
                 // Converted before either delete path runs. If ID cannot be converted, nothing is
                 // deleted.
-                System.Decimal num = System.Convert.ToDecimal(this.ID);
+                System.Decimal empIdToDelete = System.Convert.ToDecimal(this.ID);
                 if (Database.dbtype == "MS ACCESS")
                 {
                     // The Access path builds the statement by concatenating the decimal into the
                     // SQL text. The other path passes it to BusinessObject.
-                    AccessDataBase.InsertData("DELETE FROM [Mst_SalaryDetails]  WHERE   [EmpId] = " + num);
+                    AccessDataBase.InsertData("DELETE FROM [Mst_SalaryDetails]  WHERE   [EmpId] = " + empIdToDelete);
                 }
                 else
                 {
-                    BusinessObject.DeleteMst_SalaryDetail(num);
+                    BusinessObject.DeleteMst_SalaryDetail(empIdToDelete);
                 }
 
                 if (radioButton2.Checked == true)
