@@ -363,32 +363,32 @@ namespace Zaltezo._7
         /// </summary>
         private void fillBranch()
         {
-            string b = "";
+            string companyFilter = "";
             string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
             if (FewCompany.Checked)
             {
-                b = "CompanyID in(0,";
+                companyFilter = "CompanyID in(0,";
                 int c = 0;
                 foreach (System.Data.DataRowView dr in chkcompanylist.CheckedItems)
                 {
-                    b = b + dr[0].ToString() + ",";
+                    companyFilter = companyFilter + dr[0].ToString() + ",";
                     c++;
                 }
-                b = b.Remove(b.Length - 1);
-                b += ")";
+                companyFilter = companyFilter.Remove(companyFilter.Length - 1);
+                companyFilter += ")";
                 try
                 {
                     System.Data.DataTable ds;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        ds = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + b + ") and BranchId in(" + branches + ") order by Branch_Name");
+                        ds = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + companyFilter + ") and BranchId in(" + branches + ") order by Branch_Name");
                     }
                     else
                     {
                         // Select * is bound here, so DisplayMember and ValueMember rely on
                         // Mst_Branch's first two columns being the id and the name, as in the
                         // Access query.
-                        ds = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + b + ") and BranchId in(" + branches + ") order by Branch_Name");
+                        ds = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + companyFilter + ") and BranchId in(" + branches + ") order by Branch_Name");
                     }
                     Chkshiftlist.DataSource = ds;
                     Chkshiftlist.DisplayMember = ds.Columns[1].ToString();
@@ -422,40 +422,40 @@ namespace Zaltezo._7
         /// </summary>
         private void Filldepartment()
         {
-            string b = "";
+            string branchIds = "";
             if (Allshift1.Checked)
             {
-                b = " 0,";
+                branchIds = " 0,";
                 int c = 0;
                 foreach (System.Data.DataRowView dr in Chkshiftlist.CheckedItems)
                 {
-                    b = b + dr[0].ToString() + ",";
+                    branchIds = branchIds + dr[0].ToString() + ",";
                     c++;
                 }
-                // b starts as " 0," so it is always longer than one character and this trim always
+                // branchIds starts as " 0," so it is always longer than one character and this trim always
                 // runs, dropping the trailing comma.
-                if (b.Length > 1)
+                if (branchIds.Length > 1)
                 {
-                    b = b.Remove(b.Length - 1);
-                    b += ")";
+                    branchIds = branchIds.Remove(branchIds.Length - 1);
+                    branchIds += ")";
                 }
                 try
                 {
                     System.Data.DataTable ds;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        // The string b already ends with the ")" that closes the IN list, and the
-                        // query's own ")" closes the subquery. With branches 2 and 5 checked, b is
+                        // The string branchIds already ends with the ")" that closes the IN list, and the
+                        // query's own ")" closes the subquery. With branches 2 and 5 checked, branchIds is
                         // " 0,2,5)" and the text reads "BranchId in ( 0,2,5)) order BY Dept_name".
                         // Only departments with at least one employee in those branches are
                         // listed.
-                        ds = AccessDataBase.GetDataTable("Select [DeptId],[Dept_Name] from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + b + ") order BY Dept_name");
+                        ds = AccessDataBase.GetDataTable("Select [DeptId],[Dept_Name] from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + branchIds + ") order BY Dept_name");
                     }
                     else
                     {
                         // Select * is bound here, so the list relies on Mst_Department's first two
                         // columns being DeptId and Dept_Name.
-                        ds = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + b + ") order BY Dept_name");
+                        ds = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + branchIds + ") order BY Dept_name");
                     }
                     chkdepartmentlist.DataSource = ds;
                     chkdepartmentlist.DisplayMember = ds.Columns[1].ToString();

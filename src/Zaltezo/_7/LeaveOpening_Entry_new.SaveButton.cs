@@ -15,13 +15,13 @@ namespace Zaltezo._7
             }
             else
             {
-                bool mat = false;
+                bool anySelected = false;
                 foreach (DataRowView obj in chkemployeelist.CheckedItems)
                 {
-                    mat = true;
+                    anySelected = true;
                     break;
                 }
-                if (mat == false)
+                if (anySelected == false)
                 {
                     MessageBox.Show("Message: Please Select Any Employee");
                     return;
@@ -54,27 +54,27 @@ namespace Zaltezo._7
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
                                 DataTable prev;
-                                string LastBalance1 = "";
-                                DataTable dt;
+                                string isAccrual = "";
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave1.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave1.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave1.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave1.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave1.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave1.Text + "'");
                                 }
-                                LastBalance1 = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance1 == "True")
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance1 = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance1 = "0";
+                                    isAccrual = "0";
                                 }
 
                                 DataTable dtthis;
@@ -83,7 +83,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance1 == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -112,7 +112,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave1.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave1.Text + "'," + EmpId + "," + LastBalance1 + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave1.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -140,26 +140,26 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
-                                string LastBalance2 = "";
+                                DataTable prev, accrualTable;
+                                string isAccrual = "";
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave2.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave2.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave2.Text + "'");
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave2.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave2.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave2.Text + "'");
                                 }
-                                LastBalance2 = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance2 == "True")
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance2 = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance2 = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -167,7 +167,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance2 == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -194,7 +194,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave2.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave2.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave2.Text + "'," + EmpId + "," + LastBalance2 + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave2.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave2.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
 
@@ -226,27 +226,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave3.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave3.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave3.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave3.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave3.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave3.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -254,7 +254,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -281,7 +281,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave3.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave3.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave3.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave3.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave3.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -312,27 +312,27 @@ namespace Zaltezo._7
                                 int curyear = Convert.ToInt32(txtYear.Text);
                                 DataTable prev;
 
-                                DataTable dt = null;
+                                DataTable accrualTable = null;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave4.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave4.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave4.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave4.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave4.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave4.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -340,7 +340,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -367,7 +367,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave4.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave4.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave4.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave4.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave4.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
 
@@ -395,27 +395,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave5.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave5.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave5.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave5.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave5.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave5.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -423,7 +423,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -450,7 +450,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave5.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave5.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave5.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave5.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave5.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -478,27 +478,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave6.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave6.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave6.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave6.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave6.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave6.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -506,7 +506,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -533,7 +533,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave6.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave6.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave6.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave6.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave6.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -560,27 +560,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave7.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave7.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave7.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave7.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave7.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave7.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -588,7 +588,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -615,7 +615,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave7.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave7.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave7.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave7.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave7.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -643,27 +643,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave8.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave8.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave8.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave8.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave8.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave8.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -671,7 +671,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -698,7 +698,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave8.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave8.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave8.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave8.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave8.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -726,27 +726,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave9.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave9.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave9.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave9.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave9.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave9.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -754,7 +754,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -781,7 +781,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave9.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave9.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave9.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave9.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave9.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -809,27 +809,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave10.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave10.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave10.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave10.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave10.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave10.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -837,7 +837,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -864,7 +864,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave10.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave10.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave10.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave10.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave10.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -893,27 +893,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave11.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave11.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave11.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave11.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave11.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave11.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -921,7 +921,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -948,7 +948,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave11.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave11.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave11.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave11.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave11.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
@@ -976,27 +976,27 @@ namespace Zaltezo._7
 
                                 int prevyear = Convert.ToInt32(txtYear.Text) - 1;
                                 int curyear = Convert.ToInt32(txtYear.Text);
-                                DataTable prev, dt;
+                                DataTable prev, accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     prev = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave12.Text + "'");
-                                    dt = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave12.Text + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave12.Text + "'");
 
                                 }
                                 else
                                 {
                                     prev = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + EmpId + " and year(DateOffice)=" + prevyear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + EmpId + " and YearNo=" + prevyear + "  and m.LtypeCode='" + lblLeave12.Text + "'");
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave12.Text + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + lblLeave12.Text + "'");
                                 }
-                                string LastBalance = "";
-                                LastBalance = dt.Rows[0]["isAccrual"].ToString();
-                                if (LastBalance == "True")
+                                string isAccrual = "";
+                                isAccrual = accrualTable.Rows[0]["isAccrual"].ToString();
+                                if (isAccrual == "True")
                                 {
-                                    LastBalance = "1";
+                                    isAccrual = "1";
                                 }
                                 else
                                 {
-                                    LastBalance = "0";
+                                    isAccrual = "0";
                                 }
                                 DataTable dtthis;
                                 string id;
@@ -1004,7 +1004,7 @@ namespace Zaltezo._7
                                 {
                                     if (Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
-                                        if (LastBalance == "1")
+                                        if (isAccrual == "1")
                                         {
                                             OpeningBalance = (Convert.ToDecimal(OpeningBalance) + Convert.ToDecimal(prev.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
@@ -1031,7 +1031,7 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave12.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave12.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave12.Text + "'," + EmpId + "," + LastBalance + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave12.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave12.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else

@@ -71,17 +71,17 @@ namespace Zaltezo._7
                             // leave type code used in every query of the slot.
                             if (txtLeave1.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 // An empty box counts as zero. A visible slot left blank still
                                 // gets a row written, holding only the carried balance and the
                                 // offset.
                                 if (txtLeave1.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave1.Text;
+                                    openingText = txtLeave1.Text;
                                 }
                                 // previous_year is the typed year less one, and its row supplies
                                 // the balance carried forward. current_year is the year being
@@ -89,7 +89,7 @@ namespace Zaltezo._7
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
+                                DataTable previousBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     // Balance is the stored Opening less the year's leave total
@@ -97,7 +97,7 @@ namespace Zaltezo._7
                                     // 0, so an employee with no attendance rows gets a Balance
                                     // equal to Opening rather than null. Only row 0 of the result
                                     // is read.
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -113,7 +113,7 @@ namespace Zaltezo._7
                                     // Server form of the same lookup, with isnull in place of the
                                     // Access IIf. The aliases match, so the code below reads
                                     // Balance the same way for both stores.
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -127,23 +127,23 @@ namespace Zaltezo._7
 
                                 string isaccrual = "";
 
-                                DataTable dt1;
+                                DataTable accrualTable;
                                 // The leave type's isAccrual flag decides whether the prior
                                 // balance is added. The same flag is later stored in the ispaid
                                 // column.
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave1.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave1.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave1.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave1.Text) + "'");
                                 }
 
                                 // Mst_LeaveType must hold a row for this code. This read sits
                                 // outside the try, so a missing leave type throws out of the
                                 // handler instead of being passed over.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 // A boolean column renders as "True" or "False" through ToString,
                                 // so only a true flag maps to 1. False, DBNull and any other text
                                 // all map to 0.
@@ -156,26 +156,26 @@ namespace Zaltezo._7
                                     isaccrual = "0";
                                 }
 
-                                // Any exception inside this block leaves str as it was, so the
+                                // Any exception inside this block leaves openingText as it was, so the
                                 // slot goes on with no carry-forward. That includes an unparsable
                                 // Balance or a typed amount that is not a decimal.
                                 try
                                 {
                                     // With no prior-year row there is nothing to carry forward,
-                                    // and str stays at the typed amount.
-                                    if (dt != null && dt.Rows.Count > 0)
+                                    // and openingText stays at the typed amount.
+                                    if (previousBalance != null && previousBalance.Rows.Count > 0)
                                     {
                                         // Only a positive prior balance is carried forward. A zero
                                         // or overdrawn prior year adds nothing, and nothing is
                                         // deducted from the new opening.
-                                        if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                        if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                         {
                                             if (isaccrual == "1")
                                             {
                                                 // Example: a typed 10 plus a prior-year Balance of 3
-                                                // on an accruing type gives str "13". A non-accruing
+                                                // on an accruing type gives openingText "13". A non-accruing
                                                 // type keeps 10 whatever the prior balance is.
-                                                str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                             }
                                         }
                                     }
@@ -191,10 +191,10 @@ namespace Zaltezo._7
                                 // already recorded in the target year, and the typed opening is
                                 // offset against it. If the read ran after the delete, it would
                                 // find no row and the offset would be skipped.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -210,7 +210,7 @@ namespace Zaltezo._7
                                     // Server form of the target-year read, with isnull in place of
                                     // IIf. It must also run before the write below, because the
                                     // write replaces the figures this read returns.
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -223,18 +223,18 @@ namespace Zaltezo._7
 
                                 // With no target-year row there is nothing to offset, so the
                                 // amount goes to the write unchanged.
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
                                     // This conversion is outside the try. A typed amount that does
                                     // not parse as a decimal under the current culture throws
                                     // here.
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // The stored amount is the absolute gap between the computed
                                     // opening and the target year's existing Balance, so it is
                                     // never negative. Example: 13 against a Balance of 4 stores 9;
                                     // 2 against a Balance of 5 stores 3.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -243,7 +243,7 @@ namespace Zaltezo._7
                                     // Access only: the existing row for this employee, year and
                                     // code is removed first, so repeated saves leave one row per
                                     // combination instead of piling up duplicates. This must stay
-                                    // after the dt2 read above, which depends on that row still
+                                    // after the currentBalance read above, which depends on that row still
                                     // existing.
                                     count = AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlQuote(lblLeave1.Text) + "' and empid=" + empid + "");
                                 }
@@ -256,7 +256,7 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave1.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave1.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
 
@@ -268,9 +268,9 @@ namespace Zaltezo._7
                                     // target year, the computed amount and the code. No delete is
                                     // issued on this path.
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave1.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                Convert.ToDecimal(str), lblLeave1.Text);
+                                                Convert.ToDecimal(openingText), lblLeave1.Text);
                                 }
-                                str = txtLeave1.Text;
+                                openingText = txtLeave1.Text;
 
                             }
 
@@ -280,25 +280,25 @@ namespace Zaltezo._7
                             // one store branch here.
                             if (txtLeave2.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave2.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave2.Text;
+                                    openingText = txtLeave2.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 string isaccrual = "";
                                 if (Database.dbtype == "MS ACCESS")
                                 {
 
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -309,12 +309,12 @@ namespace Zaltezo._7
                                                                  "and YearNo=" + previous_year + "  " +
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave2.Text) + "'");
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave2.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave2.Text) + "'");
 
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -325,11 +325,11 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave2.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave2.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave2.Text) + "'");
                                 }
                                 // This read is outside the try, so a missing Mst_LeaveType row for
                                 // lblLeave2's code throws out of the handler.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -341,14 +341,14 @@ namespace Zaltezo._7
                                 try
                                 {
                                     // Unlike slot 1, this slot has no null or row check. With no
-                                    // prior-year row, Rows[0] throws and the catch leaves str at
+                                    // prior-year row, Rows[0] throws and the catch leaves openingText at
                                     // the typed amount, the same outcome slot 1 reaches through
                                     // its check.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -359,10 +359,10 @@ namespace Zaltezo._7
 
                                 // This must run before the delete below. The target-year row's
                                 // Balance is what the computed amount is offset against.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -375,7 +375,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -386,13 +386,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave2.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: a typed 5 with nothing carried and a target-year
                                     // Balance of 1.5 stores 3.5.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -413,7 +413,7 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave2.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave2.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave2.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave2.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
@@ -422,11 +422,11 @@ namespace Zaltezo._7
                                     // Server write for slot 2, passing the same TabIndex value as
                                     // the Access insert, so both stores get the same id.
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave2.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                            Convert.ToDecimal(str), lblLeave2.Text);
+                                                            Convert.ToDecimal(openingText), lblLeave2.Text);
                                 }
 
 
-                                str = txtLeave2.Text;
+                                openingText = txtLeave2.Text;
 
                             }
 
@@ -436,23 +436,23 @@ namespace Zaltezo._7
                             // write.
                             if (txtLeave3.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave3.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave3.Text;
+                                    openingText = txtLeave3.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -464,11 +464,11 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave3.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave3.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave3.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -479,13 +479,13 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave3.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave3.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave3.Text) + "'");
                                 }
 
                                 string isaccrual = "";
                                 // A missing Mst_LeaveType row for lblLeave3's code throws here,
                                 // outside the try, and ends the handler.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -499,11 +499,11 @@ namespace Zaltezo._7
                                     // With no prior-year row for lblLeave3's code, Rows[0] throws
                                     // and the empty catch keeps the typed amount. The slot then
                                     // continues to the offset.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -513,10 +513,10 @@ namespace Zaltezo._7
                                 }
                                 // The target-year read for slot 3 has to precede its delete, since
                                 // the offset is taken from the row the delete removes.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                     "from TRan_Attendance " +
                                                                     "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                     "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -530,7 +530,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -540,13 +540,13 @@ namespace Zaltezo._7
                                                                          "and YearNo=" + current_year + " " +
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave3.Text) + "'");
                                 }
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: an accruing type typed as 8 with 2 carried gives
                                     // 10. Against a target-year Balance of 10, that stores 0.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
 
                                 }
 
@@ -567,42 +567,42 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave3.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave3.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave3.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave3.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave3.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave3.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave3.Text);
                                 }
 
 
-                                str = txtLeave3.Text;
+                                openingText = txtLeave3.Text;
 
                             }
 
                             // Slot 4, keyed on lblLeave4's code, runs the same steps.
                             if (txtLeave4.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave4.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave4.Text;
+                                    openingText = txtLeave4.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
-                                DataTable dt;
-                                // Both store branches assign dt1, so this null initialiser is
+                                DataTable previousBalance;
+                                // Both store branches assign accrualTable, so this null initialiser is
                                 // never what the Rows read below sees.
-                                DataTable dt1=null;
+                                DataTable accrualTable=null;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -613,13 +613,13 @@ namespace Zaltezo._7
                                                                  "and YearNo=" + previous_year + "  " +
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave4.Text) + "'");
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave4.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave4.Text) + "'");
 
 
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -630,14 +630,14 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave4.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave4.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave4.Text) + "'");
                                 }
 
                                 string isaccrual = "";
 
                                 // The accrual flag for lblLeave4's code must exist in
                                 // Mst_LeaveType. An absent row throws here, outside the try.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -650,11 +650,11 @@ namespace Zaltezo._7
                                 {
                                     // A missing prior-year row for slot 4 surfaces as an exception
                                     // on Rows[0]. The catch turns that into "no carry-forward".
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -665,10 +665,10 @@ namespace Zaltezo._7
 
                                 // The read of the existing target-year row comes before the delete
                                 // so its Balance can still be offset.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -683,7 +683,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -694,13 +694,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave4.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: a typed 20, non-accruing, against a target-year
                                     // Balance of 6 stores 14.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -718,18 +718,18 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave4.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave4.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave4.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave4.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave4.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave4.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave4.Text);
                                 }
 
 
-                                str = txtLeave4.Text;
+                                openingText = txtLeave4.Text;
                             }
 
 
@@ -737,23 +737,23 @@ namespace Zaltezo._7
                             // code.
                             if (txtLeave5.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave5.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave5.Text;
+                                    openingText = txtLeave5.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -765,11 +765,11 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave5.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave5.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave5.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -780,14 +780,14 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave5.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave5.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave5.Text) + "'");
                                 }
 
                                 string isaccrual = "";
 
                                 // This read runs outside the try, so lblLeave5's code needs a
                                 // Mst_LeaveType row or the handler stops here.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -801,11 +801,11 @@ namespace Zaltezo._7
                                     // If the prior-year lookup for lblLeave5's code returns no
                                     // row, the throw from Rows[0] is caught and the typed amount
                                     // stands.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -816,10 +816,10 @@ namespace Zaltezo._7
 
                                 // Must precede the slot 5 delete, because the offset comes from
                                 // the row being replaced.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -832,7 +832,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -843,13 +843,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave5.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: a typed 0 with 4 carried, against a target-year
                                     // Balance of 1, stores 3.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -867,40 +867,40 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave5.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave5.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave5.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave5.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave5.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave5.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave5.Text);
                                 }
 
-                                str = txtLeave5.Text;
+                                openingText = txtLeave5.Text;
 
                             }
 
                             // Slot 6 runs the same sequence for lblLeave6's code.
                             if (txtLeave6.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave6.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave6.Text;
+                                    openingText = txtLeave6.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -912,11 +912,11 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave6.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave6.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave6.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -927,13 +927,13 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave6.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave6.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave6.Text) + "'");
                                 }
                                 string isaccrual = "";
 
                                 // The Mst_LeaveType row for lblLeave6's code is required; a
                                 // missing row throws outside the try.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -946,11 +946,11 @@ namespace Zaltezo._7
                                 {
                                     // Without a prior-year row, Rows[0] throws and the catch skips
                                     // the carry-forward for slot 6.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -961,10 +961,10 @@ namespace Zaltezo._7
 
                                 // This read has to stay ahead of the delete below, since that
                                 // delete removes the row this Balance comes from.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -977,7 +977,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -988,13 +988,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave6.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: 7.5 computed against a target-year Balance of 2.5
                                     // stores 5.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1012,40 +1012,40 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave6.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave6.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave6.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave6.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave6.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave6.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave6.Text);
                                 }
 
 
 
-                                str = txtLeave6.Text;
+                                openingText = txtLeave6.Text;
                             }
                             // Slot 7 repeats the steps for lblLeave7's code.
                             if (txtLeave7.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave7.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave7.Text;
+                                    openingText = txtLeave7.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -1057,11 +1057,11 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave7.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave7.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave7.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1072,12 +1072,12 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave7.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave7.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave7.Text) + "'");
                                 }
                                 string isaccrual = "";
                                 // lblLeave7's code must exist in Mst_LeaveType. This read is not
                                 // guarded by the try.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -1089,12 +1089,12 @@ namespace Zaltezo._7
                                 try
                                 {
                                     // A missing prior-year row makes Rows[0] throw, and the catch
-                                    // leaves str at the typed amount for slot 7.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    // leaves openingText at the typed amount for slot 7.
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -1104,10 +1104,10 @@ namespace Zaltezo._7
                                 }
 
                                 // The target-year Balance is taken before the delete that follows.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -1120,7 +1120,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1131,13 +1131,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave7.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: a typed 12 with 0 carried, against a target-year
                                     // Balance of 12, stores 0.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1155,41 +1155,41 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave7.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave7.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave7.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave7.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave7.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave7.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave7.Text);
                                 }
 
 
 
-                                str = txtLeave7.Text;
+                                openingText = txtLeave7.Text;
                             }
                             // Slot 8 applies the same carry-forward and offset for lblLeave8's
                             // code.
                             if (txtLeave8.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave8.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave8.Text;
+                                    openingText = txtLeave8.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -1201,11 +1201,11 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave8.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave8.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave8.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1216,12 +1216,12 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave8.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave8.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave8.Text) + "'");
                                 }
                                 string isaccrual = "";
                                 // A Mst_LeaveType row for lblLeave8's code is required here,
                                 // outside the try.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -1234,11 +1234,11 @@ namespace Zaltezo._7
                                 {
                                     // No prior-year row for slot 8 ends in a caught exception on
                                     // Rows[0] and no carry-forward.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -1249,10 +1249,10 @@ namespace Zaltezo._7
 
                                 // Read before the delete so the existing target-year row can still
                                 // be offset.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -1265,7 +1265,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1276,13 +1276,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave8.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: 15 computed against a target-year Balance of 3
                                     // stores 12.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1300,40 +1300,40 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave8.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave8.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave8.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave8.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave8.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave8.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave8.Text);
                                 }
 
 
 
-                                str = txtLeave8.Text;
+                                openingText = txtLeave8.Text;
                             }
                             // Slot 9 runs the same sequence for lblLeave9's code.
                             if (txtLeave9.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave9.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave9.Text;
+                                    openingText = txtLeave9.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -1345,11 +1345,11 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave9.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave9.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave9.Text) + "'");
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1360,13 +1360,13 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave9.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave9.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave9.Text) + "'");
                                 }
 
                                 string isaccrual = "";
                                 // lblLeave9's code needs a Mst_LeaveType row; a missing one throws
                                 // here.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -1379,11 +1379,11 @@ namespace Zaltezo._7
                                 {
                                     // Without a prior-year row, the exception from Rows[0] is
                                     // swallowed and slot 9 keeps the typed amount.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -1394,10 +1394,10 @@ namespace Zaltezo._7
 
                                 // Must come before the slot 9 delete, as the offset is taken from
                                 // the row it removes.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -1410,7 +1410,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1421,13 +1421,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave9.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: 1 computed against a target-year Balance of 0
                                     // stores 1.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1445,41 +1445,41 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave9.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave9.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave9.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave9.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave9.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave9.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave9.Text);
                                 }
 
 
 
-                                str = txtLeave9.Text;
+                                openingText = txtLeave9.Text;
                             }
 
                             // Slot 10 repeats the steps for lblLeave10's code.
                             if (txtLeave10.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave10.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave10.Text;
+                                    openingText = txtLeave10.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -1491,12 +1491,12 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave10.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave10.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave10.Text) + "'");
 
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1507,13 +1507,13 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave10.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave10.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave10.Text) + "'");
                                 }
 
                                 string isaccrual = "";
                                 // lblLeave10's code must have a Mst_LeaveType row, or this
                                 // unguarded read throws.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -1526,11 +1526,11 @@ namespace Zaltezo._7
                                 {
                                     // A missing prior-year row throws on Rows[0], and the catch
                                     // leaves slot 10 without a carry-forward.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -1540,10 +1540,10 @@ namespace Zaltezo._7
                                 }
 
                                 // The target-year row is read before the delete that replaces it.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -1556,7 +1556,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1567,13 +1567,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave10.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: 9 computed against a target-year Balance of 9.5
                                     // stores 0.5.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1591,42 +1591,42 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave10.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave10.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave10.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave10.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave10.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave10.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave10.Text);
                                 }
 
 
 
-                                str = txtLeave10.Text;
+                                openingText = txtLeave10.Text;
 
                             }
                             // Slot 11 applies the same carry-forward and offset for lblLeave11's
                             // code.
                             if (txtLeave11.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave11.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave11.Text;
+                                    openingText = txtLeave11.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -1638,12 +1638,12 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave11.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave11.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave11.Text) + "'");
 
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1654,13 +1654,13 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave11.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave11.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave11.Text) + "'");
                                 }
 
                                 string isaccrual = "";
                                 // lblLeave11's code needs a Mst_LeaveType row; this read is
                                 // outside the try.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -1673,11 +1673,11 @@ namespace Zaltezo._7
                                 {
                                     // No prior-year row for slot 11 means a caught exception here
                                     // and no carry-forward.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -1688,10 +1688,10 @@ namespace Zaltezo._7
 
                                 // Has to precede the delete below, since that row's Balance is the
                                 // offset.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -1704,7 +1704,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1715,13 +1715,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave11.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: a typed 6 with 6 carried, against a target-year
                                     // Balance of 2, stores 10.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1739,17 +1739,17 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave11.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave11.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave11.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave11.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave11.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave11.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave11.Text);
                                 }
 
-                                str = txtLeave11.Text;
+                                openingText = txtLeave11.Text;
 
 
                             }
@@ -1757,23 +1757,23 @@ namespace Zaltezo._7
                             // Slot 12, the last slot, repeats the steps for lblLeave12's code.
                             if (txtLeave12.Visible)
                             {
-                                string str = "";
+                                string openingText = "";
                                 if (txtLeave12.Text.Length == 0)
                                 {
-                                    str = "0";
+                                    openingText = "0";
                                 }
                                 else
                                 {
-                                    str = txtLeave12.Text;
+                                    openingText = txtLeave12.Text;
                                 }
                                 int previous_year = Convert.ToInt32(txtYear.Text) - 1;
                                 int current_year = Convert.ToInt32(txtYear.Text);
 
-                                DataTable dt;
-                                DataTable dt1;
+                                DataTable previousBalance;
+                                DataTable accrualTable;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    previousBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                                  "from TRan_Attendance " +
                                                                  "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                                  "m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume " +
@@ -1785,12 +1785,12 @@ namespace Zaltezo._7
                                                                  "and m.LtypeCode='" + SqlQuote(lblLeave12.Text) + "'");
 
 
-                                    dt1 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave12.Text) + "'");
+                                    accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave12.Text) + "'");
 
                                 }
                                 else
                                 {
-                                    dt = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    previousBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                              "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                              "and Empid=" + empid + " and year(DateOffice)=" + previous_year + ") as Consume," +
                                                              "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1801,13 +1801,13 @@ namespace Zaltezo._7
                                                              "and m.LtypeCode='" + SqlQuote(lblLeave12.Text) + "'");
 
 
-                                    dt1 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave12.Text) + "'");
+                                    accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlQuote(lblLeave12.Text) + "'");
                                 }
 
                                 string isaccrual = "";
                                 // lblLeave12's code must exist in Mst_LeaveType. A missing row
                                 // throws here, outside the try.
-                                isaccrual = dt1.Rows[0]["isAccrual"].ToString();
+                                isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                                 if (isaccrual == "True")
                                 {
                                     isaccrual = "1";
@@ -1820,11 +1820,11 @@ namespace Zaltezo._7
                                 {
                                     // A missing prior-year row throws on Rows[0], and the catch
                                     // keeps slot 12 at the typed amount.
-                                    if (Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim()) > 0)
+                                    if (Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim()) > 0)
                                     {
                                         if (isaccrual == "1")
                                         {
-                                            str = (Convert.ToDecimal(str) + Convert.ToDecimal(dt.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                            openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(previousBalance.Rows[0]["Balance"].ToString().Trim())).ToString();
                                         }
                                     }
                                 }
@@ -1835,10 +1835,10 @@ namespace Zaltezo._7
 
                                 // The target-year read precedes the delete, which removes the row
                                 // supplying this Balance.
-                                DataTable dt2;
+                                DataTable currentBalance;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt2 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
+                                    currentBalance = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
                                                         "from TRan_Attendance " +
                                                         "Where  LeaveCode=m.LTypeCode and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                         "m.Opening-(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  " +
@@ -1851,7 +1851,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dt2 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
+                                    currentBalance = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume " +
                                                                          "from TRan_Attendance Where  LeaveCode=m.LTypeCode  " +
                                                                          "and Empid=" + empid + " and year(DateOffice)=" + current_year + ") as Consume," +
                                                                          "m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume from TRan_Attendance " +
@@ -1862,13 +1862,13 @@ namespace Zaltezo._7
                                                                          "and m.LtypeCode='" + SqlQuote(lblLeave12.Text) + "'");
                                 }
 
-                                if (dt2 != null && dt2.Rows.Count > 0)
+                                if (currentBalance != null && currentBalance.Rows.Count > 0)
                                 {
-                                    decimal amt = Convert.ToDecimal(str);
-                                    decimal val = Convert.ToDecimal(dt2.Rows[0]["Balance"].ToString().Trim());
+                                    decimal amt = Convert.ToDecimal(openingText);
+                                    decimal val = Convert.ToDecimal(currentBalance.Rows[0]["Balance"].ToString().Trim());
                                     // Example: 4 computed against a target-year Balance of 1
                                     // stores 3.
-                                    str = Math.Abs(amt - val).ToString();
+                                    openingText = Math.Abs(amt - val).ToString();
                                 }
 
                                 int count;
@@ -1887,7 +1887,7 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave12.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(str) + ",'" + SqlQuote(lblLeave12.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + Convert.ToInt32(lblLeave12.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave12.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
 
@@ -1895,9 +1895,9 @@ namespace Zaltezo._7
                                 else
                                 {
                                     count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave12.TabIndex), Convert.ToInt32(txtYear.Text),
-                                                        Convert.ToDecimal(str), lblLeave12.Text);
+                                                        Convert.ToDecimal(openingText), lblLeave12.Text);
                                 }
-                                str = txtLeave12.Text;
+                                openingText = txtLeave12.Text;
 
 
                             }

@@ -196,24 +196,24 @@ namespace Zaltezo._7
                 }
 
                 string qry = "Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in(" + branchper + ") Order By  Branch_Name ";
-                DataTable shiftdt;
+                DataTable dtBranch;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    shiftdt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branchper + ") Order By  Branch_Name ");
+                    dtBranch = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branchper + ") Order By  Branch_Name ");
                 }
                 else
                 {
-                    shiftdt = Database.ExecuteTextDataTable(Database.constr,qry);
+                    dtBranch = Database.ExecuteTextDataTable(Database.constr,qry);
                 }
 
-                DataTable dtb;
+                DataTable dtDepartment;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dtb = AccessDataBase.GetDataTable("Select Distinct * from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
+                    dtDepartment = AccessDataBase.GetDataTable("Select Distinct * from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
                 }
                 else
                 {
-                    dtb = Database.ExecuteTextDataTable(Database.constr,"Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
+                    dtDepartment = Database.ExecuteTextDataTable(Database.constr,"Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
                 }
                 qry4 = "";
 
@@ -541,31 +541,31 @@ namespace Zaltezo._7
                 }
 
                 string qry = "Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in(" + branchper + ") Order By  Branch_Name ";
-                DataTable shiftdt;
+                DataTable dtBranch;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    shiftdt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branchper + ") Order By  Branch_Name ");
+                    dtBranch = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branchper + ") Order By  Branch_Name ");
                 }
                 else
                 {
-                    shiftdt = Database.ExecuteTextDataTable(Database.constr,qry);
+                    dtBranch = Database.ExecuteTextDataTable(Database.constr,qry);
                 }
-                Chkshiftlist.DataSource = shiftdt;
-                Chkshiftlist.DisplayMember = shiftdt.Columns[1].ToString();
-                Chkshiftlist.ValueMember = shiftdt.Columns[0].ToString();
+                Chkshiftlist.DataSource = dtBranch;
+                Chkshiftlist.DisplayMember = dtBranch.Columns[1].ToString();
+                Chkshiftlist.ValueMember = dtBranch.Columns[0].ToString();
 
-                DataTable dtb;
+                DataTable dtDepartment;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dtb = AccessDataBase.GetDataTable("Select Deptid,Dept_Name from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
+                    dtDepartment = AccessDataBase.GetDataTable("Select Deptid,Dept_Name from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
                 }
                 else
                 {
-                    dtb = Database.ExecuteTextDataTable(Database.constr,"Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
+                    dtDepartment = Database.ExecuteTextDataTable(Database.constr,"Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branchper + ")) order by dept_name");
                 }
-                chkdepartmentlist.DataSource = dtb;
-                chkdepartmentlist.DisplayMember = dtb.Columns[1].ToString();
-                chkdepartmentlist.ValueMember = dtb.Columns[0].ToString();
+                chkdepartmentlist.DataSource = dtDepartment;
+                chkdepartmentlist.DisplayMember = dtDepartment.Columns[1].ToString();
+                chkdepartmentlist.ValueMember = dtDepartment.Columns[0].ToString();
 
                 // Designation list — populate from mst_designation
                 DataTable dtd;
