@@ -96,7 +96,7 @@ namespace Zaltezo._7
         #endregion
 
         #region Functions
-        private void fun1()
+        private void AddHolidayEmpIdColumn()
         {
             try
             {
@@ -362,29 +362,29 @@ namespace Zaltezo._7
             }
             else
             {
-                fun1();
-                string c;
+                AddHolidayEmpIdColumn();
+                string companyIds;
                 string branch;
-                DataTable compdt;
-                DataTable dta;
+                DataTable dtBranch;
+                DataTable dtDepartment;
                 DataTable dtb;
-                DataTable dtc;
+                DataTable leaveTypes;
 
                 // Company_Per is a comma-separated id list placed inside IN(...). An empty value
                 // leaves the company list unbound.
                 if (Database.Company_Per.ToString().Length > 0)
                 {
-                    c = Database.Company_Per.ToString();
-                    DataTable dtc1;
+                    companyIds = Database.Company_Per.ToString();
+                    DataTable dtCompany;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtc1 = AccessDataBase.GetDataTable("Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + c + ")  order By CompanyId");
+                        dtCompany = AccessDataBase.GetDataTable("Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId");
                     }
                     else
                     {
-                        dtc1 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + c + ")  order By CompanyId");
+                        dtCompany = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId");
                     }
-                    checkedListBox1_Company.DataSource = dtc1;
+                    checkedListBox1_Company.DataSource = dtCompany;
                     checkedListBox1_Company.DisplayMember = "Companyname";
                     checkedListBox1_Company.ValueMember = "CompanyId";
                 }
@@ -411,26 +411,26 @@ namespace Zaltezo._7
                 string bq = "Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in(" + branch + ") Order By  Branch_Name ";
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    compdt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branch + ") Order By  Branch_Name ");
+                    dtBranch = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from Mst_Branch where BranchId in(" + branch + ") Order By  Branch_Name ");
                 }
                 else
                 {
-                    compdt = Database.ExecuteTextDataTable(Database.constr, bq);
+                    dtBranch = Database.ExecuteTextDataTable(Database.constr, bq);
                 }
-                checkedListBox2_Branch.DataSource = compdt;
+                checkedListBox2_Branch.DataSource = dtBranch;
                 checkedListBox2_Branch.DisplayMember = "Branch_name";
                 checkedListBox2_Branch.ValueMember = "BranchId";
                 if (Database.dbtype == "MS ACCESS")
                 {
                     // Only departments that have at least one employee in the permitted branches
                     // are listed.
-                    dta = AccessDataBase.GetDataTable("Select Distinct * from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branch + ")) order by dept_name");
+                    dtDepartment = AccessDataBase.GetDataTable("Select Distinct * from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branch + ")) order by dept_name");
                 }
                 else
                 {
-                    dta = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branch + ")) order by dept_name");
+                    dtDepartment = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branch + ")) order by dept_name");
                 }
-                checkedListBox3_Department.DataSource = dta;
+                checkedListBox3_Department.DataSource = dtDepartment;
                 checkedListBox3_Department.DisplayMember = "dept_name";
                 checkedListBox3_Department.ValueMember = "Deptid";
                 if (Database.dbtype == "MS ACCESS")
@@ -548,17 +548,17 @@ namespace Zaltezo._7
                 }
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dtc = AccessDataBase.GetDataTable("SELECT [LeaveTypeId],[LTypeCode],[LTypeName],[IsAccrual]  FROM [Mst_LeaveType]  Order by [LTypeCode]");
+                    leaveTypes = AccessDataBase.GetDataTable("SELECT [LeaveTypeId],[LTypeCode],[LTypeName],[IsAccrual]  FROM [Mst_LeaveType]  Order by [LTypeCode]");
                 }
                 else
                 {
-                    dtc = TelreVo.BusinessObject.SelectMst_LeaveTypeAll();
+                    leaveTypes = TelreVo.BusinessObject.SelectMst_LeaveTypeAll();
                 }
-                if (dtc.Rows.Count > 0)
+                if (leaveTypes.Rows.Count > 0)
                 {
                     // Only rows 0 to 5 have a slot. A seventh or later leave type gets no box and
                     // is never saved. Slots with no leave type stay hidden, and save skips them.
-                    for (int p = 0; p <= dtc.Rows.Count - 1; p++)
+                    for (int p = 0; p <= leaveTypes.Rows.Count - 1; p++)
                     {
                         if (p == 0)
                         {
@@ -566,14 +566,14 @@ namespace Zaltezo._7
                             // this assignment has to happen after SetLanguage. SetLanguage puts
                             // placeholder names such as Leave1 into these labels, and they would
                             // otherwise be written to the database as codes.
-                            lblLeave1.Text = dtc.Rows[p]["LTypecode"].ToString();
+                            lblLeave1.Text = leaveTypes.Rows[p]["LTypecode"].ToString();
                             try
                             {
                                 // A Label never takes focus, so its TabIndex is reused to carry
                                 // the LeaveTypeId. Save inserts lblLeaveN.TabIndex as LeaveTypeId.
                                 // Only this first slot tolerates a non-numeric id; it then keeps
                                 // the designer value.
-                                lblLeave1.TabIndex = Int32.Parse(dtc.Rows[p]["LeaveTypeId"].ToString());
+                                lblLeave1.TabIndex = Int32.Parse(leaveTypes.Rows[p]["LeaveTypeId"].ToString());
                             }
                             catch (Exception ex)
                             {
@@ -583,47 +583,47 @@ namespace Zaltezo._7
                             // slot is written. Showing a box without also setting its label's Text
                             // and TabIndex would write a placeholder code and id.
                             txtLeave1.Visible = true;
-                            txtLeave1.Tag = dtc.Rows[p]["IsAccrual"].ToString();
+                            txtLeave1.Tag = leaveTypes.Rows[p]["IsAccrual"].ToString();
                         }
                         if (p == 1)
                         {
-                            lblLeave2.Text = dtc.Rows[p]["LTypecode"].ToString();
+                            lblLeave2.Text = leaveTypes.Rows[p]["LTypecode"].ToString();
                             lblLeave2.Visible = true;
-                            lblLeave2.TabIndex = Int32.Parse(dtc.Rows[p]["LeaveTypeId"].ToString());
+                            lblLeave2.TabIndex = Int32.Parse(leaveTypes.Rows[p]["LeaveTypeId"].ToString());
                             txtLeave2.Visible = true;
-                            txtLeave2.Tag = dtc.Rows[p]["isAccrual"].ToString();
+                            txtLeave2.Tag = leaveTypes.Rows[p]["isAccrual"].ToString();
                         }
                         if (p == 2)
                         {
-                            lblLeave3.Text = dtc.Rows[p]["LTypecode"].ToString();
-                            lblLeave3.TabIndex = Int32.Parse(dtc.Rows[p]["LeaveTypeId"].ToString());
+                            lblLeave3.Text = leaveTypes.Rows[p]["LTypecode"].ToString();
+                            lblLeave3.TabIndex = Int32.Parse(leaveTypes.Rows[p]["LeaveTypeId"].ToString());
                             lblLeave3.Visible = true;
                             txtLeave3.Visible = true;
-                            txtLeave3.Tag = dtc.Rows[p]["isAccrual"].ToString();
+                            txtLeave3.Tag = leaveTypes.Rows[p]["isAccrual"].ToString();
                         }
                         if (p == 3)
                         {
-                            lblLeave4.Text = dtc.Rows[p]["LTypecode"].ToString();
+                            lblLeave4.Text = leaveTypes.Rows[p]["LTypecode"].ToString();
                             lblLeave4.Visible = true;
-                            lblLeave4.TabIndex = Int32.Parse(dtc.Rows[p]["LeaveTypeId"].ToString());
+                            lblLeave4.TabIndex = Int32.Parse(leaveTypes.Rows[p]["LeaveTypeId"].ToString());
                             txtLeave4.Visible = true;
-                            txtLeave4.Tag = dtc.Rows[p]["isAccrual"].ToString();
+                            txtLeave4.Tag = leaveTypes.Rows[p]["isAccrual"].ToString();
                         }
                         if (p == 4)
                         {
-                            lblLeave5.Text = dtc.Rows[p]["LTypecode"].ToString();
+                            lblLeave5.Text = leaveTypes.Rows[p]["LTypecode"].ToString();
                             lblLeave5.Visible = true;
-                            lblLeave5.TabIndex = Int32.Parse(dtc.Rows[p]["LeaveTypeId"].ToString());
+                            lblLeave5.TabIndex = Int32.Parse(leaveTypes.Rows[p]["LeaveTypeId"].ToString());
                             txtLeave5.Visible = true;
-                            lblLeave5.Tag = dtc.Rows[p]["isAccrual"].ToString();
+                            lblLeave5.Tag = leaveTypes.Rows[p]["isAccrual"].ToString();
                         }
                         if (p == 5)
                         {
-                            lblLeave6.Text = dtc.Rows[p]["LTypecode"].ToString();
+                            lblLeave6.Text = leaveTypes.Rows[p]["LTypecode"].ToString();
                             lblLeave6.Visible = true;
-                            lblLeave6.TabIndex = Int32.Parse(dtc.Rows[p]["LeaveTypeId"].ToString());
+                            lblLeave6.TabIndex = Int32.Parse(leaveTypes.Rows[p]["LeaveTypeId"].ToString());
                             txtLeave6.Visible = true;
-                            lblLeave6.Tag = dtc.Rows[p]["isAccrual"].ToString();
+                            lblLeave6.Tag = leaveTypes.Rows[p]["isAccrual"].ToString();
                         }
                     }
                 }
@@ -829,7 +829,7 @@ namespace Zaltezo._7
             // types.
             if (txtLeave1.Visible == true)
             {
-                string lv = "";
+                string openingText = "";
                 DataTable dtEmp;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -843,39 +843,39 @@ namespace Zaltezo._7
                 // and no message says so.
                 for (int u = 0; u <= dtEmp.Rows.Count - 1; u++)
                 {
-                    // lv restarts from the typed amount for every employee. Without this, one
+                    // openingText restarts from the typed amount for every employee. Without this, one
                     // employee's carried balance would be added again to the next employee's
                     // opening.
-                    lv = txtLeave1.Text;
+                    openingText = txtLeave1.Text;
                     // The carry-forward reads the year before the one entered. Entering year N
                     // looks up the year N-1 opening and the leave taken in N-1.
-                    int bg = System.Convert.ToInt32(txtYear.Text) - 1;
-                    DataTable dtbbal1;
+                    int previousYear = System.Convert.ToInt32(txtYear.Text) - 1;
+                    DataTable balanceTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         // Balance is last year's Opening minus the sum of LeaveAmount taken under
                         // the same code in that year. IIf turns an empty sum into 0, so an
                         // employee with no leave keeps the full opening. Example: Opening 12 and
                         // 4.5 days taken gives Balance 7.5.
-                        dtbbal1 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave1.Text) + "'");
+                        balanceTable = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave1.Text) + "'");
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave1.Text) + "'");
+                        balanceTable = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave1.Text) + "'");
                     }
                     string Isaccrual = "";
-                    DataTable dtbbal11;
+                    DataTable accrualTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal11 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave1.Text) + "'");
+                        accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave1.Text) + "'");
                     }
                     else
                     {
-                        dtbbal11 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave1.Text) + "'");
+                        accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave1.Text) + "'");
                     }
                     // This needs the slot's code to exist in Mst_LeaveType. Only the text "True"
                     // counts as accrual; any other value, including empty, is stored as 0.
-                    Isaccrual = dtbbal11.Rows[0]["isAccrual"].ToString();
+                    Isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                     if (Isaccrual == "True")
                     {
                         Isaccrual = "1";
@@ -885,18 +885,18 @@ namespace Zaltezo._7
                         Isaccrual = "0";
                     }
                     // If the employee has no opening row for the previous year, Rows[0] throws.
-                    // That failure, or a non-numeric Balance, is caught here, and lv keeps the
+                    // That failure, or a non-numeric Balance, is caught here, and openingText keeps the
                     // typed amount, so nothing is carried.
                     try
                     {
                         // Only a positive balance of an accrual type is carried. Example: typed 10
                         // with Balance 7.5 stores 17.5. A non-accrual type stores 10, and so does
                         // a Balance of 0 or below.
-                        if (Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim()) > 0)
+                        if (Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim()) > 0)
                         {
                             if (Isaccrual == "1")
                             {
-                                lv = (Convert.ToDecimal(lv) + Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim())).ToString();
                             }
                         }
                         else
@@ -912,7 +912,7 @@ namespace Zaltezo._7
                         // The accrual flag worked out above is stored in the ispaid column of the
                         // new row. The insert is built first, so an amount that does not convert
                         // throws before the delete has removed the row.
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave1.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave1.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave1.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave1.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         // The existing row for this year, code and employee is deleted before the
                         // insert. Saving the same selection twice therefore leaves one row, not
                         // two.
@@ -921,14 +921,14 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave1.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(lv), lblLeave1.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave1.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave1.Text);
                     }
-                    lv = txtLeave1.Text;
+                    openingText = txtLeave1.Text;
                 }
             }
             if (txtLeave2.Visible == true)
             {
-                string lv = "";
+                string openingText = "";
                 DataTable dtEmp;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -942,28 +942,28 @@ namespace Zaltezo._7
                 {
                     // Same steps as the first slot, with this slot's code from lblLeave2.Text and
                     // its id from lblLeave2.TabIndex.
-                    lv = txtLeave2.Text;
-                    int bg = System.Convert.ToInt32(txtYear.Text) - 1;
-                    DataTable dtbbal1;
+                    openingText = txtLeave2.Text;
+                    int previousYear = System.Convert.ToInt32(txtYear.Text) - 1;
+                    DataTable balanceTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal1 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave2.Text) + "'");
+                        balanceTable = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave2.Text) + "'");
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave2.Text) + "'");
+                        balanceTable = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave2.Text) + "'");
                     }
                     string Isaccrual = "";
-                    DataTable dtbbal11;
+                    DataTable accrualTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal11 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave2.Text) + "'");
+                        accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave2.Text) + "'");
                     }
                     else
                     {
-                        dtbbal11 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave2.Text) + "'");
+                        accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave2.Text) + "'");
                     }
-                    Isaccrual = dtbbal11.Rows[0]["isAccrual"].ToString();
+                    Isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                     if (Isaccrual == "True")
                     {
                         Isaccrual = "1";
@@ -974,11 +974,11 @@ namespace Zaltezo._7
                     }
                     try
                     {
-                        if (Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim()) > 0)
+                        if (Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim()) > 0)
                         {
                             if (Isaccrual == "1")
                             {
-                                lv = (Convert.ToDecimal(lv) + Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim())).ToString();
                             }
                         }
                         else
@@ -991,20 +991,20 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave2.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave2.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave2.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave2.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave2.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave2.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(lv), lblLeave2.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave2.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave2.Text);
                     }
-                    lv = txtLeave2.Text;
+                    openingText = txtLeave2.Text;
                 }
             }
             if (txtLeave3.Visible == true)
             {
-                string lv = "";
+                string openingText = "";
                 DataTable dtEmp;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -1017,28 +1017,28 @@ namespace Zaltezo._7
                 for (int u = 0; u <= dtEmp.Rows.Count - 1; u++)
                 {
                     // Same steps as the first slot, with lblLeave3 supplying the code and id.
-                    lv = txtLeave3.Text;
-                    int bg = System.Convert.ToInt32(txtYear.Text) - 1;
-                    DataTable dtbbal1;
+                    openingText = txtLeave3.Text;
+                    int previousYear = System.Convert.ToInt32(txtYear.Text) - 1;
+                    DataTable balanceTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal1 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave3.Text) + "'");
+                        balanceTable = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave3.Text) + "'");
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave3.Text) + "'");
+                        balanceTable = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave3.Text) + "'");
                     }
-                    DataTable dtbbal11;
+                    DataTable accrualTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal11 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave3.Text) + "'");
+                        accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave3.Text) + "'");
                     }
                     else
                     {
-                        dtbbal11 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave3.Text) + "'");
+                        accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave3.Text) + "'");
                     }
                     string Isaccrual = "";
-                    Isaccrual = dtbbal11.Rows[0]["isAccrual"].ToString();
+                    Isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                     if (Isaccrual == "True")
                     {
                         Isaccrual = "1";
@@ -1049,11 +1049,11 @@ namespace Zaltezo._7
                     }
                     try
                     {
-                        if (Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim()) > 0)
+                        if (Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim()) > 0)
                         {
                             if (Isaccrual == "1")
                             {
-                                lv = (Convert.ToDecimal(lv) + Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim())).ToString();
                             }
                         }
                         else
@@ -1066,20 +1066,20 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave3.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave3.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave3.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave3.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave3.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave3.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(lv), lblLeave3.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave3.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave3.Text);
                     }
-                    lv = txtLeave3.Text;
+                    openingText = txtLeave3.Text;
                 }
             }
             if (txtLeave4.Visible == true)
             {
-                string lv = "";
+                string openingText = "";
                 DataTable dtEmp;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -1092,28 +1092,28 @@ namespace Zaltezo._7
                 for (int u = 0; u <= dtEmp.Rows.Count - 1; u++)
                 {
                     // Same steps as the first slot, with lblLeave4 supplying the code and id.
-                    lv = txtLeave4.Text;
-                    int bg = System.Convert.ToInt32(txtYear.Text) - 1;
-                    DataTable dtbbal1;
+                    openingText = txtLeave4.Text;
+                    int previousYear = System.Convert.ToInt32(txtYear.Text) - 1;
+                    DataTable balanceTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal1 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave4.Text) + "'");
+                        balanceTable = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave4.Text) + "'");
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave4.Text) + "'");
+                        balanceTable = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave4.Text) + "'");
                     }
-                    DataTable dtbbal11;
+                    DataTable accrualTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal11 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave4.Text) + "'");
+                        accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave4.Text) + "'");
                     }
                     else
                     {
-                        dtbbal11 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave4.Text) + "'");
+                        accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave4.Text) + "'");
                     }
                     string Isaccrual = "";
-                    Isaccrual = dtbbal11.Rows[0]["isAccrual"].ToString();
+                    Isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                     if (Isaccrual == "True")
                     {
                         Isaccrual = "1";
@@ -1124,11 +1124,11 @@ namespace Zaltezo._7
                     }
                     try
                     {
-                        if (Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim()) > 0)
+                        if (Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim()) > 0)
                         {
                             if (Isaccrual == "1")
                             {
-                                lv = (Convert.ToDecimal(lv) + Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim())).ToString();
                             }
                         }
                         else
@@ -1141,20 +1141,20 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave4.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave4.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave4.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave4.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave4.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave4.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(lv), lblLeave4.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave4.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave4.Text);
                     }
-                    lv = txtLeave4.Text;
+                    openingText = txtLeave4.Text;
                 }
             }
             if (txtLeave5.Visible == true)
             {
-                string lv = "";
+                string openingText = "";
                 DataTable dtEmp;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -1167,28 +1167,28 @@ namespace Zaltezo._7
                 for (int u = 0; u <= dtEmp.Rows.Count - 1; u++)
                 {
                     // Same steps as the first slot, with lblLeave5 supplying the code and id.
-                    lv = txtLeave5.Text;
-                    int bg = System.Convert.ToInt32(txtYear.Text) - 1;
-                    DataTable dtbbal1;
+                    openingText = txtLeave5.Text;
+                    int previousYear = System.Convert.ToInt32(txtYear.Text) - 1;
+                    DataTable balanceTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal1 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave5.Text) + "'");
+                        balanceTable = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave5.Text) + "'");
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave5.Text) + "'");
+                        balanceTable = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave5.Text) + "'");
                     }
-                    DataTable dtbbal11;
+                    DataTable accrualTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal11 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave5.Text) + "'");
+                        accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave5.Text) + "'");
                     }
                     else
                     {
-                        dtbbal11 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave5.Text) + "'");
+                        accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave5.Text) + "'");
                     }
                     string Isaccrual = "";
-                    Isaccrual = dtbbal11.Rows[0]["isAccrual"].ToString();
+                    Isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                     if (Isaccrual == "True")
                     {
                         Isaccrual = "1";
@@ -1199,11 +1199,11 @@ namespace Zaltezo._7
                     }
                     try
                     {
-                        if (Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim()) > 0)
+                        if (Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim()) > 0)
                         {
                             if (Isaccrual == "1")
                             {
-                                lv = (Convert.ToDecimal(lv) + Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim())).ToString();
                             }
                         }
                         else
@@ -1216,20 +1216,20 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave5.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave5.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave5.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave5.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave5.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave5.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(lv), lblLeave5.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave5.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave5.Text);
                     }
-                    lv = txtLeave5.Text;
+                    openingText = txtLeave5.Text;
                 }
             }
             if (txtLeave6.Visible == true)
             {
-                string lv = "";
+                string openingText = "";
                 DataTable dtEmp;
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -1242,28 +1242,28 @@ namespace Zaltezo._7
                 for (int u = 0; u <= dtEmp.Rows.Count - 1; u++)
                 {
                     // Same steps as the first slot, with lblLeave6 supplying the code and id.
-                    lv = txtLeave6.Text;
-                    int bg = System.Convert.ToInt32(txtYear.Text) - 1;
-                    DataTable dtbbal1;
+                    openingText = txtLeave6.Text;
+                    int previousYear = System.Convert.ToInt32(txtYear.Text) - 1;
+                    DataTable balanceTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal1 = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave6.Text) + "'");
+                        balanceTable = AccessDataBase.GetDataTable("Select m.Opening,(Select  IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount))  as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(Select IIf(Sum(LeaveAmount) Is Null, 0, Sum(LeaveAmount)) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave6.Text) + "'");
                     }
                     else
                     {
-                        dtbbal1 = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + bg + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + bg + "  and m.LtypeCode='" + SqlText(lblLeave6.Text) + "'");
+                        balanceTable = Database.ExecuteTextDataTable(Database.constr, "Select m.Opening,(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Consume,m.Opening-(select isnull(sum(LeaveAmount),0) as TotalConsume  from TRan_Attendance Where  LeaveCode=m.LTypeCode and Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and year(DateOffice)=" + previousYear + ") as Balance, m.LTypeCode as Leave from  Mst_LeaveOpening m  where Empid=" + dtEmp.Rows[u]["Empid"].ToString() + " and YearNo=" + previousYear + "  and m.LtypeCode='" + SqlText(lblLeave6.Text) + "'");
                     }
-                    DataTable dtbbal11;
+                    DataTable accrualTable;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtbbal11 = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave6.Text) + "'");
+                        accrualTable = AccessDataBase.GetDataTable("select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave6.Text) + "'");
                     }
                     else
                     {
-                        dtbbal11 = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave6.Text) + "'");
+                        accrualTable = Database.ExecuteTextDataTable(Database.constr, "select  isAccrual from Mst_LeaveType where  LTypeCode='" + SqlText(lblLeave6.Text) + "'");
                     }
                     string Isaccrual = "";
-                    Isaccrual = dtbbal11.Rows[0]["isAccrual"].ToString();
+                    Isaccrual = accrualTable.Rows[0]["isAccrual"].ToString();
                     if (Isaccrual == "True")
                     {
                         Isaccrual = "1";
@@ -1274,11 +1274,11 @@ namespace Zaltezo._7
                     }
                     try
                     {
-                        if (Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim()) > 0)
+                        if (Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim()) > 0)
                         {
                             if (Isaccrual == "1")
                             {
-                                lv = (Convert.ToDecimal(lv) + Convert.ToDecimal(dtbbal1.Rows[0]["Balance"].ToString().Trim())).ToString();
+                                openingText = (Convert.ToDecimal(openingText) + Convert.ToDecimal(balanceTable.Rows[0]["Balance"].ToString().Trim())).ToString();
                             }
                         }
                         else
@@ -1292,15 +1292,15 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave6.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(lv) + ",'" + SqlText(lblLeave6.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave6.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave6.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave6.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave6.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(lv), lblLeave6.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave6.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave6.Text);
                     }
-                    lv = txtLeave6.Text;
+                    openingText = txtLeave6.Text;
                 }
             }
 
