@@ -268,8 +268,8 @@ namespace Zaltezo._7
 
                     // ID is 0 for a new shift; any other value is the ShiftId of the row being
                     // edited.
-                    int exist = Convert.ToInt32(ID.ToString());
-                    if (exist == 0)
+                    int shiftId = Convert.ToInt32(ID.ToString());
+                    if (shiftId == 0)
                     {
                         DataTable dtaT = new DataTable();
                         // The Access and server branches must write the same columns. Only the way
@@ -285,8 +285,8 @@ namespace Zaltezo._7
                             }
                             else
                             {
-                                string j = "INSERT INTO [Mst_Shift]([ShiftCode],[ShiftName],[StartTime],[EndTime],[ShiftDuration],[Break1Begun],[Break1End],[Break1Duration],[Break2Begun],[Break2End],[Break2Duration],[By_User])VALUES('" + txtShiftCode.Text.ToString().Trim().Replace("'", "''") + "', '" + txtShiftName.Text.ToString().Trim().Replace("'", "''") + "', '" + StartTime + "', '" + EndTime + "', '" + ShiftDuration + "', '" + Break1Begun + "', '" + Break1End + "', '" + Break1Duration + "','" + Break2Begun + "','" + Break2End + "','" + Break2Duration + "', '" + Convert.ToInt32(Database.uid.ToString()) + "') ";
-                                AccessDataBase.InsertData(j);
+                                string insertSql = "INSERT INTO [Mst_Shift]([ShiftCode],[ShiftName],[StartTime],[EndTime],[ShiftDuration],[Break1Begun],[Break1End],[Break1Duration],[Break2Begun],[Break2End],[Break2Duration],[By_User])VALUES('" + txtShiftCode.Text.ToString().Trim().Replace("'", "''") + "', '" + txtShiftName.Text.ToString().Trim().Replace("'", "''") + "', '" + StartTime + "', '" + EndTime + "', '" + ShiftDuration + "', '" + Break1Begun + "', '" + Break1End + "', '" + Break1Duration + "','" + Break2Begun + "','" + Break2End + "','" + Break2Duration + "', '" + Convert.ToInt32(Database.uid.ToString()) + "') ";
+                                AccessDataBase.InsertData(insertSql);
                                 err = 0;
                             }
                         }
@@ -313,7 +313,7 @@ namespace Zaltezo._7
                         // The weekly-off, punch and two-shift settings are written in separate
                         // UPDATE statements after the insert, keyed on this id.
                         int ShiftIdno = Convert.ToInt32(dt.Rows[0]["shiftid"].ToString());
-                        exist = ShiftIdno;
+                        shiftId = ShiftIdno;
                         if (Database.dbtype == "MS ACCESS")
                         {
                             AccessDataBase.InsertData(" Update  mst_shift  set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + ShiftIdno + "");
@@ -398,27 +398,27 @@ namespace Zaltezo._7
                             DataTable dr = new DataTable();
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                string k;
+                                string updateSql;
                                 // The shift code is left out of this UPDATE, so editing a shift
                                 // never changes its code.
-                                k = "UPDATE  [Mst_Shift] set [ShiftName]='" + txtShiftName.Text.Trim().ToString().Replace("'", "''") + "',[StartTime]='" + StartTime + "',[EndTime]='" + EndTime + "',  [ShiftDuration]='" + ShiftDuration + "',  [Break1Begun]='" + Break1Begun + "',  [Break1End]='" + Break1End + "',  [Break1Duration]='" + Break1Duration + "',  [Break2Begun]='" + Break2Begun + "',  [Break2End]='" + Break2End + "',  [Break2Duration]='" + Break2Duration + "',  [By_User]=" + Convert.ToInt32(Database.uid.ToString()) + "   WHERE [ShiftId] = " + exist + " ";
-                                AccessDataBase.InsertData(k);
+                                updateSql = "UPDATE  [Mst_Shift] set [ShiftName]='" + txtShiftName.Text.Trim().ToString().Replace("'", "''") + "',[StartTime]='" + StartTime + "',[EndTime]='" + EndTime + "',  [ShiftDuration]='" + ShiftDuration + "',  [Break1Begun]='" + Break1Begun + "',  [Break1End]='" + Break1End + "',  [Break1Duration]='" + Break1Duration + "',  [Break2Begun]='" + Break2Begun + "',  [Break2End]='" + Break2End + "',  [Break2Duration]='" + Break2Duration + "',  [By_User]=" + Convert.ToInt32(Database.uid.ToString()) + "   WHERE [ShiftId] = " + shiftId + " ";
+                                AccessDataBase.InsertData(updateSql);
                             }
                             else
                             {
-                                err = TelreVo.BusinessObject.UpdateMst_Shift(txtShiftCode.Text.ToString().Trim(), txtShiftName.Text.ToString().Trim(), StartTime, EndTime, ShiftDuration, Break1Begun, Break1End, Break1Duration, Break2Begun, Break2End, Break2Duration, Convert.ToInt32(Database.uid.ToString()), exist);
+                                err = TelreVo.BusinessObject.UpdateMst_Shift(txtShiftCode.Text.ToString().Trim(), txtShiftName.Text.ToString().Trim(), StartTime, EndTime, ShiftDuration, Break1Begun, Break1End, Break1Duration, Break2Begun, Break2End, Break2Duration, Convert.ToInt32(Database.uid.ToString()), shiftId);
 
                             }
                             try
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    string j = " Update  mst_shift  set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + exist + "";
-                                    AccessDataBase.InsertData(j);
+                                    string weekOffSql = " Update  mst_shift  set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + shiftId + "";
+                                    AccessDataBase.InsertData(weekOffSql);
                                 }
                                 else
                                 {
-                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + exist + "");
+                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + shiftId + "");
                                 }
                             }
                             catch (Exception)
@@ -459,7 +459,7 @@ namespace Zaltezo._7
                                                  "OTFormula= " + OTFormula + ",WorkHrCalc=" + Convert.ToInt32(HLACal) + ",ShowPayroll=" + 1 + ""+
                                                   ",absentonsinglePunch='" + AbsentOnSinglePunch + "'"+ 
                                                  ",HLAasAAA=" + Convert.ToInt32(checkBox_L_WO_L.Checked) + "" +
-                                                 "  where shiftid=" + exist + "");
+                                                 "  where shiftid=" + shiftId + "");
                                 }
                                 else
                                 {
@@ -467,7 +467,7 @@ namespace Zaltezo._7
                                                 "OTFormula= " + OTFormula + ",WorkHrCalc=" + Convert.ToInt32(HLACal) + ",ShowPayroll=" + 1 + ""+
                                                  ",absentonsinglePunch='" + AbsentOnSinglePunch + "'"+ 
                                                 ",Awaaslal=" + Convert.ToInt32(checkBox_L_WO_L.Checked) + "" +
-                                                "  where shiftid=" + exist + "");
+                                                "  where shiftid=" + shiftId + "");
                                 }
                             }
                             catch (Exception)
@@ -479,12 +479,12 @@ namespace Zaltezo._7
                                 {
 
 
-                                    AccessDataBase.InsertData(" Update  mst_shift  set MaxEarlyComming2='" + txtmaxearly2.Text.Trim().Replace("'", "''") + "',MaxLateGoing2='" + txtmaxrate2.Text.Trim().Replace("'", "''") + "' where shiftid=" + exist + "");
+                                    AccessDataBase.InsertData(" Update  mst_shift  set MaxEarlyComming2='" + txtmaxearly2.Text.Trim().Replace("'", "''") + "',MaxLateGoing2='" + txtmaxrate2.Text.Trim().Replace("'", "''") + "' where shiftid=" + shiftId + "");
 
                                 }
                                 else
                                 {
-                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set MaxEarlyComming2='" + txtmaxearly2.Text.Trim().Replace("'", "''") + "',MaxLateGoing2='" + txtmaxrate2.Text.Trim().Replace("'", "''") + "' where shiftid=" + exist + "");
+                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set MaxEarlyComming2='" + txtmaxearly2.Text.Trim().Replace("'", "''") + "',MaxLateGoing2='" + txtmaxrate2.Text.Trim().Replace("'", "''") + "' where shiftid=" + shiftId + "");
 
                                 }
 
@@ -497,13 +497,13 @@ namespace Zaltezo._7
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    AccessDataBase.InsertData(" Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + exist + "");
+                                    AccessDataBase.InsertData(" Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + shiftId + "");
                                 }
 
                                 else
 
                                 {
-                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + exist + "");
+                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + shiftId + "");
                                 }
                             }
                             catch (Exception)
@@ -525,13 +525,13 @@ namespace Zaltezo._7
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    AccessDataBase.InsertData(" Update  mst_shift  set twoshiftinaday=" + value + " where shiftid=" + exist + "");
+                                    AccessDataBase.InsertData(" Update  mst_shift  set twoshiftinaday=" + value + " where shiftid=" + shiftId + "");
                                 }
 
                                 else
 
                                 {
-                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday=" + value + " where shiftid=" + exist + "");
+                                    Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday=" + value + " where shiftid=" + shiftId + "");
                                 }
                             }
                             catch (Exception)
@@ -546,13 +546,13 @@ namespace Zaltezo._7
                                 {
                                     if (Database.dbtype == "MS ACCESS")
                                     {
-                                        AccessDataBase.InsertData(" Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "'  where shiftid=" + exist + "");
+                                        AccessDataBase.InsertData(" Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "'  where shiftid=" + shiftId + "");
                                     }
 
                                     else
 
                                     {
-                                        Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + exist + "");
+                                        Database.ExecuteText(Database.constr, " Update  mst_shift  set twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + shiftId + "");
 
                                     }
                                 }
@@ -620,22 +620,22 @@ namespace Zaltezo._7
                             //Now 1 its Means Its Cal FirstIn LastOut With lunch Allow 
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                AccessDataBase.InsertData(" Update  mst_shift  set lunchdeduct=1  where shiftid=" + exist + "");
+                                AccessDataBase.InsertData(" Update  mst_shift  set lunchdeduct=1  where shiftid=" + shiftId + "");
                             }
                             else
                             {
-                                Database.ExecuteText(Database.constr, " Update  mst_shift  set  lunchdeduct=1  where shiftid=" + exist + "");
+                                Database.ExecuteText(Database.constr, " Update  mst_shift  set  lunchdeduct=1  where shiftid=" + shiftId + "");
                             }
                         }
                         else
                         {
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                AccessDataBase.InsertData(" Update  mst_shift  set lunchdeduct=0  where shiftid=" + exist + "");
+                                AccessDataBase.InsertData(" Update  mst_shift  set lunchdeduct=0  where shiftid=" + shiftId + "");
                             }
                             else
                             {
-                                Database.ExecuteText(Database.constr, " Update  mst_shift set  lunchdeduct=0  where shiftid=" + exist + "");
+                                Database.ExecuteText(Database.constr, " Update  mst_shift set  lunchdeduct=0  where shiftid=" + shiftId + "");
                             }
                         }
                     }
@@ -651,7 +651,7 @@ namespace Zaltezo._7
                         {
                             try
                             {
-                                AccessDataBase.InsertData(" Update  Mst_employee   set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + exist + "");
+                                AccessDataBase.InsertData(" Update  Mst_employee   set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + shiftId + "");
                             }
                             catch (Exception)
                             {
@@ -661,7 +661,7 @@ namespace Zaltezo._7
                         {
                             try
                             {
-                                Database.ExecuteText(Database.constr, " Update  Mst_employee   set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + exist + "");
+                                Database.ExecuteText(Database.constr, " Update  Mst_employee   set FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) + "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + WOFF + "'  where shiftid=" + shiftId + "");
                             }
                             catch (Exception)
                             {
@@ -696,36 +696,36 @@ namespace Zaltezo._7
                 // An end time earlier than the start is therefore treated as falling on the next
                 // day.
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtStartTimee.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEndTimee.Text);
-                TimeSpan tsdsda;
+                TimeSpan start = TimeSpan.Parse(txtStartTimee.Text);
+                TimeSpan end = TimeSpan.Parse(txtEndTimee.Text);
+                TimeSpan duration;
                 // Worked example: start 22:00, end 06:00. 23:58:59 − 22:00 = 01:58:59, plus 06:00
                 // = 07:58:59, plus 00:01:01 = 08:00:00.
-                if (ddd1 < ddd)
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = tsdsda.ToString();
-                    string bucket = txtShiftHours.Text;
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
+                    string hoursText = txtShiftHours.Text;
                     // Drops the last three characters ":ss" from the "hh:mm:ss" text. For example,
                     // "08:00:00" becomes "08:00", the form the Save check compares with "00:00".
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtShiftHours.Text = bucket;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtShiftHours.Text = hoursText;
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtShiftHours.Text = tsdsda.ToString();
-                    string bucket = txtShiftHours.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtShiftHours.Text = bucket;
+                    duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
+                    string hoursText = txtShiftHours.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtShiftHours.Text = hoursText;
                 }
             }
 
@@ -744,32 +744,32 @@ namespace Zaltezo._7
             try
             {
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtStartTimee.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEndTimee.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtStartTimee.Text);
+                TimeSpan end = TimeSpan.Parse(txtEndTimee.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = tsdsda.ToString();
-                    string bucket = txtShiftHours.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtShiftHours.Text = bucket;
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
+                    string hoursText = txtShiftHours.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtShiftHours.Text = hoursText;
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtShiftHours.Text = tsdsda.ToString();
-                    string bucket = txtShiftHours.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtShiftHours.Text = bucket;
+                    duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
+                    string hoursText = txtShiftHours.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtShiftHours.Text = hoursText;
                 }
             }
 
@@ -791,23 +791,23 @@ namespace Zaltezo._7
                 // Wrap-around example: start 20:30, end 04:30. 23:58:59 − 20:30 = 03:28:59, plus
                 // 04:30 = 07:58:59, plus 00:01:01 = 08:00:00.
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtStartTimee.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEndTimee.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtStartTimee.Text);
+                TimeSpan end = TimeSpan.Parse(txtEndTimee.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = tsdsda.ToString();
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
 
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtShiftHours.Text = tsdsda.ToString();
+                    duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
 
                 }
             }
@@ -826,23 +826,23 @@ namespace Zaltezo._7
             try
             {
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtStartTimee.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEndTimee.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtStartTimee.Text);
+                TimeSpan end = TimeSpan.Parse(txtEndTimee.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = tsdsda.ToString();
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
 
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtShiftHours.Text = tsdsda.ToString();
+                    duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
 
                 }
             }
@@ -867,23 +867,23 @@ namespace Zaltezo._7
             try
             {
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtStartTimee.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEndTimee.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtStartTimee.Text);
+                TimeSpan end = TimeSpan.Parse(txtEndTimee.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = tsdsda.ToString();
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
 
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtShiftHours.Text = tsdsda.ToString();
+                    duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
 
                 }
             }
@@ -910,33 +910,33 @@ namespace Zaltezo._7
             try
             {
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtBegin1Time.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEnd1Time.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtBegin1Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd1Time.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs1.Text = tsdsda.ToString();
-                    string bucket = txtHrs1.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtHrs1.Text = bucket;
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs1.Text = duration.ToString();
+                    string hoursText = txtHrs1.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtHrs1.Text = hoursText;
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtHrs1.Text = tsdsda.ToString();
+                    duration = end.Subtract(start);
+                    txtHrs1.Text = duration.ToString();
 
-                    string bucket = txtHrs1.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtHrs1.Text = bucket;
+                    string hoursText = txtHrs1.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtHrs1.Text = hoursText;
                 }
             }
 
@@ -954,32 +954,32 @@ namespace Zaltezo._7
             try
             {
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtBegin1Time.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEnd1Time.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtBegin1Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd1Time.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs1.Text = tsdsda.ToString();
-                    string bucket = txtHrs1.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtHrs1.Text = bucket;
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs1.Text = duration.ToString();
+                    string hoursText = txtHrs1.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtHrs1.Text = hoursText;
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtHrs1.Text = tsdsda.ToString();
-                    string bucket = txtHrs1.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtHrs1.Text = bucket;
+                    duration = end.Subtract(start);
+                    txtHrs1.Text = duration.ToString();
+                    string hoursText = txtHrs1.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtHrs1.Text = hoursText;
                 }
             }
 
@@ -998,32 +998,32 @@ namespace Zaltezo._7
             try
             {
                 TimeSpan value = TimeSpan.Parse("23:58:59");
-                TimeSpan ddd = TimeSpan.Parse(txtBegin1Time.Text);
-                TimeSpan ddd1 = TimeSpan.Parse(txtEnd1Time.Text);
-                TimeSpan tsdsda;
-                if (ddd1 < ddd)
+                TimeSpan start = TimeSpan.Parse(txtBegin1Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd1Time.Text);
+                TimeSpan duration;
+                if (end < start)
                 {
-                    value = value.Subtract(ddd);
+                    value = value.Subtract(start);
 
-                    tsdsda = value.Add(ddd1);
-                    tsdsda = tsdsda.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs1.Text = tsdsda.ToString();
-                    string bucket = txtHrs1.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtHrs1.Text = bucket;
+                    duration = value.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs1.Text = duration.ToString();
+                    string hoursText = txtHrs1.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtHrs1.Text = hoursText;
                 }
                 else
                 {
 
-                    tsdsda = ddd1.Subtract(ddd);
-                    txtHrs1.Text = tsdsda.ToString();
-                    string bucket = txtHrs1.Text;
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    bucket = bucket.Remove(bucket.Length - 1);
-                    txtHrs1.Text = bucket;
+                    duration = end.Subtract(start);
+                    txtHrs1.Text = duration.ToString();
+                    string hoursText = txtHrs1.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtHrs1.Text = hoursText;
                 }
             }
 

@@ -98,20 +98,20 @@ namespace Zaltezo._7
             // keeps its last value until both times parse.
             try
             {
-                TimeSpan ts1;
+                TimeSpan duration;
                 TimeSpan ts2 = TimeSpan.Parse("23:58:59");
-                TimeSpan ts22 = TimeSpan.Parse(txtStartTimee.Text);
-                TimeSpan ts23 = TimeSpan.Parse(txtEndTimee.Text);
+                TimeSpan start = TimeSpan.Parse(txtStartTimee.Text);
+                TimeSpan end = TimeSpan.Parse(txtEndTimee.Text);
                 // The overnight branch treats an end time earlier than the start as the next day.
                 // 23:58:59 minus the start, plus the end, plus 00:01:01 comes to exactly 24h minus
                 // start plus end. For 22:00 to 06:00 that is 01:58:59 + 06:00 + 00:01:01 =
                 // 08:00:00.
-                if (ts23 < ts22) //night shift
+                if (end < start) //night shift
                 {
-                    ts2 = ts2.Subtract(ts22);
-                    ts1 = ts2.Add(ts23);
-                    ts1 = ts1.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = ts1.ToString();
+                    ts2 = ts2.Subtract(start);
+                    duration = ts2.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
                     var shiftH = txtShiftHours.Text;
                     // Dropping the last three characters cuts ":ss" from the TimeSpan text, so
                     // "08:00:00" is shown as "08:00". A span of a day or more would read like
@@ -125,8 +125,8 @@ namespace Zaltezo._7
                 {
                     // A same-day shift is a plain difference: 09:00 to 17:30 gives "08:30:00",
                     // shown as "08:30". Equal start and end give "00:00".
-                    ts1 = ts23.Subtract(ts22);
-                    txtShiftHours.Text = ts1.ToString();
+                    duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
                     var shiftH = txtShiftHours.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -147,16 +147,16 @@ namespace Zaltezo._7
         {
             try
             {
-                TimeSpan ts1;
+                TimeSpan duration;
                 TimeSpan ts2 = TimeSpan.Parse("23:58:59");
-                TimeSpan ts22 = TimeSpan.Parse(txtBegin1Time.Text);
-                TimeSpan ts23 = TimeSpan.Parse(txtEnd1Time.Text);
-                if (ts23 < ts22) //night shift
+                TimeSpan start = TimeSpan.Parse(txtBegin1Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd1Time.Text);
+                if (end < start) //night shift
                 {
-                    ts2 = ts2.Subtract(ts22);
-                    ts1 = ts2.Add(ts23);
-                    ts1 = ts1.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs1.Text = ts1.ToString();
+                    ts2 = ts2.Subtract(start);
+                    duration = ts2.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs1.Text = duration.ToString();
                     var shiftH = txtHrs1.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -165,8 +165,8 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    ts1 = ts23.Subtract(ts22);
-                    txtHrs1.Text = ts1.ToString();
+                    duration = end.Subtract(start);
+                    txtHrs1.Text = duration.ToString();
                     var shiftH = txtHrs1.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -188,16 +188,16 @@ namespace Zaltezo._7
         {
             try
             {
-                TimeSpan ts1;
+                TimeSpan duration;
                 TimeSpan ts2 = TimeSpan.Parse("23:58:59");
-                TimeSpan ts22 = TimeSpan.Parse(txtBegin1Time.Text);
-                TimeSpan ts23 = TimeSpan.Parse(txtEnd1Time.Text);
-                if (ts23 < ts22) //night shift
+                TimeSpan start = TimeSpan.Parse(txtBegin1Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd1Time.Text);
+                if (end < start) //night shift
                 {
-                    ts2 = ts2.Subtract(ts22);
-                    ts1 = ts2.Add(ts23);
-                    ts1 = ts1.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs1.Text = ts1.ToString();
+                    ts2 = ts2.Subtract(start);
+                    duration = ts2.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs1.Text = duration.ToString();
                     var shiftH = txtHrs1.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -206,8 +206,8 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    ts1 = ts23.Subtract(ts22);
-                    txtHrs1.Text = ts1.ToString();
+                    duration = end.Subtract(start);
+                    txtHrs1.Text = duration.ToString();
                     var shiftH = txtHrs1.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -229,16 +229,16 @@ namespace Zaltezo._7
         {
             try
             {
-                TimeSpan ts1;
+                TimeSpan duration;
                 TimeSpan ts2 = TimeSpan.Parse("23:58:59");
-                TimeSpan ts22 = TimeSpan.Parse(txtBegin2Time.Text);
-                TimeSpan ts23 = TimeSpan.Parse(txtEnd2Time.Text);
-                if (ts23 < ts22) //night shift
+                TimeSpan start = TimeSpan.Parse(txtBegin2Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd2Time.Text);
+                if (end < start) //night shift
                 {
-                    ts2 = ts2.Subtract(ts22);
-                    ts1 = ts2.Add(ts23);
-                    ts1 = ts1.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs2.Text = ts1.ToString();
+                    ts2 = ts2.Subtract(start);
+                    duration = ts2.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs2.Text = duration.ToString();
                     var shiftH = txtHrs2.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -247,8 +247,8 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    ts1 = ts23.Subtract(ts22);
-                    txtHrs2.Text = ts1.ToString();
+                    duration = end.Subtract(start);
+                    txtHrs2.Text = duration.ToString();
                     var shiftH = txtHrs2.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -270,16 +270,16 @@ namespace Zaltezo._7
         {
             try
             {
-                TimeSpan ts1;
+                TimeSpan duration;
                 TimeSpan ts2 = TimeSpan.Parse("23:58:59");
-                TimeSpan ts22 = TimeSpan.Parse(txtBegin2Time.Text);
-                TimeSpan ts23 = TimeSpan.Parse(txtEnd2Time.Text);
-                if (ts23 < ts22) //night shift
+                TimeSpan start = TimeSpan.Parse(txtBegin2Time.Text);
+                TimeSpan end = TimeSpan.Parse(txtEnd2Time.Text);
+                if (end < start) //night shift
                 {
-                    ts2 = ts2.Subtract(ts22);
-                    ts1 = ts2.Add(ts23);
-                    ts1 = ts1.Add(TimeSpan.Parse("00:01:01"));
-                    txtHrs2.Text = ts1.ToString();
+                    ts2 = ts2.Subtract(start);
+                    duration = ts2.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtHrs2.Text = duration.ToString();
                     var shiftH = txtHrs2.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -288,8 +288,8 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    ts1 = ts23.Subtract(ts22);
-                    txtHrs2.Text = ts1.ToString();
+                    duration = end.Subtract(start);
+                    txtHrs2.Text = duration.ToString();
                     var shiftH = txtHrs2.Text;
                     shiftH = shiftH.Remove(shiftH.Length - 1);
                     shiftH = shiftH.Remove(shiftH.Length - 1);
@@ -364,33 +364,33 @@ namespace Zaltezo._7
         /// </summary>
         private void BindDefaultData()
         {
-            DataTable dt, dt2, dt3, dt4;
+            DataTable halfDayShifts, secondOffTypes, firstOffDays, secondOffDays;
             if (Database.dbtype == "MS ACCESS")
             {
-                dt = AccessDataBase.GetDataTable("select top 1  0 as ShiftId, 'None' as ShiftCode from  Mst_User  union all   SELECT  ShiftId,ShiftCode  FROM   Mst_Shift  Order by ShiftId ");
-                dt2 = AccessDataBase.GetDataTable(" select top 1 1 as IIWOTypeId,'None' as IIWOTypeName from mst_user  union all  select top 1 2 as IIWOTypeId,'Half' as IIWOTypeName  from mst_user union all  select  top 1 3 as IIWOTypeId,'Full' as IIWOTypeName   from mst_user   order by IIWOTypeId");
-                dt3 = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from mst_user union all select top 1 2 as DayId, 'Monday' as DayName   from mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from mst_user union all select  top 1 4 as DayId, 'Wednesday' as DayName  from mst_user union all select top 1 5 as DayId, 'Thursday' as DayName from mst_user union all select top 1  6 as DayId, 'Friday' as DayName  from mst_user union all select top 1 7 as DayId, 'Saturday' as DayName from mst_user union all select top 1  8 as DayId, 'None' as DayName from Mst_user  ");
-                dt4 = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from Mst_user union all select top 1 2 as DayId, 'Monday' as DayName  from Mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from Mst_user union all select top 1  4 as DayId, 'Wednesday' as DayName from Mst_user union all select top 1  5 as DayId, 'Thursday' as DayName from Mst_user union all select top 1 6 as DayId, 'Friday' as DayName  from Mst_user union all select top 1 7 as DayId, 'Saturday' as DayName  from Mst_user union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
+                halfDayShifts = AccessDataBase.GetDataTable("select top 1  0 as ShiftId, 'None' as ShiftCode from  Mst_User  union all   SELECT  ShiftId,ShiftCode  FROM   Mst_Shift  Order by ShiftId ");
+                secondOffTypes = AccessDataBase.GetDataTable(" select top 1 1 as IIWOTypeId,'None' as IIWOTypeName from mst_user  union all  select top 1 2 as IIWOTypeId,'Half' as IIWOTypeName  from mst_user union all  select  top 1 3 as IIWOTypeId,'Full' as IIWOTypeName   from mst_user   order by IIWOTypeId");
+                firstOffDays = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from mst_user union all select top 1 2 as DayId, 'Monday' as DayName   from mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from mst_user union all select  top 1 4 as DayId, 'Wednesday' as DayName  from mst_user union all select top 1 5 as DayId, 'Thursday' as DayName from mst_user union all select top 1  6 as DayId, 'Friday' as DayName  from mst_user union all select top 1 7 as DayId, 'Saturday' as DayName from mst_user union all select top 1  8 as DayId, 'None' as DayName from Mst_user  ");
+                secondOffDays = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from Mst_user union all select top 1 2 as DayId, 'Monday' as DayName  from Mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from Mst_user union all select top 1  4 as DayId, 'Wednesday' as DayName from Mst_user union all select top 1  5 as DayId, 'Thursday' as DayName from Mst_user union all select top 1 6 as DayId, 'Friday' as DayName  from Mst_user union all select top 1 7 as DayId, 'Saturday' as DayName  from Mst_user union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
             }
             else
             {
-                dt = Database.ExecuteTextDataTable(Database.constr, "  select 0 as ShiftId, 'None' as ShiftCode  union all   SELECT  [ShiftId],[ShiftCode]  FROM [Mst_Shift]  Order by ShiftId   ");
-                dt2 = TelreVo.BusinessObject.Select_IIWOtypeList();
-                dt3 = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select top 1  8 as DayId, 'None' as DayName from Mst_user ");
-                dt4 = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
+                halfDayShifts = Database.ExecuteTextDataTable(Database.constr, "  select 0 as ShiftId, 'None' as ShiftCode  union all   SELECT  [ShiftId],[ShiftCode]  FROM [Mst_Shift]  Order by ShiftId   ");
+                secondOffTypes = TelreVo.BusinessObject.Select_IIWOtypeList();
+                firstOffDays = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select top 1  8 as DayId, 'None' as DayName from Mst_user ");
+                secondOffDays = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
             }
-            cb_HalfDayShift.DataSource = dt;
-            cb_HalfDayShift.ValueMember = dt.Columns[0].ToString();
-            cb_HalfDayShift.DisplayMember = dt.Columns[1].ToString();
-            cb_SecondWeekOffType.DataSource = dt2;
-            cb_SecondWeekOffType.ValueMember = dt2.Columns[0].ToString();
-            cb_SecondWeekOffType.DisplayMember = dt2.Columns[1].ToString();
-            cb_FirstWeekOff.DataSource = dt3;
-            cb_FirstWeekOff.ValueMember = dt3.Columns[0].ToString();
-            cb_FirstWeekOff.DisplayMember = dt3.Columns[1].ToString();
-            cb_SecondWeekOff.DataSource = dt4;
-            cb_SecondWeekOff.ValueMember = dt4.Columns[0].ToString();
-            cb_SecondWeekOff.DisplayMember = dt4.Columns[1].ToString();
+            cb_HalfDayShift.DataSource = halfDayShifts;
+            cb_HalfDayShift.ValueMember = halfDayShifts.Columns[0].ToString();
+            cb_HalfDayShift.DisplayMember = halfDayShifts.Columns[1].ToString();
+            cb_SecondWeekOffType.DataSource = secondOffTypes;
+            cb_SecondWeekOffType.ValueMember = secondOffTypes.Columns[0].ToString();
+            cb_SecondWeekOffType.DisplayMember = secondOffTypes.Columns[1].ToString();
+            cb_FirstWeekOff.DataSource = firstOffDays;
+            cb_FirstWeekOff.ValueMember = firstOffDays.Columns[0].ToString();
+            cb_FirstWeekOff.DisplayMember = firstOffDays.Columns[1].ToString();
+            cb_SecondWeekOff.DataSource = secondOffDays;
+            cb_SecondWeekOff.ValueMember = secondOffDays.Columns[0].ToString();
+            cb_SecondWeekOff.DisplayMember = secondOffDays.Columns[1].ToString();
         }
 
         /// <summary>

@@ -274,34 +274,34 @@ namespace Zaltezo._7
 
                         if (checkcode != 1 && checkcode != 9)
                         {
-                        DataTable dtdd = new DataTable();
+                        DataTable dtMaxShiftId = new DataTable();
 
                         if (Database.dbtype == "MS ACCESS")
                         {
                             // The newly inserted shift is taken to be the row with the highest
                             // shiftid. The follow-up updates below all target that id.
-                            dtdd = AccessDataBase.GetDataTable("select max(shiftid) as shiftid from mst_shift");
+                            dtMaxShiftId = AccessDataBase.GetDataTable("select max(shiftid) as shiftid from mst_shift");
                         }
                         else
                         {
-                            dtdd = Database.ExecuteTextDataTable(Database.constr, "select max(shiftid) as shiftid from mst_shift");
+                            dtMaxShiftId = Database.ExecuteTextDataTable(Database.constr, "select max(shiftid) as shiftid from mst_shift");
 
                         }
 
                         // The insert writes only the core times. Week-offs, punch rules, overtime
                         // and two-shift settings are filled in by the separate updates that
                         // follow, all keyed on this id.
-                        int xx = Convert.ToInt32(dtdd.Rows[0]["shiftid"].ToString());
+                        int newShiftId = Convert.ToInt32(dtMaxShiftId.Rows[0]["shiftid"].ToString());
 
                         if (Database.dbtype == "MS ACCESS")
                         {
                             AccessDataBase.InsertData(" Update  mst_shift  set  Earlyignore= '" + earlyignore + "', FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) +
-                                                      "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + _2ndwkoffdays + "'  where shiftid=" + xx + "");
+                                                      "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + _2ndwkoffdays + "'  where shiftid=" + newShiftId + "");
                         }
                         else
                         {
                             Database.ExecuteText(Database.constr, " Update  mst_shift  set  Earlyignore= '" + earlyignore + "', FirstOffDay='" + cb_FirstWeekOff.GetItemText(cb_FirstWeekOff.SelectedItem) + "',SecondOffDaytype='" + cb_SecondWeekOffType.GetItemText(cb_SecondWeekOffType.SelectedItem) + "',SecondOffDay='" + cb_SecondWeekOff.GetItemText(cb_SecondWeekOff.SelectedItem) +
-                                                      "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + _2ndwkoffdays + "'  where shiftid=" + xx + "");
+                                                      "',HalfDayShiftID='" + cb_HalfDayShift.SelectedValue.ToString() + "',SecondWeekOffDays='" + _2ndwkoffdays + "'  where shiftid=" + newShiftId + "");
                         }
 
                         if (Database.dbtype == "MS ACCESS")
@@ -311,7 +311,7 @@ namespace Zaltezo._7
                                                       "MaxEarlyComming='" + SqlText(MaxEarlyHrsAllow.Trim()) + "'," +
                                                       "MaxLateGoing='" + SqlText(OverTimeAllow.Trim()) + "'," +
                                                       "MinPresentForWO='" + SqlText(NoOfPresentForWeek.Trim()) + "', AWAasAAA=" + Convert.ToInt32(checkBox_AAA.Checked) +
-                                                      ", OTFormula='" + OTFormula + "',WorkHrCalc='" + Convert.ToInt32(WorkHourCalc) + "',ShowPayroll=1,absentonsinglePunch=" + absentonsinglepunch + " ,HLAasAAA=" + Convert.ToInt32(checkBox_L_WO_L.Checked) + " where shiftid=" + xx + "");
+                                                      ", OTFormula='" + OTFormula + "',WorkHrCalc='" + Convert.ToInt32(WorkHourCalc) + "',ShowPayroll=1,absentonsinglePunch=" + absentonsinglepunch + " ,HLAasAAA=" + Convert.ToInt32(checkBox_L_WO_L.Checked) + " where shiftid=" + newShiftId + "");
                         }
                         else
                         {
@@ -320,13 +320,13 @@ namespace Zaltezo._7
                                                       "MaxEarlyComming='" + SqlText(MaxEarlyHrsAllow.Trim()) + "'," +
                                                       "MaxLateGoing='" + SqlText(OverTimeAllow.Trim()) + "'," +
                                                       "MinPresentForWO='" + SqlText(NoOfPresentForWeek.Trim()) + "', AWAasAAA=" + Convert.ToInt32(checkBox_AAA.Checked) +
-                                                      ", OTFormula='" + OTFormula + "',WorkHrCalc='" + Convert.ToInt32(WorkHourCalc) + "',ShowPayroll=1,absentonsinglePunch=" + absentonsinglepunch + " ,Awaaslal=" + Convert.ToInt32(checkBox_L_WO_L.Checked) + " where shiftid=" + xx + "");
+                                                      ", OTFormula='" + OTFormula + "',WorkHrCalc='" + Convert.ToInt32(WorkHourCalc) + "',ShowPayroll=1,absentonsinglePunch=" + absentonsinglepunch + " ,Awaaslal=" + Convert.ToInt32(checkBox_L_WO_L.Checked) + " where shiftid=" + newShiftId + "");
                         }
                         if (Database.dbtype == "MS ACCESS")
                         {
                             AccessDataBase.InsertData(" Update  mst_shift  set  Earlyignore= '" + earlyignore + "' ," +
                                                       "MaxEarlyComming2='" + SqlText(txtmaxearly2.Text.Trim()) + "'," +
-                                                      "MaxLateGoing2='" + SqlText(txtmaxrate2.Text.Trim()) + "' where shiftid=" + xx + "");
+                                                      "MaxLateGoing2='" + SqlText(txtmaxrate2.Text.Trim()) + "' where shiftid=" + newShiftId + "");
                         }
                         else
                         {
@@ -337,7 +337,7 @@ namespace Zaltezo._7
                             {
                             Database.ExecuteText(Database.constr, " Update  mst_shift  set  Earlyignore= '" + earlyignore + "' ," +
                                                       "MaxEarlyComming2=" + SqlNumber(txtmaxearly2.Text.Trim()) + "," +
-                                                      "MaxLateGoing2=" + SqlNumber(txtmaxrate2.Text.Trim()) + " where shiftid=" + xx + "");
+                                                      "MaxLateGoing2=" + SqlNumber(txtmaxrate2.Text.Trim()) + " where shiftid=" + newShiftId + "");
                             }
                             catch (Exception ex)
                             {
@@ -360,17 +360,17 @@ namespace Zaltezo._7
                         if (Database.dbtype == "MS ACCESS")
                         {
                             AccessDataBase.InsertData(" Update  mst_shift  set  Earlyignore= '" + earlyignore + "' ," +
-                                                      "twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + xx + "");
+                                                      "twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + newShiftId + "");
                         }
                         else
                         {
                             Database.ExecuteText(Database.constr, " Update  mst_shift  set  Earlyignore= '" + earlyignore + "' ," +
-                                                      "twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + xx + "");
+                                                      "twoshiftinaday='" + Convert.ToInt32(checkBox_Enable2shift.Checked) + "' where shiftid=" + newShiftId + "");
                         }
 
                         // From here on, shift_id refers to the saved row, so the lunch-deduction
                         // update below applies to the new shift as well.
-                        shift_id = xx;
+                        shift_id = newShiftId;
                         }
                     }
                     else
@@ -658,15 +658,15 @@ namespace Zaltezo._7
         private void btnDelete_Click(object sender, EventArgs e)
         {
             // The rows come from the grid's Select checkbox column. The id actually deleted and
-            // checked for use is ID, the currently loaded shift, captured as delete.
+            // checked for use is ID, the currently loaded shift, captured as loadedShiftId.
             var rows = gv_ShiftDetails.Rows.Cast<DataGridViewRow>().Where(row => Convert.ToBoolean(row.Cells["Select"].Value)).ToList();
-            int delete = ID;
-            // give_back starts at a non-zero value, so the success message shows only if a delete
+            int loadedShiftId = ID;
+            // deleteResult starts at a non-zero value, so the success message shows only if a delete
             // reports 0.
-            int give_back = 10;
+            int deleteResult = 10;
             // Nothing can be deleted until a shift has been loaded, because ID is 0 after Add or
             // after a save.
-            if (delete > 0)
+            if (loadedShiftId > 0)
             {
                 try
                 {
@@ -680,11 +680,11 @@ namespace Zaltezo._7
                         {
                             // A shift cannot be deleted while any employee row still holds its
                             // shift code. The first such match stops the whole operation.
-                            dtchk = AccessDataBase.GetDataTable("Select  Shiftcode from mst_employee  where Shiftcode=(select Shiftcode from mst_shift where ShiftId=" + delete + ")");
+                            dtchk = AccessDataBase.GetDataTable("Select  Shiftcode from mst_employee  where Shiftcode=(select Shiftcode from mst_shift where ShiftId=" + loadedShiftId + ")");
                         }
                         else
                         {
-                            dtchk = Database.ExecuteTextDataTable(Database.constr, "Select  Shiftcode from mst_employee  where Shiftcode=(select Shiftcode from dbo.mst_shift where ShiftId=" + delete + ")");
+                            dtchk = Database.ExecuteTextDataTable(Database.constr, "Select  Shiftcode from mst_employee  where Shiftcode=(select Shiftcode from dbo.mst_shift where ShiftId=" + loadedShiftId + ")");
                         }
                         if (dtchk.Rows.Count > 0)
                         {
@@ -693,17 +693,17 @@ namespace Zaltezo._7
                         }
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            string query = "DELETE FROM [Mst_Shift]  WHERE   [ShiftId] = " + delete + "";
+                            string query = "DELETE FROM [Mst_Shift]  WHERE   [ShiftId] = " + loadedShiftId + "";
                             AccessDataBase.InsertData(query);
-                            give_back = 0;
+                            deleteResult = 0;
                         }
                         else
                         {
-                            give_back = TelreVo.BusinessObject.DeleteMst_Shift(delete);
+                            deleteResult = TelreVo.BusinessObject.DeleteMst_Shift(loadedShiftId);
 
                         }
                     }
-                    if (give_back == 0)
+                    if (deleteResult == 0)
                     {
                         MessageBox.Show(
                             Database.language.ToString() == "Simplified Chinese" ? "这条记录删除成功" :
@@ -743,28 +743,28 @@ namespace Zaltezo._7
                 if (end < start)
                 {
                     mid = mid.Subtract(start);
-                    TimeSpan e1 = mid.Add(end);
-                    e1 = e1.Add(TimeSpan.Parse("00:01:01"));
-                    txtShiftHours.Text = e1.ToString();
-                    string frtetghg = txtShiftHours.Text;
+                    TimeSpan duration = mid.Add(end);
+                    duration = duration.Add(TimeSpan.Parse("00:01:01"));
+                    txtShiftHours.Text = duration.ToString();
+                    string hoursText = txtShiftHours.Text;
                     // TimeSpan.ToString gives "hh:mm:ss". Dropping the last three characters
                     // leaves "hh:mm", the same format as the other time boxes. For example,
                     // 08:00:00 becomes "08:00".
-                    frtetghg = frtetghg.Remove(frtetghg.Length - 1);
-                    frtetghg = frtetghg.Remove(frtetghg.Length - 1);
-                    frtetghg = frtetghg.Remove(frtetghg.Length - 1);
-                    txtShiftHours.Text = frtetghg;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtShiftHours.Text = hoursText;
                 }
                 else
                 {
                     // Same-day shift: 09:00 to 17:30 gives 08:30:00, shown as "08:30".
-                    TimeSpan e2 = end.Subtract(start);
-                    txtShiftHours.Text = e2.ToString();
-                    string frtetg = txtShiftHours.Text;
-                    frtetg = frtetg.Remove(frtetg.Length - 1);
-                    frtetg = frtetg.Remove(frtetg.Length - 1);
-                    frtetg = frtetg.Remove(frtetg.Length - 1);
-                    txtShiftHours.Text = frtetg;
+                    TimeSpan duration = end.Subtract(start);
+                    txtShiftHours.Text = duration.ToString();
+                    string hoursText = txtShiftHours.Text;
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    hoursText = hoursText.Remove(hoursText.Length - 1);
+                    txtShiftHours.Text = hoursText;
                 }
             }
 

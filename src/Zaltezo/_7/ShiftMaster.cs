@@ -66,7 +66,7 @@ namespace Zaltezo._7
                     return;
                 }
 
-                DataTable dt = new DataTable();
+                DataTable halfDayShifts = new DataTable();
 
                 // The two back ends need different SQL. Access cannot select a constant without a
                 // FROM clause, so each constant row reads from a real table and uses "top 1" to
@@ -76,19 +76,19 @@ namespace Zaltezo._7
                     // A 'None' row with id 0 comes first, so a shift with no half-day shift still
                     // has an item to select. In the Access query this row comes from Mst_Shift
                     // itself, so it is only present when that table has at least one row.
-                    dt = AccessDataBase.GetDataTable("select top 1  0 as ShiftId, 'None' as ShiftCode from  Mst_Shift  union all   SELECT  ShiftId,ShiftCode  FROM   Mst_Shift  Order by ShiftId ");
+                    halfDayShifts = AccessDataBase.GetDataTable("select top 1  0 as ShiftId, 'None' as ShiftCode from  Mst_Shift  union all   SELECT  ShiftId,ShiftCode  FROM   Mst_Shift  Order by ShiftId ");
                 }
                 else
-                    dt = Database.ExecuteTextDataTable(Database.constr, "  select 0 as ShiftId, 'None' as ShiftCode  union all   SELECT  [ShiftId],[ShiftCode]  FROM [Mst_Shift]  Order by ShiftId   ");
+                    halfDayShifts = Database.ExecuteTextDataTable(Database.constr, "  select 0 as ShiftId, 'None' as ShiftCode  union all   SELECT  [ShiftId],[ShiftCode]  FROM [Mst_Shift]  Order by ShiftId   ");
                 // The rest of the load runs only when this list has rows. Under Access an empty
                 // Mst_Shift skips everything below.
-                if (dt.Rows.Count > 0)
+                if (halfDayShifts.Rows.Count > 0)
                 {
-                    cb_HalfDayShift.DataSource = dt;
-                    cb_HalfDayShift.ValueMember = dt.Columns[0].ToString();
-                    cb_HalfDayShift.DisplayMember = dt.Columns[1].ToString();
+                    cb_HalfDayShift.DataSource = halfDayShifts;
+                    cb_HalfDayShift.ValueMember = halfDayShifts.Columns[0].ToString();
+                    cb_HalfDayShift.DisplayMember = halfDayShifts.Columns[1].ToString();
 
-                    DataTable dt2 = new DataTable();
+                    DataTable secondOffTypes = new DataTable();
                     if (Database.dbtype == "MS ACCESS")
                     {
 
@@ -96,68 +96,68 @@ namespace Zaltezo._7
                         // The ids 1, 2 and 3 stand for None, Half and Full. Further down, the
                         // stored type name is matched to these ids as strings, so the ids and
                         // names here must stay in step with that mapping.
-                        string mdq = " select top 1 1 as IIWOTypeId,'None' as IIWOTypeName from mst_user  union all" +
+                        string weekOffTypeQuery = " select top 1 1 as IIWOTypeId,'None' as IIWOTypeName from mst_user  union all" +
                            "  select top 1 2 as IIWOTypeId,'Half' as IIWOTypeName  from mst_user union all" +
                            "  select  top 1 3 as IIWOTypeId,'Full' as IIWOTypeName   from mst_user   order by IIWOTypeId";
 
-                        dt2 = AccessDataBase.GetDataTable(mdq);
+                        secondOffTypes = AccessDataBase.GetDataTable(weekOffTypeQuery);
                     }
                     else
                     {
-                        dt2 = TelreVo.BusinessObject.Select_IIWOtypeList();
+                        secondOffTypes = TelreVo.BusinessObject.Select_IIWOtypeList();
 
                     }
 
-                    cb_SecondWeekOffType.DataSource = dt2;
-                    cb_SecondWeekOffType.ValueMember = dt2.Columns[0].ToString();
-                    cb_SecondWeekOffType.DisplayMember = dt2.Columns[1].ToString();
+                    cb_SecondWeekOffType.DataSource = secondOffTypes;
+                    cb_SecondWeekOffType.ValueMember = secondOffTypes.Columns[0].ToString();
+                    cb_SecondWeekOffType.DisplayMember = secondOffTypes.Columns[1].ToString();
 
-                    DataTable dt3 = new DataTable();
+                    DataTable firstOffDays = new DataTable();
                     if (Database.dbtype == "MS ACCESS")
                     {
                         // Day ids run from 1 for Sunday to 7 for Saturday, and 8 means None. The
                         // FirstOffDay mapping further down relies on this exact numbering.
-                        dt3 = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from mst_user union all select top 1 2 as DayId, 'Monday' as DayName   from mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from mst_user union all select  top 1 4 as DayId, 'Wednesday' as DayName  from mst_user union all select top 1 5 as DayId, 'Thursday' as DayName from mst_user union all select top 1  6 as DayId, 'Friday' as DayName  from mst_user union all select top 1 7 as DayId, 'Saturday' as DayName from mst_user union all select top 1  8 as DayId, 'None' as DayName from Mst_user  ");
+                        firstOffDays = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from mst_user union all select top 1 2 as DayId, 'Monday' as DayName   from mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from mst_user union all select  top 1 4 as DayId, 'Wednesday' as DayName  from mst_user union all select top 1 5 as DayId, 'Thursday' as DayName from mst_user union all select top 1  6 as DayId, 'Friday' as DayName  from mst_user union all select top 1 7 as DayId, 'Saturday' as DayName from mst_user union all select top 1  8 as DayId, 'None' as DayName from Mst_user  ");
                     }
                     else
-                        dt3 = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select top 1  8 as DayId, 'None' as DayName from Mst_user ");
+                        firstOffDays = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select top 1  8 as DayId, 'None' as DayName from Mst_user ");
                     // The data source is bound before SelectedValue is set further down. Assigning
                     // a value before binding would have no items to match against.
-                    cb_FirstWeekOff.DataSource = dt3;
-                    cb_FirstWeekOff.ValueMember = dt3.Columns[0].ToString();
-                    cb_FirstWeekOff.DisplayMember = dt3.Columns[1].ToString();
+                    cb_FirstWeekOff.DataSource = firstOffDays;
+                    cb_FirstWeekOff.ValueMember = firstOffDays.Columns[0].ToString();
+                    cb_FirstWeekOff.DisplayMember = firstOffDays.Columns[1].ToString();
 
-                    DataTable dt4 = new DataTable();
+                    DataTable secondOffDays = new DataTable();
                     if (Database.dbtype == "MS ACCESS")
                     {
                         // This is a separate table from the first-week-off list. If both combo
                         // boxes shared one DataTable, they would share one currency position, and
                         // choosing a day in one would move the other.
-                        dt4 = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from Mst_user union all select top 1 2 as DayId, 'Monday' as DayName  from Mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from Mst_user union all select top 1  4 as DayId, 'Wednesday' as DayName from Mst_user union all select top 1  5 as DayId, 'Thursday' as DayName from Mst_user union all select top 1 6 as DayId, 'Friday' as DayName  from Mst_user union all select top 1 7 as DayId, 'Saturday' as DayName  from Mst_user union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
+                        secondOffDays = AccessDataBase.GetDataTable("Select top 1  1 as DayId, 'Sunday' as DayName from Mst_user union all select top 1 2 as DayId, 'Monday' as DayName  from Mst_user union all select  top 1 3 as DayId, 'Tuesday' as DayName from Mst_user union all select top 1  4 as DayId, 'Wednesday' as DayName from Mst_user union all select top 1  5 as DayId, 'Thursday' as DayName from Mst_user union all select top 1 6 as DayId, 'Friday' as DayName  from Mst_user union all select top 1 7 as DayId, 'Saturday' as DayName  from Mst_user union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
                     }
                     else
-                        dt4 = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
-                    cb_SecondWeekOff.DataSource = dt4;
-                    cb_SecondWeekOff.ValueMember = dt4.Columns[0].ToString();
-                    cb_SecondWeekOff.DisplayMember = dt4.Columns[1].ToString();
+                        secondOffDays = Database.ExecuteTextDataTable(Database.constr, "Select 1 as DayId, 'Sunday' as DayName union all select 2 as DayId, 'Monday' as DayName union all select 3 as DayId, 'Tuesday' as DayName union all select 4 as DayId, 'Wednesday' as DayName union all select 5 as DayId, 'Thursday' as DayName union all select 6 as DayId, 'Friday' as DayName union all select 7 as DayId, 'Saturday' as DayName union all select  top 1 8 as DayId, 'None' as DayName from Mst_user ");
+                    cb_SecondWeekOff.DataSource = secondOffDays;
+                    cb_SecondWeekOff.ValueMember = secondOffDays.Columns[0].ToString();
+                    cb_SecondWeekOff.DisplayMember = secondOffDays.Columns[1].ToString();
 
-                    DataTable dt5 = new DataTable();
+                    DataTable shiftOptions = new DataTable();
                     if (Database.dbtype == "MS ACCESS")
                     {
                         // Under Access the time columns are read raw. Under SQL Server they pass
                         // through dbo.FmtTime and SalCalMode has nulls replaced by 0, so the text
                         // that reaches the boxes can differ between the two back ends.
-                        dt5 = AccessDataBase.GetDataTable("SELECT Earlyignore, MaxEarlyComming2,MaxLateGoing2,twoshiftinaday,Awaaslal,HLAasAAA,[DuplidatePunchMin],[MaxEarlyComming],[MaxLateGoing],[MinPresentForWO],[AWAasAAA],[OTFormula],[WorkHrCalc],[ShowPayroll],SalCalMode,AbsentonSinglePunch,shifttype,lunchdeduct  FROM mst_shift  where  shiftid=" + Convert.ToInt32(ID.ToString()) + " ");
+                        shiftOptions = AccessDataBase.GetDataTable("SELECT Earlyignore, MaxEarlyComming2,MaxLateGoing2,twoshiftinaday,Awaaslal,HLAasAAA,[DuplidatePunchMin],[MaxEarlyComming],[MaxLateGoing],[MinPresentForWO],[AWAasAAA],[OTFormula],[WorkHrCalc],[ShowPayroll],SalCalMode,AbsentonSinglePunch,shifttype,lunchdeduct  FROM mst_shift  where  shiftid=" + Convert.ToInt32(ID.ToString()) + " ");
                     }
                     else
-                        dt5 = Database.ExecuteTextDataTable(Database.constr, "SELECT  Earlyignore,MaxEarlyComming2,MaxLateGoing2,twoshiftinaday,Awaaslal,dbo.FmtTime([DuplidatePunchMin]) AS [DuplidatePunchMin],dbo.FmtTime([MaxEarlyComming]) AS [MaxEarlyComming],dbo.FmtTime([MaxLateGoing]) AS [MaxLateGoing],[MinPresentForWO],[AWAasAAA],[OTFormula],[WorkHrCalc],[ShowPayroll],isnull(SalCalMode,0)as SalCalMode,AbsentonSinglePunch,shifttype,lunchdeduct  FROM dbo.mst_shift  where  shiftid=" + Convert.ToInt32(ID.ToString()) + " ");
-                    if (dt5.Rows.Count > 0)
+                        shiftOptions = Database.ExecuteTextDataTable(Database.constr, "SELECT  Earlyignore,MaxEarlyComming2,MaxLateGoing2,twoshiftinaday,Awaaslal,dbo.FmtTime([DuplidatePunchMin]) AS [DuplidatePunchMin],dbo.FmtTime([MaxEarlyComming]) AS [MaxEarlyComming],dbo.FmtTime([MaxLateGoing]) AS [MaxLateGoing],[MinPresentForWO],[AWAasAAA],[OTFormula],[WorkHrCalc],[ShowPayroll],isnull(SalCalMode,0)as SalCalMode,AbsentonSinglePunch,shifttype,lunchdeduct  FROM dbo.mst_shift  where  shiftid=" + Convert.ToInt32(ID.ToString()) + " ");
+                    if (shiftOptions.Rows.Count > 0)
                     {
                         try
                         {
                             // Only the exact text "1" ticks the box. A column that reads back as
                             // "True" would leave it unticked.
-                            if (dt5.Rows[0]["Earlyignore"].ToString() == "1")
+                            if (shiftOptions.Rows[0]["Earlyignore"].ToString() == "1")
                             {
                                 chkEarlyignore.Checked = true;
                             }
@@ -171,8 +171,8 @@ namespace Zaltezo._7
                         }
                         try
                         {
-                            txtmaxearly2.Text = dt5.Rows[0]["MaxEarlyComming2"].ToString();
-                            txtmaxrate2.Text = dt5.Rows[0]["MaxLateGoing2"].ToString();
+                            txtmaxearly2.Text = shiftOptions.Rows[0]["MaxEarlyComming2"].ToString();
+                            txtmaxrate2.Text = shiftOptions.Rows[0]["MaxLateGoing2"].ToString();
                             // The value is padded to five characters for the mask. For example, a
                             // four-character value "9.30" becomes "09.30".
                             if (txtmaxearly2.Text.Length == 4)
@@ -181,7 +181,7 @@ namespace Zaltezo._7
                             }
                             // This reads MaxLateGoing2 a second time. The value is the same as the
                             // assignment just above.
-                            txtmaxrate2.Text = dt5.Rows[0]["MaxLateGoing2"].ToString();
+                            txtmaxrate2.Text = shiftOptions.Rows[0]["MaxLateGoing2"].ToString();
                             if (txtmaxrate2.Text.Length == 4)
                             {
                                 txtmaxrate2.Text = "0" + txtmaxrate2.Text;
@@ -195,7 +195,7 @@ namespace Zaltezo._7
                             txtmaxrate2.Text = "00.00";
                         }
 
-                        if (dt5.Rows[0]["twoshiftinaday"].ToString().Trim() == "1")
+                        if (shiftOptions.Rows[0]["twoshiftinaday"].ToString().Trim() == "1")
                         {
                             checkBox_Enable2shift.Checked = true;
                         }
@@ -207,34 +207,34 @@ namespace Zaltezo._7
                         // The stored value is used directly as a list position. A value outside
                         // the combo box's item range throws, and the outer catch then skips the
                         // rest of the load.
-                        comboBox1.SelectedIndex = int.Parse(dt5.Rows[0]["twoshiftinaday"].ToString().Trim());
-                        txtRemoveDuplicatePunch.Text = dt5.Rows[0]["DuplidatePunchMin"].ToString();
+                        comboBox1.SelectedIndex = int.Parse(shiftOptions.Rows[0]["twoshiftinaday"].ToString().Trim());
+                        txtRemoveDuplicatePunch.Text = shiftOptions.Rows[0]["DuplidatePunchMin"].ToString();
                         if (txtRemoveDuplicatePunch.Text.Length == 4)
                         {
                             txtRemoveDuplicatePunch.Text = "0" + txtRemoveDuplicatePunch.Text;
                         }
-                        txtMaxEarlyHrsAllow.Text = dt5.Rows[0]["MaxEarlyComming"].ToString();
+                        txtMaxEarlyHrsAllow.Text = shiftOptions.Rows[0]["MaxEarlyComming"].ToString();
                         if (txtMaxEarlyHrsAllow.Text.Length == 4)
                         {
                             txtMaxEarlyHrsAllow.Text = "0" + txtMaxEarlyHrsAllow.Text;
                         }
-                        txtOverTimeAllow.Text = dt5.Rows[0]["MaxLateGoing"].ToString();
+                        txtOverTimeAllow.Text = shiftOptions.Rows[0]["MaxLateGoing"].ToString();
                         if (txtOverTimeAllow.Text.Length == 4)
                         {
                             txtOverTimeAllow.Text = "0" + txtOverTimeAllow.Text;
                         }
-                        txtNoOfPresentForWeek.Text = dt5.Rows[0]["MinPresentForWO"].ToString();
+                        txtNoOfPresentForWeek.Text = shiftOptions.Rows[0]["MinPresentForWO"].ToString();
                         // bool.Parse accepts only "True" or "False", ignoring case. A stored 0 or
                         // 1 throws here, and the rest of the load is abandoned.
-                        checkBox_AAA.Checked = bool.Parse(dt5.Rows[0]["AWAasAAA"].ToString());
+                        checkBox_AAA.Checked = bool.Parse(shiftOptions.Rows[0]["AWAasAAA"].ToString());
                         try
                         {
 
                             // This result is always overwritten by the next line, so only a value
                             // that reads back as "True" leaves the box ticked. A stored "1" ends
                             // up unticked.
-                            checkBox_L_WO_L.Checked = dt5.Rows[0]["HLAasAAA"].ToString().Trim() == "1" ? true : false;
-                            checkBox_L_WO_L.Checked = dt5.Rows[0]["HLAasAAA"].ToString().Trim() == "True" ? true : false;
+                            checkBox_L_WO_L.Checked = shiftOptions.Rows[0]["HLAasAAA"].ToString().Trim() == "1" ? true : false;
+                            checkBox_L_WO_L.Checked = shiftOptions.Rows[0]["HLAasAAA"].ToString().Trim() == "True" ? true : false;
                         }
                         catch (Exception)
                         {
@@ -243,19 +243,19 @@ namespace Zaltezo._7
                         }
                         // OTFormula values 1 to 3 each select one radio button. Any other value
                         // leaves the previous shift's choice in place.
-                        if (int.Parse(dt5.Rows[0]["OTFormula"].ToString()) == 1)
+                        if (int.Parse(shiftOptions.Rows[0]["OTFormula"].ToString()) == 1)
                         {
                             rb_OTCal1.Checked = true;
                             rb_OTCal2.Checked = false;
                             rb_OTCal3.Checked = false;
                         }
-                        else if (int.Parse(dt5.Rows[0]["OTFormula"].ToString()) == 2)
+                        else if (int.Parse(shiftOptions.Rows[0]["OTFormula"].ToString()) == 2)
                         {
                             rb_OTCal2.Checked = true;
                             rb_OTCal1.Checked = false;
                             rb_OTCal3.Checked = false;
                         }
-                        else if (int.Parse(dt5.Rows[0]["OTFormula"].ToString()) == 3)
+                        else if (int.Parse(shiftOptions.Rows[0]["OTFormula"].ToString()) == 3)
                         {
                             rb_OTCal3.Checked = true;
                             rb_OTCal2.Checked = false;
@@ -265,21 +265,21 @@ namespace Zaltezo._7
                         // In this mapping 1 is all in/out pairs, 2 is first in/last out, and 3 is
                         // first in/last out with lunch. Other values leave the previous choice
                         // unchanged.
-                        if (int.Parse(dt5.Rows[0]["WorkHrCalc"].ToString()) == 1)
+                        if (int.Parse(shiftOptions.Rows[0]["WorkHrCalc"].ToString()) == 1)
                         {
                             rb_CalFirstInLastOut.Checked = false;
                             rb_CalFirstInLastOutWithLunch.Checked = false;
                             rb_CalAllInOut.Checked = true;
 
                         }
-                        else if (int.Parse(dt5.Rows[0]["WorkHrCalc"].ToString()) == 2)
+                        else if (int.Parse(shiftOptions.Rows[0]["WorkHrCalc"].ToString()) == 2)
                         {
                             rb_CalFirstInLastOut.Checked = true;
                             rb_CalFirstInLastOutWithLunch.Checked = false;
                             rb_CalAllInOut.Checked = false;
 
                         }
-                        else if (int.Parse(dt5.Rows[0]["WorkHrCalc"].ToString()) == 3)
+                        else if (int.Parse(shiftOptions.Rows[0]["WorkHrCalc"].ToString()) == 3)
                         {
                             rb_CalFirstInLastOutWithLunch.Checked = true;
                             rb_CalFirstInLastOut.Checked = false;
@@ -288,12 +288,12 @@ namespace Zaltezo._7
                         }
                         // The single-punch setting is shown as the combo box's text, not as a
                         // selected item. Values other than 1 or 2 blank it out.
-                        if (dt5.Rows[0]["AbsentonSinglePunch"].ToString() == "1")
+                        if (shiftOptions.Rows[0]["AbsentonSinglePunch"].ToString() == "1")
                         {
                             checkBox_AbsentOnSinglePunch.Text = "Absent On Single Punch";
 
                         }
-                        else if (dt5.Rows[0]["AbsentonSinglePunch"].ToString() == "2")
+                        else if (shiftOptions.Rows[0]["AbsentonSinglePunch"].ToString() == "2")
                         {
                             checkBox_AbsentOnSinglePunch.Text = "HalfDay On Single Punch";
 
@@ -305,7 +305,7 @@ namespace Zaltezo._7
                         }
 
                         // The lunchdeduct column drives chkpunch.
-                        if (dt5.Rows[0]["lunchdeduct"].ToString() == "1")
+                        if (shiftOptions.Rows[0]["lunchdeduct"].ToString() == "1")
                         {
                             chkpunch.Checked = true;
                         }
@@ -315,138 +315,138 @@ namespace Zaltezo._7
                         }
                     }
 
-                    DataTable dt1 = new DataTable();
+                    DataTable shiftDetails = new DataTable();
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string davb = " select [ShiftId],[ShiftCode],[ShiftName],[StartTime],[EndTime],[ShiftDuration],[Break1Begun],[Break1End],[Break1Duration],[Break2Begun],[Break2End],[Break2Duration],LunchBegun, LunchEnd,LunchDur" +
+                        string shiftQuery = " select [ShiftId],[ShiftCode],[ShiftName],[StartTime],[EndTime],[ShiftDuration],[Break1Begun],[Break1End],[Break1Duration],[Break2Begun],[Break2End],[Break2Duration],LunchBegun, LunchEnd,LunchDur" +
                              " from mst_shift" +
                              " WHERE" +
                              "   [ShiftId] = " + Convert.ToInt32(ID.ToString()) + "" +
                              " ORDER BY [ShiftId]";
 
-                        dt1 = AccessDataBase.GetDataTable(davb);
+                        shiftDetails = AccessDataBase.GetDataTable(shiftQuery);
                     }
                     else
-                        dt1 = TelreVo.BusinessObject.SelectMst_Shift(Convert.ToInt32(ID.ToString()));
-                    if (dt1.Rows.Count > 0)
+                        shiftDetails = TelreVo.BusinessObject.SelectMst_Shift(Convert.ToInt32(ID.ToString()));
+                    if (shiftDetails.Rows.Count > 0)
                     {
 
 
-                        DataTable dt6 = new DataTable();
+                        DataTable weekOffSettings = new DataTable();
                         if (Database.dbtype == "MS ACCESS")
                         {
                             // This query concatenates the integer ID into the SQL. Under SQL
                             // Server it does not go through the FmtTime formatting used above.
-                            dt6 = AccessDataBase.GetDataTable("Select FirstOffDay,SecondOffDaytype,SecondOffDay,HalfDayShiftID,SecondWeekOffDays from Mst_shift where shiftid=" + ID.ToString() + " ");
+                            weekOffSettings = AccessDataBase.GetDataTable("Select FirstOffDay,SecondOffDaytype,SecondOffDay,HalfDayShiftID,SecondWeekOffDays from Mst_shift where shiftid=" + ID.ToString() + " ");
                         }
                         else
-                            dt6 = Database.ExecuteTextDataTable(Database.constr, "Select FirstOffDay,SecondOffDaytype,SecondOffDay,HalfDayShiftID,SecondWeekOffDays from Mst_shift where shiftid=" + ID.ToString() + " ");
-                        if (dt6.Rows.Count > 0)
+                            weekOffSettings = Database.ExecuteTextDataTable(Database.constr, "Select FirstOffDay,SecondOffDaytype,SecondOffDay,HalfDayShiftID,SecondWeekOffDays from Mst_shift where shiftid=" + ID.ToString() + " ");
+                        if (weekOffSettings.Rows.Count > 0)
                         {
                             // Day names are stored as text and converted to the list's ids as
                             // strings. An unrecognised or differently cased name leaves the
                             // previous selection in place.
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Sunday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Sunday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "1";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Monday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Monday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "2";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Tuesday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Tuesday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "3";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Wednesday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Wednesday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "4";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Thursday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Thursday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "5";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Friday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Friday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "6";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "Saturday")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "Saturday")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "7";
                             }
-                            if (dt6.Rows[0]["FirstOffDay"].ToString().Trim() == "None")
+                            if (weekOffSettings.Rows[0]["FirstOffDay"].ToString().Trim() == "None")
                             {
                                 this.cb_FirstWeekOff.SelectedValue = "8";
                             }
 
 
-                            if (dt6.Rows[0]["SecondOffDayType"].ToString().Trim() == "None")
+                            if (weekOffSettings.Rows[0]["SecondOffDayType"].ToString().Trim() == "None")
                             {
                                 this.cb_SecondWeekOffType.SelectedValue = "1";
                             }
-                            if (dt6.Rows[0]["SecondOffDayType"].ToString().Trim() == "Half")
+                            if (weekOffSettings.Rows[0]["SecondOffDayType"].ToString().Trim() == "Half")
                             {
                                 this.cb_SecondWeekOffType.SelectedValue = "2";
                             }
-                            if (dt6.Rows[0]["SecondOffDayType"].ToString().Trim() == "Full")
+                            if (weekOffSettings.Rows[0]["SecondOffDayType"].ToString().Trim() == "Full")
                             {
                                 this.cb_SecondWeekOffType.SelectedValue = "3";
                             }
 
                             // A stored value of "3" is accepted as well as the name "Full", and
                             // both select the Full item.
-                            if (dt6.Rows[0]["SecondOffDayType"].ToString().Trim() == "3")
+                            if (weekOffSettings.Rows[0]["SecondOffDayType"].ToString().Trim() == "3")
                             {
                                 this.cb_SecondWeekOffType.SelectedValue = "3";
                             }
                             // The HalfDayShiftId is matched against the half-day list's ShiftId
                             // column. An id that is not in that list leaves the selection
                             // unchanged.
-                            this.cb_HalfDayShift.SelectedValue = dt6.Rows[0]["HalfDayShiftId"].ToString();
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Sunday")
+                            this.cb_HalfDayShift.SelectedValue = weekOffSettings.Rows[0]["HalfDayShiftId"].ToString();
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Sunday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "1";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Monday")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Monday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "2";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Tuesday")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Tuesday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "3";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Wednesday")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Wednesday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "4";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Thursday")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Thursday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "5";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Friday")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Friday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "6";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "Saturday")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "Saturday")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "7";
                             }
-                            if (dt6.Rows[0]["SecondOffDay"].ToString().Trim() == "None")
+                            if (weekOffSettings.Rows[0]["SecondOffDay"].ToString().Trim() == "None")
                             {
                                 this.cb_SecondWeekOff.SelectedValue = "8";
                             }
 
                         }
-                        // This reads dt6.Rows[0] even when dt6 came back empty. That case throws,
+                        // This reads weekOffSettings.Rows[0] even when weekOffSettings came back empty. That case throws,
                         // and the outer catch ends the load here.
                         string[] split = null;
                         // The column holds a comma-separated list of week numbers from 1 to 5, for
                         // example "2,4", which ticks the 2nd and 4th boxes.
-                        if (!dt6.Rows[0]["SecondWeekOffDays"].ToString().Trim().Equals(""))
+                        if (!weekOffSettings.Rows[0]["SecondWeekOffDays"].ToString().Trim().Equals(""))
                         {
                             try
                             {
-                                string secondWO = dt6.Rows[0]["SecondWeekOffDays"].ToString().Trim();
+                                string secondWO = weekOffSettings.Rows[0]["SecondWeekOffDays"].ToString().Trim();
                                 secondWO = secondWO.Trim();
 
                                 split = secondWO.Split(',');
@@ -499,113 +499,113 @@ namespace Zaltezo._7
                         // padding.
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            this.txtShiftCode.Text = dt1.Rows[0]["ShiftCode"].ToString();
-                            this.txtShiftName.Text = dt1.Rows[0]["ShiftName"].ToString();
-                            if (dt1.Rows[0]["StartTime"].ToString().Length == 4)
+                            this.txtShiftCode.Text = shiftDetails.Rows[0]["ShiftCode"].ToString();
+                            this.txtShiftName.Text = shiftDetails.Rows[0]["ShiftName"].ToString();
+                            if (shiftDetails.Rows[0]["StartTime"].ToString().Length == 4)
                             {
-                                this.txtStartTimee.Text = ("0" + dt1.Rows[0]["StartTime"].ToString()).Replace(".", ":");
+                                this.txtStartTimee.Text = ("0" + shiftDetails.Rows[0]["StartTime"].ToString()).Replace(".", ":");
                             }
                             else
                             {
-                                this.txtStartTimee.Text = dt1.Rows[0]["StartTime"].ToString().Replace(".", ":");
+                                this.txtStartTimee.Text = shiftDetails.Rows[0]["StartTime"].ToString().Replace(".", ":");
                             }
-                            if (dt1.Rows[0]["EndTime"].ToString().Length == 4)
+                            if (shiftDetails.Rows[0]["EndTime"].ToString().Length == 4)
                             {
-                                this.txtEndTimee.Text = ("0" + dt1.Rows[0]["EndTime"].ToString()).Replace(".", ":");
-                            }
-                            else
-                            {
-                                this.txtEndTimee.Text = dt1.Rows[0]["EndTime"].ToString().Replace(".", ":");
-                            }
-                            if (dt1.Rows[0]["ShiftDuration"].ToString().Length == 4)
-                            {
-                                this.txtShiftHours.Text = ("0" + dt1.Rows[0]["ShiftDuration"].ToString()).Replace(".", ":");
+                                this.txtEndTimee.Text = ("0" + shiftDetails.Rows[0]["EndTime"].ToString()).Replace(".", ":");
                             }
                             else
                             {
-                                this.txtShiftHours.Text = dt1.Rows[0]["ShiftDuration"].ToString().Replace(".", ":");
+                                this.txtEndTimee.Text = shiftDetails.Rows[0]["EndTime"].ToString().Replace(".", ":");
+                            }
+                            if (shiftDetails.Rows[0]["ShiftDuration"].ToString().Length == 4)
+                            {
+                                this.txtShiftHours.Text = ("0" + shiftDetails.Rows[0]["ShiftDuration"].ToString()).Replace(".", ":");
+                            }
+                            else
+                            {
+                                this.txtShiftHours.Text = shiftDetails.Rows[0]["ShiftDuration"].ToString().Replace(".", ":");
                             }
 
 
                             // TimeSpan.Parse throws on an empty or malformed value, which abandons
                             // the rest of the load, including the code-box disabling and break
                             // toggles below.
-                            txtBegin1Time.Text = TimeSpan.Parse(dt1.Rows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString(@"hh\:mm");
-                            txtEnd1Time.Text = TimeSpan.Parse(dt1.Rows[0]["Break1End"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); ;
-                            txtHrs1.Text = TimeSpan.Parse(dt1.Rows[0]["Break1Duration"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); 
+                            txtBegin1Time.Text = TimeSpan.Parse(shiftDetails.Rows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString(@"hh\:mm");
+                            txtEnd1Time.Text = TimeSpan.Parse(shiftDetails.Rows[0]["Break1End"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); ;
+                            txtHrs1.Text = TimeSpan.Parse(shiftDetails.Rows[0]["Break1Duration"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); 
 
-                            txtBegin2Time.Text = TimeSpan.Parse(dt1.Rows[0]["Break2Begun"].ToString().Replace(".", ":")).ToString(@"hh\:mm");
-                            txtEnd2Time.Text = TimeSpan.Parse(dt1.Rows[0]["Break2End"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); ;
-                            txtHrs2.Text = TimeSpan.Parse(dt1.Rows[0]["Break2Duration"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); 
+                            txtBegin2Time.Text = TimeSpan.Parse(shiftDetails.Rows[0]["Break2Begun"].ToString().Replace(".", ":")).ToString(@"hh\:mm");
+                            txtEnd2Time.Text = TimeSpan.Parse(shiftDetails.Rows[0]["Break2End"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); ;
+                            txtHrs2.Text = TimeSpan.Parse(shiftDetails.Rows[0]["Break2Duration"].ToString().Replace(".", ":")).ToString(@"hh\:mm"); 
                         }
 
                         else
                         {
-                            this.txtShiftCode.Text = dt1.Rows[0]["ShiftCode"].ToString();
-                            this.txtShiftName.Text = dt1.Rows[0]["ShiftName"].ToString();
-                            if (dt1.Rows[0]["StartTime"].ToString().Length == 4)
+                            this.txtShiftCode.Text = shiftDetails.Rows[0]["ShiftCode"].ToString();
+                            this.txtShiftName.Text = shiftDetails.Rows[0]["ShiftName"].ToString();
+                            if (shiftDetails.Rows[0]["StartTime"].ToString().Length == 4)
                             {
-                                this.txtStartTimee.Text = ("0" + dt1.Rows[0]["StartTime"].ToString()).Replace(".", ":");
+                                this.txtStartTimee.Text = ("0" + shiftDetails.Rows[0]["StartTime"].ToString()).Replace(".", ":");
                             }
                             else
                             {
-                                this.txtStartTimee.Text = dt1.Rows[0]["StartTime"].ToString().Replace(".", ":");
+                                this.txtStartTimee.Text = shiftDetails.Rows[0]["StartTime"].ToString().Replace(".", ":");
                             }
-                            if (dt1.Rows[0]["EndTime"].ToString().Length == 4)
+                            if (shiftDetails.Rows[0]["EndTime"].ToString().Length == 4)
                             {
-                                this.txtEndTimee.Text = ("0" + dt1.Rows[0]["EndTime"].ToString()).Replace(".", ":");
+                                this.txtEndTimee.Text = ("0" + shiftDetails.Rows[0]["EndTime"].ToString()).Replace(".", ":");
                             }
                             else
                             {
-                                this.txtEndTimee.Text = dt1.Rows[0]["EndTime"].ToString().Replace(".", ":");
+                                this.txtEndTimee.Text = shiftDetails.Rows[0]["EndTime"].ToString().Replace(".", ":");
                             }
 
 
                             // This value is overwritten by the branch just below. It only matters
                             // if the branch condition itself throws.
-                            txtShiftHours.Text = dt1.Rows[0]["ShiftDuration"].ToString();
-                            if (dt1.Rows[0]["ShiftDuration"].ToString().Length == 4)
+                            txtShiftHours.Text = shiftDetails.Rows[0]["ShiftDuration"].ToString();
+                            if (shiftDetails.Rows[0]["ShiftDuration"].ToString().Length == 4)
                             {
-                                txtShiftHours.Text = "0" + dt1.Rows[0]["ShiftDuration"].ToString();
+                                txtShiftHours.Text = "0" + shiftDetails.Rows[0]["ShiftDuration"].ToString();
                             }
                             else
                             {
-                                txtShiftHours.Text = dt1.Rows[0]["ShiftDuration"].ToString();
+                                txtShiftHours.Text = shiftDetails.Rows[0]["ShiftDuration"].ToString();
                             }
-                            if (dt1.Rows[0]["Break1Begun"].ToString().Length == 4)
+                            if (shiftDetails.Rows[0]["Break1Begun"].ToString().Length == 4)
                             {
-                                this.txtBegin1Time.Text = "0" + dt1.Rows[0]["Break1Begun"].ToString();
+                                this.txtBegin1Time.Text = "0" + shiftDetails.Rows[0]["Break1Begun"].ToString();
                             }
                             else
                             {
-                                this.txtBegin1Time.Text = dt1.Rows[0]["Break1Begun"].ToString();
+                                this.txtBegin1Time.Text = shiftDetails.Rows[0]["Break1Begun"].ToString();
                             }
-                            if (dt1.Rows[0]["Break1End"].ToString().Length == 4)
+                            if (shiftDetails.Rows[0]["Break1End"].ToString().Length == 4)
                             {
-                                this.txtEnd1Time.Text = "0" + dt1.Rows[0]["Break1End"].ToString();
+                                this.txtEnd1Time.Text = "0" + shiftDetails.Rows[0]["Break1End"].ToString();
                             }
                             else
                             {
-                                this.txtEnd1Time.Text = dt1.Rows[0]["Break1End"].ToString();
+                                this.txtEnd1Time.Text = shiftDetails.Rows[0]["Break1End"].ToString();
                             }
-                            if (dt1.Rows[0]["Break2Begun"].ToString().Length == 4)
+                            if (shiftDetails.Rows[0]["Break2Begun"].ToString().Length == 4)
                             {
-                                this.txtBegin2Time.Text = "0" + dt1.Rows[0]["Break2Begun"].ToString();
+                                this.txtBegin2Time.Text = "0" + shiftDetails.Rows[0]["Break2Begun"].ToString();
                             }
                             else
                             {
-                                this.txtBegin2Time.Text = dt1.Rows[0]["Break2Begun"].ToString();
+                                this.txtBegin2Time.Text = shiftDetails.Rows[0]["Break2Begun"].ToString();
                             }
-                            if (dt1.Rows[0]["Break2End"].ToString().Length == 4)
+                            if (shiftDetails.Rows[0]["Break2End"].ToString().Length == 4)
                             {
-                                this.txtEnd2Time.Text = "0" + dt1.Rows[0]["Break2End"].ToString();
+                                this.txtEnd2Time.Text = "0" + shiftDetails.Rows[0]["Break2End"].ToString();
                             }
                             else
                             {
-                                this.txtEnd2Time.Text = dt1.Rows[0]["Break2End"].ToString();
+                                this.txtEnd2Time.Text = shiftDetails.Rows[0]["Break2End"].ToString();
                             }
-                            this.txtHrs1.Text = dt1.Rows[0]["Break1Duration"].ToString();
-                            this.txtHrs2.Text = dt1.Rows[0]["Break2Duration"].ToString();
+                            this.txtHrs1.Text = shiftDetails.Rows[0]["Break1Duration"].ToString();
+                            this.txtHrs2.Text = shiftDetails.Rows[0]["Break2Duration"].ToString();
                         }
                         // The code field is locked once an existing shift is shown, which stops
                         // the loaded shift's code from being edited.
