@@ -276,7 +276,7 @@ namespace Zaltezo._7
         {
             try
             {
-                DataTable query = null;
+                DataTable settings = null;
                 // The database type is matched as an exact string, so only the literal "MS ACCESS"
                 // takes the Access path. Every other value uses the application connection.
                 if (Database.dbtype == "MS ACCESS")
@@ -284,10 +284,10 @@ namespace Zaltezo._7
                     try
                     {
                         string q = @" SELECT COUNT(*) FROM INFORMATION_SCHEMA.TABLES WHERE TABLE_NAME = 'Api_TableName' ";
-                        query = AccessDataBase.GetDataTable(q);
-                        if (query == null)
+                        settings = AccessDataBase.GetDataTable(q);
+                        if (settings == null)
                         {
-                            query = AccessDataBase.GetDataTable(" SELECT * FROM Api_TableName ");
+                            settings = AccessDataBase.GetDataTable(" SELECT * FROM Api_TableName ");
                         }
                     }
                     catch (Exception ex)
@@ -300,7 +300,7 @@ namespace Zaltezo._7
                     {
                         // Reads every column. Each stored setting is then looked up by its exact
                         // column name below.
-                        query = Database.ExecuteTextDataTable(Database._WF_APPLICATION, " SELECT * FROM Api_TableName ");
+                        settings = Database.ExecuteTextDataTable(Database._WF_APPLICATION, " SELECT * FROM Api_TableName ");
                     }
                     catch (Exception ex)
                     {
@@ -310,131 +310,131 @@ namespace Zaltezo._7
                 {
                     // Only row 0 is used, and any further rows are ignored. A missing table, a
                     // null result or an empty table leaves every control at its Load defaults.
-                    if (query != null && query.Rows.Count > 0)
+                    if (settings != null && settings.Rows.Count > 0)
                     {
                         // Columns are read by name, one at a time. If a column is missing, the
                         // lookup throws and the outer catch ends the load part-way. Controls
                         // assigned before that column keep their loaded values, and every later
                         // one keeps its default.
-                        txtURL.Text = query.Rows[0]["Url"].ToString();
+                        txtURL.Text = settings.Rows[0]["Url"].ToString();
                         // Setting Text on the DropDownList combo selects a matching item. It is
                         // not a free-form assignment.
-                        cmbMethod.Text = query.Rows[0]["Type"].ToString();
+                        cmbMethod.Text = settings.Rows[0]["Type"].ToString();
                         // A checkbox is cleared only when the stored text is exactly "False".
                         // Every other value leaves it checked: "True", "1", lowercase "false", and
                         // a DB null, which ToString turns into an empty string. For example, a
                         // null DevicesId column shows the box ticked.
-                        chkDevicesId.Checked = query.Rows[0]["DevicesId"].ToString() == "False" ? false : true;
-                        chktxtempcode.Checked = query.Rows[0]["EmpCode"].ToString() == "False" ? false : true;
-                        chkEnrollmentId.Checked = query.Rows[0]["EnrollmentId"].ToString() == "False" ? false : true;
-                        chkPunchMode.Checked = query.Rows[0]["PunchMode"].ToString() == "False" ? false : true;
-                        chkSerialNo.Checked = query.Rows[0]["SerialNo"].ToString() == "False" ? false : true;
-                        chkPunchDateAndTime.Checked = query.Rows[0]["PunchDateAndTime"].ToString() == "False" ? false : true;
-                        chkPunchDate.Checked = query.Rows[0]["PunchDate"].ToString() == "False" ? false : true;
-                        chkSystemDate.Checked = query.Rows[0]["SystemDate"].ToString() == "False" ? false : true;
+                        chkDevicesId.Checked = settings.Rows[0]["DevicesId"].ToString() == "False" ? false : true;
+                        chktxtempcode.Checked = settings.Rows[0]["EmpCode"].ToString() == "False" ? false : true;
+                        chkEnrollmentId.Checked = settings.Rows[0]["EnrollmentId"].ToString() == "False" ? false : true;
+                        chkPunchMode.Checked = settings.Rows[0]["PunchMode"].ToString() == "False" ? false : true;
+                        chkSerialNo.Checked = settings.Rows[0]["SerialNo"].ToString() == "False" ? false : true;
+                        chkPunchDateAndTime.Checked = settings.Rows[0]["PunchDateAndTime"].ToString() == "False" ? false : true;
+                        chkPunchDate.Checked = settings.Rows[0]["PunchDate"].ToString() == "False" ? false : true;
+                        chkSystemDate.Checked = settings.Rows[0]["SystemDate"].ToString() == "False" ? false : true;
                         // Text fields show DB nulls as empty strings, so a null value cannot be
                         // told apart from a saved empty value.
-                        txtDevicesId.Text = query.Rows[0]["txtDevicesId"].ToString();
-                        txtEmployeeCode.Text = query.Rows[0]["txtEmployeeCode"].ToString();
-                        txtEnrollmentId.Text = query.Rows[0]["txtEnrollmentId"].ToString();
+                        txtDevicesId.Text = settings.Rows[0]["txtDevicesId"].ToString();
+                        txtEmployeeCode.Text = settings.Rows[0]["txtEmployeeCode"].ToString();
+                        txtEnrollmentId.Text = settings.Rows[0]["txtEnrollmentId"].ToString();
                         // Only the values IN, OUT and IN_OUT can be selected here. txtPunchMode is
                         // a separate free-text column, loaded later.
-                        cmbPunchMode.Text = query.Rows[0]["cmbPunchMode"].ToString();
-                        txtSerialNo.Text = query.Rows[0]["txtSerialNo"].ToString();
-                        txtPunchDateAndTime.Text = query.Rows[0]["txtPunchDateAndTime"].ToString();
-                        txtPunchDate.Text = query.Rows[0]["txtPunchDate"].ToString();
-                        txtSystemDate.Text = query.Rows[0]["txtSystemDate"].ToString();
+                        cmbPunchMode.Text = settings.Rows[0]["cmbPunchMode"].ToString();
+                        txtSerialNo.Text = settings.Rows[0]["txtSerialNo"].ToString();
+                        txtPunchDateAndTime.Text = settings.Rows[0]["txtPunchDateAndTime"].ToString();
+                        txtPunchDate.Text = settings.Rows[0]["txtPunchDate"].ToString();
+                        txtSystemDate.Text = settings.Rows[0]["txtSystemDate"].ToString();
                         // These format strings are loaded verbatim. They are not checked against
                         // the date fields here.
-                        txtFormatPDT.Text = query.Rows[0]["txtFormatPDT"].ToString();
-                        txtFormatPD.Text = query.Rows[0]["txtFormatPD"].ToString();
+                        txtFormatPDT.Text = settings.Rows[0]["txtFormatPDT"].ToString();
+                        txtFormatPD.Text = settings.Rows[0]["txtFormatPD"].ToString();
                         // The six query-parameter rows follow one pattern. Column ParamsN feeds
                         // the checkbox, and ParamsKeyN, ParamsValueN and ParamsDescriptionN feed
                         // the text boxes, with N running from 1 to 6. A seventh row would need
                         // four new columns plus new controls.
-                        chkParams1.Checked = query.Rows[0]["Params1"].ToString() == "False" ? false : true;
-                        txtParamsKey1.Text = query.Rows[0]["ParamsKey1"].ToString();
-                        txtParamsValue1.Text = query.Rows[0]["ParamsValue1"].ToString();
-                        txtParamsDescription1.Text = query.Rows[0]["ParamsDescription1"].ToString();
-                        chkParams2.Checked = query.Rows[0]["Params2"].ToString() == "False" ? false : true;
-                        txtParamsKey2.Text = query.Rows[0]["ParamsKey2"].ToString();
-                        txtParamsValue2.Text = query.Rows[0]["ParamsValue2"].ToString();
-                        txtParamsDescription2.Text = query.Rows[0]["ParamsDescription2"].ToString();
-                        chkParams3.Checked = query.Rows[0]["Params3"].ToString() == "False" ? false : true;
-                        txtParamsKey3.Text = query.Rows[0]["ParamsKey3"].ToString();
-                        txtParamsValue3.Text = query.Rows[0]["ParamsValue3"].ToString();
-                        txtParamsDescription3.Text = query.Rows[0]["ParamsDescription3"].ToString();
-                        chkParams4.Checked = query.Rows[0]["Params4"].ToString() == "False" ? false : true;
-                        txtParamsKey4.Text = query.Rows[0]["ParamsKey4"].ToString();
-                        txtParamsValue4.Text = query.Rows[0]["ParamsValue4"].ToString();
-                        txtParamsDescription4.Text = query.Rows[0]["ParamsDescription4"].ToString();
-                        chkParams5.Checked = query.Rows[0]["Params5"].ToString() == "False" ? false : true;
-                        txtParamsKey5.Text = query.Rows[0]["ParamsKey5"].ToString();
-                        txtParamsValue5.Text = query.Rows[0]["ParamsValue5"].ToString();
-                        txtParamsDescription5.Text = query.Rows[0]["ParamsDescription5"].ToString();
-                        chkParams6.Checked = query.Rows[0]["Params6"].ToString() == "False" ? false : true;
-                        txtParamsKey6.Text = query.Rows[0]["ParamsKey6"].ToString();
-                        txtParamsValue6.Text = query.Rows[0]["ParamsValue6"].ToString();
-                        txtParamsDescription6.Text = query.Rows[0]["ParamsDescription6"].ToString();
+                        chkParams1.Checked = settings.Rows[0]["Params1"].ToString() == "False" ? false : true;
+                        txtParamsKey1.Text = settings.Rows[0]["ParamsKey1"].ToString();
+                        txtParamsValue1.Text = settings.Rows[0]["ParamsValue1"].ToString();
+                        txtParamsDescription1.Text = settings.Rows[0]["ParamsDescription1"].ToString();
+                        chkParams2.Checked = settings.Rows[0]["Params2"].ToString() == "False" ? false : true;
+                        txtParamsKey2.Text = settings.Rows[0]["ParamsKey2"].ToString();
+                        txtParamsValue2.Text = settings.Rows[0]["ParamsValue2"].ToString();
+                        txtParamsDescription2.Text = settings.Rows[0]["ParamsDescription2"].ToString();
+                        chkParams3.Checked = settings.Rows[0]["Params3"].ToString() == "False" ? false : true;
+                        txtParamsKey3.Text = settings.Rows[0]["ParamsKey3"].ToString();
+                        txtParamsValue3.Text = settings.Rows[0]["ParamsValue3"].ToString();
+                        txtParamsDescription3.Text = settings.Rows[0]["ParamsDescription3"].ToString();
+                        chkParams4.Checked = settings.Rows[0]["Params4"].ToString() == "False" ? false : true;
+                        txtParamsKey4.Text = settings.Rows[0]["ParamsKey4"].ToString();
+                        txtParamsValue4.Text = settings.Rows[0]["ParamsValue4"].ToString();
+                        txtParamsDescription4.Text = settings.Rows[0]["ParamsDescription4"].ToString();
+                        chkParams5.Checked = settings.Rows[0]["Params5"].ToString() == "False" ? false : true;
+                        txtParamsKey5.Text = settings.Rows[0]["ParamsKey5"].ToString();
+                        txtParamsValue5.Text = settings.Rows[0]["ParamsValue5"].ToString();
+                        txtParamsDescription5.Text = settings.Rows[0]["ParamsDescription5"].ToString();
+                        chkParams6.Checked = settings.Rows[0]["Params6"].ToString() == "False" ? false : true;
+                        txtParamsKey6.Text = settings.Rows[0]["ParamsKey6"].ToString();
+                        txtParamsValue6.Text = settings.Rows[0]["ParamsValue6"].ToString();
+                        txtParamsDescription6.Text = settings.Rows[0]["ParamsDescription6"].ToString();
                         // The header rows use the same layout as the parameters, with columns
                         // HeadersN, HeadersKeyN, HeadersValueN and HeadersDescriptionN for N from
                         // 1 to 6.
-                        chkHeaders1.Checked = query.Rows[0]["Headers1"].ToString() == "False" ? false : true;
-                        txtHeadersKey1.Text = query.Rows[0]["HeadersKey1"].ToString();
-                        txtHeadersValue1.Text = query.Rows[0]["HeadersValue1"].ToString();
-                        txtHeadersDescription1.Text = query.Rows[0]["HeadersDescription1"].ToString();
-                        chkHeaders2.Checked = query.Rows[0]["Headers2"].ToString() == "False" ? false : true;
-                        txtHeadersKey2.Text = query.Rows[0]["HeadersKey2"].ToString();
-                        txtHeadersValue2.Text = query.Rows[0]["HeadersValue2"].ToString();
-                        txtHeadersDescription2.Text = query.Rows[0]["HeadersDescription2"].ToString();
-                        chkHeaders3.Checked = query.Rows[0]["Headers3"].ToString() == "False" ? false : true;
-                        txtHeadersKey3.Text = query.Rows[0]["HeadersKey3"].ToString();
-                        txtHeadersValue3.Text = query.Rows[0]["HeadersValue3"].ToString();
-                        txtHeadersDescription3.Text = query.Rows[0]["HeadersDescription3"].ToString();
-                        chkHeaders4.Checked = query.Rows[0]["Headers4"].ToString() == "False" ? false : true;
-                        txtHeadersKey4.Text = query.Rows[0]["HeadersKey4"].ToString();
-                        txtHeadersValue4.Text = query.Rows[0]["HeadersValue4"].ToString();
-                        txtHeadersDescription4.Text = query.Rows[0]["HeadersDescription4"].ToString();
-                        chkHeaders5.Checked = query.Rows[0]["Headers5"].ToString() == "False" ? false : true;
-                        txtHeadersKey5.Text = query.Rows[0]["HeadersKey5"].ToString();
-                        txtHeadersValue5.Text = query.Rows[0]["HeadersValue5"].ToString();
-                        txtHeadersDescription5.Text = query.Rows[0]["HeadersDescription5"].ToString();
-                        chkHeaders6.Checked = query.Rows[0]["Headers6"].ToString() == "False" ? false : true;
-                        txtHeadersKey6.Text = query.Rows[0]["HeadersKey6"].ToString();
-                        txtHeadersValue6.Text = query.Rows[0]["HeadersValue6"].ToString();
-                        txtHeadersDescription6.Text = query.Rows[0]["HeadersDescription6"].ToString();
+                        chkHeaders1.Checked = settings.Rows[0]["Headers1"].ToString() == "False" ? false : true;
+                        txtHeadersKey1.Text = settings.Rows[0]["HeadersKey1"].ToString();
+                        txtHeadersValue1.Text = settings.Rows[0]["HeadersValue1"].ToString();
+                        txtHeadersDescription1.Text = settings.Rows[0]["HeadersDescription1"].ToString();
+                        chkHeaders2.Checked = settings.Rows[0]["Headers2"].ToString() == "False" ? false : true;
+                        txtHeadersKey2.Text = settings.Rows[0]["HeadersKey2"].ToString();
+                        txtHeadersValue2.Text = settings.Rows[0]["HeadersValue2"].ToString();
+                        txtHeadersDescription2.Text = settings.Rows[0]["HeadersDescription2"].ToString();
+                        chkHeaders3.Checked = settings.Rows[0]["Headers3"].ToString() == "False" ? false : true;
+                        txtHeadersKey3.Text = settings.Rows[0]["HeadersKey3"].ToString();
+                        txtHeadersValue3.Text = settings.Rows[0]["HeadersValue3"].ToString();
+                        txtHeadersDescription3.Text = settings.Rows[0]["HeadersDescription3"].ToString();
+                        chkHeaders4.Checked = settings.Rows[0]["Headers4"].ToString() == "False" ? false : true;
+                        txtHeadersKey4.Text = settings.Rows[0]["HeadersKey4"].ToString();
+                        txtHeadersValue4.Text = settings.Rows[0]["HeadersValue4"].ToString();
+                        txtHeadersDescription4.Text = settings.Rows[0]["HeadersDescription4"].ToString();
+                        chkHeaders5.Checked = settings.Rows[0]["Headers5"].ToString() == "False" ? false : true;
+                        txtHeadersKey5.Text = settings.Rows[0]["HeadersKey5"].ToString();
+                        txtHeadersValue5.Text = settings.Rows[0]["HeadersValue5"].ToString();
+                        txtHeadersDescription5.Text = settings.Rows[0]["HeadersDescription5"].ToString();
+                        chkHeaders6.Checked = settings.Rows[0]["Headers6"].ToString() == "False" ? false : true;
+                        txtHeadersKey6.Text = settings.Rows[0]["HeadersKey6"].ToString();
+                        txtHeadersValue6.Text = settings.Rows[0]["HeadersValue6"].ToString();
+                        txtHeadersDescription6.Text = settings.Rows[0]["HeadersDescription6"].ToString();
                         // The two body radio buttons are assigned in sequence. When they share a
                         // container and both stored values are not "False", checking rdbRaw second
                         // clears rdbNone, so Raw is what shows.
-                        rdbNone.Checked = query.Rows[0]["BodyNone"].ToString() == "False" ? false : true;
-                        rdbRaw.Checked = query.Rows[0]["BodyRaw"].ToString() == "False" ? false : true;
+                        rdbNone.Checked = settings.Rows[0]["BodyNone"].ToString() == "False" ? false : true;
+                        rdbRaw.Checked = settings.Rows[0]["BodyRaw"].ToString() == "False" ? false : true;
                         // This selects from cmbType's own list (Text, JavaScript, JSON, HTML,
                         // XML). That list is separate from the content-type list.
-                        cmbType.Text = query.Rows[0]["BodyType"].ToString();
-                        txtBodyDescription.Text = query.Rows[0]["BodyDescription"].ToString();
-                        txtPunchMode.Text = query.Rows[0]["txtPunchMode"].ToString();
-                        chkLastPunchDateAndTime.Checked = query.Rows[0]["LastPunchDateAndTime"].ToString() == "False" ? false : true;
-                        txtLastPunchDateAndTime.Text = query.Rows[0]["txtLastPunchDateAndTime"].ToString();
-                        txtFormatLPDT.Text = query.Rows[0]["txtFormatLPDT"].ToString();
-                        chkDeviceName.Checked = query.Rows[0]["DeviceName"].ToString() == "False" ? false : true;
-                        txtDeviceName.Text = query.Rows[0]["txtDeviceName"].ToString();
+                        cmbType.Text = settings.Rows[0]["BodyType"].ToString();
+                        txtBodyDescription.Text = settings.Rows[0]["BodyDescription"].ToString();
+                        txtPunchMode.Text = settings.Rows[0]["txtPunchMode"].ToString();
+                        chkLastPunchDateAndTime.Checked = settings.Rows[0]["LastPunchDateAndTime"].ToString() == "False" ? false : true;
+                        txtLastPunchDateAndTime.Text = settings.Rows[0]["txtLastPunchDateAndTime"].ToString();
+                        txtFormatLPDT.Text = settings.Rows[0]["txtFormatLPDT"].ToString();
+                        chkDeviceName.Checked = settings.Rows[0]["DeviceName"].ToString() == "False" ? false : true;
+                        txtDeviceName.Text = settings.Rows[0]["txtDeviceName"].ToString();
                         // The active flag reads from a column literally named chkActive, unlike
                         // the other flag columns.
-                        chkActive.Checked = query.Rows[0]["chkActive"].ToString() == "False" ? false : true;
+                        chkActive.Checked = settings.Rows[0]["chkActive"].ToString() == "False" ? false : true;
                         // Auth type, content type, Add To and sending format must each match one
                         // of the entries added in Load to be selected.
-                        cmbAuthorizationAuthType.Text = query.Rows[0]["AuthorizationAuthType"].ToString();
-                        cmbContentType.Text = query.Rows[0]["ContentType"].ToString();
-                        cmbAddTo.Text = query.Rows[0]["AddTo"].ToString();
-                        cmbDataSendingFormat.Text = query.Rows[0]["DataSendingFormat"].ToString();
+                        cmbAuthorizationAuthType.Text = settings.Rows[0]["AuthorizationAuthType"].ToString();
+                        cmbContentType.Text = settings.Rows[0]["ContentType"].ToString();
+                        cmbAddTo.Text = settings.Rows[0]["AddTo"].ToString();
+                        cmbDataSendingFormat.Text = settings.Rows[0]["DataSendingFormat"].ToString();
                         // The credentials are read from the same row as everything else and placed
                         // straight into the text boxes.
-                        txtUserName.Text = query.Rows[0]["txtUserName"].ToString();
-                        txtPassword.Text = query.Rows[0]["txtPassword"].ToString();
-                        txtStoreValueText.Text = query.Rows[0]["txtStoreValueText"].ToString();
+                        txtUserName.Text = settings.Rows[0]["txtUserName"].ToString();
+                        txtPassword.Text = settings.Rows[0]["txtPassword"].ToString();
+                        txtStoreValueText.Text = settings.Rows[0]["txtStoreValueText"].ToString();
                         // The array length is kept as text. Nothing here parses it or checks its
                         // range.
-                        txtArrayLength.Text = query.Rows[0]["txtArrayLength"].ToString();
+                        txtArrayLength.Text = settings.Rows[0]["txtArrayLength"].ToString();
                     }
                 }
                 catch (Exception ex)
