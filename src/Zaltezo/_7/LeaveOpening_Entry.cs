@@ -912,7 +912,7 @@ namespace Zaltezo._7
                         // The accrual flag worked out above is stored in the ispaid column of the
                         // new row. The insert is built first, so an amount that does not convert
                         // throws before the delete has removed the row.
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave1.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave1.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave1.TabIndex + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave1.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         // The existing row for this year, code and employee is deleted before the
                         // insert. Saving the same selection twice therefore leaves one row, not
                         // two.
@@ -921,7 +921,7 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave1.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave1.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave1.TabIndex, System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave1.Text);
                     }
                     openingText = txtLeave1.Text;
                 }
@@ -991,13 +991,13 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave2.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave2.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave2.TabIndex + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave2.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave2.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave2.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave2.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave2.TabIndex, System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave2.Text);
                     }
                     openingText = txtLeave2.Text;
                 }
@@ -1066,13 +1066,13 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave3.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave3.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave3.TabIndex + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave3.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave3.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave3.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave3.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave3.TabIndex, System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave3.Text);
                     }
                     openingText = txtLeave3.Text;
                 }
@@ -1141,13 +1141,13 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave4.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave4.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave4.TabIndex + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave4.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave4.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave4.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave4.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave4.TabIndex, System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave4.Text);
                     }
                     openingText = txtLeave4.Text;
                 }
@@ -1216,13 +1216,13 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave5.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave5.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave5.TabIndex + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave5.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave5.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave5.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave5.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave5.TabIndex, System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave5.Text);
                     }
                     openingText = txtLeave5.Text;
                 }
@@ -1292,13 +1292,13 @@ namespace Zaltezo._7
                     empcode = empid;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + System.Convert.ToInt32(lblLeave6.TabIndex) + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave6.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
+                        string q = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave6.TabIndex + "," + System.Convert.ToInt32(txtYear.Text) + ", " + System.Convert.ToDecimal(openingText) + ",'" + SqlText(lblLeave6.Text) + "'," + dtEmp.Rows[u]["Empid"].ToString() + "," + Isaccrual + ") ";
                         AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + System.Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + SqlText(lblLeave6.Text) + "' and empid=" + dtEmp.Rows[u]["Empid"].ToString() + "");
                         AccessDataBase.InsertData(q);
                     }
                     else
                     {
-                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(System.Convert.ToInt32(lblLeave6.TabIndex), System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave6.Text);
+                        int res = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave6.TabIndex, System.Convert.ToInt32(txtYear.Text), System.Convert.ToDecimal(openingText), lblLeave6.Text);
                     }
                     openingText = txtLeave6.Text;
                 }

@@ -32,7 +32,7 @@ namespace Zaltezo._7
                     wf1.Show();
                     foreach (DataRowView obj in chkemployeelist.CheckedItems)
                     {
-                        int EmpId = int.Parse((obj as DataRowView)[0].ToString());
+                        int EmpId = int.Parse(obj[0].ToString());
 
                         if (EmpId != 0)
                         {
@@ -112,12 +112,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave1.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave1.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave1.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave1.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave1.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave1.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave1.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave1.Text);
 
                                 }
                                 OpeningBalance = txtLeave1.Text;
@@ -194,13 +194,13 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave2.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave2.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave2.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave2.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave2.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
 
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave2.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave2.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave2.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave2.Text);
 
 
                                 }
@@ -281,13 +281,13 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave3.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave3.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave3.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave3.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave3.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
 
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave3.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave3.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave3.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave3.Text);
 
                                 }
                                 OpeningBalance = txtLeave3.Text;
@@ -367,13 +367,13 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave4.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave4.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave4.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave4.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave4.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
 
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave4.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave4.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave4.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave4.Text);
 
                                 }
                                 OpeningBalance = txtLeave4.Text;
@@ -450,12 +450,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave5.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave5.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave5.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave5.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave5.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave5.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave5.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave5.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave5.Text);
 
                                 }
                                 OpeningBalance = txtLeave5.Text;
@@ -533,12 +533,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave6.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave6.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave6.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave6.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave6.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave6.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave6.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave6.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave6.Text);
 
                                 }
                                 OpeningBalance = txtLeave6.Text;
@@ -615,12 +615,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave7.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave7.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave7.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave7.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave7.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave7.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave7.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave7.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave7.Text);
 
                                 }
                                 OpeningBalance = txtLeave7.Text;
@@ -698,12 +698,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave8.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave8.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave8.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave8.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave8.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave8.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave8.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave8.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave8.Text);
 
                                 }
                                 OpeningBalance = txtLeave8.Text;
@@ -781,12 +781,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave9.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave9.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave9.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave9.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave9.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave9.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave9.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave9.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave9.Text);
 
                                 }
                                 OpeningBalance = txtLeave9.Text;
@@ -864,13 +864,13 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave10.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave10.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave10.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave10.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave10.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
 
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave10.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave10.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave10.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave10.Text);
 
                                 }
                                 OpeningBalance = txtLeave10.Text;
@@ -948,12 +948,12 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave11.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave11.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave11.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave11.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave11.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave11.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave11.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave11.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave11.Text);
 
                                 }
                                 OpeningBalance = txtLeave11.Text;
@@ -1031,13 +1031,13 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     AccessDataBase.InsertData("delete  from Mst_LeaveOpening  where  YearNo=" + Convert.ToInt32(txtYear.Text) + " and  LtypeCode='" + lblLeave12.Text + "' and empid=" + EmpId + "");
-                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + Convert.ToInt32(lblLeave12.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave12.Text + "'," + EmpId + "," + isAccrual + ") ";
+                                    string SQL = "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (" + lblLeave12.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(OpeningBalance) + ",'" + lblLeave12.Text + "'," + EmpId + "," + isAccrual + ") ";
                                     int result2 = AccessDataBase.InsertData(SQL);
                                 }
                                 else
                                 {
 
-                                    int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave12.TabIndex), Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave12.Text);
+                                    int result = BusinessObject.Update_MstLeaveOpening(lblLeave12.TabIndex, Convert.ToInt32(txtYear.Text), Convert.ToDecimal(OpeningBalance), lblLeave12.Text);
 
 
                                 }

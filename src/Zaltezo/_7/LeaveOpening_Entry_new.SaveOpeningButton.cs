@@ -256,7 +256,7 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave1.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave1.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave1.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave1.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
 
@@ -267,7 +267,7 @@ namespace Zaltezo._7
                                     // Update_MstLeaveOpening call carrying the TabIndex value, the
                                     // target year, the computed amount and the code. No delete is
                                     // issued on this path.
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave1.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave1.TabIndex, Convert.ToInt32(txtYear.Text),
                                                 Convert.ToDecimal(openingText), lblLeave1.Text);
                                 }
                                 openingText = txtLeave1.Text;
@@ -413,7 +413,7 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave2.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave2.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave2.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave2.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
@@ -421,7 +421,7 @@ namespace Zaltezo._7
                                 {
                                     // Server write for slot 2, passing the same TabIndex value as
                                     // the Access insert, so both stores get the same id.
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave2.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave2.TabIndex, Convert.ToInt32(txtYear.Text),
                                                             Convert.ToDecimal(openingText), lblLeave2.Text);
                                 }
 
@@ -567,13 +567,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave3.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave3.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave3.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave3.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave3.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave3.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave3.Text);
                                 }
 
@@ -718,13 +718,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave4.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave4.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave4.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave4.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave4.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave4.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave4.Text);
                                 }
 
@@ -867,13 +867,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave5.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave5.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave5.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave5.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave5.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave5.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave5.Text);
                                 }
 
@@ -1012,13 +1012,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave6.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave6.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave6.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave6.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave6.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave6.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave6.Text);
                                 }
 
@@ -1155,13 +1155,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave7.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave7.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave7.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave7.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave7.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave7.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave7.Text);
                                 }
 
@@ -1300,13 +1300,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave8.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave8.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave8.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave8.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave8.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave8.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave8.Text);
                                 }
 
@@ -1445,13 +1445,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave9.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave9.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave9.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave9.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave9.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave9.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave9.Text);
                                 }
 
@@ -1591,13 +1591,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave10.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave10.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave10.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave10.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave10.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave10.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave10.Text);
                                 }
 
@@ -1739,13 +1739,13 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave11.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave11.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave11.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave11.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave11.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave11.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave11.Text);
                                 }
 
@@ -1887,14 +1887,14 @@ namespace Zaltezo._7
                                     string insertdata = "  INSERT INTO [Mst_LeaveOpening] " +
                                                         " ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid)" +
                                                         "VALUES " +
-                                                            " (" + Convert.ToInt32(lblLeave12.TabIndex) + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave12.Text) + "'," + empid + "," + isaccrual + ") ";
+                                                            " (" + lblLeave12.TabIndex + "," + Convert.ToInt32(txtYear.Text) + ", " + Convert.ToDecimal(openingText) + ",'" + SqlQuote(lblLeave12.Text) + "'," + empid + "," + isaccrual + ") ";
 
                                     int count1 = AccessDataBase.InsertData(insertdata);
 
                                 }
                                 else
                                 {
-                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(lblLeave12.TabIndex), Convert.ToInt32(txtYear.Text),
+                                    count = TelreVo.BusinessObject.Update_MstLeaveOpening(lblLeave12.TabIndex, Convert.ToInt32(txtYear.Text),
                                                         Convert.ToDecimal(openingText), lblLeave12.Text);
                                 }
                                 openingText = txtLeave12.Text;

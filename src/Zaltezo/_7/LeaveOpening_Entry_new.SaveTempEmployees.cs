@@ -197,7 +197,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave1.TabIndex),
+                            this.lblLeave1.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -219,7 +219,7 @@ namespace Zaltezo._7
                             // BusinessObject.Update_MstLeaveOpening, and the delete above runs
                             // only on the desktop database. Convert.ToDecimal here is outside the
                             // try, so a non-numeric opening throws.
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave1.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave1.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave1.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave1.Text);
                         }
 
                         openingText = this.txtLeave1.Text;
@@ -343,7 +343,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave2.TabIndex),
+                            this.lblLeave2.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -361,7 +361,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave2.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave2.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave2.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave2.Text);
                         }
 
                         openingText = this.txtLeave2.Text;
@@ -480,7 +480,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave3.TabIndex),
+                            this.lblLeave3.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -498,7 +498,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave3.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave3.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave3.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave3.Text);
                         }
 
                         openingText = this.txtLeave3.Text;
@@ -617,7 +617,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave4.TabIndex),
+                            this.lblLeave4.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -635,7 +635,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave4.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave4.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave4.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave4.Text);
                         }
 
                         openingText = this.txtLeave4.Text;
@@ -755,7 +755,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave5.TabIndex),
+                            this.lblLeave5.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -773,7 +773,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave5.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave5.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave5.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave5.Text);
                         }
 
                         openingText = this.txtLeave5.Text;
@@ -895,7 +895,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave6.TabIndex),
+                            this.lblLeave6.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -913,7 +913,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave6.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave6.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave6.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave6.Text);
                         }
 
                         openingText = this.txtLeave6.Text;
@@ -1034,7 +1034,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave7.TabIndex),
+                            this.lblLeave7.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -1052,7 +1052,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave7.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave7.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave7.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave7.Text);
                         }
 
                         openingText = this.txtLeave7.Text;
@@ -1173,7 +1173,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave8.TabIndex),
+                            this.lblLeave8.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -1191,7 +1191,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave8.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave8.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave8.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave8.Text);
                         }
 
                         openingText = this.txtLeave8.Text;
@@ -1310,7 +1310,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave9.TabIndex),
+                            this.lblLeave9.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -1328,7 +1328,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave9.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave9.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave9.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave9.Text);
                         }
 
                         openingText = this.txtLeave9.Text;
@@ -1447,7 +1447,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave10.TabIndex),
+                            this.lblLeave10.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -1465,7 +1465,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave10.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave10.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave10.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave10.Text);
                         }
 
                         openingText = this.txtLeave10.Text;
@@ -1584,7 +1584,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave11.TabIndex),
+                            this.lblLeave11.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -1602,7 +1602,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave11.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave11.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave11.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave11.Text);
                         }
 
                         openingText = this.txtLeave11.Text;
@@ -1725,7 +1725,7 @@ namespace Zaltezo._7
                             string insertSql = string.Concat(new object[]
                             {
                             "  INSERT INTO [Mst_LeaveOpening] ([LeaveTypeId],[YearNo],[Opening],[LtypeCode],EmpId,ispaid) VALUES  (",
-                            Convert.ToInt32(this.lblLeave12.TabIndex),
+                            this.lblLeave12.TabIndex,
                             ",",
                             Convert.ToInt32(this.txtYear.Text),
                             ", ",
@@ -1743,7 +1743,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            int result = BusinessObject.Update_MstLeaveOpening(Convert.ToInt32(this.lblLeave12.TabIndex), Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave12.Text);
+                            int result = BusinessObject.Update_MstLeaveOpening(this.lblLeave12.TabIndex, Convert.ToInt32(this.txtYear.Text), Convert.ToDecimal(openingText), this.lblLeave12.Text);
                         }
 
                         openingText = this.txtLeave12.Text;

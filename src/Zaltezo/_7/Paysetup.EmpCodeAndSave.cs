@@ -426,7 +426,7 @@ namespace Zaltezo._7
                                             ",TdsAmt" +
                                             ",TdsPer)" +
                                             " VALUES (" +
-                                            Convert.ToDecimal(empid) + "," +
+                                            empid + "," +
                                             Convert.ToDecimal(txtadd1.Text).ToString(CultureInfo.InvariantCulture) + "," +
                                             Convert.ToDecimal(txtadd2.Text).ToString(CultureInfo.InvariantCulture) + "," +
                                             Convert.ToDecimal(txtadd3.Text).ToString(CultureInfo.InvariantCulture) + ",'" +
@@ -467,7 +467,7 @@ namespace Zaltezo._7
                         // drives the messages below: 0 is taken as saved, 1 as duplicate and 9 as
                         // query error. Any exception while parsing the inputs ends the save
                         // after the "check inputs" message.
-                        saveResult = TelreVo.BusinessObject.InsertMst_SalaryDetail(Convert.ToDecimal(empid), Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
+                        saveResult = TelreVo.BusinessObject.InsertMst_SalaryDetail(empid, Convert.ToDecimal(txtadd1.Text), Convert.ToDecimal(txtadd2.Text), Convert.ToDecimal(txtadd3.Text), Convert.ToDecimal(txtadd4.Text), Convert.ToDecimal(txtadd5.Text), Convert.ToDecimal(txtadd6.Text), Convert.ToDecimal(txtadd7.Text), Convert.ToDecimal(txtadd8.Text), Convert.ToDecimal(txtadd9.Text), Convert.ToDecimal(txtadd10.Text), Convert.ToDecimal(txtded1.Text), Convert.ToDecimal(txtded2.Text), Convert.ToDecimal(txtded3.Text), Convert.ToDecimal(txtded4.Text), Convert.ToDecimal(txtded5.Text), Convert.ToDecimal(TxtFDed1.Text), Convert.ToDecimal(TxtFDed2.Text), Convert.ToDecimal(TxtFDed3.Text), Convert.ToDecimal(TxtFDed4.Text), Convert.ToDecimal(TxtFDed5.Text), txtpfno.Text, txtesino.Text, Showot.Checked, dayrateflag, ChkIsEsi1.Checked, ChkIsPF1.Checked, ChkIsOt1.Checked, ChkIsEsi2.Checked, ChkIsPf2.Checked, ChkIsOt2.Checked, ChkIsEsi3.Checked, ChkIsPf3.Checked, ChkIsOt3.Checked, ChkIsEsi4.Checked, ChkIsPf4.Checked, ChkIsOt4.Checked, ChkIsEsi5.Checked, ChkIsPf5.Checked, ChkIsOt5.Checked, ChkIsEsi6.Checked, ChkIsPf6.Checked, ChkIsOt6.Checked, CHkIsEsi7.Checked, ChkIsPf7.Checked, ChkIsOt7.Checked, ChkIsEsi8.Checked, ChkIsPf8.Checked, ChkIsOt8.Checked, ChkIsEsi9.Checked, ChkIsPf9.Checked, ChkIsOt9.Checked, ChkIsEsi10.Checked, ChkIsPf10.Checked, ChkIsOt10.Checked, decimal.Parse(txtpf.Text), decimal.Parse(txtepf.Text), decimal.Parse(txtppf.Text), decimal.Parse(txtesi.Text), decimal.Parse(txtotrate.Text), decimal.Parse(txtTdsAmount.Text), decimal.Parse(txtTdsper.Text));
                     }
                 }
                 catch (Exception ex)
@@ -494,12 +494,12 @@ namespace Zaltezo._7
                     // insert column list, so this statement is the only place they are written.
                     // A failure here sets saveResult to 9, so the error message shows.
                     if (Database.dbtype == "MS ACCESS")
-                    { AccessDataBase.InsertData("Update Mst_SalaryDetails Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + Convert.ToDecimal(empid) + ""); }
+                    { AccessDataBase.InsertData("Update Mst_SalaryDetails Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + empid + ""); }
                     else
                     {
                     // The max id result is read but not used by the UPDATE that follows.
                     DataTable dt_emp1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select isnull(max(id),0) as empid   from dbo.Mst_SalaryDetail");
-                    Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Update  dbo.Mst_SalaryDetail Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + Convert.ToDecimal(empid) + "");
+                    Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Update  dbo.Mst_SalaryDetail Set  ISDayRate=" + dayrateflag + ",OtRate=" + ToSqlNumber(txtotrate.Text) + ",PF=" + ToSqlNumber(txtpf.Text) + ",EPF=" + ToSqlNumber(txtepf.Text) + ",PPF=" + ToSqlNumber(txtppf.Text) + ",ESI=" + ToSqlNumber(txtesi.Text) + ",TdsAmt=" + ToSqlNumber(txtTdsAmount.Text) + ",TdsPer=" + ToSqlNumber(txtTdsper.Text) + ",PfAmount=" + ToSqlNumber(txtpflimit.Text) + ",IsPfamount =" + pfflag + " where Empid=" + empid + "");
                     }
                     }
                     catch (Exception ex)
@@ -582,7 +582,7 @@ namespace Zaltezo._7
                                             ",[OtRate]" +
                                             ",[TdsAmt]" +
                                             ",[TdsPer])" +
-                                            " VALUES ("+ Convert.ToDecimal(sid) + "," +
+                                            " VALUES ("+ sid + "," +
                                             Convert.ToDecimal(txtadd1.Text).ToString(CultureInfo.InvariantCulture) + "," +
                                             Convert.ToDecimal(txtadd2.Text).ToString(CultureInfo.InvariantCulture) + "," +
                                             Convert.ToDecimal(txtadd3.Text).ToString(CultureInfo.InvariantCulture) + "," +
