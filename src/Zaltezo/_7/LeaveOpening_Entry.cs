@@ -1557,7 +1557,7 @@ namespace Zaltezo._7
         /// </summary>
         private void txtYear_KeyPress(object sender, KeyPressEventArgs e)
         {
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         /// <summary>
@@ -1568,42 +1568,42 @@ namespace Zaltezo._7
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave3_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave4_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave5_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave6_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         /// <summary>

@@ -399,84 +399,84 @@ namespace Zaltezo._7
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave2_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave3_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave4_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave5_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave6_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave7_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave8_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave9_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave10_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave11_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         private void txtLeave12_KeyPress(object sender, KeyPressEventArgs e)
         {
             if (e.KeyChar == '.')
                 return;
-            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
 
         /// <summary>

@@ -898,7 +898,7 @@ namespace Zaltezo._7
         {
             // Allows only digits and backspace (char 8), so the count of presents stays a whole
             // number.
-            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == (Char)8);
+            e.Handled = !(char.IsDigit(e.KeyChar) || e.KeyChar == (char)Keys.Back);
         }
 
         /// <summary>
