@@ -181,14 +181,11 @@ namespace Zaltezo._7
 
                     // ---------------- DATE HEADER ----------------
 
-                    int yr = intYear;
-                    int mn = intMonth;
-
                     // The grid width follows the requested month, not the data: February 2024
                     // gives 29 day columns plus the label column, so every grid table here has 30
                     // cells per row.
                     int days =
-                    DateTime.DaysInMonth(yr, mn);
+                    DateTime.DaysInMonth(intYear, intMonth);
 
                     // First column width + date columns width
 

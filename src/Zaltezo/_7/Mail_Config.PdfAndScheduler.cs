@@ -103,11 +103,9 @@ namespace Zaltezo._7
                     
 
                     //---- columnHeader Date
-                    int intYear_1 = intYear;
-                    int intMonth_1 = intMonth;
                     // DaysInMonth returns 28 to 31, so every daily table has one label column plus
                     // one column per day. A month of 30 days gives 31 columns.
-                    int daysInMonth = DateTime.DaysInMonth(intYear_1, intMonth_1);
+                    int daysInMonth = DateTime.DaysInMonth(intYear, intMonth);
 
                     // Widths are relative. For 30 days the total is 6 + 30 × 2 = 66, so the label
                     // column gets 6/66 of the page width and each day gets 2/66.
