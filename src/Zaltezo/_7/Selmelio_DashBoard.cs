@@ -48,10 +48,10 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    DataTable scds = AccessDataBase.GetDataTable("select   lanname from   language1");
-                    if (scds.Rows.Count > 0)
+                    DataTable languageRows = AccessDataBase.GetDataTable("select   lanname from   language1");
+                    if (languageRows.Rows.Count > 0)
                     {
-                        Database.language = scds.Rows[0]["lanname"].ToString();
+                        Database.language = languageRows.Rows[0]["lanname"].ToString();
                     }
                 }
                 catch (Exception ex)
@@ -63,10 +63,10 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    DataTable tt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
-                    if (tt.Rows.Count > 0)
+                    DataTable languageRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
+                    if (languageRows.Rows.Count > 0)
                     {
-                        Database.language = tt.Rows[0]["lanname"].ToString();
+                        Database.language = languageRows.Rows[0]["lanname"].ToString();
                     }
                 }
                 catch (Exception ex)
@@ -87,16 +87,16 @@ namespace Zaltezo._7
         {
             try
             {
-                string a = Database.language.ToString().Trim();
+                string languageName = Database.language.ToString().Trim();
 
                 // The file is looked up beside the entry executable, as Language\<name>.xml. A
                 // missing file, bad XML or a null language is caught, so the dashboard still
                 // opens.
-                String path1 = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location), "Language\\" + a + ".xml");
-                XmlTextReader rr = new XmlTextReader(path1);
+                String languageFile = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetEntryAssembly().Location), "Language\\" + languageName + ".xml");
+                XmlTextReader reader = new XmlTextReader(languageFile);
                 System.Data.DataSet ds = new System.Data.DataSet();
-                ds.ReadXml(rr);
-                rr.Close();
+                ds.ReadXml(reader);
+                reader.Close();
             }
             catch (Exception ex)
             {
@@ -420,21 +420,21 @@ namespace Zaltezo._7
                 dtSmsApi = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Sms_Api");
                 if (dtSmsApi.Rows.Count > 0)
                 {
-                    DataTable dte;
+                    DataTable absentees;
                     // Candidates are today's rows (style 112 gives yyyyMMdd) that meet all of
                     // these: no first in-punch, not yet messaged, an active employee, a phone
                     // longer than nine characters, and not a week off, holiday or leave day in the
                     // given shift.
-                    dte = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select RowID,Sms3, e.empid,E.phoneNo,e.empname,e.cardno   FROM Tran_Attendance t,Mst_Employee e  wHERE in1 is null  and    convert(char,DateOffice,112)='" + DateTime.Now.ToString("yyyyMMdd") + "'  and  e.EmpId=t.EmpId and  e.active=1  And sms3=0 ANd len(e.phoneno )>9  and  wo_value<>1.00 and Holiday_value<>1.00 and leavevalue=0.00  and SHIFTATTENDED='" + SqlEscape(shiftCode) + "'");
-                    if (dte.Rows.Count > 0)
+                    absentees = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select RowID,Sms3, e.empid,E.phoneNo,e.empname,e.cardno   FROM Tran_Attendance t,Mst_Employee e  wHERE in1 is null  and    convert(char,DateOffice,112)='" + DateTime.Now.ToString("yyyyMMdd") + "'  and  e.EmpId=t.EmpId and  e.active=1  And sms3=0 ANd len(e.phoneno )>9  and  wo_value<>1.00 and Holiday_value<>1.00 and leavevalue=0.00  and SHIFTATTENDED='" + SqlEscape(shiftCode) + "'");
+                    if (absentees.Rows.Count > 0)
                     {
                         // Messages go out only when both the Active and AbsentStat flags in the
                         // first Sms_Api row are "1".
                         if (dtSmsApi.Rows[0]["Active"].ToString().Trim() == "1" && dtSmsApi.Rows[0]["AbsentStat"].ToString().Trim() == "1")
                         {
-                            for (int j = 0; j <= dte.Rows.Count - 1; j++)
+                            for (int j = 0; j <= absentees.Rows.Count - 1; j++)
                             {
-                                if (dte.Rows[j]["Sms3"].ToString().Trim() == "0")
+                                if (absentees.Rows[j]["Sms3"].ToString().Trim() == "0")
                                 {
 
                                     // The template is reloaded for every employee because the
@@ -446,24 +446,24 @@ namespace Zaltezo._7
                                     message = dtSmsApi.Rows[0]["AbsentSms"].ToString().Trim();
                                     // Name# and Date# are padded with spaces, so "Dear Name#,"
                                     // becomes "Dear  Ravi ,". The date uses dd/MM/yyyy.
-                                    message = message.Replace("Name#", " " + dte.Rows[j]["Empname"].ToString() + " ");
+                                    message = message.Replace("Name#", " " + absentees.Rows[j]["Empname"].ToString() + " ");
                                     message = message.Replace("Date#", " " + DateTime.Now.ToString("dd/MM/yyyy") + " ");
                                     getSmsApi = getSmsApi.Replace("MSG", message);
-                                    getSmsApi = getSmsApi.Replace("MNO", dte.Rows[j]["Phoneno"].ToString());
+                                    getSmsApi = getSmsApi.Replace("MNO", absentees.Rows[j]["Phoneno"].ToString());
 
-                                    if (dte.Rows[j]["Phoneno"].ToString().Trim().Length > 9)
+                                    if (absentees.Rows[j]["Phoneno"].ToString().Trim().Length > 9)
                                     {
                                         // The attendance row may not be processed yet. A raw punch
                                         // for this card today means the employee did come in, so
                                         // no absence message is sent.
-                                        DataTable Techdt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Cardno from  tran_machinerawpunch  where  cardno='" + SqlEscape(dte.Rows[j]["cardno"].ToString()) + "'  and    convert(char(10),punchdatetime,112)='" + DateTime.Now.ToString("yyyyMMdd") + "' ");
-                                        if (Techdt.Rows.Count > 0)
+                                        DataTable todaysPunches = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select Cardno from  tran_machinerawpunch  where  cardno='" + SqlEscape(absentees.Rows[j]["cardno"].ToString()) + "'  and    convert(char(10),punchdatetime,112)='" + DateTime.Now.ToString("yyyyMMdd") + "' ");
+                                        if (todaysPunches.Rows.Count > 0)
                                         {
                                             // Punch Done
                                         }
                                         else
                                         {
-                                            SendSms.AbsentSms(getSmsApi, "", dte.Rows[j]["RowID"].ToString(), Database._WF_APPLICATION, message);
+                                            SendSms.AbsentSms(getSmsApi, "", absentees.Rows[j]["RowID"].ToString(), Database._WF_APPLICATION, message);
                                         }
                                     }
                                 }
@@ -705,27 +705,27 @@ namespace Zaltezo._7
                             {
                             }
                              
-                            DataTable dt1 = null;
+                            DataTable employeeRows = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                dt1 = AccessDataBase.GetDataTable("  SELECT  empcode,Empname,Dept_Name ,Desig_Name  FROM [Mst_Employee]    e, mst_department  d, Mst_Designation d1  where e.DeptId=d.DeptId and e.DesigId=d1.DesigId   and   cardno = '" + SqlEscape(Database.enrollid) + "'");
+                                employeeRows = AccessDataBase.GetDataTable("  SELECT  empcode,Empname,Dept_Name ,Desig_Name  FROM [Mst_Employee]    e, mst_department  d, Mst_Designation d1  where e.DeptId=d.DeptId and e.DesigId=d1.DesigId   and   cardno = '" + SqlEscape(Database.enrollid) + "'");
                             }
                             else
                             {
-                                dt1 =  Database.ExecuteTextDataTable(Database.constr, "   SELECT  empcode,Empname,Dept_Name ,Desig_Name  FROM [Mst_Employee]    e, mst_department  d, Mst_Designation d1  where e.DeptId=d.DeptId and e.DesigId=d1.DesigId   and   cardno = '" + SqlEscape(Database.enrollid) + "'");
+                                employeeRows =  Database.ExecuteTextDataTable(Database.constr, "   SELECT  empcode,Empname,Dept_Name ,Desig_Name  FROM [Mst_Employee]    e, mst_department  d, Mst_Designation d1  where e.DeptId=d.DeptId and e.DesigId=d1.DesigId   and   cardno = '" + SqlEscape(Database.enrollid) + "'");
                             }
                             // The card number from the terminal is the key into Mst_Employee. The
                             // shared punch fields are cleared after display so the next event
                             // starts empty. Database.punchtime is cleared only in the not-found
                             // branch.
-                            if (dt1.Rows.Count > 0)
+                            if (employeeRows.Rows.Count > 0)
                             {
                                 lblenrollid.Text = Database.enrollid;
                                 lblMachineno.Text = Database.deviceid;
-                                lblemployeeName.Text = dt1.Rows[0]["Empname"].ToString();
-                                lblemployeeCode.Text = dt1.Rows[0]["empcode"].ToString();
-                                label3.Text = dt1.Rows[0]["Dept_Name"].ToString();
-                                label5.Text = dt1.Rows[0]["Desig_Name"].ToString();
+                                lblemployeeName.Text = employeeRows.Rows[0]["Empname"].ToString();
+                                lblemployeeCode.Text = employeeRows.Rows[0]["empcode"].ToString();
+                                label3.Text = employeeRows.Rows[0]["Dept_Name"].ToString();
+                                label5.Text = employeeRows.Rows[0]["Desig_Name"].ToString();
                                 lblintime.Text = Database.punchtime;
                                 Database.photodata1 = "";
                                 Database.enrollid = "";
@@ -788,8 +788,8 @@ namespace Zaltezo._7
                                     // Converts Celsius to Fahrenheit. For example, 37.8 * 9 / 5 +
                                     // 32 = 100.04, shown as "100.04 F". The C > 10 test hides
                                     // readings too low to be a body temperature.
-                                    string F1 = ((C * 9 / 5 + 32)).ToString();
-                                    label24.Text = F1 + " F";
+                                    string fahrenheit = ((C * 9 / 5 + 32)).ToString();
+                                    label24.Text = fahrenheit + " F";
                                     if (label24.Text.Length > 2)
                                     {
                                         label25.Visible = true;
