@@ -54,48 +54,48 @@ namespace Zaltezo._7
 
             string temp = "";
 
-            string mac = "1";
+            string machineNo = "1";
 
-            DataTable dtmac = null;
+            DataTable machines = null;
             if (Database.dbtype == "MS ACCESS")
             {
-                dtmac = AccessDataBase.GetDataTable("select MachineNo,pwd from Mst_MachineType1 where MAchineip='" + EscapeSqlLiteral(DeviceSrno.ToString()) + "'");
+                machines = AccessDataBase.GetDataTable("select MachineNo,pwd from Mst_MachineType1 where MAchineip='" + EscapeSqlLiteral(DeviceSrno.ToString()) + "'");
             }
             else
             {
-                dtmac = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select MachineNo,pwd from Mst_MachineType1 where MAchineip='" + EscapeSqlLiteral(DeviceSrno.ToString()) + "'");
+                machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select MachineNo,pwd from Mst_MachineType1 where MAchineip='" + EscapeSqlLiteral(DeviceSrno.ToString()) + "'");
             }
-            if (dtmac.Rows.Count > 0)
+            if (machines.Rows.Count > 0)
             {
-                mac = dtmac.Rows[0]["MachineNo"].ToString();
-                Database.deviceid = mac;
-                passw = dtmac.Rows[0]["pwd"].ToString();
+                machineNo = machines.Rows[0]["MachineNo"].ToString();
+                Database.deviceid = machineNo;
+                passw = machines.Rows[0]["pwd"].ToString();
             }
 
             /////////////////// API CALL /////////////////////
             if (Program.ERPID == 7)
             {
-                Database.Beehive_HRMS(int.Parse(cardno), int.Parse(mac.ToString()), punchdate);
+                Database.Beehive_HRMS(int.Parse(cardno), int.Parse(machineNo.ToString()), punchdate);
             }
             if (Program.ERPID == 6)
             {
-                Database.Ascent_HRMS(int.Parse(cardno), int.Parse(mac.ToString()), punchdate);
+                Database.Ascent_HRMS(int.Parse(cardno), int.Parse(machineNo.ToString()), punchdate);
             }
             if (Program.ERPID == 5)
             {
-                Database.Spine_HRMS(int.Parse(cardno), punchdate, mac, null);
+                Database.Spine_HRMS(int.Parse(cardno), punchdate, machineNo, null);
             }
             if (Program.ERPID == 1)
             {
-                Database.KEKA_HRMS(int.Parse(cardno), int.Parse(mac.ToString()), punchdate);
+                Database.KEKA_HRMS(int.Parse(cardno), int.Parse(machineNo.ToString()), punchdate);
             }
             if (Program.ERPID == 9)
             {
-                Database.greytHR_API(int.Parse(cardno), int.Parse(mac.ToString()), punchdate);
+                Database.greytHR_API(int.Parse(cardno), int.Parse(machineNo.ToString()), punchdate);
             }
             if (Program.ERPID == 10)
             {
-                Database.ZOHO_HRMS(int.Parse(cardno), int.Parse(mac.ToString()), punchdate);
+                Database.ZOHO_HRMS(int.Parse(cardno), int.Parse(machineNo.ToString()), punchdate);
             }
             if (Program.ERPID == 11)
             {
@@ -121,13 +121,13 @@ namespace Zaltezo._7
             {
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id) values('" + EscapeSqlLiteral(cardno.Trim()) + "','" + dt.ToString(Database.dateformatwithtimewithdecond) + "','" + mac + "','N','" + EscapeSqlLiteral(attmark) + "', '" + temp + "','" + EscapeSqlLiteral(DeviceSrno) + "','" + EscapeSqlLiteral(srno) + "')");
+                    AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id) values('" + EscapeSqlLiteral(cardno.Trim()) + "','" + dt.ToString(Database.dateformatwithtimewithdecond) + "','" + machineNo + "','N','" + EscapeSqlLiteral(attmark) + "', '" + temp + "','" + EscapeSqlLiteral(DeviceSrno) + "','" + EscapeSqlLiteral(srno) + "')");
                     try
                     {
-                        DataTable dtpd = AccessDataBase.GetDataTable("Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch where cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
-                        if (dtpd.Rows.Count > 0)
+                        DataTable lastPunch = AccessDataBase.GetDataTable("Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch where cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
+                        if (lastPunch.Rows.Count > 0)
                         {
-                            tran_RawPuchid = int.Parse(dtpd.Rows[0]["dd"].ToString()); ;
+                            tran_RawPuchid = int.Parse(lastPunch.Rows[0]["dd"].ToString()); ;
                         }
                     }
                     catch (Exception ex233)
@@ -156,13 +156,13 @@ namespace Zaltezo._7
                     }
 
 
-                    Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id,PayCode) values('" + EscapeSqlLiteral(cardno) + "','" + dt.ToString("MM/dd/yyyy HH:mm:ss") + "','" + mac + "','N','" + EscapeSqlLiteral(attmark) + "','" + temp + "','" + EscapeSqlLiteral(DeviceSrno) + "','" + EscapeSqlLiteral(srno) + "',(select empcode from mst_employee where cardno='" + EscapeSqlLiteral(cardno) + "') )");
+                    Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp,DeviceIp_SRNo,id,PayCode) values('" + EscapeSqlLiteral(cardno) + "','" + dt.ToString("MM/dd/yyyy HH:mm:ss") + "','" + machineNo + "','N','" + EscapeSqlLiteral(attmark) + "','" + temp + "','" + EscapeSqlLiteral(DeviceSrno) + "','" + EscapeSqlLiteral(srno) + "',(select empcode from mst_employee where cardno='" + EscapeSqlLiteral(cardno) + "') )");
                     try
                     {
-                        DataTable dtpd = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch where cardno='" + EscapeSqlLiteral(cardno) + "'");
-                        if (dtpd.Rows.Count > 0)
+                        DataTable lastPunch = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select max(Tran_MachineRawPunchId) as dd from Tran_MachineRawPunch where cardno='" + EscapeSqlLiteral(cardno) + "'");
+                        if (lastPunch.Rows.Count > 0)
                         {
-                            tran_RawPuchid = int.Parse(dtpd.Rows[0]["dd"].ToString()); ;
+                            tran_RawPuchid = int.Parse(lastPunch.Rows[0]["dd"].ToString()); ;
                         }
                     }
                     catch (Exception ex23)
@@ -175,17 +175,17 @@ namespace Zaltezo._7
 
                 try
                 {
-                    DataTable dt11;
+                    DataTable employeeRows;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dt11 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
+                        employeeRows = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
                     }
                     else
                     {
-                        dt11 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
+                        employeeRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
                     }
 
-                    if (dt11.Rows.Count == 0)
+                    if (employeeRows.Rows.Count == 0)
                     {
 
 
@@ -207,26 +207,26 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dt11 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
+                            employeeRows = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
                         }
                         else
                         {
-                            dt11 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
+                            employeeRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + EscapeSqlLiteral(cardno.Trim()) + "'");
                         }
 
 
                     }
 
 
-                    if (dt11.Rows.Count > 0)
+                    if (employeeRows.Rows.Count > 0)
                     {
                         DateTime fromdate = punchdate;
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt11.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION);
+                            RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION);
                             DataTable dtshiftlil = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                            RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt11.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION, dtshiftlil);
+                            RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION, dtshiftlil);
                         }
                         else
                         {
@@ -241,13 +241,13 @@ namespace Zaltezo._7
 
                             try
                             {
-                                AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt11.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION);
+                                AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION);
                             }
                             catch (Exception ex)
                             {
 
                             }
-                            AttendanceProcess.CalculateAttendanceFast(int.Parse(dt11.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION, Database.dtshiftLists, dtsms, 1, null);
+                            AttendanceProcess.CalculateAttendanceFast(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), fromdate, fromdate, Database._WF_APPLICATION, Database.dtshiftLists, dtsms, 1, null);
 
                         }
 
@@ -509,16 +509,16 @@ namespace Zaltezo._7
         public INCommandDetail GetCommandDetail(string sAdd = "")
         {
             var sn = Program.Devicesrno;
-            var ips = Program.localip;
-            var ipds = Program.localport;
+            var localIp = Program.localip;
+            var localPort = Program.localport;
 
 
 
             if (_IsClosed) return null;
-            ConnectType connType1 = 0;
-            ControllerType controllerType1 = 0;
-            string cmTCPIP1 = string.Empty;
-            int port1 = 0;
+            ConnectType connType = 0;
+            ControllerType controllerType = 0;
+            string cmTCPIP = string.Empty;
+            int port = 0;
             switch (cmdConnType.SelectedIndex)
             {
                 case 0:
@@ -535,45 +535,45 @@ namespace Zaltezo._7
                         return null;
                     }
 
-                    connType1 = ConnectType.UDP;
+                    connType = ConnectType.UDP;
                     if (string.IsNullOrWhiteSpace(sAdd))
                     {
-                        cmTCPIP1 = ips;
+                        cmTCPIP = localIp;
                     }
                     else
                     {
-                        cmTCPIP1 = ips;
+                        cmTCPIP = localIp;
                     }
 
-                    if (!int.TryParse(ipds, out port1))
+                    if (!int.TryParse(localPort, out port))
                     {
-                        port1 = 8000;
+                        port = 8000;
                     }
                     break;
             }
-            if (port1 > 65535) port1 = 8000;
+            if (port > 65535) port = 8000;
 
-            var sn1 = sn;
-            if (string.IsNullOrEmpty(sn1))
+            var deviceSn = sn;
+            if (string.IsNullOrEmpty(deviceSn))
             {
-                sn1 = "0000000000000000";
+                deviceSn = "0000000000000000";
             }
-            if (sn1.GetBytes().Length != 16)
+            if (deviceSn.GetBytes().Length != 16)
             {
-                sn1 = "0000000000000000";
+                deviceSn = "0000000000000000";
             }
 
-            var passwordhex1 = txtPassword.Text;
-            if (!passwordhex1.IsHex())
+            var passwordhex = txtPassword.Text;
+            if (!passwordhex.IsHex())
             {
-                passwordhex1 = Door8800Command.NULLPassword;
+                passwordhex = Door8800Command.NULLPassword;
             }
-            if (passwordhex1.Length != 8)
+            if (passwordhex.Length != 8)
             {
-                passwordhex1 = Door8800Command.NULLPassword;
+                passwordhex = Door8800Command.NULLPassword;
             }
-            var det = CommandDetailFactory.CreateDetail(connType1, cmTCPIP1, port1, controllerType1, sn1, passwordhex1);
-            if (connType1 == ConnectType.UDP)
+            var det = CommandDetailFactory.CreateDetail(connType, cmTCPIP, port, controllerType, deviceSn, passwordhex);
+            if (connType == ConnectType.UDP)
             {
                 var conn = det.Connector as UDPClientDetail;
                 conn.LocalAddr = cmbLocalIP.Text;
@@ -791,25 +791,25 @@ namespace Zaltezo._7
   
         private void setdata()
         {
-            Point attabsent = new Point();
-            attabsent.X = 250;
-            attabsent.Y = this.Height / 5;
-            lblCountTotalEmp1.Location = attabsent;
+            Point totalEmpLocation = new Point();
+            totalEmpLocation.X = 250;
+            totalEmpLocation.Y = this.Height / 5;
+            lblCountTotalEmp1.Location = totalEmpLocation;
 
-            Point atttotemp = new Point();
-            atttotemp.X = 250;
-            atttotemp.Y = lblCountTotalEmp1.Location.Y + 125;
-            lblCountTotalPresentEmp1.Location = atttotemp;
+            Point presentLocation = new Point();
+            presentLocation.X = 250;
+            presentLocation.Y = lblCountTotalEmp1.Location.Y + 125;
+            lblCountTotalPresentEmp1.Location = presentLocation;
 
-            Point attpresentemp = new Point();
-            attpresentemp.X = 250;
-            attpresentemp.Y = lblCountTotalPresentEmp1.Location.Y + 125;
-            lblCountTotalAbsent1.Location = attpresentemp;
+            Point absentLocation = new Point();
+            absentLocation.X = 250;
+            absentLocation.Y = lblCountTotalPresentEmp1.Location.Y + 125;
+            lblCountTotalAbsent1.Location = absentLocation;
 
-            Point attlate = new Point();
-            attlate.X = 250;
-            attlate.Y = lblCountTotalAbsent1.Location.Y + 125;
-            lblCountTotalLAte1.Location = attlate;
+            Point lateLocation = new Point();
+            lateLocation.X = 250;
+            lateLocation.Y = lblCountTotalAbsent1.Location.Y + 125;
+            lblCountTotalLAte1.Location = lateLocation;
         }
 
         #region Update Set
@@ -868,24 +868,24 @@ namespace Zaltezo._7
                 int empCode = int.Parse(empcode);
                 DateTime LogDate = dat;
 
-                DataTable dtex = Database.ExecuteTextDataTable(con, "Select TicketNo from  AttenInfo Where TicketNo=" + empCode + " and EntryDate= '" + LogDate.ToString("MMM dd yyyy HH:mm:ss") + "'");
-                if (dtex.Rows.Count > 0)
+                DataTable sameTimeEntries = Database.ExecuteTextDataTable(con, "Select TicketNo from  AttenInfo Where TicketNo=" + empCode + " and EntryDate= '" + LogDate.ToString("MMM dd yyyy HH:mm:ss") + "'");
+                if (sameTimeEntries.Rows.Count > 0)
                 {
                 }
                 else
                 {
-                    DataTable dtdate = Database.ExecuteTextDataTable(con, "Select TicketNo from  AttenInfo Where TicketNo=" + empCode + " and convert(char(10), EntryDate,112)= '" + LogDate.ToString("yyyyMMdd") + "'");
-                    if (dtdate.Rows.Count == 0)
+                    DataTable sameDayEntries = Database.ExecuteTextDataTable(con, "Select TicketNo from  AttenInfo Where TicketNo=" + empCode + " and convert(char(10), EntryDate,112)= '" + LogDate.ToString("yyyyMMdd") + "'");
+                    if (sameDayEntries.Rows.Count == 0)
                     {
                         Database.ExecuteText(con, "insert into AttenInfo(EmpCode,TicketNo,EntryDate,EntryTime,InOutFlag) values('" + empCode + "'," + empCode + ",'" + LogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + LogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','I')");
                     }
-                    if (dtdate.Rows.Count == 1)
+                    if (sameDayEntries.Rows.Count == 1)
                     {
                         Database.ExecuteText(con, "insert into AttenInfo(EmpCode,TicketNo,EntryDate,EntryTime,InOutFlag) values('" + empCode + "'," + empCode + ",'" + LogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + LogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','O')");
                     }
-                    else if (dtdate.Rows.Count > 1)
+                    else if (sameDayEntries.Rows.Count > 1)
                     {
-                        if ((dtdate.Rows.Count % 2) == 0)
+                        if ((sameDayEntries.Rows.Count % 2) == 0)
                         {
                             Database.ExecuteText(con, "insert into AttenInfo(EmpCode,TicketNo,EntryDate,EntryTime,InOutFlag) values('" + empCode + "'," + empCode + ",'" + LogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','" + LogDate.ToString("MM/dd/yyyy HH:mm:ss") + "','I')");
                         }
