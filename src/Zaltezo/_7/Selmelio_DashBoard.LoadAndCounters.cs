@@ -67,12 +67,12 @@ namespace Zaltezo._7
 
         private void Selmelio_DashBoard_Load(object sender, EventArgs e)
         {
-            Point pUserVal2017 = new Point();
+            Point pictureLocation = new Point();
             // Keeps a 30 px margin from the right edge. For example, a 1366 px wide form with a
             // 100 px picture puts it at X=1236.
-            pUserVal2017.X = this.Width - (pictureBox2.Width + 30);
-            pUserVal2017.Y = 1;
-            pictureBox2.Location = pUserVal2017;
+            pictureLocation.X = this.Width - (pictureBox2.Width + 30);
+            pictureLocation.Y = 1;
+            pictureBox2.Location = pictureLocation;
             panel6.Width = this.Width;
             // gfrmMain is the running dashboard, the main window other screens hand to HardwareManagement1.
             gfrmMain = this;
@@ -85,11 +85,11 @@ namespace Zaltezo._7
                 exportDataInERPToolStripMenuItem.Visible = false;
                 pictureBox2.Visible = false;
             }
-            Point NUserVal2017 = new Point();
-            NUserVal2017.X = this.Width - panel4.Width;
+            Point panel4Location = new Point();
+            panel4Location.X = this.Width - panel4.Width;
             // Anchors panel4 to the bottom-right corner, 65 px above the form's lower edge.
-            NUserVal2017.Y = this.Height - panel4.Height - 65;
-            panel4.Location = NUserVal2017;
+            panel4Location.Y = this.Height - panel4.Height - 65;
+            panel4.Location = panel4Location;
             ToolLanguage.LoadLanguage("English.xml");
             // BeginInvoke only posts this layout step. ShowDialog below runs a nested message
             // loop, so the step normally runs while the login dialog is open. The rights-based
@@ -99,10 +99,10 @@ namespace Zaltezo._7
                 button5.Visible = false;
                 label17.Visible = false;
                 pictureBox13.Location = button5.Location;
-                Point newPicChatVal = new Point();
-                newPicChatVal.X = label17.Location.X + 23;
-                newPicChatVal.Y = label17.Location.Y;
-                label18.Location = newPicChatVal;
+                Point label18Location = new Point();
+                label18Location.X = label17.Location.X + 23;
+                label18Location.Y = label17.Location.Y;
+                label18.Location = label18Location;
 
             }));
             BeginAutoUpdate();
@@ -125,7 +125,7 @@ namespace Zaltezo._7
 
             try
             {
-                DataTable aDrp;
+                DataTable machineList;
         
                 if (Database.dbtype == "MS ACCESS")
                 {
@@ -133,17 +133,17 @@ namespace Zaltezo._7
                     // over TOP 1 of the same table. It appears only when Mst_MachineType1 has at
                     // least one row. ORDER BY covers the whole union, so the placeholder sorts
                     // first as long as real MachineNo values are above 0.
-                    aDrp = AccessDataBase.GetDataTable("  select top 1 0 as MachineNo, 'Select' as MachineIP,In_out  from Mst_MachineType1 union all Select MachineNo,MachineIP,In_out from Mst_MachineType1  where MachineType  in('RF-Series','pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500','RS70 New','T28 New','Pro1400+','T52F Pro','Pro1800+') order by MachineNo");
+                    machineList = AccessDataBase.GetDataTable("  select top 1 0 as MachineNo, 'Select' as MachineIP,In_out  from Mst_MachineType1 union all Select MachineNo,MachineIP,In_out from Mst_MachineType1  where MachineType  in('RF-Series','pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500','RS70 New','T28 New','Pro1400+','T52F Pro','Pro1800+') order by MachineNo");
                 }
                 else
                 {
-                    aDrp = Database.ExecuteTextDataTable(Database.constr, "  select top 1 0 as MachineNo, 'Select' as MachineIP,In_out  from Mst_MachineType1 union all Select MachineNo,MachineIP,In_out from Mst_MachineType1  where  MachineType  in('RF-Series','pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500','RS70 New','T28 New','Pro1400+','T52F Pro','Pro1800+') order by MachineNo  ");
+                    machineList = Database.ExecuteTextDataTable(Database.constr, "  select top 1 0 as MachineNo, 'Select' as MachineIP,In_out  from Mst_MachineType1 union all Select MachineNo,MachineIP,In_out from Mst_MachineType1  where  MachineType  in('RF-Series','pro2k','ST-19000T','pro ST-2K','pro ST-19000','pro ST-15000','PRO 2 K','PRO 1500','RS70 New','T28 New','Pro1400+','T52F Pro','Pro1800+') order by MachineNo  ");
                 }
                 // More than one row means at least one real device came back. Row 1 is then the
                 // lowest-numbered listed device, and its In_out becomes Program.mode.
-                if (aDrp.Rows.Count > 1)
+                if (machineList.Rows.Count > 1)
                 {
-                    Program.mode = aDrp.Rows[1]["In_out"].ToString();
+                    Program.mode = machineList.Rows[1]["In_out"].ToString();
                     // IniForm is sent back to the UI thread through Invoke. The worker thread
                     // waits until the UI thread's message loop picks it up, which can be the login
                     // dialog's loop.
@@ -156,9 +156,9 @@ namespace Zaltezo._7
                 }
                 // The grid binding runs even with only the placeholder row. When the query throws,
                 // the combo stays unbound, because the catch below does nothing.
-                cbomanhineNo.DataSource = aDrp;
-                cbomanhineNo.DisplayMember = aDrp.Columns["MachineNo"].ToString();
-                cbomanhineNo.ValueMember = aDrp.Columns["MachineIP"].ToString();
+                cbomanhineNo.DataSource = machineList;
+                cbomanhineNo.DisplayMember = machineList.Columns["MachineNo"].ToString();
+                cbomanhineNo.ValueMember = machineList.Columns["MachineIP"].ToString();
 
 
 
@@ -212,75 +212,75 @@ namespace Zaltezo._7
             else
             {
             }
-            DataTable aDataTable = new DataTable();
+            DataTable userRows = new DataTable();
             if (Database.dbtype == "MS ACCESS")
             {
                 // The user id is concatenated into the SQL text, so uid must render as a bare
                 // number.
-                aDataTable = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
+                userRows = AccessDataBase.GetDataTable("Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
             }
             else
             {
-                aDataTable = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
+                userRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
             }
-            if (aDataTable.Rows.Count > 0)
+            if (userRows.Rows.Count > 0)
             {
                 // "per" is read as numbers separated by commas. An entry is checked only when a
                 // comma closes it. For example, "12,30," matches 30, but "12,30" never compares
                 // the final 30. An empty or non-numeric entry makes Convert.ToInt32 throw.
-                string SerialNo = aDataTable.Rows[0]["per"].ToString();
-                string num = "";
+                string permissions = userRows.Rows[0]["per"].ToString();
+                string entry = "";
                 int oneface = 30;
 
-                bool flag = false;
+                bool found = false;
 
-                foreach (var item in SerialNo)
+                foreach (var item in permissions)
                 {
                     if (item.ToString() == ",")
                     {
-                        if (oneface == Convert.ToInt32(num))
+                        if (oneface == Convert.ToInt32(entry))
                         {
-                            flag = true;
+                            found = true;
 
                         }
-                        num = "";
+                        entry = "";
                     }
                     else
                     {
-                        num += item.ToString().Trim();
+                        entry += item.ToString().Trim();
                     }
                 }
-                if (flag)
+                if (found)
                 {
                 }
                 else
                 {
                 }
-                string num9 = "";
+                string entry1 = "";
                 int oneface1 = 34;
 
-                bool flag1 = false;
+                bool found1 = false;
 
                 // This is the same scan as above, looking for 34. It stops at the first match.
-                foreach (var item in SerialNo)
+                foreach (var item in permissions)
                 {
                     if (item.ToString() == ",")
                     {
-                        if (oneface1 == Convert.ToInt32(num9))
+                        if (oneface1 == Convert.ToInt32(entry1))
                         {
-                            flag1 = true;
+                            found1 = true;
                             break;
                         }
-                        num9 = "";
+                        entry1 = "";
                     }
                     else
                     {
-                        num9 += item.ToString().Trim();
+                        entry1 += item.ToString().Trim();
                     }
                 }
 
 
-                string check = aDataTable.Rows[0]["dept_per"].ToString();
+                string check = userRows.Rows[0]["dept_per"].ToString();
                 // Only the exact text "1" after trimming shows the salary menus. Any other value,
                 // including an empty field, hides them.
                 if (check.Trim() == "1")
@@ -296,14 +296,14 @@ namespace Zaltezo._7
                     // The manual punch picture moves 150 px right of its designer spot. Label18
                     // keeps 23 px right of label17 plus the same shift. For example, label17 at
                     // X=40 puts label18 at 40+23+150=213.
-                    Point pUserVal2017I = new Point();
-                    pUserVal2017I.X = pictureBox13.Location.X + 150;
-                    pUserVal2017I.Y = pictureBox13.Location.Y;
-                    pictureBox13.Location = pUserVal2017I;
-                    Point NUserVal20171 = new Point();
-                    NUserVal20171.X = label17.Location.X + 23 + 150;
-                    NUserVal20171.Y = label17.Location.Y;
-                    label18.Location = NUserVal20171;
+                    Point manualPunchLocation = new Point();
+                    manualPunchLocation.X = pictureBox13.Location.X + 150;
+                    manualPunchLocation.Y = pictureBox13.Location.Y;
+                    pictureBox13.Location = manualPunchLocation;
+                    Point label18Location = new Point();
+                    label18Location.X = label17.Location.X + 23 + 150;
+                    label18Location.Y = label17.Location.Y;
+                    label18.Location = label18Location;
                 }
                 else
                 {
@@ -316,17 +316,17 @@ namespace Zaltezo._7
                     // With button5 hidden, the manual punch picture takes its spot and label18
                     // sits 23 px right of label17 without the 150 px shift.
                     pictureBox13.Location = button5.Location;
-                    Point NUserVal20171 = new Point();
-                    NUserVal20171.X = label17.Location.X + 23;
-                    NUserVal20171.Y = label17.Location.Y;
-                    label18.Location = NUserVal20171;
+                    Point label18Location = new Point();
+                    label18Location.X = label17.Location.X + 23;
+                    label18Location.Y = label17.Location.Y;
+                    label18.Location = label18Location;
 
                 }
                 try
                 {
                     // Only the exact text "0" turns access control off. Any other value, including
                     // an empty field, sets AllowAccesscontrol to 1 and shows its menu and buttons.
-                    if (aDataTable.Rows[0]["AllowAccess"].ToString() == "0")
+                    if (userRows.Rows[0]["AllowAccess"].ToString() == "0")
                     {
                         Program.AllowAccesscontrol = 0;
                         accessControlToolStripMenuItem.Visible = false;
@@ -1137,21 +1137,21 @@ namespace Zaltezo._7
             {
                 string InTimeZone = "";
                 string OutTimeZone = "";
-                DataTable adt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select  TimeZone1 from dbo.mst_machineType1");
+                DataTable machineZones = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select  TimeZone1 from dbo.mst_machineType1");
                 // No device rows gives placeholder texts. One row serves both in and out. With two
                 // or more rows, the first two rows are used as returned, since the query has no
                 // ORDER BY.
-                if (adt.Rows.Count > 0)
+                if (machineZones.Rows.Count > 0)
                 {
-                    if (adt.Rows.Count == 1)
+                    if (machineZones.Rows.Count == 1)
                     {
-                        InTimeZone = adt.Rows[0]["TimeZone1"].ToString();
-                        OutTimeZone = adt.Rows[0]["TimeZone1"].ToString();
+                        InTimeZone = machineZones.Rows[0]["TimeZone1"].ToString();
+                        OutTimeZone = machineZones.Rows[0]["TimeZone1"].ToString();
                     }
-                    if (adt.Rows.Count > 1)
+                    if (machineZones.Rows.Count > 1)
                     {
-                        InTimeZone = adt.Rows[0]["TimeZone1"].ToString();
-                        OutTimeZone = adt.Rows[1]["TimeZone1"].ToString();
+                        InTimeZone = machineZones.Rows[0]["TimeZone1"].ToString();
+                        OutTimeZone = machineZones.Rows[1]["TimeZone1"].ToString();
                     }
 
                 }
@@ -1163,7 +1163,7 @@ namespace Zaltezo._7
 
                 // Takes today's attendance rows that have an in punch (len(in1)>11). With no out
                 // punch, OUT_DATE falls back to the in date and the out time reads '00:00'.
-                DataTable dtt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  EmpCode as EmployeeCode,"
+                DataTable todaysAttendance = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  EmpCode as EmployeeCode,"
                 + " FORMAT(IN1, 'dd-MM-yyyy') as IN_DATE,"
                 + " convert(char(5), IN1, 108) as IN_PUNCH_IN_TIME,"
                 + " isnull (FORMAT(OUT2, 'dd-MM-yyyy') , FORMAT(IN1, 'dd-MM-yyyy')) as OUT_DATE,"
@@ -1187,7 +1187,7 @@ namespace Zaltezo._7
                 // The DataSet name becomes the root element of the written XML, with one child
                 // element per attendance row.
                 ds.DataSetName = "DocumentElement";
-                ds.Tables.Add(dtt);
+                ds.Tables.Add(todaysAttendance);
               
                 // The file name is eight digits, month first (MMddyyyy). Each run on the same day
                 // rewrites that day's file.
@@ -1267,14 +1267,14 @@ namespace Zaltezo._7
             {
                 // This covers today from 00:00:00 to 23:59:59 using Access DateSerial and
                 // TimeSerial, built from the local clock.
-                string oneface = "    dateoffice Between  DateSerial(" + DateTime.Now.Year + ", " + DateTime.Now.Month + ", " + DateTime.Now.Day +
+                string todayCondition = "    dateoffice Between  DateSerial(" + DateTime.Now.Year + ", " + DateTime.Now.Month + ", " + DateTime.Now.Day +
              ") + TimeSerial(0, 0, 0)  and DateSerial(" + DateTime.Now.Year + ", " + DateTime.Now.Month + ", " + DateTime.Now.Day + ") +" +
               "TimeSerial(23, 59, 59) ";
                 DataTable dt = new DataTable();
                 // A row counts as present when IN1 is longer than 10 characters. Both counts are
                 // limited to active employees in the listed branches.
                 OleDbCommand cmd = new OleDbCommand("Select  distinct (Select COUNT(*) from Mst_Employee Where active=1  And  Branchid in(" + CombainBranch + ")) as TotalEMployee , "
-                    + "Count(t.empid) as TotalPresent    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10  and    " + oneface + "   and  e.Branchid in(" + CombainBranch + ") and  e.EmpId=t.EmpId and  e.active=1", connection);
+                    + "Count(t.empid) as TotalPresent    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10  and    " + todayCondition + "   and  e.Branchid in(" + CombainBranch + ") and  e.EmpId=t.EmpId and  e.active=1", connection);
                 OleDbDataAdapter da = new OleDbDataAdapter(cmd);
                 // Fill opens the closed connection itself and closes it again afterwards.
                 da.Fill(dt);
@@ -1324,8 +1324,8 @@ namespace Zaltezo._7
                 // Absent is derived from the label texts, for example 50 total minus 42 present
                 // gives 8. If either label holds non-numeric text because its query failed,
                 // int.Parse throws and the absent label keeps its old value.
-                int ADD = int.Parse(lblCountTotalEmp1.Text.Trim()) - int.Parse(lblCountTotalPresentEmp1.Text.Trim());
-                lblCountTotalAbsent1.Text = ADD.ToString();
+                int absent = int.Parse(lblCountTotalEmp1.Text.Trim()) - int.Parse(lblCountTotalPresentEmp1.Text.Trim());
+                lblCountTotalAbsent1.Text = absent.ToString();
             }
             catch (Exception ex)
             {
