@@ -129,20 +129,20 @@ namespace Zaltezo._7
                 {
 
                     string password = "101";
-                    DataTable dtt = null;
+                    DataTable machines = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dtt = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
+                        machines = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
                     }
                     else
                     {
-                        dtt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
+                        machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
                     }
 
-                    if (dtt.Rows.Count > 0)
+                    if (machines.Rows.Count > 0)
                     {
 
-                        password = dtt.Rows[0]["pwd"].ToString();
+                        password = machines.Rows[0]["pwd"].ToString();
 
                     }
 
@@ -193,26 +193,26 @@ namespace Zaltezo._7
 
                         string sernumber = "";
                         string machineip = "";
-                        DataTable dt;
-                        dt = null;
+                        DataTable machines;
+                        machines = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dt = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
+                            machines = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
                         }
                         else
                         {
-                            dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
+                            machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + e.anDeviceID.ToString() + "'");
                         }
 
 
-                        if (dt.Rows.Count > 0)
+                        if (machines.Rows.Count > 0)
                         {
-                            sernumber = dt.Rows[0]["Devicesrno"].ToString();
-                            machineip = dt.Rows[0]["Machineip"].ToString();
+                            sernumber = machines.Rows[0]["Devicesrno"].ToString();
+                            machineip = machines.Rows[0]["Machineip"].ToString();
                         }
 
 
-                        if (dt.Rows.Count > 0)
+                        if (machines.Rows.Count > 0)
                         {
                             ERPtable.insert_DatainERP(EnrolNo, MachineNo, machineip, sernumber, e.anLogDate);
                         }
@@ -740,18 +740,18 @@ namespace Zaltezo._7
                 try
                 {
 
-                    DataTable dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select StartTime,ShiftCode from Mst_shift  order by  shiftid ");
-                    if (dt.Rows.Count > 0)
+                    DataTable shifts = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select StartTime,ShiftCode from Mst_shift  order by  shiftid ");
+                    if (shifts.Rows.Count > 0)
                     {
                         timer3.Stop();
 
-                        for (int icount = 0; icount <= dt.Rows.Count - 1; icount++)
+                        for (int icount = 0; icount <= shifts.Rows.Count - 1; icount++)
                         {
-                            for (int icount1 = 0; icount1 <= dt.Rows.Count - 1; icount1++)
+                            for (int icount1 = 0; icount1 <= shifts.Rows.Count - 1; icount1++)
                             {
 
 
-                                TimeSpan tt = TimeSpan.Parse((dt.Rows[icount1]["StartTime"].ToString()).Replace(".", ":"));
+                                TimeSpan sendTime = TimeSpan.Parse((shifts.Rows[icount1]["StartTime"].ToString()).Replace(".", ":"));
                                 string extrahour = "";
                                 TimeSpan delaytime;
                                 try
@@ -765,18 +765,18 @@ namespace Zaltezo._7
                                 }
 
                                 delaytime = TimeSpan.Parse(extrahour);
-                                tt = tt.Add(delaytime);
+                                sendTime = sendTime.Add(delaytime);
 
 
                                 int CurrentTime;
                                 int sendsmstime;
 
                                 CurrentTime = DateTime.Now.Hour * 60 + DateTime.Now.Minute;
-                                sendsmstime = (int)tt.TotalMinutes;
+                                sendsmstime = (int)sendTime.TotalMinutes;
 
                                 if (CurrentTime > sendsmstime)
                                 {
-                                    SendAbsentSMS(dt.Rows[icount1]["ShiftCode"].ToString().Trim());
+                                    SendAbsentSMS(shifts.Rows[icount1]["ShiftCode"].ToString().Trim());
                                 }
                             }
                         }
@@ -966,7 +966,7 @@ namespace Zaltezo._7
             try
             {
 
-                DataTable mac = null;
+                DataTable machines = null;
                 if (cbomanhineNo.Text == "System.Data.DataRowView")
                 {
                     cbomanhineNo.Text = "0";
@@ -975,27 +975,27 @@ namespace Zaltezo._7
                 string machineNoValue = cbomanhineNo.Text.Trim().Replace("'", "''");
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    mac = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + machineNoValue + "'");
+                    machines = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + machineNoValue + "'");
                 }
                 else
                 {
-                    mac = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + machineNoValue + "' ");
+                    machines = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + machineNoValue + "' ");
                 }
 
 
-                if (mac.Rows.Count > 0)
+                if (machines.Rows.Count > 0)
                 {
-                    if (mac.Rows[0]["IN_Out"].ToString().Trim() == "LAN" || mac.Rows[0]["IN_Out"].ToString().Trim() == "UDP")
+                    if (machines.Rows[0]["IN_Out"].ToString().Trim() == "LAN" || machines.Rows[0]["IN_Out"].ToString().Trim() == "UDP")
                     {
                         Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
-                        txtmachineip.Text = mac.Rows[0]["pwd"].ToString().Trim();
+                        txtmachineip.Text = machines.Rows[0]["pwd"].ToString().Trim();
                         try
                         {
 
                             int port = 8101;
                             try
                             {
-                                port = int.Parse(mac.Rows[0]["port"].ToString().Trim());
+                                port = int.Parse(machines.Rows[0]["port"].ToString().Trim());
                             }
                             catch (Exception ex)
                             { }
@@ -1003,18 +1003,18 @@ namespace Zaltezo._7
 
                             ConnectorModel model = new ConnectorModel();
                             model.Password = "FFFFFFFF";
-                            model.SN = mac.Rows[0]["Machineip"].ToString().Trim();
+                            model.SN = machines.Rows[0]["Machineip"].ToString().Trim();
                             model.RemoteIP = txtmachineip.Text;
                             model.RemotePort = port;
-                            ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(mac.Rows[0]["Machineip"].ToString().Trim());
+                            ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(machines.Rows[0]["Machineip"].ToString().Trim());
                             if (ComBox_DeviceList.SelectedIndex >= 0)
                             {
 
                                 if (Program.mode.Trim() == "UDP")
                                 {
-                                    ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(mac.Rows[0]["Machineip"].ToString().Trim());
+                                    ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(machines.Rows[0]["Machineip"].ToString().Trim());
 
-                                    WebSocketLoader.srno = mac.Rows[0]["Machineip"].ToString().Trim();
+                                    WebSocketLoader.srno = machines.Rows[0]["Machineip"].ToString().Trim();
                                 }
                                 Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
                                 lblmsg.Text = "Device Connect Successfully";
@@ -1025,14 +1025,14 @@ namespace Zaltezo._7
                                 else
                                 {
                                     WebSocketLoader.maincomboindex = cmbTCPClientList.SelectedIndex;
-                                    MyTCPServerClientDetail t = (cmbTCPClientList.SelectedItem as MyTCPServerClientDetail);
+                                    MyTCPServerClientDetail client = (cmbTCPClientList.SelectedItem as MyTCPServerClientDetail);
 
 
 
-                                    WebSocketLoader.srno = t.GetKey();
+                                    WebSocketLoader.srno = client.GetKey();
 
                                 }
-                                WebSocketLoader.srnom = mac.Rows[0]["Machineip"].ToString();
+                                WebSocketLoader.srnom = machines.Rows[0]["Machineip"].ToString();
                             }
                             else
                             {
