@@ -192,7 +192,7 @@ namespace Zaltezo._7
         {
             try
             {
-                DataTable dt = null;
+                DataTable machines = null;
                 // This is the text shown while the combo is bound but has no DisplayMember yet. It
                 // is reset to "0" so the parse below succeeds.
                 if (cbomanhineNo.Text == "System.Data.DataRowView")
@@ -209,41 +209,41 @@ namespace Zaltezo._7
                 if (Database.dbtype == "MS ACCESS")
                 {
 
-                    dt = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim() + "'");
+                    machines = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim() + "'");
                 }
                 else
                 {
 
-                    dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim() + "' ");
+                    machines = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim() + "' ");
                 }
                 // The placeholder row 0 normally finds no terminal, so choosing "Select" changes
                 // nothing.
-                if (dt.Rows.Count > 0)
+                if (machines.Rows.Count > 0)
                 {
 
                     Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
-                    string pid = dt.Rows[0]["MachineIP"].ToString();
+                    string deviceSn = machines.Rows[0]["MachineIP"].ToString();
                     if (Program.mode.Trim() == "UDP")
                     {
-                        ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(pid);
+                        ComBox_DeviceList.SelectedIndex = ComBox_DeviceList.FindStringExact(deviceSn);
                     }
 
                     else
                     {
                         // FindStringExact returns -1 when the address is not in the client list,
                         // which clears the selection.
-                        cmbTCPClientList.SelectedIndex = cmbTCPClientList.FindStringExact(pid);
+                        cmbTCPClientList.SelectedIndex = cmbTCPClientList.FindStringExact(deviceSn);
                     }
 
-                    Program.Devicesrno = pid;
-                    if (pid.Length > 0)
+                    Program.Devicesrno = deviceSn;
+                    if (deviceSn.Length > 0)
                     {
-                        if (WebSocketLoader._NewegisteredDevices.ContainsKey(pid))
+                        if (WebSocketLoader._NewegisteredDevices.ContainsKey(deviceSn))
                         {
-                            string p2 = "";
-                            Boolean res = WebSocketLoader._NewegisteredDevices.TryGetValue(pid, out p2);
+                            string remoteAddress = "";
+                            Boolean found = WebSocketLoader._NewegisteredDevices.TryGetValue(deviceSn, out remoteAddress);
 
-                            if (res)
+                            if (found)
                             {
                                 try
                                 {
@@ -251,7 +251,7 @@ namespace Zaltezo._7
                                     // colon, result[1] throws after txtmachineip is already set,
                                     // and the catch leaves the port and Program.localport
                                     // unchanged.
-                                    string[] result = p2.Split(':');
+                                    string[] result = remoteAddress.Split(':');
                                     txtmachineip.Text = result[0].ToString();
                                     txtUDPPort.Text = result[1].ToString();
                                     Program.localip = result[0].ToString();
@@ -503,7 +503,7 @@ namespace Zaltezo._7
         }
         #endregion
 
-        private void downloadphoto(DoNetDrive.Core.Connector.INConnectorDetail connector1, DoNetDrive.Core.Command.INCommandDetail connector, string srno, string DOwnloadPhotosrno)
+        private void downloadphoto(DoNetDrive.Core.Connector.INConnectorDetail connectorDetail, DoNetDrive.Core.Command.INCommandDetail commandDetail, string srno, string DOwnloadPhotosrno)
         {
             try
             {
@@ -511,8 +511,8 @@ namespace Zaltezo._7
                 // non-numeric code throws here, and the outer catch then drops the request without
                 // sending a command.
                 var para = new ReadFile_Parameter(int.Parse(DOwnloadPhotosrno.ToString()), 3, 1);
-                var cmd = new ReadFile(connector, para);
-                connector.CommandCompleteEvent += (sdr, cmde) =>
+                var cmd = new ReadFile(commandDetail, para);
+                commandDetail.CommandCompleteEvent += (sdr, cmde) =>
                 {
 
                     var result = cmd.getResult() as ReadFeatureCode_Result;
@@ -571,15 +571,15 @@ namespace Zaltezo._7
             // Returns null once the form is closing, so callers must check for null before
             // sending.
             if (_IsClosed) return null;
-            var connector = DoNetDrive.Protocol.CommandDetailFactory.ConnectType.UDPClient;
+            var connectType = DoNetDrive.Protocol.CommandDetailFactory.ConnectType.UDPClient;
             var controller = DoNetDrive.Protocol.CommandDetailFactory.ControllerType.I103_FP;
 
             // This builds a UDP client detail for the I103_FP controller and fixes its local
             // endpoint, so replies come back to a set local port.
-            var detail = DoNetDrive.Protocol.CommandDetailFactory.CreateDetail(connector, sRemoteIP, iRemotePort, controller, sSN, sPassword);
-            var tcpclientdetail = detail.Connector as DoNetDrive.Core.Connector.UDP.UDPClientDetail;
-            tcpclientdetail.LocalAddr = "192.168.25.112";
-            tcpclientdetail.LocalPort = 8100;
+            var detail = DoNetDrive.Protocol.CommandDetailFactory.CreateDetail(connectType, sRemoteIP, iRemotePort, controller, sSN, sPassword);
+            var udpClientDetail = detail.Connector as DoNetDrive.Core.Connector.UDP.UDPClientDetail;
+            udpClientDetail.LocalAddr = "192.168.25.112";
+            udpClientDetail.LocalPort = 8100;
 
             // The timeout and restart count are passed as they are to the library's command
             // detail.
