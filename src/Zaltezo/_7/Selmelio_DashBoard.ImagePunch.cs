@@ -40,7 +40,7 @@ namespace Zaltezo._7
 
             JObject jsondata = JObject.Parse(e.astrLogText);
 
-            string log_id1 = jsondata["log_id"].ToString();
+            string logId = jsondata["log_id"].ToString();
 
 
 
@@ -87,11 +87,11 @@ namespace Zaltezo._7
                 if (Program.ERPID == 11)
                 {
                     string password = "101";
-                    DataTable dterp;
-                    dterp = GetMachineDataTable("select * from Mst_MachineType1 where MachineNo=@MachineNo", deviceid.ToString());
-                    if (dterp.Rows.Count > 0)
+                    DataTable machines;
+                    machines = GetMachineDataTable("select * from Mst_MachineType1 where MachineNo=@MachineNo", deviceid.ToString());
+                    if (machines.Rows.Count > 0)
                     {
-                        password = dterp.Rows[0]["pwd"].ToString();
+                        password = machines.Rows[0]["pwd"].ToString();
                     }
                     Database.Next_Erp(password, int.Parse(userid.ToString()), thisDate, deviceid.ToString());
                 }
@@ -171,13 +171,13 @@ namespace Zaltezo._7
                     Database.enrollid = enrollid;
                     Database.deviceid = deviceid;
                     String constring = Database._WF_APPLICATION;
-                    String enrollno = deviceid;
+                    String machineNo = deviceid;
                     try
                     {
                         Application.DoEvents();
 
 
-                        enrollno = deviceid.ToString();
+                        machineNo = deviceid.ToString();
 
                         Database.RealtimeEvent = 1;
                         if (Program.devicemodel == 8)
@@ -187,21 +187,21 @@ namespace Zaltezo._7
                         Application.DoEvents();
 
 
-                        DataTable dtDet = null;
+                        DataTable punches = null;
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dtDet = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enrollid + "' and punchdatetime= #" + thisDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                            punches = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enrollid + "' and punchdatetime= #" + thisDate.ToString("MM/dd/yyyy HH:mm:ss") + "#");
 
                         }
                         else
                         {
-                            dtDet = Database.ExecuteTextDataTable(constring, "Select cardno from  Tran_MachineRawPunch Where cardno='" + enrollid + "' and punchdatetime= '" + thisDate.ToString("MM/dd/yyyy HH:mm:ss") + "' ");
+                            punches = Database.ExecuteTextDataTable(constring, "Select cardno from  Tran_MachineRawPunch Where cardno='" + enrollid + "' and punchdatetime= '" + thisDate.ToString("MM/dd/yyyy HH:mm:ss") + "' ");
 
                         }
 
 
-                        if (dtDet.Rows.Count <= 0)
+                        if (punches.Rows.Count <= 0)
                         {
                             DataTable sms = null;
                             if (Database.dbtype == "MS ACCESS")
@@ -219,14 +219,14 @@ namespace Zaltezo._7
                             if (Database.dbtype == "MS ACCESS")
                             {
 
-                                ExecuteMachineCommand("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enrollid.Trim() + "','" + thisDate.ToString(Database.dateformatwithtime) + "',@MachineNo,'N','" + Sendata + "','" + temp + "')", enrollno.Trim());
-                                dtDet = AccessDataBase.GetDataTable("select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId  from Tran_MachineRawPunch where cardno= '" + enrollid + "'");
+                                ExecuteMachineCommand("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enrollid.Trim() + "','" + thisDate.ToString(Database.dateformatwithtime) + "',@MachineNo,'N','" + Sendata + "','" + temp + "')", machineNo.Trim());
+                                punches = AccessDataBase.GetDataTable("select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId  from Tran_MachineRawPunch where cardno= '" + enrollid + "'");
 
                             }
                             else
                             {
-                                ExecuteMachineCommand("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enrollid + "','" + thisDate.ToString("MM/dd/yyyy HH:mm:ss") + "',@MachineNo,'N','" + Sendata + "','" + temp + "')", enrollno);
-                                dtDet = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId   from Tran_MachineRawPunch where cardno= '" + enrollid + "'");
+                                ExecuteMachineCommand("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enrollid + "','" + thisDate.ToString("MM/dd/yyyy HH:mm:ss") + "',@MachineNo,'N','" + Sendata + "','" + temp + "')", machineNo);
+                                punches = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId   from Tran_MachineRawPunch where cardno= '" + enrollid + "'");
 
                             }
 
@@ -242,17 +242,17 @@ namespace Zaltezo._7
                                 {
                                     string ip = "";
                                     string rsno = "";
-                                    DataTable dterp2;
-                                    dterp2 = GetMachineDataTable("select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo=@MachineNo", enrollno.ToString());
-                                    if (dterp2.Rows.Count > 0)
+                                    DataTable machines;
+                                    machines = GetMachineDataTable("select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo=@MachineNo", machineNo.ToString());
+                                    if (machines.Rows.Count > 0)
                                     {
-                                        rsno = dterp2.Rows[0]["Devicesrno"].ToString();
-                                        ip = dterp2.Rows[0]["Machineip"].ToString();
+                                        rsno = machines.Rows[0]["Devicesrno"].ToString();
+                                        ip = machines.Rows[0]["Machineip"].ToString();
 
                                     }
-                                    if (dterp2.Rows.Count > 0)
+                                    if (machines.Rows.Count > 0)
                                     {
-                                        ERPtable.insert_DatainERP(enrollid, enrollno, ip, rsno, thisDate);
+                                        ERPtable.insert_DatainERP(enrollid, machineNo, ip, rsno, thisDate);
 
                                     }
                                 }
@@ -268,10 +268,10 @@ namespace Zaltezo._7
 
                             Database.index = 9;
 
-                            if (dtDet.Rows.Count > 0)
+                            if (punches.Rows.Count > 0)
                             {
 
-                                string dtDetMax = dtDet.Rows[0]["Tran_MachineRawPunchId"].ToString();
+                                string punchId = punches.Rows[0]["Tran_MachineRawPunchId"].ToString();
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     string outputfolder = Path.Combine(Application.StartupPath, "Photo");
@@ -280,7 +280,7 @@ namespace Zaltezo._7
 
                                     if (Database.dbtype == "MS ACCESS")
                                     {
-                                        outputfolder = outputfolder + "\\" + dtDetMax + ".jpg";
+                                        outputfolder = outputfolder + "\\" + punchId + ".jpg";
                                         try
                                         {
                                             File.WriteAllBytes(outputfolder, bytes);
@@ -295,38 +295,38 @@ namespace Zaltezo._7
                                 else if (bytes != null)
                                 {
 
-                                    Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(bytes) + "'," + dtDetMax + ")");
+                                    Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(bytes) + "'," + punchId + ")");
                                 }
                             }
 
 
 
 
-                            DataTable dt11 = null;
+                            DataTable employeeRows = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                dt11 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollid.Trim() + "'");
+                                employeeRows = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enrollid.Trim() + "'");
 
                             }
                             else
                             {
-                                dt11 = Database.ExecuteTextDataTable(constring, "Select Empid from  Mst_Employee Where cardno='" + enrollid.Trim() + "'");
+                                employeeRows = Database.ExecuteTextDataTable(constring, "Select Empid from  Mst_Employee Where cardno='" + enrollid.Trim() + "'");
                             }
 
 
-                            string hh = enrollid;
+                            string cardNo = enrollid;
 
-                            if (dt11.Rows.Count == 0)
+                            if (employeeRows.Rows.Count == 0)
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + hh.Trim() + "' ,'' ,'" + hh.Trim() + "','" + hh.Trim() + "' ,'" + Database.sReplicate1(hh.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                    AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardNo.Trim() + "' ,'' ,'" + cardNo.Trim() + "','" + cardNo.Trim() + "' ,'" + Database.sReplicate1(cardNo.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                                 }
                                 else
                                 {
                                     try
                                     {
-                                        Database.ExecuteText(constring, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + hh.Trim() + "' ,'' ,'" + hh.Trim() + "','" + hh.Trim() + "' ,'" + Database.sReplicate1(hh.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                        Database.ExecuteText(constring, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardNo.Trim() + "' ,'' ,'" + cardNo.Trim() + "','" + cardNo.Trim() + "' ,'" + Database.sReplicate1(cardNo.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
 
                                     }
                                     catch (Exception ex)
@@ -339,11 +339,11 @@ namespace Zaltezo._7
 
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dt11 = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + enrollid.Trim() + "'");
+                                    employeeRows = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + enrollid.Trim() + "'");
                                 }
                                 else
                                 {
-                                    dt11 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + enrollid.Trim() + "'");
+                                    employeeRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + enrollid.Trim() + "'");
                                 }
 
 
@@ -354,31 +354,31 @@ namespace Zaltezo._7
 
                             try
                             {
-                                DataTable dtpic1 = null;
+                                DataTable attendanceRows = null;
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    dtpic1 = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt11.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + thisDate.Day + "   and  month(dateoffice)= " + thisDate.Month + " and year(dateoffice)= " + thisDate.Year + "");
+                                    attendanceRows = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + employeeRows.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + thisDate.Day + "   and  month(dateoffice)= " + thisDate.Month + " and year(dateoffice)= " + thisDate.Year + "");
 
                                 }
                                 else
                                 {
-                                    dtpic1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + dt11.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + thisDate.ToString("yyyyMMdd") + "'");
+                                    attendanceRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + employeeRows.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + thisDate.ToString("yyyyMMdd") + "'");
 
                                 }
-                                if (dtpic1.Rows.Count > 0 && photoBytes != null)
+                                if (attendanceRows.Rows.Count > 0 && photoBytes != null)
                                 {
-                                    var bytes11 = photoBytes;
+                                    var imageBytes = photoBytes;
 
-                                    if (dtpic1.Rows[0]["in_imageData"].ToString().Trim() == "")
+                                    if (attendanceRows.Rows[0]["in_imageData"].ToString().Trim() == "")
                                     {
                                         if (Database.dbtype == "MS ACCESS")
                                         {
                                             OleDbConnection mycon = new OleDbConnection(Database._WF_APPLICATION);
                                             mycon.Open();
                                             OleDbCommand myCommand = new OleDbCommand();
-                                            myCommand.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + dtpic1.Rows[0]["rowid"].ToString() + "";
+                                            myCommand.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                             myCommand.Connection = mycon;
-                                            myCommand.Parameters.AddWithValue("@img", bytes11);
+                                            myCommand.Parameters.AddWithValue("@img", imageBytes);
                                             myCommand.ExecuteNonQuery();
 
                                             mycon.Close();
@@ -389,9 +389,9 @@ namespace Zaltezo._7
                                             SqlConnection mycon = new SqlConnection(Database._WF_APPLICATION);
                                             mycon.Open();
                                             SqlCommand myCommand = new SqlCommand();
-                                            myCommand.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + dtpic1.Rows[0]["rowid"].ToString() + "";
+                                            myCommand.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                             myCommand.Connection = mycon;
-                                            myCommand.Parameters.AddWithValue("@img", bytes11);
+                                            myCommand.Parameters.AddWithValue("@img", imageBytes);
                                             myCommand.ExecuteNonQuery();
 
                                             mycon.Close();
@@ -405,9 +405,9 @@ namespace Zaltezo._7
                                             OleDbConnection mycon = new OleDbConnection(Database._WF_APPLICATION);
                                             mycon.Open();
                                             OleDbCommand myCommand = new OleDbCommand();
-                                            myCommand.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + dtpic1.Rows[0]["rowid"].ToString() + "";
+                                            myCommand.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                             myCommand.Connection = mycon;
-                                            myCommand.Parameters.AddWithValue("@img", bytes11);
+                                            myCommand.Parameters.AddWithValue("@img", imageBytes);
                                             myCommand.ExecuteNonQuery();
 
                                             mycon.Close();
@@ -417,9 +417,9 @@ namespace Zaltezo._7
                                             SqlConnection mycon = new SqlConnection(Database._WF_APPLICATION);
                                             mycon.Open();
                                             SqlCommand myCommand = new SqlCommand();
-                                            myCommand.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + dtpic1.Rows[0]["rowid"].ToString() + "";
+                                            myCommand.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                             myCommand.Connection = mycon;
-                                            myCommand.Parameters.AddWithValue("@img", bytes11);
+                                            myCommand.Parameters.AddWithValue("@img", imageBytes);
                                             myCommand.ExecuteNonQuery();
 
                                             mycon.Close();
@@ -436,14 +436,14 @@ namespace Zaltezo._7
 
 
 
-                            if (dt11.Rows.Count > 0)
+                            if (employeeRows.Rows.Count > 0)
                             {
 
                                 if (Database.dbtype == "MS ACCESS")
                                 {
                                     try
                                     {
-                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dt11.Rows[0]["Empid"].ToString()), thisDate, thisDate, Database._WF_APPLICATION, null, null);
+                                        RaltaTor.AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), thisDate, thisDate, Database._WF_APPLICATION, null, null);
                                     }
                                     catch (Exception ex)
                                     {
@@ -456,7 +456,7 @@ namespace Zaltezo._7
                                         DataTable dtshiftLists = null;
                                         dtshiftLists = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
 
-                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(dt11.Rows[0]["Empid"].ToString()), thisDate, thisDate, Database._WF_APPLICATION, dtshiftLists);
+                                        RaltaTor.AttendanceProcess_Access.CalculateAttendance(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), thisDate, thisDate, Database._WF_APPLICATION, dtshiftLists);
                                     }
                                     catch (Exception ex)
                                     {
@@ -466,7 +466,7 @@ namespace Zaltezo._7
                                 {
                                     try
                                     {
-                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dt11.Rows[0]["Empid"].ToString()), thisDate, thisDate, constring);
+                                        AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), thisDate, thisDate, constring);
 
                                     }
                                     catch (Exception ex)
@@ -474,7 +474,7 @@ namespace Zaltezo._7
                                     }
                                     try
                                     {
-                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(dt11.Rows[0]["Empid"].ToString()), thisDate, thisDate, constring, Database.dtshiftLists, sms, 1, null);
+                                        AttendanceProcess.CalculateAttendanceFast(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), thisDate, thisDate, constring, Database.dtshiftLists, sms, 1, null);
                                     }
                                     catch (Exception ex)
                                     {
@@ -502,10 +502,10 @@ namespace Zaltezo._7
                 }
             }
 
-            JObject jsondata2 = new JObject();
-            jsondata2.Add("log_id", log_id1);
-            jsondata2.Add("result", "OK");
-            responsestr = jsondata2.ToString();
+            JObject response = new JObject();
+            response.Add("log_id", logId);
+            response.Add("result", "OK");
+            responsestr = response.ToString();
             responsestr = responsestr.Replace("\r\n ", "");
             responsestr = responsestr.Replace("\r\n}", "}");
             responsestr = responsestr.Replace("\": \"", "\":\"");
@@ -710,55 +710,55 @@ namespace Zaltezo._7
             {
                 Database.ExecuteText(Database.constr, "truncate table temp_empid");
             }
-            string branch12 = "";
+            string branches = "";
 
 
             if (Database.Branch_Per != null)
             {
-                branch12 = Database.Branch_Per.ToString();
-                int count = branch12.Length;
-                if (branch12.Length == 0)
+                branches = Database.Branch_Per.ToString();
+                int count = branches.Length;
+                if (branches.Length == 0)
                 {
-                    branch12 = "0";
+                    branches = "0";
                 }
             }
             else
             {
 
                 Database.Branch_Per = "0";
-                branch12 = "0";
+                branches = "0";
 
             }
-            DataTable dt34 = null;
+            DataTable employeeIds = null;
             if (Database.dbtype == "MS ACCESS")
             {
 
-                string query55 = "SELECT EmpId  FROM mst_employee a,mst_branch d    where    a.branchId=d.branchId and a.branchId in(" + branch12 + ")  Order by   Empcode";
-                dt34 = AccessDataBase.GetDataTable(query55);
+                string query = "SELECT EmpId  FROM mst_employee a,mst_branch d    where    a.branchId=d.branchId and a.branchId in(" + branches + ")  Order by   Empcode";
+                employeeIds = AccessDataBase.GetDataTable(query);
 
 
             }
             else
             {
-                string query55 = "SELECT  EmpId  FROM dbo.mst_employee a,dbo.mst_branch d    where  a.branchId=d.branchId  and a.branchId in(" + branch12 + ")  Order by   Empcode";
-                dt34 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, query55);
+                string query = "SELECT  EmpId  FROM dbo.mst_employee a,dbo.mst_branch d    where  a.branchId=d.branchId  and a.branchId in(" + branches + ")  Order by   Empcode";
+                employeeIds = Database.ExecuteTextDataTable(Database._WF_APPLICATION, query);
 
             }
-            if (dt34.Rows.Count > 0)
+            if (employeeIds.Rows.Count > 0)
             {
-                for (int k = 0; k <= dt34.Rows.Count - 1; k++)
+                for (int k = 0; k <= employeeIds.Rows.Count - 1; k++)
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string sql3 = "INSERT INTO [Temp_EmpId] (EmpID) values(" + dt34.Rows[k]["EmpId"].ToString() + ")";
+                        string sql = "INSERT INTO [Temp_EmpId] (EmpID) values(" + employeeIds.Rows[k]["EmpId"].ToString() + ")";
 
-                        AccessDataBase.InsertData(sql3);
+                        AccessDataBase.InsertData(sql);
                     }
                     else
                     {
-                        string sql3 = "INSERT INTO [Temp_EmpId] (EmpID) values(" + dt34.Rows[k]["EmpId"].ToString() + ")";
+                        string sql = "INSERT INTO [Temp_EmpId] (EmpID) values(" + employeeIds.Rows[k]["EmpId"].ToString() + ")";
 
-                        Database.ExecuteText(Database._WF_APPLICATION, sql3);
+                        Database.ExecuteText(Database._WF_APPLICATION, sql);
 
                     }
 
@@ -795,15 +795,15 @@ namespace Zaltezo._7
 
         private void realtimeMonitorToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EmployeeRealtimeFormBackup monthlyExport = new EmployeeRealtimeFormBackup();
-            monthlyExport.ShowDialog();
+            EmployeeRealtimeFormBackup monitor = new EmployeeRealtimeFormBackup();
+            monitor.ShowDialog();
         }
 
         private void gYMManagementToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            EmployeeGym monthlyExport = new EmployeeGym();
+            EmployeeGym gym = new EmployeeGym();
 
-            monthlyExport.ShowDialog();
+            gym.ShowDialog();
         }
 
         private void button1_Click_1(object sender, EventArgs e)
