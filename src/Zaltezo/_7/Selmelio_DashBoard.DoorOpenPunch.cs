@@ -27,7 +27,7 @@ namespace Zaltezo._7
         private void axRealSvrOcxTcp1_OnReceiveGLogTextOnDoorOpen(object sender, AxRealSvrOcxTcpLib._DRealSvrOcxTcpEvents_OnReceiveGLogTextOnDoorOpenEvent e)
         {
             int EnrollNumber = 0;
-            string cardnoout = "";
+            string deviceId = "";
             string res = "";
 
             var jsonObj = JObject.Parse(e.astrLogText);
@@ -36,7 +36,7 @@ namespace Zaltezo._7
 
             EnrollNumber = int.Parse(jsonObj.Value<string>("user_id"));
 
-            cardnoout = jsonObj.Value<string>("fk_device_id"); //Machine No
+            deviceId = jsonObj.Value<string>("fk_device_id"); //Machine No
 
             var iotime = jsonObj.Value<string>("io_time");
 
@@ -53,52 +53,52 @@ namespace Zaltezo._7
 
                 if (Program.ERPID == 7)
                 {
-                    Database.Beehive_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                    Database.Beehive_HRMS(EnrollNumber, int.Parse(deviceId), punchtime);
                 }
                 if (Program.ERPID == 6)
                 {
-                    Database.Ascent_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                    Database.Ascent_HRMS(EnrollNumber, int.Parse(deviceId), punchtime);
                 }
 
                 if (Program.ERPID == 5)
                 {
-                    Database.Spine_HRMS(EnrollNumber, punchtime, cardnoout.ToString());
+                    Database.Spine_HRMS(EnrollNumber, punchtime, deviceId.ToString());
                 }
 
                 if (Program.ERPID == 1)
                 {
-                    Database.KEKA_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                    Database.KEKA_HRMS(EnrollNumber, int.Parse(deviceId), punchtime);
                 }
 
                 if (Program.ERPID == 9)
                 {
-                    Database.greytHR_API(EnrollNumber, int.Parse(cardnoout), punchtime);
+                    Database.greytHR_API(EnrollNumber, int.Parse(deviceId), punchtime);
                 }
 
                 if (Program.ERPID == 10)
                 {
-                    Database.ZOHO_HRMS(EnrollNumber, int.Parse(cardnoout), punchtime);
+                    Database.ZOHO_HRMS(EnrollNumber, int.Parse(deviceId), punchtime);
                 }
 
 
                 if (Program.ERPID == 11)
                 {
                     string erppass = "101";
-                    DataTable dterp = null;
+                    DataTable machines = null;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dterp = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MachineNo='" + cardnoout.ToString().Replace("'", "''") + "'");
+                        machines = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MachineNo='" + deviceId.ToString().Replace("'", "''") + "'");
                     }
                     else
                     {
-                        dterp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MachineNo='" + cardnoout.ToString().Replace("'", "''") + "'");
+                        machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MachineNo='" + deviceId.ToString().Replace("'", "''") + "'");
                     }
 
-                    if (dterp.Rows.Count > 0)
+                    if (machines.Rows.Count > 0)
                     {
-                        erppass = dterp.Rows[0]["pwd"].ToString();
+                        erppass = machines.Rows[0]["pwd"].ToString();
                     }
-                    Database.Next_Erp(erppass, int.Parse(EnrollNumber.ToString()), punchtime, cardnoout.ToString());
+                    Database.Next_Erp(erppass, int.Parse(EnrollNumber.ToString()), punchtime, deviceId.ToString());
                 }
 
 
@@ -136,21 +136,21 @@ namespace Zaltezo._7
                     string enroll = Database.sReplicate1(EnrollNumber.ToString(), 8);
                     // This punch's photo, or none: the in/out image below must not take the previous punch's.
                     Database.photodata1 = "";
-                    byte[] SampleBytes = null;
+                    byte[] photoBytes = null;
                     string photoBase64 = null;
                     try
                     {
-                        SampleBytes = StringToByteArray(e.astrLogImage);
+                        photoBytes = StringToByteArray(e.astrLogImage);
                         object Buffer;
 
-                        if (SampleBytes.Length < 1)
-                            Buffer = new VariantWrapper(SampleBytes);
+                        if (photoBytes.Length < 1)
+                            Buffer = new VariantWrapper(photoBytes);
 
 
-                        MemoryStream ms = new MemoryStream(SampleBytes);
+                        MemoryStream ms = new MemoryStream(photoBytes);
                         Image returnImage = Image.FromStream(ms);
                         pictureBox57.Image = returnImage;
-                        Database.photodata1 = Convert.ToBase64String(SampleBytes);
+                        Database.photodata1 = Convert.ToBase64String(photoBytes);
                         photoBase64 = Database.photodata1;
                         Database.RealtimeEvent = 1;
                     }
@@ -160,13 +160,13 @@ namespace Zaltezo._7
 
 
                     Database.punchtime = punchtime.ToString("dd-MM-yyyy HH:mm:ss");
-                    Database.deviceid = cardnoout.ToString();
+                    Database.deviceid = deviceId.ToString();
                     Database.enrollid = enroll;
-                    Database.deviceid = cardnoout;
-                    string dtquery = Database._WF_APPLICATION;
-                    string sn = cardnoout;
+                    Database.deviceid = deviceId;
+                    string connectionString = Database._WF_APPLICATION;
+                    string machineNo = deviceId;
                     Application.DoEvents();
-                    sn = cardnoout.ToString();
+                    machineNo = deviceId.ToString();
 
 
                     Database.RealtimeEvent = 1;
@@ -174,49 +174,49 @@ namespace Zaltezo._7
 
                     if (Program.devicemodel == 8)
                     {
-                        Database.Amt(cardnoout.ToString(), enroll, punchtime);
+                        Database.Amt(deviceId.ToString(), enroll, punchtime);
                     }
 
-                    DataTable dt2 = null;
+                    DataTable punches = null;
 
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        dt2 = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enroll + "' and punchdatetime= #" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                        punches = AccessDataBase.GetDataTable("Select cardno  from  Tran_MachineRawPunch Where cardno='" + enroll + "' and punchdatetime= #" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "#");
                     }
                     else
                     {
-                        dt2 = Database.ExecuteTextDataTable(dtquery, "Select cardno from  Tran_MachineRawPunch Where cardno='" + enroll + "' and punchdatetime= '" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "' ");
+                        punches = Database.ExecuteTextDataTable(connectionString, "Select cardno from  Tran_MachineRawPunch Where cardno='" + enroll + "' and punchdatetime= '" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "' ");
                     }
 
 
 
 
-                    if (dt2.Rows.Count == 0)
+                    if (punches.Rows.Count == 0)
                     {
-                        DataTable dt = null;
+                        DataTable smsApi = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
 
                         }
                         else
                         {
-                            dt = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
+                            smsApi = Database.ExecuteTextDataTable(Database.constr, "Select * from  Sms_Api");
                         }
 
                         string reportstatus = "";
 
 
-                        DataTable dtiddett = null;
+                        DataTable lastPunch = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enroll.Trim() + "','" + punchtime.ToString(Database.dateformatwithtime) + "'," + int.Parse(sn.Trim()).ToString() + ",'N','" + reportstatus + "','" + temprature + "')");
-                            dtiddett = AccessDataBase.GetDataTable("select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId  from Tran_MachineRawPunch where cardno= '" + enroll + "'");
+                            AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enroll.Trim() + "','" + punchtime.ToString(Database.dateformatwithtime) + "'," + int.Parse(machineNo.Trim()).ToString() + ",'N','" + reportstatus + "','" + temprature + "')");
+                            lastPunch = AccessDataBase.GetDataTable("select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId  from Tran_MachineRawPunch where cardno= '" + enroll + "'");
                         }
                         else
                         {
 
-                            Database.ExecuteTextDataTable(dtquery, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enroll + "','" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "','" + sn.Replace("'", "''") + "','N','" + reportstatus + "','" + temprature + "')");
-                            dtiddett = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId   from Tran_MachineRawPunch where cardno= '" + enroll + "'");
+                            Database.ExecuteTextDataTable(connectionString, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata,temp) values('" + enroll + "','" + punchtime.ToString("MM/dd/yyyy HH:mm:ss") + "','" + machineNo.Replace("'", "''") + "','N','" + reportstatus + "','" + temprature + "')");
+                            lastPunch = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select max(Tran_MachineRawPunchId) as Tran_MachineRawPunchId   from Tran_MachineRawPunch where cardno= '" + enroll + "'");
                         }
 
 
@@ -224,27 +224,27 @@ namespace Zaltezo._7
 
                         try
                         {
-                            string namedevice = "";
-                            string devicename = "";
-                            DataTable dtdev = null;
+                            string machineIp = "";
+                            string deviceSrNo = "";
+                            DataTable machines = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                dtdev = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + sn.ToString().Replace("'", "''") + "'");
+                                machines = AccessDataBase.GetDataTable("select pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + machineNo.ToString().Replace("'", "''") + "'");
                             }
                             else
                             {
-                                dtdev = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + sn.ToString().Replace("'", "''") + "'");
+                                machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  pwd as Machineip,MachineIp as Devicesrno  from Mst_MachineType1 where MachineNo='" + machineNo.ToString().Replace("'", "''") + "'");
                             }
 
-                            if (dtdev.Rows.Count > 0)
+                            if (machines.Rows.Count > 0)
                             {
-                                devicename = dtdev.Rows[0]["Devicesrno"].ToString();
-                                namedevice = dtdev.Rows[0]["Machineip"].ToString();
+                                deviceSrNo = machines.Rows[0]["Devicesrno"].ToString();
+                                machineIp = machines.Rows[0]["Machineip"].ToString();
                             }
 
-                            if (dtdev.Rows.Count > 0)
+                            if (machines.Rows.Count > 0)
                             {
-                                ERPtable.insert_DatainERP(enroll, sn, namedevice, devicename, punchtime);
+                                ERPtable.insert_DatainERP(enroll, machineNo, machineIp, deviceSrNo, punchtime);
                             }
                         }
                         catch (Exception ex)
@@ -253,9 +253,9 @@ namespace Zaltezo._7
                         }
 
                         Database.index = 9;
-                        if (dtiddett.Rows.Count > 0)
+                        if (lastPunch.Rows.Count > 0)
                         {
-                            string geid = dtiddett.Rows[0]["Tran_MachineRawPunchId"].ToString();
+                            string punchId = lastPunch.Rows[0]["Tran_MachineRawPunchId"].ToString();
                             if (Database.dbtype == "MS ACCESS")
                             {
                                 string folder = Path.Combine(Application.StartupPath, "Photo");
@@ -263,10 +263,10 @@ namespace Zaltezo._7
                                 if (Database.dbtype == "MS ACCESS")
                                 {
 
-                                    folder = folder + "\\" + geid + ".jpg";
+                                    folder = folder + "\\" + punchId + ".jpg";
                                     try
                                     {
-                                        File.WriteAllBytes(folder, SampleBytes);
+                                        File.WriteAllBytes(folder, photoBytes);
                                     }
                                     catch (Exception ex)
                                     {
@@ -275,39 +275,39 @@ namespace Zaltezo._7
 
                                 }
                             }
-                            else if (SampleBytes != null)
+                            else if (photoBytes != null)
                             {
-                                Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(SampleBytes) + "'," + geid + ")");
+                                Database.ExecuteText(Database._WF_APPLICATION, "insert into Temprature_data( Imagedata , tran_machinerawpunch) Values('" + Convert.ToBase64String(photoBytes) + "'," + punchId + ")");
 
                             }
                         }
 
-                        DataTable dtemp = null;
+                        DataTable employeeRows = null;
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dtemp = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enroll.Trim() + "'");
+                            employeeRows = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee Where cardno='" + enroll.Trim() + "'");
                         }
                         else
                         {
-                            dtemp = Database.ExecuteTextDataTable(dtquery, "Select Empid from  Mst_Employee Where cardno='" + enroll.Trim() + "'");
+                            employeeRows = Database.ExecuteTextDataTable(connectionString, "Select Empid from  Mst_Employee Where cardno='" + enroll.Trim() + "'");
                         }
 
 
 
-                        string empcodenew = enroll;
+                        string cardNo = enroll;
 
-                        if (dtemp.Rows.Count == 0) // Empid not Found
+                        if (employeeRows.Rows.Count == 0) // Empid not Found
                         {
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + empcodenew.Trim() + "' ,'' ,'" + empcodenew.Trim() + "','" + empcodenew.Trim() + "' ,'" + Database.sReplicate1(empcodenew.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardNo.Trim() + "' ,'' ,'" + cardNo.Trim() + "','" + cardNo.Trim() + "' ,'" + Database.sReplicate1(cardNo.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                             }
                             else
                             {
 
                                 try
                                 {
-                                    Database.ExecuteText(dtquery, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + empcodenew.Trim() + "' ,'' ,'" + empcodenew.Trim() + "','" + empcodenew.Trim() + "' ,'" + Database.sReplicate1(empcodenew.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                    Database.ExecuteText(connectionString, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardNo.Trim() + "' ,'' ,'" + cardNo.Trim() + "','" + cardNo.Trim() + "' ,'" + Database.sReplicate1(cardNo.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                                 }
                                 catch (Exception ex)
                                 {
@@ -316,40 +316,40 @@ namespace Zaltezo._7
 
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                dtemp = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + enroll.Trim() + "'");
+                                employeeRows = AccessDataBase.GetDataTable("Select Empid from  Mst_Employee  Where Active=1 and Cardno='" + enroll.Trim() + "'");
                             }
                             else
                             {
-                                dtemp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + enroll.Trim() + "'");
+                                employeeRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select Empid from  Dbo.Mst_Employee  Where Active=1 and Cardno='" + enroll.Trim() + "'");
                             }
                         }
 
                         try
                         {
-                            DataTable dtvscib = null;
+                            DataTable attendanceRows = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                dtvscib = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + dtemp.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + punchtime.Day + "   and  month(dateoffice)= " + punchtime.Month + " and year(dateoffice)= " + punchtime.Year + "");
+                                attendanceRows = AccessDataBase.GetDataTable("Select rowid, in_imageData from Tran_Attendance  Where empid=" + employeeRows.Rows[0]["Empid"].ToString() + " and   day(dateoffice)= " + punchtime.Day + "   and  month(dateoffice)= " + punchtime.Month + " and year(dateoffice)= " + punchtime.Year + "");
                             }
                             else
                             {
 
-                                dtvscib = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + dtemp.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + punchtime.ToString("yyyyMMdd") + "'");
+                                attendanceRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select rowid, in_imageData from Tran_Attendance  Where empid=" + employeeRows.Rows[0]["Empid"].ToString() + " and  convert(char(10),dateoffice,112)='" + punchtime.ToString("yyyyMMdd") + "'");
                             }
 
 
-                            if (dtvscib.Rows.Count > 0)
+                            if (attendanceRows.Rows.Count > 0)
                             {
                                 Byte[] data = Convert.FromBase64String(photoBase64);
 
-                                if (dtvscib.Rows[0]["in_imageData"].ToString().Trim() == "")
+                                if (attendanceRows.Rows[0]["in_imageData"].ToString().Trim() == "")
                                 {
                                     if (Database.dbtype == "MS ACCESS")
                                     {
                                         OleDbConnection con1 = new OleDbConnection(Database._WF_APPLICATION);
                                         con1.Open();
                                         OleDbCommand cmd1 = new OleDbCommand();
-                                        cmd1.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                         cmd1.Connection = con1;
                                         cmd1.Parameters.AddWithValue("@img", data);
                                         cmd1.ExecuteNonQuery();
@@ -361,7 +361,7 @@ namespace Zaltezo._7
                                         SqlConnection con1 = new SqlConnection(Database._WF_APPLICATION);
                                         con1.Open();
                                         SqlCommand cmd1 = new SqlCommand();
-                                        cmd1.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.CommandText = "update    Tran_Attendance  set  in_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                         cmd1.Connection = con1;
                                         cmd1.Parameters.AddWithValue("@img", data);
                                         cmd1.ExecuteNonQuery();
@@ -375,7 +375,7 @@ namespace Zaltezo._7
                                         OleDbConnection con1 = new OleDbConnection(Database._WF_APPLICATION);
                                         con1.Open();
                                         OleDbCommand cmd1 = new OleDbCommand();
-                                        cmd1.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                         cmd1.Connection = con1;
                                         cmd1.Parameters.AddWithValue("@img", data);
                                         cmd1.ExecuteNonQuery();
@@ -386,7 +386,7 @@ namespace Zaltezo._7
                                         SqlConnection con1 = new SqlConnection(Database._WF_APPLICATION);
                                         con1.Open();
                                         SqlCommand cmd1 = new SqlCommand();
-                                        cmd1.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + dtvscib.Rows[0]["rowid"].ToString() + "";
+                                        cmd1.CommandText = "update    Tran_Attendance  set  Out_imageData=@img  where  rowid=" + attendanceRows.Rows[0]["rowid"].ToString() + "";
                                         cmd1.Connection = con1;
                                         cmd1.Parameters.AddWithValue("@img", data);
                                         cmd1.ExecuteNonQuery();
@@ -407,14 +407,14 @@ namespace Zaltezo._7
 
 
 
-                        if (dtemp.Rows.Count > 0)
+                        if (employeeRows.Rows.Count > 0)
                         {
 
                             if (Database.dbtype == "MS ACCESS")
                             {
                                 try
                                 {
-                                    AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, Database._WF_APPLICATION);
+                                    AttendanceProcess_Access.GenerateDutyRegisterforMonth(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), punchtime, punchtime, Database._WF_APPLICATION);
                                 }
                                 catch (Exception ex)
                                 {
@@ -423,7 +423,7 @@ namespace Zaltezo._7
                                 try
                                 {
                                     DataTable dtshift = AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode");
-                                    AttendanceProcess_Access.CalculateAttendance(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, Database._WF_APPLICATION, dtshift);
+                                    AttendanceProcess_Access.CalculateAttendance(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), punchtime, punchtime, Database._WF_APPLICATION, dtshift);
                                 }
                                 catch (Exception ex)
                                 {
@@ -434,7 +434,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, dtquery);
+                                    AttendanceProcess.GenerateDutyRegisterforMonthFast(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), punchtime, punchtime, connectionString);
                                 }
                                 catch (Exception ex)
                                 {
@@ -444,7 +444,7 @@ namespace Zaltezo._7
                                 {
                                     DataTable dtshift = null;
 
-                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(dtemp.Rows[0]["Empid"].ToString()), punchtime, punchtime, dtquery, dtshift, dt, 1);
+                                    AttendanceProcess.CalculateAttendanceFast(int.Parse(employeeRows.Rows[0]["Empid"].ToString()), punchtime, punchtime, connectionString, dtshift, smsApi, 1);
                                 }
                                 catch (Exception ex)
                                 {
@@ -527,29 +527,29 @@ namespace Zaltezo._7
                         machineno = dt.Rows[i]["TimeZone1"].ToString() + "0";
 
                         string res = "";
-                        string fle = System.IO.File.ReadAllText(Path.GetFullPath("ErpConstr.ini")).ToString();
+                        string logFile = System.IO.File.ReadAllText(Path.GetFullPath("ErpConstr.ini")).ToString();
 
 
-                        fle = fle + "/" + punchdatetime.ToString("dd") + punchdatetime.ToString("MM") + punchdatetime.ToString("yyyy").Substring(2, 2) + ".txt";
+                        logFile = logFile + "/" + punchdatetime.ToString("dd") + punchdatetime.ToString("MM") + punchdatetime.ToString("yyyy").Substring(2, 2) + ".txt";
 
-                        if (System.IO.File.Exists(fle))
+                        if (System.IO.File.Exists(logFile))
                         {
                         }
                         else
                         {
-                            System.IO.File.Create(fle).Dispose();
+                            System.IO.File.Create(logFile).Dispose();
                         }
                         string prn = Database.sReplicate1(enroll.ToString(), 4);
                         string pslip = "" + inout + punchdatetime.ToString("dd") + punchdatetime.ToString("MM") + punchdatetime.ToString("HH")
                               + (punchdatetime.ToString("mm")) + Database.sReplicate1(machineno, 2) + (prn.Trim()) + "";
 
-                        string text = System.IO.File.ReadAllText(fle);
+                        string text = System.IO.File.ReadAllText(logFile);
                         if (text.Contains(pslip))
                         {
                         }
                         else
                         {
-                            System.IO.File.AppendAllText(fle, pslip + Environment.NewLine);
+                            System.IO.File.AppendAllText(logFile, pslip + Environment.NewLine);
                         }
                     }
                     catch (Exception ex)
@@ -579,8 +579,8 @@ namespace Zaltezo._7
             DoNetDrive.Core.Command.INCommandDetail cmdDtlmin;
             if (Program.mode.Trim() == "UDP")
             {
-                ConnectorModel M = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
-                cmdDtlmin = DashBoardZK.GetCommandDetails(M);
+                ConnectorModel model = (ConnectorModel)WebSocketLoader.maincombo.SelectedItem;
+                cmdDtlmin = DashBoardZK.GetCommandDetails(model);
             }
             else
             {
@@ -588,8 +588,8 @@ namespace Zaltezo._7
             }
 
 
-            DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch endWatch = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch(cmdDtlmin);
-            AddCommand(endWatch);
+            DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch beginWatch = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch(cmdDtlmin);
+            AddCommand(beginWatch);
             Application.DoEvents();
             System.Threading.Thread.Sleep(2000);
          
@@ -636,72 +636,72 @@ namespace Zaltezo._7
 
             try
             {
-                DataTable dtdev = null;
+                DataTable machines = null;
                 if (cbomanhineNo.Text == "System.Data.DataRowView")
                 {
                     cbomanhineNo.Text = "0";
                 }
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dtdev = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim().Replace("'", "''") + "'");
+                    machines = AccessDataBase.GetDataTable("Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim().Replace("'", "''") + "'");
                 }
                 else
                 {
-                    dtdev = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim().Replace("'", "''") + "' ");
+                    machines = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_MachineType1 where  MachineNo ='" + cbomanhineNo.Text.Trim().Replace("'", "''") + "' ");
                 }
-                if (dtdev.Rows.Count > 0)
+                if (machines.Rows.Count > 0)
                 {
                     Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
 
 
                     try
                     {
-                        Database.DeviceKey = dtdev.Rows[0]["DeviceKey"].ToString();
+                        Database.DeviceKey = machines.Rows[0]["DeviceKey"].ToString();
                     }
                     catch (Exception ex)
                     {
                     }
 
-                    if (dtdev.Rows[0]["IN_Out"].ToString().Trim() == "LAN") //Lan Based
+                    if (machines.Rows[0]["IN_Out"].ToString().Trim() == "LAN") //Lan Based
                     {
                         Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
-                        txtmachineip.Text = dtdev.Rows[0]["pwd"].ToString().Trim();
+                        txtmachineip.Text = machines.Rows[0]["pwd"].ToString().Trim();
 
                         try
                         {
                             Int32 port = 8101;
                             try
                             {
-                                port = int.Parse(dtdev.Rows[0]["port"].ToString().Trim());
+                                port = int.Parse(machines.Rows[0]["port"].ToString().Trim());
                             }
                             catch (Exception ex)
                             {
                             }
 
-                            DataMonitoring.Model.ConnectorModel Conn = new DataMonitoring.Model.ConnectorModel();
-                            Conn.Password = "FFFFFFFF";
-                            Conn.SN = dtdev.Rows[0]["Machineip"].ToString().Trim(); 
-                            Conn.RemoteIP = txtmachineip.Text;
-                            Conn.RemotePort = port;
+                            DataMonitoring.Model.ConnectorModel model = new DataMonitoring.Model.ConnectorModel();
+                            model.Password = "FFFFFFFF";
+                            model.SN = machines.Rows[0]["Machineip"].ToString().Trim(); 
+                            model.RemoteIP = txtmachineip.Text;
+                            model.RemotePort = port;
 
 
-                            if (deviceKey.ContainsKey(dtdev.Rows[0]["Machineip"].ToString().Trim()))
+                            if (deviceKey.ContainsKey(machines.Rows[0]["Machineip"].ToString().Trim()))
                             {
 
-                                string keunit = deviceKey[dtdev.Rows[0]["Machineip"].ToString().Trim()].ToString();
-                                cmbTCPClientList.SelectedIndex = cmbTCPClientList.FindStringExact(keunit);
+                                string clientKey = deviceKey[machines.Rows[0]["Machineip"].ToString().Trim()].ToString();
+                                cmbTCPClientList.SelectedIndex = cmbTCPClientList.FindStringExact(clientKey);
                                 Program.gMachineNumber = int.Parse(cbomanhineNo.Text.Trim());
                                 lblmsg.Text = "Device Connect Successfully";
-                                Database.cmdDtlmian = this.GetTCPCommandDetail(dtdev.Rows[0]["Machineip"].ToString().Trim(), "FFFFFFFF", Database.DeviceKey);
+                                Database.cmdDtlmian = this.GetTCPCommandDetail(machines.Rows[0]["Machineip"].ToString().Trim(), "FFFFFFFF", Database.DeviceKey);
                                 WebSocketLoader.maincomboindex = cmbTCPClientList.SelectedIndex;
-                                MyTCPServerClientDetail MyTCPServerClientDetail = cmbTCPClientList.SelectedItem as MyTCPServerClientDetail;
-                                WebSocketLoader.srno = MyTCPServerClientDetail.GetKey();
-                                WebSocketLoader.srnom = dtdev.Rows[0]["Machineip"].ToString();
+                                MyTCPServerClientDetail client = cmbTCPClientList.SelectedItem as MyTCPServerClientDetail;
+                                WebSocketLoader.srno = client.GetKey();
+                                WebSocketLoader.srnom = machines.Rows[0]["Machineip"].ToString();
                                 try
                                 {
                                     DoNetDrive.Core.Command.INCommandDetail cmdDtlmin = WebSocketLoader.GetCommandDetailtcpip(WebSocketLoader.srno, WebSocketLoader.maincombo, WebSocketLoader.maincombo.SelectedIndex);
-                                    DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch endWatch = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch(cmdDtlmin);
-                                    AddCommand(endWatch);
+                                    DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch beginWatch = new DoNetDrive.Protocol.Door.Door8800.SystemParameter.Watch.BeginWatch(cmdDtlmin);
+                                    AddCommand(beginWatch);
                                 }
                                 catch (Exception ex)
                                 {
