@@ -53,16 +53,16 @@ namespace Zaltezo._7
                         // Field order expected from the device: [0] card number, [1] punch
                         // date-time, [2] device IP. If there are fewer than three fields, the
                         // indexing throws and the inner catch drops the record.
-                        string[] strarry = tabdata.Split(',');
+                        string[] fields = tabdata.Split(',');
                         string machine = "";
 
                         // Single quotes are doubled so the value stays inside the SQL string
                         // literal. The IP is mapped to the configured machine number.
-                        DataTable dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MAchineip='" + strarry[2].Replace("'", "''") + "'");
+                        DataTable machines = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_MachineType1 where MAchineip='" + fields[2].Replace("'", "''") + "'");
 
-                        if (dt.Rows.Count > 0)
+                        if (machines.Rows.Count > 0)
                         {
-                            machine = dt.Rows[0]["Machineno"].ToString();
+                            machine = machines.Rows[0]["Machineno"].ToString();
 
                         }
                         else
@@ -76,17 +76,17 @@ namespace Zaltezo._7
                         // These static fields hold the last punch received, for other parts of the
                         // program to read.
                         Database.deviceid = machine;
-                        Database.enrollid = strarry[0];
+                        Database.enrollid = fields[0];
                         // Characters 11 to 15 of a "yyyy-MM-dd HH:mm:ss" style value are the HH:mm
                         // part, for example "09:05". A shorter field throws, and the record is
                         // dropped.
-                        Database.punchtime = strarry[1].Substring(11, 5);
+                        Database.punchtime = fields[1].Substring(11, 5);
 
                         // Duplicate check. A card, time and machine combination already stored is
                         // not inserted again, so a device that resends its log adds no new rows.
-                        DataTable dt8 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Tran_MachineRawPunch Where cardno='" + strarry[0].Replace("'", "''") + "' and punchdatetime= '" + strarry[1].Replace("'", "''") + "'  and  machineno='" + machine.Replace("'", "''") + "'");
+                        DataTable existingPunch = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Tran_MachineRawPunch Where cardno='" + fields[0].Replace("'", "''") + "' and punchdatetime= '" + fields[1].Replace("'", "''") + "'  and  machineno='" + machine.Replace("'", "''") + "'");
 
-                        if (dt8.Rows.Count > 0)
+                        if (existingPunch.Rows.Count > 0)
                         {
 
                         }
@@ -94,13 +94,13 @@ namespace Zaltezo._7
                         {
                             // Device punches are stored with ISManual = 'N', which keeps them
                             // apart from punches entered by hand.
-                            Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual) values('" + strarry[0].Replace("'", "''") + "','" + strarry[1].Replace("'", "''") + "','" + machine.Replace("'", "''") + "','N')");
+                            Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual) values('" + fields[0].Replace("'", "''") + "','" + fields[1].Replace("'", "''") + "','" + machine.Replace("'", "''") + "','N')");
 
                             // The employee lookup result only gates the empty block below. It has
                             // no other effect.
-                            DataTable dt65 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_Employee Where cardno='" + strarry[0].Replace("'", "''") + "'");
+                            DataTable employeeRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Mst_Employee Where cardno='" + fields[0].Replace("'", "''") + "'");
 
-                            if (dt65.Rows.Count > 0)
+                            if (employeeRows.Rows.Count > 0)
                             {
                                 try
                                 {
@@ -148,9 +148,9 @@ namespace Zaltezo._7
 
             // ShowDialog does not return until the login form closes. Timers started above keep
             // ticking meanwhile.
-            oldLogin Login11 = new oldLogin();
+            oldLogin login = new oldLogin();
 
-            Login11.ShowDialog();
+            login.ShowDialog();
 
             // Starting an already running timer has no further effect.
             timer4.Start();
@@ -195,16 +195,16 @@ namespace Zaltezo._7
                 if (Database.dbtype == "MS ACCESS")
                 {
 
-                    DataTable dt5 = new DataTable();
+                    DataTable presentRows = new DataTable();
                     
                         // Present means an attendance row for today whose IN1 has more than 10
                         // characters, for an active employee. Today is passed as MM/dd/yyyy text.
-                        dt5 = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TotalPresent"
+                        presentRows = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TotalPresent"
                    + "    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10 aND Format (DateOffice,'mm/dd/yyyy') ='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId and  e.active=1");
 
-                        if (dt5.Rows.Count > 0)
+                        if (presentRows.Rows.Count > 0)
                         {
-                            lblCountTotalPresentEmp1.Text = dt5.Rows[0]["TotalPresent"].ToString();
+                            lblCountTotalPresentEmp1.Text = presentRows.Rows[0]["TotalPresent"].ToString();
 
                         }
                         else
@@ -219,18 +219,18 @@ namespace Zaltezo._7
                     SqlConnection Conn = new SqlConnection(Database._WF_APPLICATION);
                     Conn.Open();
 
-                    DataTable dt5 = new DataTable();
+                    DataTable presentRows = new DataTable();
                     // Only TotalPresent is read. TotalEMployee is computed but not displayed from
                     // this result.
-                    SqlCommand cmd13 = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TotalPresent"
+                    SqlCommand cmd = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TotalPresent"
                     + "    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10 aND   Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' and  e.EmpId=t.EmpId and  e.active=1", Conn);
 
-                    SqlDataAdapter da5 = new SqlDataAdapter(cmd13);
-                    da5.Fill(dt5);
+                    SqlDataAdapter da = new SqlDataAdapter(cmd);
+                    da.Fill(presentRows);
 
-                    if (dt5.Rows.Count > 0)
+                    if (presentRows.Rows.Count > 0)
                     {
-                        lblCountTotalPresentEmp1.Text = dt5.Rows[0]["TotalPresent"].ToString();
+                        lblCountTotalPresentEmp1.Text = presentRows.Rows[0]["TotalPresent"].ToString();
 
                     }
                     else
@@ -248,13 +248,13 @@ namespace Zaltezo._7
 
             try
             {
-                DataTable dt55 = new DataTable();
+                DataTable lateRows = new DataTable();
                 if (Database.dbtype == "MS ACCESS")
                 {
 
                      // Late means today's rows with lateArrival greater than 0, for active
                      // employees.
-                     dt55 = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as Latetotal"
+                     lateRows = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as Latetotal"
              + "    FROM Tran_Attendance t,Mst_Employee e  wHERE  Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId  And lateArrival>0 and e.active=1");
                 }
                 else
@@ -265,18 +265,18 @@ namespace Zaltezo._7
 
                     // CONVERT style 101 yields mm/dd/yyyy, which matches the MM/dd/yyyy string
                     // passed from .NET.
-                    SqlCommand cmd5 = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as Latetotal"
+                    SqlCommand cmd = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as Latetotal"
             + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId  And lateArrival>0 and e.active=1", Conn);
 
-                    SqlDataAdapter da55 = new SqlDataAdapter(cmd5);
-                    da55.Fill(dt55);
+                    SqlDataAdapter da = new SqlDataAdapter(cmd);
+                    da.Fill(lateRows);
                     Conn.Close();
                 }
 
 
-                if (dt55.Rows.Count > 0)
+                if (lateRows.Rows.Count > 0)
                 {
-                    lblCountTotalLAte1.Text = dt55.Rows[0]["Latetotal"].ToString();
+                    lblCountTotalLAte1.Text = lateRows.Rows[0]["Latetotal"].ToString();
 
                 }
                 else
@@ -295,14 +295,14 @@ namespace Zaltezo._7
             try
             {
 
-                DataTable dt = new DataTable();
+                DataTable totalRows = new DataTable();
 
                 if (Database.dbtype == "MS ACCESS")
                 {
 
 
                     // The alias Empid holds a count, not an employee id.
-                    dt = AccessDataBase.GetDataTable("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ");
+                    totalRows = AccessDataBase.GetDataTable("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ");
 
                 }
                 else
@@ -311,17 +311,17 @@ namespace Zaltezo._7
                     SqlConnection Conn = new SqlConnection(Database._WF_APPLICATION);
                     Conn.Open();
 
-                    SqlCommand cmd1 = new SqlCommand("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ", Conn);
+                    SqlCommand cmd = new SqlCommand("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ", Conn);
 
-                    SqlDataAdapter da1 = new SqlDataAdapter(cmd1);
-                    da1.Fill(dt);
+                    SqlDataAdapter da = new SqlDataAdapter(cmd);
+                    da.Fill(totalRows);
                     Conn.Close();
                 }
 
-                if (dt.Rows.Count > 0)
+                if (totalRows.Rows.Count > 0)
                 {
                     // This label is an input to the absent calculation below.
-                    lblCountTotalEmp1.Text = dt.Rows[0]["Empid"].ToString();
+                    lblCountTotalEmp1.Text = totalRows.Rows[0]["Empid"].ToString();
 
                 }
                 else
@@ -340,13 +340,13 @@ namespace Zaltezo._7
 
                 // The absent query only decides whether the label is updated. The number shown
                 // comes from the two labels, not from TOtalAbsent.
-                DataTable dt11 = new DataTable();
+                DataTable absentRows = new DataTable();
 
 
                 if (Database.dbtype == "MS ACCESS")
                 {
 
-                    dt11 = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TOtalAbsent"
+                    absentRows = AccessDataBase.GetDataTable("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TOtalAbsent"
                + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' And   len(ReginDate)<1   and  e.EmpId=t.EmpId  And IN1 is NULL and e.active=1 ");
                 }
                 else
@@ -357,16 +357,16 @@ namespace Zaltezo._7
                     Conn.Open();
 
 
-                    SqlCommand cmd11 = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TOtalAbsent"
+                    SqlCommand cmd = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TOtalAbsent"
                + "    FROM Tran_Attendance t,Mst_Employee e  wHERE    convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' And   len(ReginDate)<1   and  e.EmpId=t.EmpId  And IN1 is NULL and e.active=1 ", Conn);
 
-                    SqlDataAdapter da11 = new SqlDataAdapter(cmd11);
-                    da11.Fill(dt11);
+                    SqlDataAdapter da = new SqlDataAdapter(cmd);
+                    da.Fill(absentRows);
                     Conn.Close();
                 }
 
 
-                if (dt11.Rows.Count > 0)
+                if (absentRows.Rows.Count > 0)
                 {
 
                     // Absent = active employees minus present. For example, 50 total and 42
@@ -399,7 +399,7 @@ namespace Zaltezo._7
 
                 // The Access query uses #...# date delimiters for today and compares MachineNo as
                 // text through Cstr. Every row gets Rownumber 1.
-                DataTable dt = AccessDataBase.GetDataTable("select  1 As Rownumber,  count(t.MAchineNo) as TotalPunch " + ",t.machineno as MachineNo"
+                DataTable todayMachines = AccessDataBase.GetDataTable("select  1 As Rownumber,  count(t.MAchineNo) as TotalPunch " + ",t.machineno as MachineNo"
              + ",(select  format(max(punchdatetime),'MM/dd/yyyy HH:mm')  from Tran_MachineRawPunch   " +
 "Where MachineNo=t.MachineNo and format(punchdatetime,'MM/dd/yyyy') ='"+System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)+"') " 
 +"as LastStatus,( select  TimeZone1  from  " +
@@ -409,7 +409,7 @@ namespace Zaltezo._7
 
                 // The Access branch has no try block here, so a failed query propagates to the
                 // caller.
-                gv_TodayMachineConection1.DataSource = dt;
+                gv_TodayMachineConection1.DataSource = todayMachines;
 
             }
             else
@@ -418,7 +418,7 @@ namespace Zaltezo._7
 
                 try
                 {
-                    DataTable dt = new DataTable();
+                    DataTable todayMachines = new DataTable();
                     // One row per machine that punched today, with its punch count, its latest
                     // punch time (CONVERT style 109), and its TimeZone1 as the location.
                     SqlCommand cmd = new SqlCommand("Select ROW_NUMBER() Over (Order by MachineNo) As [S.No.], count(MAchineNo)as [Total Punch] "
@@ -427,8 +427,8 @@ namespace Zaltezo._7
 " from Tran_MachineRawPunch t " +
         "Where convert(char(10),PunchDatetime,101) =convert(char(10),GETDATE(),101) Group By MachineNo order by MachineNo", Conn);
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
-                    da.Fill(dt);
-                    gv_TodayMachineConection1.DataSource = dt;
+                    da.Fill(todayMachines);
+                    gv_TodayMachineConection1.DataSource = todayMachines;
                 }
                 catch (Exception ex)
                 {
@@ -438,14 +438,14 @@ namespace Zaltezo._7
             try
             {
 
-                DataTable dt1 = new DataTable();
+                DataTable offlineMachines = new DataTable();
 
                 if (Database.dbtype == "MS ACCESS")
                 {
 
                     // Machines whose number does not appear in today's raw punches. LastOnline is
                     // the date of their latest stored punch.
-                    dt1 = AccessDataBase.GetDataTable(
+                    offlineMachines = AccessDataBase.GetDataTable(
                       "select MachineNo,m.MachineType as MachineType,MachineIp as MachineSerialNo,Port" +
                       ",( select Distinct TimeZone1  from " +
                       "mst_machineType1 where MachineNo=Cstr(m.MachineNo)) as location" +
@@ -455,7 +455,7 @@ namespace Zaltezo._7
 "from Tran_MachineRawPunch    Where Format(punchdatetime,'MM/dd/yyyy')  ='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "')   ");
 
 
-                    gv_LastMachineConnected.DataSource = dt1;
+                    gv_LastMachineConnected.DataSource = offlineMachines;
                 }
                 else
                 {
@@ -472,8 +472,8 @@ namespace Zaltezo._7
                   " not in( select distinct MachineNo  " +
 "from Tran_MachineRawPunch    Where convert(char(10),PunchDatetime,101) =convert(char(10),GETDATE(),101))", Conn);
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
-                    da.Fill(dt1);
-                    gv_LastMachineConnected.DataSource = dt1;
+                    da.Fill(offlineMachines);
+                    gv_LastMachineConnected.DataSource = offlineMachines;
                 }
 
             }
@@ -493,17 +493,17 @@ namespace Zaltezo._7
             // The Name compared is the form's Name property. It must equal the string checked
             // here, or a second copy opens.
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
                 if (item.Name == "Employee")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
 
                 Employee obj = new Employee();
@@ -516,17 +516,17 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
                 if (item.Name == "Daily")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 Daily obj = new Daily();
                 obj.ShowDialog();
@@ -537,7 +537,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
@@ -545,10 +545,10 @@ namespace Zaltezo._7
                 if (item.Name == "LeaveReport")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 LeaveReport obj = new LeaveReport();
                 obj.ShowDialog();
@@ -559,17 +559,17 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
                 if (item.Name == "Monthly")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 MonthlyUpdated obj = new MonthlyUpdated();
                 obj.ShowDialog();
@@ -596,17 +596,17 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
                 if (item.Name == "PasswordConfirmation")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 // Setup goes through the password confirmation form.
                 PasswordConfirmation obj = new PasswordConfirmation();
@@ -619,17 +619,17 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
                 if (item.Name == "MachineManagement")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 MachineManagement obj = new MachineManagement();
                 obj.ShowDialog();
@@ -640,17 +640,17 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
             foreach (Form item in collection)
             {
 
                 if (item.Name == "UploadNameInMachin")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 UploadNameInMachin obj = new UploadNameInMachin();
                 obj.ShowDialog();
@@ -661,7 +661,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -669,10 +669,10 @@ namespace Zaltezo._7
                 if (item.Name == "UploadCardInMachine")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 UploadCardInMachine obj = new UploadCardInMachine();
                 obj.ShowDialog();
@@ -683,7 +683,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -691,10 +691,10 @@ namespace Zaltezo._7
                 if (item.Name == "CompanyMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 CompanyMaster obj = new CompanyMaster();
                 obj.ShowDialog();
@@ -708,7 +708,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -716,10 +716,10 @@ namespace Zaltezo._7
                 if (item.Name == "BranchMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 BranchMaster obj = new BranchMaster();
                 obj.ShowDialog();
@@ -731,7 +731,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -739,10 +739,10 @@ namespace Zaltezo._7
                 if (item.Name == "DepartmentMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 DepartmentMaster obj = new DepartmentMaster();
                 obj.ShowDialog();
@@ -754,7 +754,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -762,10 +762,10 @@ namespace Zaltezo._7
                 if (item.Name == "DesignationMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 DesignationMaster obj = new DesignationMaster();
                 obj.ShowDialog();
@@ -777,7 +777,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -785,10 +785,10 @@ namespace Zaltezo._7
                 if (item.Name == "EmployeePolicyMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 EmployeePolicyMaster obj = new EmployeePolicyMaster();
                 obj.ShowDialog();
@@ -801,7 +801,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -809,10 +809,10 @@ namespace Zaltezo._7
                 if (item.Name == "ShiftMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 ShiftMaster obj = new ShiftMaster();
                 obj.ShowDialog();
@@ -823,7 +823,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -831,10 +831,10 @@ namespace Zaltezo._7
                 if (item.Name == "Employee")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 Employee obj = new Employee();
                 obj.ShowDialog();
@@ -847,7 +847,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -855,10 +855,10 @@ namespace Zaltezo._7
                 if (item.Name == "LeaveMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 LeaveMaster obj = new LeaveMaster();
                 obj.ShowDialog();
@@ -873,7 +873,7 @@ namespace Zaltezo._7
         private void holidayMasterToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -881,10 +881,10 @@ namespace Zaltezo._7
                 if (item.Name == "HolidayMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 HolidayMaster obj = new HolidayMaster();
                 obj.ShowDialog();
@@ -895,7 +895,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -903,10 +903,10 @@ namespace Zaltezo._7
                 if (item.Name == "DataManagement")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 // The form type comes from the RaltaTor namespace, while the Name
                 // checked is "DataManagement".
@@ -928,7 +928,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -936,10 +936,10 @@ namespace Zaltezo._7
                 if (item.Name == "LeaveOpening_Entry")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 LeaveOpening_Entry obj = new LeaveOpening_Entry();
                 obj.ShowDialog();
@@ -950,7 +950,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -958,10 +958,10 @@ namespace Zaltezo._7
                 if (item.Name == "LeaveApplication")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 LeaveApplication obj = new LeaveApplication();
                 obj.ShowDialog();
@@ -975,7 +975,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -983,10 +983,10 @@ namespace Zaltezo._7
                 if (item.Name == "LeaveApproval")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 LeaveApproval obj = new LeaveApproval();
                 obj.ShowDialog();
@@ -1001,7 +1001,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1009,10 +1009,10 @@ namespace Zaltezo._7
                 if (item.Name == "ShiftChange")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 ShiftChange obj = new ShiftChange();
                 obj.ShowDialog();
@@ -1027,7 +1027,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1035,10 +1035,10 @@ namespace Zaltezo._7
                 if (item.Name == "GenerateShift")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 GenerateShift obj = new GenerateShift();
                 obj.ShowDialog();
@@ -1052,7 +1052,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1060,10 +1060,10 @@ namespace Zaltezo._7
                 if (item.Name == "Roaster_Shift")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 Roaster_Shift obj = new Roaster_Shift();
                 obj.ShowDialog();
@@ -1078,7 +1078,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1086,10 +1086,10 @@ namespace Zaltezo._7
                 if (item.Name == "AutoShiftMaster")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 AutoShiftMaster obj = new AutoShiftMaster();
                 obj.ShowDialog();
@@ -1101,7 +1101,7 @@ namespace Zaltezo._7
 
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1109,10 +1109,10 @@ namespace Zaltezo._7
                 if (item.Name == "Manual_Punch")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 Manual_Punch obj = new Manual_Punch();
                 obj.ShowDialog();
@@ -1129,7 +1129,7 @@ namespace Zaltezo._7
 
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1137,10 +1137,10 @@ namespace Zaltezo._7
                 if (item.Name == "ManualProcess")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 ManualProcess obj = new ManualProcess();
                 obj.ShowDialog();
@@ -1154,7 +1154,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1162,10 +1162,10 @@ namespace Zaltezo._7
                 if (item.Name == "MachineManagement")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 MachineManagement obj = new MachineManagement();
                 obj.ShowDialog();
@@ -1179,7 +1179,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1187,10 +1187,10 @@ namespace Zaltezo._7
                 if (item.Name == "DownloadDataFromFace")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
             }
 
@@ -1201,7 +1201,7 @@ namespace Zaltezo._7
 
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1209,10 +1209,10 @@ namespace Zaltezo._7
                 if (item.Name == "Download52")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 Download52 obj = new Download52();
                 obj.ShowDialog();
@@ -1223,7 +1223,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1231,10 +1231,10 @@ namespace Zaltezo._7
                 if (item.Name == "UploadFromUsb")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 UploadFromUsb obj = new UploadFromUsb();
                 obj.ShowDialog();
@@ -1248,7 +1248,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1256,10 +1256,10 @@ namespace Zaltezo._7
                 if (item.Name == "DownloadFingerFromFace")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
             }
         }
@@ -1268,17 +1268,17 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
                 if (item.Name == "HardwareSetup_501F")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 HardwareSetup_501F obj = new HardwareSetup_501F();
                 obj.ShowDialog();
@@ -1289,7 +1289,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1297,10 +1297,10 @@ namespace Zaltezo._7
                 if (item.Name == "HardwareSetup_52")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
 
                 HardwareSetup_52 obj = new HardwareSetup_52();
@@ -1315,7 +1315,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1323,10 +1323,10 @@ namespace Zaltezo._7
                 if (item.Name == "Paysetup")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 Paysetup obj = new Paysetup();
                 obj.ShowDialog();
@@ -1340,7 +1340,7 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection collection = Application.OpenForms;
-            bool Flag = false;
+            bool alreadyOpen = false;
 
             foreach (Form item in collection)
             {
@@ -1348,10 +1348,10 @@ namespace Zaltezo._7
                 if (item.Name == "SalaryProcess")
                 {
                     item.Focus();
-                    Flag = true;
+                    alreadyOpen = true;
                 }
             }
-            if (Flag == false)
+            if (alreadyOpen == false)
             {
                 SalaryProcess obj = new SalaryProcess();
                 obj.ShowDialog();
