@@ -21,16 +21,16 @@ namespace Zaltezo._7
             // dashboard until it closes.
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "UserManager")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 UserManager f1 = new UserManager();
                 f1.ShowDialog();
@@ -41,16 +41,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "ChangePasswordAdmin")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 ChangePasswordAdmin f1 = new ChangePasswordAdmin();
                 f1.ShowDialog();
@@ -61,16 +61,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "Sms_Config")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 Sms_Config f1 = new Sms_Config();
                 f1.ShowDialog();
@@ -81,16 +81,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "MailConfig")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 Mail_Config f1 = new Mail_Config();
                 f1.ShowDialog();
@@ -101,16 +101,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "NewsMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
             }
         }
@@ -121,16 +121,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "Password_Admin")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 Password_Admin f1 = new Password_Admin();
                 f1.ShowDialog();
@@ -240,16 +240,16 @@ namespace Zaltezo._7
            
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "DataTransfer")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
             }
 
@@ -261,16 +261,16 @@ namespace Zaltezo._7
         private void lblTotalPresentClick_Click_1(object sender, EventArgs e)
         {
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "TotalEmployeePresent")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 TotalEmployeePresent f1 = new TotalEmployeePresent();
                 f1.ShowDialog();
@@ -289,16 +289,16 @@ namespace Zaltezo._7
         private void lblTotalEmpClick_Click(object sender, EventArgs e)
         {
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "TotalEmployee")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 TotalEmployee f1 = new TotalEmployee();
                 f1.ShowDialog();
@@ -308,16 +308,16 @@ namespace Zaltezo._7
         private void lblTotalAbsentClick_Click(object sender, EventArgs e)
         {
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "TotalEmployeeAbsent")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 TotalEmployeeAbsent f1 = new TotalEmployeeAbsent();
                 f1.ShowDialog();
@@ -327,16 +327,16 @@ namespace Zaltezo._7
         private void lblTotalLateClick_Click(object sender, EventArgs e)
         {
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "TotalEmployeeLate")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 TotalEmployeeLate f1 = new TotalEmployeeLate();
                 f1.ShowDialog();
@@ -347,16 +347,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "ManualProcess")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 ManualProcess f1 = new ManualProcess();
                 f1.ShowDialog();
@@ -367,16 +367,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "Master")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 Master f1 = new Master();
                 f1.ShowDialog();
@@ -387,16 +387,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "Daily")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 Daily f1 = new Daily();
                 f1.ShowDialog();
@@ -407,16 +407,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "Monthly")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 MonthlyUpdated f1 = new MonthlyUpdated();
                 f1.ShowDialog();
@@ -427,16 +427,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "LeaveReport")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 LeaveReport f1 = new LeaveReport();
                 f1.ShowDialog();
@@ -447,16 +447,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "GPSreport")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 GPSreport f1 = new GPSreport();
                 f1.ShowDialog();
@@ -467,16 +467,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "AccessReport")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 AccessReport f1 = new AccessReport();
                 f1.ShowDialog();
@@ -502,16 +502,16 @@ namespace Zaltezo._7
         private void aboutUsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "AboutUs")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 AboutUs f1 = new AboutUs();
                 f1.ShowDialog();
@@ -591,10 +591,10 @@ namespace Zaltezo._7
                     // check below run. The label then keeps its previous value.
                     try
                     {
-                        DataTable dtmc = new DataTable();
+                        DataTable totalRows = new DataTable();
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            dtmc = AccessDataBase.GetDataTable("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ");
+                            totalRows = AccessDataBase.GetDataTable("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ");
                         }
                         else
                         {
@@ -602,12 +602,12 @@ namespace Zaltezo._7
                             cn1.Open();
                             SqlCommand cmd1 = new SqlCommand("Select COUNT(Empid) as Empid from Mst_Employee Where active=1 ", cn1);
                             SqlDataAdapter da1 = new SqlDataAdapter(cmd1);
-                            da1.Fill(dtmc);
+                            da1.Fill(totalRows);
                             cn1.Close();
                         }
-                        if (dtmc.Rows.Count > 0)
+                        if (totalRows.Rows.Count > 0)
                         {
-                            lblCountTotalEmp1.Text = dtmc.Rows[0]["Empid"].ToString();
+                            lblCountTotalEmp1.Text = totalRows.Rows[0]["Empid"].ToString();
                         }
                         else
                         {
@@ -618,11 +618,11 @@ namespace Zaltezo._7
                     }
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        DataTable dt2 = AccessDataBase.GetDataTable("select COUNT(*) as total from  Tran_MachineRawPunch");
+                        DataTable punchCount = AccessDataBase.GetDataTable("select COUNT(*) as total from  Tran_MachineRawPunch");
                         // Attendance is reloaded only when the raw punch row count differs from
                         // count. COUNT(*) without GROUP BY always returns one row, so Rows[0] is
                         // present.
-                        if (int.Parse(dt2.Rows[0]["total"].ToString()) != count)
+                        if (int.Parse(punchCount.Rows[0]["total"].ToString()) != count)
                         {
                             LoadEmployeeAttendance();
                             FillMachineConnection();
@@ -630,8 +630,8 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        DataTable dt2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select COUNT(*) as total from  Tran_MachineRawPunch");
-                        if (int.Parse(dt2.Rows[0]["total"].ToString()) != count)
+                        DataTable punchCount = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select COUNT(*) as total from  Tran_MachineRawPunch");
+                        if (int.Parse(punchCount.Rows[0]["total"].ToString()) != count)
                         {
                             LoadEmployeeAttendance();
                             FillMachineConnection();
@@ -691,20 +691,20 @@ namespace Zaltezo._7
         }
         private void timer2_Tick(object sender, EventArgs e)
         {
-            DataTable dt;
+            DataTable companies;
             if (Database.dbtype == "MS ACCESS")
             {
-                dt = AccessDataBase.GetDataTable("Select * from mst_company");
+                companies = AccessDataBase.GetDataTable("Select * from mst_company");
             }
             else
             {
-                dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from mst_company");
+                companies = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from mst_company");
             }
-            if (dt.Rows.Count > 0)
+            if (companies.Rows.Count > 0)
             {
                 try
                 {
-                    string delaytime = dt.Rows[0]["Reg_No"].ToString();
+                    string delaytime = companies.Rows[0]["Reg_No"].ToString();
                     TimeSpan tdelaytime = TimeSpan.Parse(delaytime);
 
                     // Reg_No is read as an hh:mm TimeSpan and turned into maincount, with minutes
@@ -743,15 +743,15 @@ namespace Zaltezo._7
                         }
                         catch (Exception ex)
                         {
-                            DataTable dt2 = Database.ExecuteTextDataTable(Database.constr, "SELECT ProfilePic FROM [Mst_Employee]  WHERE  cardno = '" + safeEnrollId + "'");
-                            if (dt2.Rows.Count > 0)
+                            DataTable profilePics = Database.ExecuteTextDataTable(Database.constr, "SELECT ProfilePic FROM [Mst_Employee]  WHERE  cardno = '" + safeEnrollId + "'");
+                            if (profilePics.Rows.Count > 0)
                             {
                                 try
                                 {
                                     // A null ProfilePic fails the byte[] cast and a blob that is
                                     // not an image fails the Bitmap constructor. Either case
                                     // leaves the picture empty.
-                                    MemoryStream ms1 = new MemoryStream((byte[])dt2.Rows[0]["ProfilePic"]);
+                                    MemoryStream ms1 = new MemoryStream((byte[])profilePics.Rows[0]["ProfilePic"]);
                                     pictureBox7.Image = new System.Drawing.Bitmap(ms1);
                                 }
                                 catch (Exception e4) { pictureBox7.Image = null; }
@@ -761,15 +761,15 @@ namespace Zaltezo._7
                         // This is an inner join. An employee without a matching department or
                         // designation row is therefore reported as "Employee Not Exist", the same
                         // as an unknown card.
-                        DataTable dt1 = Database.ExecuteTextDataTable(Database.constr, "   SELECT  empcode,Empname,Dept_Name ,Desig_Name  FROM [Mst_Employee]    e, mst_department  d, Mst_Designation d1  where e.DeptId=d.DeptId and e.DesigId=d1.DesigId   and   cardno = '" + safeEnrollId + "'");
-                        if (dt1.Rows.Count > 0)
+                        DataTable employeeRows = Database.ExecuteTextDataTable(Database.constr, "   SELECT  empcode,Empname,Dept_Name ,Desig_Name  FROM [Mst_Employee]    e, mst_department  d, Mst_Designation d1  where e.DeptId=d.DeptId and e.DesigId=d1.DesigId   and   cardno = '" + safeEnrollId + "'");
+                        if (employeeRows.Rows.Count > 0)
                         {
                             lblenrollid.Text = Database.enrollid;
                             lblMachineno.Text = Database.deviceid;
-                            lblemployeeName.Text = dt1.Rows[0]["Empname"].ToString();
-                            lblemployeeCode.Text = dt1.Rows[0]["empcode"].ToString();
-                            lblDepartment.Text = dt1.Rows[0]["Dept_Name"].ToString();
-                            LblDesignation.Text = dt1.Rows[0]["Desig_Name"].ToString();
+                            lblemployeeName.Text = employeeRows.Rows[0]["Empname"].ToString();
+                            lblemployeeCode.Text = employeeRows.Rows[0]["empcode"].ToString();
+                            lblDepartment.Text = employeeRows.Rows[0]["Dept_Name"].ToString();
+                            LblDesignation.Text = employeeRows.Rows[0]["Desig_Name"].ToString();
                             lblintime.Text = Database.punchtime;
                             // Clearing enrollid makes the length check above fail on later ticks,
                             // so these labels are filled only once per punch. punchtime is left as
@@ -861,11 +861,11 @@ namespace Zaltezo._7
         {
             if (Database.index == 0)
             {
-                FileControl u1 = new FileControl();
+                FileControl fileControl = new FileControl();
                 // Clearing first keeps exactly one FileControl in the panel.
                 panel2_LiteData.Controls.Clear();
-                panel2_LiteData.Controls.Add(u1);
-                u1.Dock = DockStyle.Fill;
+                panel2_LiteData.Controls.Add(fileControl);
+                fileControl.Dock = DockStyle.Fill;
                 panel2_LiteData.Dock = DockStyle.Fill;
                 setLanguage();
                 // Stopping before RunAsConsole keeps the control from being docked again on later
@@ -892,44 +892,44 @@ namespace Zaltezo._7
             string empname = "";
             try
             {
-                DataTable dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Sms_Api");
-                if (dt.Rows.Count > 0)
+                DataTable smsApi = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from  Sms_Api");
+                if (smsApi.Rows.Count > 0)
                 {
                     // Picks today's attendance rows for the given shift where in1 is null. It
                     // keeps only active employees whose phoneno is longer than nine characters,
                     // whose wo_value and Holiday_value are not 1.00, and whose leavevalue is 0.00.
                     // Both sides of the date test are MM/dd/yyyy strings, since convert style 101
                     // formats dates that way.
-                    DataTable dt2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select RowID,Sms3, e.empid,E.phoneNo,e.empname   FROM Tran_Attendance t,Mst_Employee e  wHERE in1 is null aND   convert(char(10),DateOffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + @"'  and  e.EmpId=t.EmpId and  e.active=1  And sms3=0 ANd len(e.phoneno )>9  and  wo_value<>1.00 and Holiday_value<>1.00 and leavevalue=0.00  and SHIFTATTENDED='" + shiftCode.Replace("'", "''") + "'");
-                    if (dt2.Rows.Count > 0)
+                    DataTable absentees = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select RowID,Sms3, e.empid,E.phoneNo,e.empname   FROM Tran_Attendance t,Mst_Employee e  wHERE in1 is null aND   convert(char(10),DateOffice,101)='" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + @"'  and  e.EmpId=t.EmpId and  e.active=1  And sms3=0 ANd len(e.phoneno )>9  and  wo_value<>1.00 and Holiday_value<>1.00 and leavevalue=0.00  and SHIFTATTENDED='" + shiftCode.Replace("'", "''") + "'");
+                    if (absentees.Rows.Count > 0)
                     {
                         // Nothing is sent unless the first Sms_Api row has both Active and
                         // AbsentStat set to "1". Only that first row is ever read.
-                        if (dt.Rows[0]["Active"].ToString().Trim() == "1" && dt.Rows[0]["AbsentStat"].ToString().Trim() == "1")
+                        if (smsApi.Rows[0]["Active"].ToString().Trim() == "1" && smsApi.Rows[0]["AbsentStat"].ToString().Trim() == "1")
                         {
-                            for (int i = 0; i <= dt2.Rows.Count - 1; i++)
+                            for (int i = 0; i <= absentees.Rows.Count - 1; i++)
                             {
-                                if (dt2.Rows[i]["Sms3"].ToString().Trim() == "0")
+                                if (absentees.Rows[i]["Sms3"].ToString().Trim() == "0")
                                 {
-                                    string URL = dt.Rows[0]["S_Api"].ToString().Trim();
-                                    string mesg2 = dt.Rows[0]["AbsentSms"].ToString().Trim();
+                                    string URL = smsApi.Rows[0]["S_Api"].ToString().Trim();
+                                    string message = smsApi.Rows[0]["AbsentSms"].ToString().Trim();
                                     // Every "#" in the template becomes the employee name with a
                                     // space on each side.
-                                    mesg2 = mesg2.Replace("#", " " + dt2.Rows[i]["Empname"].ToString() + " ");
+                                    message = message.Replace("#", " " + absentees.Rows[i]["Empname"].ToString() + " ");
                                     // MSG is replaced before MNO. Any "MNO" text inside the
                                     // message or the employee name is therefore also replaced with
                                     // the phone number.
-                                    URL = URL.Replace("MSG", mesg2);
-                                    URL = URL.Replace("MNO", dt2.Rows[i]["Phoneno"].ToString());
+                                    URL = URL.Replace("MSG", message);
+                                    URL = URL.Replace("MNO", absentees.Rows[i]["Phoneno"].ToString());
                                     // The phone length is checked again on the trimmed value. SQL
                                     // len() ignores trailing spaces but not leading ones, so this
                                     // check can still drop a row the query kept.
-                                    if (dt2.Rows[i]["Phoneno"].ToString().Trim().Length > 9)
+                                    if (absentees.Rows[i]["Phoneno"].ToString().Trim().Length > 9)
                                     {
                                         // A failure for one employee ends the loop for everyone
                                         // after them, since the single catch wraps the whole
                                         // method.
-                                        SendSms.AbsentSms(URL, "", dt2.Rows[i]["RowID"].ToString(), Database._WF_APPLICATION, mesg2);
+                                        SendSms.AbsentSms(URL, "", absentees.Rows[i]["RowID"].ToString(), Database._WF_APPLICATION, message);
                                     }
 
                                 }
@@ -947,26 +947,26 @@ namespace Zaltezo._7
         {
             try
             {
-                DataTable dt1;
+                DataTable shifts;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dt1 = AccessDataBase.GetDataTable("Select * from Mst_shift  order by  shiftid ");
+                    shifts = AccessDataBase.GetDataTable("Select * from Mst_shift  order by  shiftid ");
                 }
                 else
                 {
-                    dt1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from Mst_shift  order by  shiftid ");
+                    shifts = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select * from Mst_shift  order by  shiftid ");
                 }
-                if (dt1.Rows.Count > 0)
+                if (shifts.Rows.Count > 0)
                 {
                     // The timer is stopped while the shifts are processed and started again
                     // afterwards, so the next tick comes a full interval after the pass ends. With
                     // no shift rows it is never stopped and simply fires again.
                     timer4.Stop();
-                    for (int m = 0; m <= dt1.Rows.Count - 1; m++)
+                    for (int m = 0; m <= shifts.Rows.Count - 1; m++)
                     {
                         // StartTime may be stored with a dot, as in "09.30". Swapping the dot for
                         // a colon lets TimeSpan.Parse read it as 09:30.
-                        TimeSpan time = TimeSpan.Parse(dt1.Rows[m]["StartTime"].ToString().Replace(".", ":"));
+                        TimeSpan time = TimeSpan.Parse(shifts.Rows[m]["StartTime"].ToString().Replace(".", ":"));
                         string delaytime = "";
                         try
                         {
@@ -995,7 +995,7 @@ namespace Zaltezo._7
                             // This can run on every pass after the shift deadline. Only rows whose
                             // Sms3 is still 0 are selected, so once Sms3 is set for a row, that
                             // row gets no further alerts.
-                            SendAbsentSMS(dt1.Rows[m]["ShiftCode"].ToString().Trim());
+                            SendAbsentSMS(shifts.Rows[m]["ShiftCode"].ToString().Trim());
                         }
                     }
                     timer4.Start();
@@ -1025,16 +1025,16 @@ namespace Zaltezo._7
         private void pictureBox22_Click(object sender, EventArgs e)
         {
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "HolidayMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
                 HolidayMaster f1 = new HolidayMaster();
                 f1.ShowDialog();
@@ -1045,16 +1045,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "CompanyMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 CompanyMaster f1 = new CompanyMaster();
@@ -1066,16 +1066,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "DepartmentMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 DepartmentMaster f1 = new DepartmentMaster();
@@ -1087,16 +1087,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "DesignationMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 DesignationMaster f1 = new DesignationMaster();
@@ -1108,16 +1108,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "Employee")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 Employee f1 = new Employee();
@@ -1129,16 +1129,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "ShiftMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 ShiftMaster f1 = new ShiftMaster();
@@ -1150,16 +1150,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "EmployeePolicyMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 EmployeePolicyMaster f1 = new EmployeePolicyMaster();
@@ -1171,16 +1171,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "LeaveMaster")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 LeaveMaster f1 = new LeaveMaster();
@@ -1192,16 +1192,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "PasswordConfirmForHardwareSetup")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 PasswordConfirmForHardwareSetup f1 = new PasswordConfirmForHardwareSetup();
@@ -1213,16 +1213,16 @@ namespace Zaltezo._7
         {
             Database.index = 1;
             FormCollection fc = Application.OpenForms;
-            bool fon = false;
+            bool alreadyOpen = false;
             foreach (Form frm in fc)
             {
                 if (frm.Name == "MachineManagement")
                 {
                     frm.Focus();
-                    fon = true;
+                    alreadyOpen = true;
                 }
             }
-            if (!fon)
+            if (!alreadyOpen)
             {
 
                 MachineManagement f1 = new MachineManagement();
