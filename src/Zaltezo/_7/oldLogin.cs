@@ -428,8 +428,8 @@ namespace Zaltezo._7
             {
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    DataTable table = AccessDataBase.GetDataTable("Select * from  mst_User");
-                    if (table.Rows.Count > 0)
+                    DataTable existingUsers = AccessDataBase.GetDataTable("Select * from  mst_User");
+                    if (existingUsers.Rows.Count > 0)
                     {
                     }
                     else
@@ -439,13 +439,13 @@ namespace Zaltezo._7
                 }
                 else
                 {
-                    DataTable table3 = Database.ExecuteTextDataTable(Database.constr, "Select * from  mst_User");
-                    if (table3.Rows.Count > 0)
+                    DataTable existingUsers = Database.ExecuteTextDataTable(Database.constr, "Select * from  mst_User");
+                    if (existingUsers.Rows.Count > 0)
                     {
                         try
                         {
-                            DataTable table4 = Database.ExecuteTextDataTable(Database.constr, "Select * from dbo.Mst_CorpPolicy ");
-                            if (table4.Rows.Count <= 0)
+                            DataTable corpPolicies = Database.ExecuteTextDataTable(Database.constr, "Select * from dbo.Mst_CorpPolicy ");
+                            if (corpPolicies.Rows.Count <= 0)
                             {
                                 Database.ExecuteText(Database.constr, "Insert into dbo.Mst_CorpPolicy(policyname,DuplidatePunchMin,MaxEarlyComming,MaxLateGoing,MinPresentForWO,AWAasAAA,OTFormula,WorkHRCalc,ShowPayroll,absentonsinglePunch,SalCalMode)Values('admin',0.02,2,6,4,0,1,1,0,0,0)");
                             }
@@ -502,35 +502,35 @@ namespace Zaltezo._7
                         Database.ExecuteText(Database.constr, "Insert  into mst_user(User_login_id,User_Name,User_Password,per,Branch_per,Company_per,User_Enabled,On_Date)values('admin','admin','admin','1,2,3,4,5,6,7,8,9,10,11,12,13,14,15,20,21,22,23,24,25,26,27,28,29,30,31,32,33,34,35,36,41,42,43,44,45,46,47,51,52,53,54,100,101,102,103,104,','0','0',1,GetDate())");
                     }
                 }
-                string str = string.Empty;
-                string str2 = string.Empty;
-                str = username.Trim();
-                str2 = pwd.Trim();
-                string safeUser = str.Replace("'", "''");
-                string safePwd = str2.Replace("'", "''");
+                string loginId = string.Empty;
+                string loginPassword = string.Empty;
+                loginId = username.Trim();
+                loginPassword = pwd.Trim();
+                string safeUser = loginId.Replace("'", "''");
+                string safePwd = loginPassword.Replace("'", "''");
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    DataTable table5 = AccessDataBase.GetDataTable("select * from  mst_user where  user_login_id='" + safeUser + "' and user_password='" + safePwd + "'");
-                    if (table5.Rows.Count > 0)
+                    DataTable matchingUsers = AccessDataBase.GetDataTable("select * from  mst_user where  user_login_id='" + safeUser + "' and user_password='" + safePwd + "'");
+                    if (matchingUsers.Rows.Count > 0)
                     {
-                        Database.uid = table5.Rows[0]["User_Id"].ToString();
-                        Database.uname = str;
-                        Database.DisplayName = table5.Rows[0]["User_Name"].ToString();
-                        Database.Parent_UserId = table5.Rows[0]["Parent_User_Id"].ToString();
-                        Database.Per = table5.Rows[0]["per"].ToString();
+                        Database.uid = matchingUsers.Rows[0]["User_Id"].ToString();
+                        Database.uname = loginId;
+                        Database.DisplayName = matchingUsers.Rows[0]["User_Name"].ToString();
+                        Database.Parent_UserId = matchingUsers.Rows[0]["Parent_User_Id"].ToString();
+                        Database.Per = matchingUsers.Rows[0]["per"].ToString();
                         Database.utype = "admin";
-                        string str4 = table5.Rows[0]["Branch_per"].ToString();
-                        if (str4[str4.Length - 1].ToString() == ",")
+                        string branchPer = matchingUsers.Rows[0]["Branch_per"].ToString();
+                        if (branchPer[branchPer.Length - 1].ToString() == ",")
                         {
-                            str4 = str4.Remove(str4.Length - 1);
+                            branchPer = branchPer.Remove(branchPer.Length - 1);
                         }
-                        Database.Branch_Per = str4;
-                        string str5 = table5.Rows[0]["Company_per"].ToString();
-                        if (str5[str5.Length - 1].ToString() == ",")
+                        Database.Branch_Per = branchPer;
+                        string companyPer = matchingUsers.Rows[0]["Company_per"].ToString();
+                        if (companyPer[companyPer.Length - 1].ToString() == ",")
                         {
-                            str5 = str5.Remove(str5.Length - 1);
+                            companyPer = companyPer.Remove(companyPer.Length - 1);
                         }
-                        Database.Company_Per = str5;
+                        Database.Company_Per = companyPer;
                         AccessDataBase.InsertData("Delete from  language1 ");
                         AccessDataBase.InsertData("insert into language1(lanname) values('" + this.cb_Lang.Text.Trim() + "')");
                         Database.language = this.cb_Lang.Text.Trim();
@@ -553,27 +553,27 @@ namespace Zaltezo._7
                 else
                 {
                     DataTable table6 = Database.ExecuteTextDataTable(Database.constr, "select * from  mst_user where  user_login_id='" + safeUser + "' and user_password='" + safePwd + "'");
-                    DataTable table7 = Database.ExecuteTextDataTable(Database.constr, "select * from  mst_user where  user_login_id='" + safeUser + "' and user_password='" + safePwd + "'");
-                    if (table7.Rows.Count > 0)
+                    DataTable matchingUsers = Database.ExecuteTextDataTable(Database.constr, "select * from  mst_user where  user_login_id='" + safeUser + "' and user_password='" + safePwd + "'");
+                    if (matchingUsers.Rows.Count > 0)
                     {
-                        Database.uid = table7.Rows[0]["User_Id"].ToString();
-                        Database.uname = str;
-                        Database.DisplayName = table7.Rows[0]["User_Name"].ToString();
-                        Database.Parent_UserId = table7.Rows[0]["Parent_User_Id"].ToString();
-                        Database.Per = table7.Rows[0]["per"].ToString();
+                        Database.uid = matchingUsers.Rows[0]["User_Id"].ToString();
+                        Database.uname = loginId;
+                        Database.DisplayName = matchingUsers.Rows[0]["User_Name"].ToString();
+                        Database.Parent_UserId = matchingUsers.Rows[0]["Parent_User_Id"].ToString();
+                        Database.Per = matchingUsers.Rows[0]["per"].ToString();
                         Database.utype = "admin";
-                        string str6 = table7.Rows[0]["Branch_per"].ToString();
-                        if (str6[str6.Length - 1].ToString() == ",")
+                        string branchPer = matchingUsers.Rows[0]["Branch_per"].ToString();
+                        if (branchPer[branchPer.Length - 1].ToString() == ",")
                         {
-                            str6 = str6.Remove(str6.Length - 1);
+                            branchPer = branchPer.Remove(branchPer.Length - 1);
                         }
-                        Database.Branch_Per = str6;
-                        string str7 = table7.Rows[0]["Company_per"].ToString();
-                        if (str7[str7.Length - 1].ToString() == ",")
+                        Database.Branch_Per = branchPer;
+                        string companyPer = matchingUsers.Rows[0]["Company_per"].ToString();
+                        if (companyPer[companyPer.Length - 1].ToString() == ",")
                         {
-                            str7 = str7.Remove(str7.Length - 1);
+                            companyPer = companyPer.Remove(companyPer.Length - 1);
                         }
-                        Database.Company_Per = str7;
+                        Database.Company_Per = companyPer;
                         Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Delete from  language ");
                         Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into language(lanname) values('" + this.cb_Lang.Text.Trim() + "')");
                         Database.language = this.cb_Lang.Text.Trim();
@@ -590,11 +590,11 @@ namespace Zaltezo._7
                     }
                     else
                     {
-                        DataTable table8 = TelreVo.BusinessObject.login_For_Employee(username.Trim(), pwd.Trim());
-                        if (table8.Rows.Count > 0)
+                        DataTable employeeRows = TelreVo.BusinessObject.login_For_Employee(username.Trim(), pwd.Trim());
+                        if (employeeRows.Rows.Count > 0)
                         {
-                            DataTable table9 = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_Employee  e ,Mst_Department  D  Where  Empcode='" + table8.Rows[0]["empcode"].ToString().Trim() + "' And e.EmailAddress=d.Dept_Description");
-                            if (table9.Rows.Count > 0)
+                            DataTable departmentRows = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_Employee  e ,Mst_Department  D  Where  Empcode='" + employeeRows.Rows[0]["empcode"].ToString().Trim() + "' And e.EmailAddress=d.Dept_Description");
+                            if (departmentRows.Rows.Count > 0)
                             {
                                 Database.Per = "28,42,43,52,27,29";
                             }
@@ -603,13 +603,13 @@ namespace Zaltezo._7
                                 Database.Per = "28,42,43,52,27";
                             }
                             Database.utype = "emp";
-                            Database.empid = table8.Rows[0]["Empid"].ToString();
+                            Database.empid = employeeRows.Rows[0]["Empid"].ToString();
                             Database.uid = "emp";
-                            Database.DeptID = table8.Rows[0]["DeptID"].ToString();
-                            Database.empcode = table8.Rows[0]["empcode"].ToString();
-                            Database.cardno = table8.Rows[0]["cardno"].ToString();
-                            Database.DisplayName = table8.Rows[0]["empname"].ToString();
-                            Database.Company_Per = table8.Rows[0]["CompanyId"].ToString().Trim();
+                            Database.DeptID = employeeRows.Rows[0]["DeptID"].ToString();
+                            Database.empcode = employeeRows.Rows[0]["empcode"].ToString();
+                            Database.cardno = employeeRows.Rows[0]["cardno"].ToString();
+                            Database.DisplayName = employeeRows.Rows[0]["empname"].ToString();
+                            Database.Company_Per = employeeRows.Rows[0]["CompanyId"].ToString().Trim();
                             Database.PID = null;
                         }
                         else
@@ -672,10 +672,10 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    DataTable table = AccessDataBase.GetDataTable("select   lanname from   language1");
-                    if (table.Rows.Count > 0)
+                    DataTable languageRows = AccessDataBase.GetDataTable("select   lanname from   language1");
+                    if (languageRows.Rows.Count > 0)
                     {
-                        Database.language = table.Rows[0]["lanname"].ToString();
+                        Database.language = languageRows.Rows[0]["lanname"].ToString();
                         this.cb_Lang.Text = Database.language;
                     }
                 }
@@ -687,10 +687,10 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    DataTable table2 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
-                    if (table2.Rows.Count > 0)
+                    DataTable languageRows = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select   lanname from   language");
+                    if (languageRows.Rows.Count > 0)
                     {
-                        Database.language = table2.Rows[0]["lanname"].ToString();
+                        Database.language = languageRows.Rows[0]["lanname"].ToString();
                         this.cb_Lang.Text = Database.language;
                     }
                 }
@@ -775,8 +775,8 @@ namespace Zaltezo._7
         {
             try
             {
-                string str = Database.language.ToString().Trim();
-                string path = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"Language\" + str + @".xml");
+                string languageName = Database.language.ToString().Trim();
+                string path = Path.Combine(Path.GetDirectoryName(Assembly.GetEntryAssembly().Location), @"Language\" + languageName + @".xml");
                 XmlTextReader reader = new XmlTextReader(path);
                 DataSet dataSet = new DataSet();
                 dataSet.ReadXml(reader);
