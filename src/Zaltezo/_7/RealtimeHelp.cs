@@ -69,22 +69,22 @@ namespace Zaltezo._7
 
         void checkerroremployee()
         {
-            DataTable dtemp;
+            DataTable shortAttendance;
              int Days = DateTime.DaysInMonth(DateTime.Now.Year, DateTime.Now.Month);
 
             if (Database.dbtype == "MS ACCESS")
             {
                 string sql = "Select t.empid,count(t.empid) as [count]  from tran_attendance  t, mst_employee e where year(dateoffice)=" + DateTime.Now.Year + "   and month(dateoffice)=" + DateTime.Now.Month + "  and  e.empid=t.empid  and  len(regindate)<8 group by t.empid having count(t.empid) <" + Days + " ";
-                 dtemp = AccessDataBase.GetDataTable(sql);
+                 shortAttendance = AccessDataBase.GetDataTable(sql);
             }
             else
             {
-                 dtemp = Database.ExecuteTextDataTable(Database.constr, "Select distinct    t.empid,count(t.empid) as count  from tran_attendance  t, mst_employee e where year(dateoffice)=" + DateTime.Now.Year + "   and month(dateoffice)=" + DateTime.Now.Month + "  and  e.empid=t.empid  and  len(regindate)<8 group by t.empid HAVING COUNT(t.empid) <" + Days + " ");
+                 shortAttendance = Database.ExecuteTextDataTable(Database.constr, "Select distinct    t.empid,count(t.empid) as count  from tran_attendance  t, mst_employee e where year(dateoffice)=" + DateTime.Now.Year + "   and month(dateoffice)=" + DateTime.Now.Month + "  and  e.empid=t.empid  and  len(regindate)<8 group by t.empid HAVING COUNT(t.empid) <" + Days + " ");
             }
-            if (dtemp.Rows.Count > 0)
+            if (shortAttendance.Rows.Count > 0)
             {                                    
 
-                lblClick1.Text = " (" + dtemp.Rows.Count.ToString() + " Employee Report issue Click here to check)";
+                lblClick1.Text = " (" + shortAttendance.Rows.Count.ToString() + " Employee Report issue Click here to check)";
                 lblClick1.Visible = true;
             }
             else
@@ -92,20 +92,20 @@ namespace Zaltezo._7
 
             }
 
-            DataTable dtemp1;
+            DataTable missingShifts;
             if (Database.dbtype == "MS ACCESS")
             {
                 string sql = " select   empid,count(*) as count1 from mst_employee where  len(regindate)<8 and  empid not in (select distinct  empid from tran_attendance where year(dateoffice)=" + DateTime.Now.Year + "   and month(dateoffice)=" + DateTime.Now.Month + "  ) group by empid";
-                 dtemp1 = AccessDataBase.GetDataTable(sql);
+                 missingShifts = AccessDataBase.GetDataTable(sql);
             }
             else
             {
-                dtemp1 = Database.ExecuteTextDataTable(Database.constr, " select   empid,count(*) as count1 from mst_employee where  len(regindate)<8 and  empid not in (select distinct  empid from tran_attendance where year(dateoffice)=" + DateTime.Now.Year + "   and month(dateoffice)=" + DateTime.Now.Month + "  ) group by empid");
+                missingShifts = Database.ExecuteTextDataTable(Database.constr, " select   empid,count(*) as count1 from mst_employee where  len(regindate)<8 and  empid not in (select distinct  empid from tran_attendance where year(dateoffice)=" + DateTime.Now.Year + "   and month(dateoffice)=" + DateTime.Now.Month + "  ) group by empid");
             }
-              if (dtemp1.Rows.Count > 0)
+              if (missingShifts.Rows.Count > 0)
               {
 
-                  lblClick2.Text = " (" + dtemp1.Rows.Count.ToString() + " Employee Shift Not  Genrate Click here to Genrate)";
+                  lblClick2.Text = " (" + missingShifts.Rows.Count.ToString() + " Employee Shift Not  Genrate Click here to Genrate)";
                   lblClick2.Visible = true;
               }
               else
@@ -267,19 +267,19 @@ namespace Zaltezo._7
                 checkerroremployee();
                 try
                 {
-                    DataTable cldata;
+                    DataTable machines;
 
                     if (Database.dbtype == "MS ACCESS")
                     {
                         string sql = " select 0 as Machineno, 'Select Device' as MachineIp  union all  Select Machineno, MachineIp from mst_machineType1 m , mst_branch b where m.branchid=b.branchId  and  Machinetype  in('T52','T60','T600','T-2D','T-4D') order by MachineNo ";
-                        cldata = AccessDataBase.GetDataTable(sql);
+                        machines = AccessDataBase.GetDataTable(sql);
                     }
                     else
                     {
-                    cldata = Database.ExecuteTextDataTable(Database.constr.Trim(), @" select 0 as Machineno, 'Select Device' as MachineIp  union all  Select Machineno, MachineIp from dbo.mst_machineType1 m , dbo.mst_branch b where m.branchid=b.branchId  and  Machinetype  in('T52','T60','T600','T-2D','T-4D') order by MachineNo ");
+                    machines = Database.ExecuteTextDataTable(Database.constr.Trim(), @" select 0 as Machineno, 'Select Device' as MachineIp  union all  Select Machineno, MachineIp from dbo.mst_machineType1 m , dbo.mst_branch b where m.branchid=b.branchId  and  Machinetype  in('T52','T60','T600','T-2D','T-4D') order by MachineNo ");
                 
                     }
-                    ddlenrolldata.DataSource = cldata;
+                    ddlenrolldata.DataSource = machines;
                     ddlenrolldata.ValueMember = "MachineIp";
                     ddlenrolldata.DisplayMember = "Machineno";
                 }
@@ -313,13 +313,13 @@ namespace Zaltezo._7
                 try
                 {
                    
-                       string str_todate1 = txtfromdate.Text.Substring(3, 2) + "/" + txtfromdate.Text.Substring(0, 2) + "/" + txtfromdate.Text.Substring(6, 4);
-                       string str_todate22 = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
+                       string fromDate = txtfromdate.Text.Substring(3, 2) + "/" + txtfromdate.Text.Substring(0, 2) + "/" + txtfromdate.Text.Substring(6, 4);
+                       string toDate = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
 
                         string sql = "Select Tran_MachineRawPunchId as Rwid,Empname,Dept_Name,t1.Cardno,t1.MachineNo,CONVERT(VARCHAR(26), PunchDateTime, 109) as PunchDateTime,ismanual as AttendanceType " +
                                      " from " +
                                      " dbo.Mst_Employee e, dbo.Temp_empid t ,dbo.Mst_department d ,dbo.Tran_MachineRawPunch t1 where e.empid=t.empid And e.Deptid=d.DeptId  and e.CardNo=t1.cardno " +
-                                     " and  t1.MachineNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and punchdatetime >= convert(datetime,'" + str_todate1 + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + str_todate22 + "',101)) order by PunchDateTime  ";
+                                     " and  t1.MachineNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and punchdatetime >= convert(datetime,'" + fromDate + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + toDate + "',101)) order by PunchDateTime  ";
                         DataTable dt = Database.ExecuteTextDataTable(Database.constr, sql);
                         if (dt.Rows.Count > 0)
                         {
@@ -344,13 +344,13 @@ namespace Zaltezo._7
                 try
                 {
                     
-                    string str_todate1 = txtfromdate.Text.Substring(3, 2) + "/" + txtfromdate.Text.Substring(0, 2) + "/" + txtfromdate.Text.Substring(6, 4);
-                    string str_todate22 = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
+                    string fromDate = txtfromdate.Text.Substring(3, 2) + "/" + txtfromdate.Text.Substring(0, 2) + "/" + txtfromdate.Text.Substring(6, 4);
+                    string toDate = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
 
                     string sql = "Select Tran_MachineRawPunchId as Rwid,Empname,Dept_Name,t1.Cardno,t1.MachineNo,CONVERT(VARCHAR(26), PunchDateTime, 109) as PunchDateTime,ismanual as AttendanceType" +
                                  " from " +
                                  " dbo.Mst_Employee e, dbo.Temp_empid t ,dbo.Mst_department d ,dbo.Tran_MachineRawPunch t1 where e.empid=t.empid And e.Deptid=d.DeptId  and e.CardNo=t1.cardno " +
-                                 " and t1.CardNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and punchdatetime >= convert(datetime,'" + str_todate1 + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + str_todate22 + "',101)) order by PunchDateTime  ";
+                                 " and t1.CardNo='" + txtCardMachineNO.Text.Trim().Replace("'", "''") + "' and punchdatetime >= convert(datetime,'" + fromDate + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + toDate + "',101)) order by PunchDateTime  ";
                     DataTable dt = Database.ExecuteTextDataTable(Database.constr, sql);
                     if (dt.Rows.Count > 0)
                     {
@@ -373,13 +373,13 @@ namespace Zaltezo._7
                 try
                 {
 
-                    string str_todate1 = txtfromdate.Text.Substring(3, 2) + "/" + txtfromdate.Text.Substring(0, 2) + "/" + txtfromdate.Text.Substring(6, 4);
-                    string str_todate22 = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
+                    string fromDate = txtfromdate.Text.Substring(3, 2) + "/" + txtfromdate.Text.Substring(0, 2) + "/" + txtfromdate.Text.Substring(6, 4);
+                    string toDate = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
 
                     string sql = "Select Empname,Dept_Name,t1.Cardno,t1.MachineNo,CONVERT(VARCHAR(26), PunchDateTime, 109) as PunchDateTime,ismanual as AttendanceType " +
                                  " from " +
                                  " dbo.Mst_Employee e, dbo.Temp_empid t ,dbo.Mst_department d ,dbo.Tran_MachineRawPunch t1 where e.empid=t.empid And e.Deptid=d.DeptId  and e.CardNo=t1.cardno  " +
-                                 " and punchdatetime >= convert(datetime,'" + str_todate1 + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + str_todate22 + "',101)) order by PunchDateTime  ";
+                                 " and punchdatetime >= convert(datetime,'" + fromDate + "',101) and punchdatetime < dateadd(day,1,convert(datetime,'" + toDate + "',101)) order by PunchDateTime  ";
                     DataTable dt = Database.ExecuteTextDataTable(Database.constr, sql);
                     if (dt.Rows.Count > 0)
                     {
@@ -456,87 +456,87 @@ namespace Zaltezo._7
         {
             try
             {
-                string MIP = Convert.ToString(ddlenrolldata.SelectedValue).Trim().Replace("'", "''");
-                string macno = "";
-                DataTable dm;
+                string machineIp = Convert.ToString(ddlenrolldata.SelectedValue).Trim().Replace("'", "''");
+                string machineNo = "";
+                DataTable machines;
 
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dm = AccessDataBase.GetDataTable("select MachineNo from mst_machineType1 where Machineip='" + MIP + "'");
+                    machines = AccessDataBase.GetDataTable("select MachineNo from mst_machineType1 where Machineip='" + machineIp + "'");
                 }
                 else
                 {
-                    dm = Database.ExecuteTextDataTable(Database.constr, "select MachineNo from mst_machineType1 where Machineip='" + MIP + "'");
+                    machines = Database.ExecuteTextDataTable(Database.constr, "select MachineNo from mst_machineType1 where Machineip='" + machineIp + "'");
                 }
 
                 try
                 {
-                    if (dm.Rows.Count > 0)
+                    if (machines.Rows.Count > 0)
                     {
-                        macno = dm.Rows[0]["MachineNo"].ToString().Replace("'", "''");
+                        machineNo = machines.Rows[0]["MachineNo"].ToString().Replace("'", "''");
                     }
                 }
                 catch (Exception ex)
                 {
                 }
-                if (macno == "")
+                if (machineNo == "")
                 {
 
-                    DataTable cldata,dcldata;
+                    DataTable enrollments,enrollCount;
 
                     if (Database.dbtype == "MS ACCESS")
                     {
                         string sql = "select EMachineNumber as DeviceID,enrollnumber as EnrollNo,fingernumber as FingerNo,privilige as Privilige,pwd as Password from  TblEnroll ";
-                        cldata = AccessDataBase.GetDataTable(sql);
+                        enrollments = AccessDataBase.GetDataTable(sql);
 
-                        string sql1 = "select count(*) as DDDD from  TblEnroll";
-                        dcldata = AccessDataBase.GetDataTable(sql1);
+                        string countSql = "select count(*) as DDDD from  TblEnroll";
+                        enrollCount = AccessDataBase.GetDataTable(countSql);
                     }
                     else
                     {
                         
                         string sql = "select EMachineNumber as DeviceID,enrollnumber as EnrollNo,fingernumber as FingerNo,privilige as Privilige,pwd as Password from  dbo.TblEnroll ";
-                        cldata = Database.ExecuteTextDataTable(Database.constr, sql);
-                        string sql1 = "select count(*) as DDDD from  dbo.TblEnroll";
-                        dcldata = Database.ExecuteTextDataTable(Database.constr, sql1);
+                        enrollments = Database.ExecuteTextDataTable(Database.constr, sql);
+                        string countSql = "select count(*) as DDDD from  dbo.TblEnroll";
+                        enrollCount = Database.ExecuteTextDataTable(Database.constr, countSql);
                     }
                    
-                    if (dcldata.Rows.Count > 0)
+                    if (enrollCount.Rows.Count > 0)
                     {
-                        lblcounttt.Text = " Total Enroll :  " + dcldata.Rows[0]["DDDD"].ToString();
+                        lblcounttt.Text = " Total Enroll :  " + enrollCount.Rows[0]["DDDD"].ToString();
                         lblcounttt.Visible = true;
                     }
-                         gv_Details.DataSource =cldata;
+                         gv_Details.DataSource =enrollments;
                 }
                 else
                 {
-                    DataTable cldata,dcldata;
+                    DataTable enrollments,enrollCount;
 
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string sql = "select EMachineNumber as DeviceID,enrollnumber as EnrollNo,fingernumber as FingerNo,privilige as Privilige,pwd as Password from  TblEnroll e where EMachineNumber='" + macno + "'";
-                        cldata = AccessDataBase.GetDataTable(sql);
+                        string sql = "select EMachineNumber as DeviceID,enrollnumber as EnrollNo,fingernumber as FingerNo,privilige as Privilige,pwd as Password from  TblEnroll e where EMachineNumber='" + machineNo + "'";
+                        enrollments = AccessDataBase.GetDataTable(sql);
 
-                        string sql1 =  "select count(*) as DDDD from TblEnroll e where EMachineNumber='" + macno + "'";
-                        dcldata = AccessDataBase.GetDataTable(sql1);
+                        string countSql =  "select count(*) as DDDD from TblEnroll e where EMachineNumber='" + machineNo + "'";
+                        enrollCount = AccessDataBase.GetDataTable(countSql);
                     }
                     else
                     {
                        
-                          string sql = "select EMachineNumber as DeviceID,enrollnumber as EnrollNo,fingernumber as FingerNo,privilige as Privilige,pwd as Password from  dbo.TblEnroll e where EMachineNumber='" + macno + "'";
-                          cldata = Database.ExecuteTextDataTable(Database.constr, sql);
+                          string sql = "select EMachineNumber as DeviceID,enrollnumber as EnrollNo,fingernumber as FingerNo,privilige as Privilige,pwd as Password from  dbo.TblEnroll e where EMachineNumber='" + machineNo + "'";
+                          enrollments = Database.ExecuteTextDataTable(Database.constr, sql);
 
-                          string sql1 = "select count(*) as DDDD from  dbo.TblEnroll e where EMachineNumber='" + macno + "'";
-                          dcldata = Database.ExecuteTextDataTable(Database.constr, sql1);
+                          string countSql = "select count(*) as DDDD from  dbo.TblEnroll e where EMachineNumber='" + machineNo + "'";
+                          enrollCount = Database.ExecuteTextDataTable(Database.constr, countSql);
                     }
                     
                   
-                    if (dcldata.Rows.Count > 0)
+                    if (enrollCount.Rows.Count > 0)
                     {
-                        lblcounttt.Text = " Total Enroll :  " + dcldata.Rows[0]["DDDD"].ToString();
+                        lblcounttt.Text = " Total Enroll :  " + enrollCount.Rows[0]["DDDD"].ToString();
                         lblcounttt.Visible = true;
                     }
-                         gv_Details.DataSource = cldata;
+                         gv_Details.DataSource = enrollments;
                 }
             }
             catch (Exception ex)
@@ -559,9 +559,9 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    string DQ = txtexecuteQwery.Text.ToString().Trim();
-                    DataTable b= Database.ExecuteTextDataTable(Database.constr, DQ);
-                    gv_Details.DataSource = b;
+                    string query = txtexecuteQwery.Text.ToString().Trim();
+                    DataTable result= Database.ExecuteTextDataTable(Database.constr, query);
+                    gv_Details.DataSource = result;
                 }
                 catch (Exception EE)
                 {
