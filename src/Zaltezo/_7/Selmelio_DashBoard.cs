@@ -876,7 +876,7 @@ namespace Zaltezo._7
         {
             try
             {
-                base.Invoke((Delegate)p);
+                base.Invoke(p);
             }
             catch (Exception ex)
             {
@@ -891,7 +891,7 @@ namespace Zaltezo._7
         {
             try
             {
-                base.Invoke((Delegate)act, par);
+                base.Invoke(act, par);
             }
             catch (Exception ex)
             {
