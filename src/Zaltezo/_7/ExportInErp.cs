@@ -130,7 +130,7 @@ namespace Zaltezo._7
         /// </summary>
         private void ExportInErp_Load(object sender, EventArgs e)
         {
-            string str1 = File.ReadAllText(Path.GetFullPath("ErpConstr.ini")).ToString();
+            string erpConnectionText = File.ReadAllText(Path.GetFullPath("ErpConstr.ini")).ToString();
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -157,8 +157,8 @@ namespace Zaltezo._7
                 wsocket = Database._WF_APPLICATION;
 
             }
-            DateTime dateTime1 = txtdate.Value;
-            DateTime dateTime2 = txttodate.Value;
+            DateTime fromDate = txtdate.Value;
+            DateTime toDate = txttodate.Value;
             // KEKA_ERP also goes on into the else branch below, but no name tested there matches
             // it, so only this block runs.
             if (this.cb_CompanyName.Text.Trim() == "KEKA_ERP")
@@ -184,10 +184,10 @@ namespace Zaltezo._7
                     // the completion message.
                     for (int i = 0; i <= logs.Rows.Count - 1; i++)
                     {
-                        int num11 = int.Parse(logs.Rows[i]["cardno"].ToString());
+                        int cardNo = int.Parse(logs.Rows[i]["cardno"].ToString());
                         string IN = logs.Rows[i]["Machineno"].ToString();
                         DateTime date = DateTime.Parse(logs.Rows[i]["punchdatetime"].ToString());
-                        Database.KEKA_HRMS(num11, int.Parse(IN), date);
+                        Database.KEKA_HRMS(cardNo, int.Parse(IN), date);
                     }
                     MessageBox.Show("Data Upload Complete");
 
@@ -201,38 +201,38 @@ namespace Zaltezo._7
             // SANS-HRMS is not selected.
             if (this.cb_CompanyName.Text.Trim() == "SANS-HRMS")
             {
-                string str8 = "";
-                string str9 = "";
+                string inDeviceId = "";
+                string outDeviceId = "";
                 // The first machine's TimeZone1 becomes the In device and the second machine's
                 // becomes the Out device. With one machine, both use the same value. With none,
                 // both get placeholder text, which is then written into every row.
-                DataTable dataTable1 = Database.ExecuteTextDataTable(wsocket, "Select  TimeZone1 from dbo.mst_machineType1");
-                if (dataTable1.Rows.Count > 0)
+                DataTable deviceZones = Database.ExecuteTextDataTable(wsocket, "Select  TimeZone1 from dbo.mst_machineType1");
+                if (deviceZones.Rows.Count > 0)
                 {
-                    if (dataTable1.Rows.Count == 1)
+                    if (deviceZones.Rows.Count == 1)
                     {
-                        str8 = dataTable1.Rows[0]["TimeZone1"].ToString();
-                        str9 = dataTable1.Rows[0]["TimeZone1"].ToString();
+                        inDeviceId = deviceZones.Rows[0]["TimeZone1"].ToString();
+                        outDeviceId = deviceZones.Rows[0]["TimeZone1"].ToString();
                     }
-                    if (dataTable1.Rows.Count > 1)
+                    if (deviceZones.Rows.Count > 1)
                     {
-                        str8 = dataTable1.Rows[0]["TimeZone1"].ToString();
-                        str9 = dataTable1.Rows[1]["TimeZone1"].ToString();
+                        inDeviceId = deviceZones.Rows[0]["TimeZone1"].ToString();
+                        outDeviceId = deviceZones.Rows[1]["TimeZone1"].ToString();
                     }
                 }
                 else
                 {
-                    str8 = "No device Add for In";
-                    str9 = "No device Add for Out";
+                    inDeviceId = "No device Add for In";
+                    outDeviceId = "No device Add for Out";
                 }
                 // A row with no OUT2 takes the IN date as its OUT_DATE and 00:00 as
                 // PUNCH_OUT_TIME, and is marked SAME DAY. Quotes in the device values are doubled
                 // so they stay inside the SQL string literals.
-                DataTable dataTable4 = Database.ExecuteTextDataTable(wsocket, "select  EmpCode as EmployeeCode,FORMAT(IN1, 'dd-MM-yyyy') as IN_DATE,convert(char(5),IN1, 108) as IN_PUNCH_IN_TIME,isnull (FORMAT(OUT2, 'dd-MM-yyyy'),FORMAT(IN1, 'dd-MM-yyyy')) as OUT_DATE ,isnull (convert(char(5),OUT2, 108),'00:00') as PUNCH_OUT_TIME,CASE WHEN FORMAT(IN1, 'dd-MM-yyyy') = FORMAT(Out2, 'dd-MM-yyyy')  THEN 'SAME DAY'  when Out2 is NULL then 'SAME DAY'  ELSE 'CROSS DAY' END as SAME_DAY_OR_CROSS_DAY_SHIFT,CONVERT(char(5), SHIFTSTARTTIME, 108) + ' - ' + cast(CONVERT(char(5), SHIFTENDTIME, 108) as nvarchar) as SHIFT_TIME,SHIFTATTENDED as SHIFT_NAME , '" + str8.Replace("'", "''") + "' as InDeviceId,'" + str9.Replace("'", "''") + "' as OutDeviceId from Tran_Attendance t , Mst_Employee e where e.EmpId = t.EmpId and  convert(varchar, dateoffice,112)   Between   '" + txtdate.Value.ToString("yyyyMMdd") + "'  and   '" + txttodate.Value.ToString("yyyyMMdd") + "'  and len(in1)>11 ");
+                DataTable attendance = Database.ExecuteTextDataTable(wsocket, "select  EmpCode as EmployeeCode,FORMAT(IN1, 'dd-MM-yyyy') as IN_DATE,convert(char(5),IN1, 108) as IN_PUNCH_IN_TIME,isnull (FORMAT(OUT2, 'dd-MM-yyyy'),FORMAT(IN1, 'dd-MM-yyyy')) as OUT_DATE ,isnull (convert(char(5),OUT2, 108),'00:00') as PUNCH_OUT_TIME,CASE WHEN FORMAT(IN1, 'dd-MM-yyyy') = FORMAT(Out2, 'dd-MM-yyyy')  THEN 'SAME DAY'  when Out2 is NULL then 'SAME DAY'  ELSE 'CROSS DAY' END as SAME_DAY_OR_CROSS_DAY_SHIFT,CONVERT(char(5), SHIFTSTARTTIME, 108) + ' - ' + cast(CONVERT(char(5), SHIFTENDTIME, 108) as nvarchar) as SHIFT_TIME,SHIFTATTENDED as SHIFT_NAME , '" + inDeviceId.Replace("'", "''") + "' as InDeviceId,'" + outDeviceId.Replace("'", "''") + "' as OutDeviceId from Tran_Attendance t , Mst_Employee e where e.EmpId = t.EmpId and  convert(varchar, dateoffice,112)   Between   '" + txtdate.Value.ToString("yyyyMMdd") + "'  and   '" + txttodate.Value.ToString("yyyyMMdd") + "'  and len(in1)>11 ");
                 DataSet dataSet = new DataSet();
                 // DataSetName becomes the root element name of the XML file.
                 dataSet.DataSetName = "DocumentElement";
-                dataSet.Tables.Add(dataTable4);
+                dataSet.Tables.Add(attendance);
                 // The file is named after the To date only, in MMddyyyy form. Two exports that
                 // share a To date write the same path, and the later one replaces the earlier
                 // file, even when the From dates differ. A range with no rows still writes a file.
@@ -257,7 +257,7 @@ namespace Zaltezo._7
                     DataTable rawData = Database.ExecuteTextDataTable(wsocket, "select   punchdatetime ,cardno   from Tran_MachineRawPunch where      convert(varchar, punchdatetime,112)   Between   '" + txtdate.Value.ToString("yyyyMMdd") + "'  and   '" + txttodate.Value.ToString("yyyyMMdd") + "'  order by  punchdatetime ");
                     for (int i = 0; i <= rawData.Rows.Count - 1; i++)
                     {
-                        int num11 = int.Parse(rawData.Rows[i]["cardno"].ToString());
+                        int cardNo = int.Parse(rawData.Rows[i]["cardno"].ToString());
                         DateTime date2 = DateTime.Parse(rawData.Rows[i]["punchdatetime"].ToString());
                         // Each punch has its own catch, so one failing lookup or insert does not
                         // stop the rest. Unlike the other blocks, this one has no outer catch, so
@@ -265,16 +265,16 @@ namespace Zaltezo._7
                         // exception.
                         try
                         {
-                            // num11 was parsed to int, so any leading zeros in cardno are gone
+                            // cardNo was parsed to int, so any leading zeros in cardno are gone
                             // before it goes to sReplicate1.
-                            DataTable empData = Database.ExecuteTextDataTable(wsocket, "Select Empid,empcode,cardno1,empname from  Mst_Employee Where cardno='" + WebSocketLoader.sReplicate1(num11.ToString(), 8) + "'");
+                            DataTable empData = Database.ExecuteTextDataTable(wsocket, "Select Empid,empcode,cardno1,empname from  Mst_Employee Where cardno='" + WebSocketLoader.sReplicate1(cardNo.ToString(), 8) + "'");
                             if (empData.Rows.Count > 0)
                             {
                                 // A punch already stored for this empcode at the same second is
                                 // skipped. This lets exports over overlapping ranges run again
                                 // without repeating rows.
-                                DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select EMP_CODE from Amr_Attendance_Api where EMP_CODE='" + empData.Rows[0]["empcode"].ToString().Replace("'", "''") + "'  and Punch_Date_Time='" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'");
-                                if (dataTable5.Rows.Count > 0)
+                                DataTable existingPunch = Database.ExecuteTextDataTable(wsocket, "Select EMP_CODE from Amr_Attendance_Api where EMP_CODE='" + empData.Rows[0]["empcode"].ToString().Replace("'", "''") + "'  and Punch_Date_Time='" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'");
+                                if (existingPunch.Rows.Count > 0)
                                 {
 
                                 }
@@ -312,16 +312,16 @@ namespace Zaltezo._7
                         DataTable dataTable = Database.ExecuteTextDataTable(wsocket, "select   punchdatetime ,t.cardno,machineno ,empname  from Tran_MachineRawPunch t,mst_employee e where  e.cardno=t.cardno  and       convert(varchar, punchdatetime,112)   Between   '" + txtdate.Value.ToString("yyyyMMdd") + "'  and   '" + txttodate.Value.ToString("yyyyMMdd") + "'  order by  punchdatetime ");
                         for (int i = 0; i <= dataTable.Rows.Count - 1; i++)
                         {
-                            int num11 = int.Parse(dataTable.Rows[i]["cardno"].ToString());
+                            int cardNo = int.Parse(dataTable.Rows[i]["cardno"].ToString());
                             string name = dataTable.Rows[i]["empname"].ToString();
                             string doorname = dataTable.Rows[i]["machineno"].ToString();
                             DateTime date2 = DateTime.Parse(dataTable.Rows[i]["punchdatetime"].ToString());
 
                             // EmployeeNumber is compared with the bare card number, which is the
                             // value stored for it by the insert below.
-                            DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select EmployeeNumber from  Attendance Where EmployeeNumber=" + num11 + " and AttDateandTime= '" + date2.ToString("MMM dd yyyy HH:mm") + "'");
+                            DataTable existingPunch = Database.ExecuteTextDataTable(wsocket, "Select EmployeeNumber from  Attendance Where EmployeeNumber=" + cardNo + " and AttDateandTime= '" + date2.ToString("MMM dd yyyy HH:mm") + "'");
                             DateTime punchTime = date2;
-                            if (dataTable5.Rows.Count > 0)
+                            if (existingPunch.Rows.Count > 0)
                             {
 
                             }
@@ -330,7 +330,7 @@ namespace Zaltezo._7
                                 // The card number goes into both EmployeeNumber and
                                 // AccessCardNumber. AttDateandTime is stored only to the minute,
                                 // and DoorName takes the machine number.
-                                Database.ExecuteText(wsocket, "insert into Attendance(EmployeeNumber,EmployeeName,AccessCardNumber,AttDateandTime,DoorName) Values('" + num11 + "','" + name.Replace("'", "''") + "','" + num11 + "','" + date2.ToString("MM/dd/yyyy HH:mm") + "','" + doorname.Replace("'", "''") + "')");
+                                Database.ExecuteText(wsocket, "insert into Attendance(EmployeeNumber,EmployeeName,AccessCardNumber,AttDateandTime,DoorName) Values('" + cardNo + "','" + name.Replace("'", "''") + "','" + cardNo + "','" + date2.ToString("MM/dd/yyyy HH:mm") + "','" + doorname.Replace("'", "''") + "')");
 
                             }
                         }
@@ -409,8 +409,8 @@ namespace Zaltezo._7
                             // A card already holding a punch at this exact second is skipped. This
                             // keeps a re-run from repeating rows and from moving the I/O pattern
                             // out of step.
-                            DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select * from  Ascent_HRMS Where UserID=" + EMPCODES + " and PunchTime= '" + DATTTIME.ToString("MMM dd yyyy HH:mm:ss") + "'");
-                            if (dataTable5.Rows.Count > 0)
+                            DataTable existingPunch = Database.ExecuteTextDataTable(wsocket, "Select * from  Ascent_HRMS Where UserID=" + EMPCODES + " and PunchTime= '" + DATTTIME.ToString("MMM dd yyyy HH:mm:ss") + "'");
+                            if (existingPunch.Rows.Count > 0)
                             {
 
                             }
@@ -418,8 +418,8 @@ namespace Zaltezo._7
                             {
                                 // The number of punches already stored for this card on this
                                 // calendar day decides the mode.
-                                DataTable dataTable6 = Database.ExecuteTextDataTable(wsocket, "Select * from  Ascent_HRMS Where UserID=" + EMPCODES + " and convert(char(10), PunchTime,112)= '" + DATTTIME.ToString("yyyyMMdd") + "'");
-                                if (dataTable6.Rows.Count == 0)
+                                DataTable dayPunches = Database.ExecuteTextDataTable(wsocket, "Select * from  Ascent_HRMS Where UserID=" + EMPCODES + " and convert(char(10), PunchTime,112)= '" + DATTTIME.ToString("yyyyMMdd") + "'");
+                                if (dayPunches.Rows.Count == 0)
                                 {
                                     // The day's first punch is marked I. The check for exactly one
                                     // row below is false in that case and so is its else test, so
@@ -428,20 +428,20 @@ namespace Zaltezo._7
                                 }
                                 // The second punch of the day, which finds one stored row, is
                                 // marked O.
-                                if (dataTable6.Rows.Count == 1)
+                                if (dayPunches.Rows.Count == 1)
                                 {
                                     Database.ExecuteText(wsocket, "insert into Ascent_HRMS(EmpNo,UserID,PunchTime,Mode,IP,IsProcessed) values('" + EMPCODES + "'," + EMPCODES + " ,'" + DATTTIME.ToString("MM/dd/yyyy HH:mm:ss") + "','O','" + MACNO + "',0)");
                                 }
                                 else
                                 {
-                                    if (dataTable6.Rows.Count > 1)
+                                    if (dayPunches.Rows.Count > 1)
                                     {
                                         // From the third punch on, the parity of the stored count
                                         // decides the mode. The third punch finds 2 rows, which is
                                         // even, so it gets I. The fourth finds 3, which is odd, so
                                         // it gets O. The machine number goes into the IP column,
                                         // and IsProcessed starts at 0.
-                                        int RcNT = dataTable6.Rows.Count % 2;
+                                        int RcNT = dayPunches.Rows.Count % 2;
                                         if (RcNT == 0)
                                         {
                                             Database.ExecuteText(wsocket, "insert into Ascent_HRMS(EmpNo,UserID,PunchTime,Mode,IP,IsProcessed) values('" + EMPCODES + "'," + EMPCODES + ",'" + DATTTIME.ToString("MM/dd/yyyy HH:mm:ss") + "','I','" + MACNO + "',0)");
@@ -479,15 +479,15 @@ namespace Zaltezo._7
                         DataTable rawPunch = Database.ExecuteTextDataTable(wsocket, "select  machineno, punchdatetime ,cardno   from Tran_MachineRawPunch where      convert(varchar, punchdatetime,112)   Between   '" + txtdate.Value.ToString("yyyyMMdd") + "'  and   '" + txttodate.Value.ToString("yyyyMMdd") + "'  order by  punchdatetime ");
                         for (int i = 0; i <= rawPunch.Rows.Count - 1; i++)
                         {
-                            int num11 = int.Parse(rawPunch.Rows[i]["cardno"].ToString());
+                            int cardNo = int.Parse(rawPunch.Rows[i]["cardno"].ToString());
                             string machno = rawPunch.Rows[i]["machineno"].ToString();
                             DateTime date2 = DateTime.Parse(rawPunch.Rows[i]["punchdatetime"].ToString());
                             try
                             {
                                 // Employee_Code is compared as text against the card number, which
                                 // is the value the insert below stores for it.
-                                DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select Employee_Code from AttendanceBioMetric where Employee_Code='" + num11 + "'  and Attendance_Date_With_Time='" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'");
-                                if (dataTable5.Rows.Count > 0)
+                                DataTable existingPunch = Database.ExecuteTextDataTable(wsocket, "Select Employee_Code from AttendanceBioMetric where Employee_Code='" + cardNo + "'  and Attendance_Date_With_Time='" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'");
+                                if (existingPunch.Rows.Count > 0)
                                 {
 
                                 }
@@ -496,7 +496,7 @@ namespace Zaltezo._7
                                     // machno is placed unquoted into the integer
                                     // BiometricMachine_ID column. Created_Date is given the punch
                                     // time, not the time of the export, and Status starts at 0.
-                                    Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into AttendanceBioMetric(BiometricMachine_ID,Employee_Code,Attendance_Date_With_Time,Created_Date,Status) values(" + machno + "," + num11 + " ,'" + date2.ToString("MM/dd/yyyy HH:mm:ss") + "','" + date2.ToString("MM/dd/yyyy HH:mm:ss") + "',0)");
+                                    Database.ExecuteTextDataTable(Database._WF_APPLICATION, "insert into AttendanceBioMetric(BiometricMachine_ID,Employee_Code,Attendance_Date_With_Time,Created_Date,Status) values(" + machno + "," + cardNo + " ,'" + date2.ToString("MM/dd/yyyy HH:mm:ss") + "','" + date2.ToString("MM/dd/yyyy HH:mm:ss") + "',0)");
 
                                 }
                             }
@@ -520,13 +520,13 @@ namespace Zaltezo._7
                         DataTable rawPunch = Database.ExecuteTextDataTable(wsocket, "select  machineno, punchdatetime ,cardno   from Tran_MachineRawPunch where      convert(varchar, punchdatetime,112)   Between   '" + txtdate.Value.ToString("yyyyMMdd") + "'  and   '" + txttodate.Value.ToString("yyyyMMdd") + "'  order by  punchdatetime ");
                         for (int i = 0; i <= rawPunch.Rows.Count - 1; i++)
                         {
-                            int num11 = int.Parse(rawPunch.Rows[i]["cardno"].ToString());
+                            int cardNo = int.Parse(rawPunch.Rows[i]["cardno"].ToString());
                             string machno = rawPunch.Rows[i]["machineno"].ToString();
                             DateTime date2 = DateTime.Parse(rawPunch.Rows[i]["punchdatetime"].ToString());
                             // A Between with the same value at both ends matches only a punch at
                             // this exact second, so a repeat of the same punch is skipped.
-                            DataTable dataTable5 = Database.ExecuteTextDataTable(wsocket, "Select employeeID from  Attendance  Where employeeID='" + num11 + "' and eventTime between  '" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'  and '" + date2.ToString("MMM dd yyyy HH:mm:ss") + "' ");
-                            if (dataTable5.Rows.Count > 0)
+                            DataTable existingPunch = Database.ExecuteTextDataTable(wsocket, "Select employeeID from  Attendance  Where employeeID='" + cardNo + "' and eventTime between  '" + date2.ToString("MMM dd yyyy HH:mm:ss") + "'  and '" + date2.ToString("MMM dd yyyy HH:mm:ss") + "' ");
+                            if (existingPunch.Rows.Count > 0)
                             {
 
                             }
@@ -536,31 +536,31 @@ namespace Zaltezo._7
                                 // 1, with 1 row it is 0, and above 2 it follows parity. So the
                                 // fifth punch finds 4 rows and gets 1, and the sixth finds 5 and
                                 // gets 0. This relies on rows arriving in punch order.
-                                DataTable dataTable6 = Database.ExecuteTextDataTable(wsocket, "Select employeeID from  Attendance  Where employeeID='" + num11 + "' and convert(char(10),eventTime,112)  =  '" + date2.ToString("yyyyMMdd") + "' ");
-                                if (dataTable6.Rows.Count == 0)
+                                DataTable dayPunches = Database.ExecuteTextDataTable(wsocket, "Select employeeID from  Attendance  Where employeeID='" + cardNo + "' and convert(char(10),eventTime,112)  =  '" + date2.ToString("yyyyMMdd") + "' ");
+                                if (dayPunches.Rows.Count == 0)
                                 {
                                     // downloadDate is the server's time at insert, not the punch
                                     // time.
-                                    Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + num11 + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',1,getdate())");
+                                    Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + cardNo + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',1,getdate())");
                                 }
-                                if (dataTable6.Rows.Count == 1)
+                                if (dayPunches.Rows.Count == 1)
                                 {
-                                    Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + num11 + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',0,getdate())");
+                                    Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + cardNo + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',0,getdate())");
                                 }
-                                if (dataTable6.Rows.Count == 2)
+                                if (dayPunches.Rows.Count == 2)
                                 {
-                                    Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + num11 + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',1,getdate())");
+                                    Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + cardNo + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',1,getdate())");
                                 }
-                                if (dataTable6.Rows.Count > 2)
+                                if (dayPunches.Rows.Count > 2)
                                 {
-                                    int RcNT = dataTable6.Rows.Count % 2;
+                                    int RcNT = dayPunches.Rows.Count % 2;
                                     if (RcNT == 0)
                                     {
-                                        Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + num11 + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',1,getdate())");
+                                        Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + cardNo + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',1,getdate())");
                                     }
                                     else
                                     {
-                                        Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + num11 + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',0,getdate())");
+                                        Database.ExecuteText(wsocket, "insert into Attendance(employeeID,eventTime,ischeckin,downloadDate) values('" + cardNo + "','" + date2.ToString("yyyy-MM-dd HH:mm:ss") + "',0,getdate())");
 
                                     }
                                 }
