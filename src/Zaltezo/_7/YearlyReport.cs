@@ -143,9 +143,9 @@ namespace Zaltezo._7
 		{
 			InitializeComponent();
 			base.StartPosition = FormStartPosition.Manual;
-			int num = int.Parse(Screen.PrimaryScreen.Bounds.Width.ToString());
-			num = (num - base.Width) / 2;
-			base.Location = new Point(num, 170);
+			int left = int.Parse(Screen.PrimaryScreen.Bounds.Width.ToString());
+			left = (left - base.Width) / 2;
+			base.Location = new Point(left, 170);
 		}
 
 		private string Encryptdata(string password)
@@ -220,7 +220,7 @@ namespace Zaltezo._7
 		private void CheckRights()
 		{
 			DataTable dataTable = new DataTable();
-			string text = "";
+			string rights = "";
 			try
 			{
 				if (Database.uid.ToString() != "emp")
@@ -233,33 +233,33 @@ namespace Zaltezo._7
 					{
 						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() ?? "");
 					}
-					text = dataTable.Rows[0]["per"].ToString();
+					rights = dataTable.Rows[0]["per"].ToString();
 				}
 				else
 				{
-					text = "21,42,43,52,27";
+					rights = "21,42,43,52,27";
 				}
-				string text2 = "";
-				int num = 28;
-				bool flag = false;
-				string text3 = text;
+				string entry = "";
+				int requiredRight = 28;
+				bool hasRight = false;
+				string text3 = rights;
 				for (int i = 0; i < text3.Length; i++)
 				{
 					object obj = text3[i];
 					if (obj.ToString() == ",")
 					{
-						if (num == Convert.ToInt32(text2))
+						if (requiredRight == Convert.ToInt32(entry))
 						{
-							flag = true;
+							hasRight = true;
 						}
-						text2 = "";
+						entry = "";
 					}
 					else
 					{
-						text2 += obj.ToString().Trim();
+						entry += obj.ToString().Trim();
 					}
 				}
-				if (!flag)
+				if (!hasRight)
 				{
 					Close();
 				}
@@ -294,77 +294,77 @@ namespace Zaltezo._7
 			}
 			DropDownList1.DataSource = dataTable;
 			DropDownList1.DisplayMember = "MachineNo";
-			string text = "";
+			string companyIds = "";
 			if (Database.Company_Per.ToString().Length > 0)
 			{
-				text = Database.Company_Per.ToString();
-				DataTable dataTable2;
+				companyIds = Database.Company_Per.ToString();
+				DataTable companies;
 				if (Database.dbtype == "MS ACCESS")
 				{
-					dataTable2 = AccessDataBase.GetDataTable("Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + text + ")  order By CompanyId ");
+					companies = AccessDataBase.GetDataTable("Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
 				}
 				else
 				{
-					dataTable2 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + text + ")  order By CompanyId ");
+					companies = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
 				}
-				chkcompanylist.DataSource = dataTable2;
-				chkcompanylist.DisplayMember = dataTable2.Columns[1].ToString();
-				chkcompanylist.ValueMember = dataTable2.Columns[0].ToString();
+				chkcompanylist.DataSource = companies;
+				chkcompanylist.DisplayMember = companies.Columns[1].ToString();
+				chkcompanylist.ValueMember = companies.Columns[0].ToString();
 			}
-			string text2 = "";
+			string branchIds = "";
 			if (Database.Branch_Per != null)
 			{
-				text2 = Database.Branch_Per.ToString();
-				if (text2.Length == 0)
+				branchIds = Database.Branch_Per.ToString();
+				if (branchIds.Length == 0)
 				{
-					text2 = "0";
+					branchIds = "0";
 				}
 			}
 			else
 			{
 				Database.Branch_Per = "0";
-				text2 = "0";
+				branchIds = "0";
 			}
-			string cmdText = $"Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in({text2}) Order By  Branch_Name ";
-			DataTable dataTable3;
+			string cmdText = $"Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in({branchIds}) Order By  Branch_Name ";
+			DataTable branches;
 			if (Database.dbtype == "MS ACCESS")
 			{
-				dataTable3 = AccessDataBase.GetDataTable($"Select  BranchId,Branch_name from Mst_Branch where BranchId in({text2}) Order By  Branch_Name ");
+				branches = AccessDataBase.GetDataTable($"Select  BranchId,Branch_name from Mst_Branch where BranchId in({branchIds}) Order By  Branch_Name ");
 			}
 			else
 			{
-				dataTable3 = Database.ExecuteTextDataTable(Database.constr, cmdText);
+				branches = Database.ExecuteTextDataTable(Database.constr, cmdText);
 			}
-			Chkshiftlist.DataSource = dataTable3;
-			Chkshiftlist.DisplayMember = dataTable3.Columns[1].ToString();
-			Chkshiftlist.ValueMember = dataTable3.Columns[0].ToString();
+			Chkshiftlist.DataSource = branches;
+			Chkshiftlist.DisplayMember = branches.Columns[1].ToString();
+			Chkshiftlist.ValueMember = branches.Columns[0].ToString();
 			if (Database.dbtype == "MS ACCESS")
 			{
-				DataTable dataTable4 = AccessDataBase.GetDataTable("Select Deptid,Dept_Name from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + text2 + ")) order by dept_name");
-				chkdepartmentlist.DataSource = dataTable4;
-				chkdepartmentlist.DisplayMember = dataTable4.Columns[1].ToString();
-				chkdepartmentlist.ValueMember = dataTable4.Columns[0].ToString();
+				DataTable departments = AccessDataBase.GetDataTable("Select Deptid,Dept_Name from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branchIds + ")) order by dept_name");
+				chkdepartmentlist.DataSource = departments;
+				chkdepartmentlist.DisplayMember = departments.Columns[1].ToString();
+				chkdepartmentlist.ValueMember = departments.Columns[0].ToString();
 			}
 			else
 			{
-				DataTable dataTable5 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + text2 + ")) order by dept_name");
-				chkdepartmentlist.DataSource = dataTable5;
-				chkdepartmentlist.DisplayMember = dataTable5.Columns[1].ToString();
-				chkdepartmentlist.ValueMember = dataTable5.Columns[0].ToString();
+				DataTable departments = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branchIds + ")) order by dept_name");
+				chkdepartmentlist.DataSource = departments;
+				chkdepartmentlist.DisplayMember = departments.Columns[1].ToString();
+				chkdepartmentlist.ValueMember = departments.Columns[0].ToString();
 			}
 			if (Database.dbtype == "MS ACCESS")
 			{
-				DataTable dataTable6 = AccessDataBase.GetDataTable("Select Desigid,Desig_Name from mst_designation  Order by  Desig_name");
-				ChkDesignationList.DataSource = dataTable6;
-				ChkDesignationList.DisplayMember = dataTable6.Columns[1].ToString();
-				ChkDesignationList.ValueMember = dataTable6.Columns[0].ToString();
+				DataTable designations = AccessDataBase.GetDataTable("Select Desigid,Desig_Name from mst_designation  Order by  Desig_name");
+				ChkDesignationList.DataSource = designations;
+				ChkDesignationList.DisplayMember = designations.Columns[1].ToString();
+				ChkDesignationList.ValueMember = designations.Columns[0].ToString();
 			}
 			else
 			{
-				DataTable dataTable7 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_designation  Order by  Desig_name");
-				ChkDesignationList.DataSource = dataTable7;
-				ChkDesignationList.DisplayMember = dataTable7.Columns[1].ToString();
-				ChkDesignationList.ValueMember = dataTable7.Columns[0].ToString();
+				DataTable designations = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_designation  Order by  Desig_name");
+				ChkDesignationList.DataSource = designations;
+				ChkDesignationList.DisplayMember = designations.Columns[1].ToString();
+				ChkDesignationList.ValueMember = designations.Columns[0].ToString();
 			}
 			qry1 = "";
 			qry2 = "";
@@ -430,13 +430,13 @@ namespace Zaltezo._7
 			}
 			try
 			{
-				DataTable dataTable8;
+				DataTable employees;
 				if (Database.Branch_Per != null)
 				{
-					text2 = Database.Branch_Per.ToString();
-					if (text2.Length == 0)
+					branchIds = Database.Branch_Per.ToString();
+					if (branchIds.Length == 0)
 					{
-						text2 = "0";
+						branchIds = "0";
 					}
 				}
 				else
@@ -445,15 +445,15 @@ namespace Zaltezo._7
 				}
 				if (Database.dbtype == "MS ACCESS")
 				{
-					dataTable8 = AccessDataBase.GetDataTable("Select empid,Lcase(empname) +'('+Empcode +')'   as Empname  from mst_employee where active=1  and len(ReginDate)<1 and branchid in(" + text2 + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+					employees = AccessDataBase.GetDataTable("Select empid,Lcase(empname) +'('+Empcode +')'   as Empname  from mst_employee where active=1  and len(ReginDate)<1 and branchid in(" + branchIds + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
 				}
 				else
 				{
-					dataTable8 = Database.ExecuteTextDataTable(Database.constr, "Select empid,LOWER(empname) +'('+Empcode +')'   as Empname  from dbo.mst_employee where active=1  and len(ReginDate)<1 and branchid in(" + text2 + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+					employees = Database.ExecuteTextDataTable(Database.constr, "Select empid,LOWER(empname) +'('+Empcode +')'   as Empname  from dbo.mst_employee where active=1  and len(ReginDate)<1 and branchid in(" + branchIds + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
 				}
-				chkemployeelist.DataSource = dataTable8;
-				chkemployeelist.DisplayMember = dataTable8.Columns[1].ToString();
-				chkemployeelist.ValueMember = dataTable8.Columns[0].ToString();
+				chkemployeelist.DataSource = employees;
+				chkemployeelist.DisplayMember = employees.Columns[1].ToString();
+				chkemployeelist.ValueMember = employees.Columns[0].ToString();
 			}
 			catch (Exception)
 			{
@@ -475,42 +475,42 @@ namespace Zaltezo._7
 			}
 			for (int i = 0; i <= dataTable.Rows.Count - 1; i++)
 			{
-				DataTable dataTable2;
+				DataTable dayPunches;
 				if (Database.dbtype == "MS ACCESS")
 				{
-					dataTable2 = AccessDataBase.GetDataTable("Select *  from   Tran_MachineRawPunch Where  CardNo='" + SqlText(dataTable.Rows[i]["CardNo"]) + "' And   Format(PunchDateTime,'MM/dd/yyyy')='" + txtdate.Text + "' Order By PunchDateTime ");
+					dayPunches = AccessDataBase.GetDataTable("Select *  from   Tran_MachineRawPunch Where  CardNo='" + SqlText(dataTable.Rows[i]["CardNo"]) + "' And   Format(PunchDateTime,'MM/dd/yyyy')='" + txtdate.Text + "' Order By PunchDateTime ");
 				}
 				else
 				{
-					dataTable2 = Database.ExecuteTextDataTable(Database.constr, "Select *  from   dbo.Tran_MachineRawPunch Where  CardNo='" + SqlText(dataTable.Rows[i]["CardNo"]) + "' And   convert(char(10),PunchDateTime,103)='" + txtdate.Text + "' Order By PunchDateTime ");
+					dayPunches = Database.ExecuteTextDataTable(Database.constr, "Select *  from   dbo.Tran_MachineRawPunch Where  CardNo='" + SqlText(dataTable.Rows[i]["CardNo"]) + "' And   convert(char(10),PunchDateTime,103)='" + txtdate.Text + "' Order By PunchDateTime ");
 				}
 				try
 				{
-					if (dataTable2.Rows.Count > 0)
+					if (dayPunches.Rows.Count > 0)
 					{
-						int num = 1;
-						int num2 = dataTable2.Rows.Count;
-						int num3;
+						int serialNo = 1;
+						int punchCount = dayPunches.Rows.Count;
+						int unpairedPunch;
 						int num5;
-						if (num2 == 2)
+						if (punchCount == 2)
 						{
-							num5 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + num + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dataTable2.Rows[0]["PunchDateTime"]) + "','" + SqlText(dataTable2.Rows[0]["PunchDateTime"]) + "','" + SqlText(dataTable2.Rows[1]["PunchDateTime"]) + "')");
+							num5 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[0]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[0]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[1]["PunchDateTime"]) + "')");
 						}
-						num3 = num2 % 2;
-						if (num3 == 1)
+						unpairedPunch = punchCount % 2;
+						if (unpairedPunch == 1)
 						{
-							num2--;
+							punchCount--;
 						}
-						int num6 = 1;
-						while (num6 <= num2 / 2)
+						int pair = 1;
+						while (pair <= punchCount / 2)
 						{
-							int num4 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + num + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dataTable2.Rows[num6]["PunchDateTime"]) + "','" + SqlText(dataTable2.Rows[num6 + 1]["PunchDateTime"]) + "','" + SqlText(dataTable2.Rows[num6 + 2]["PunchDateTime"]) + "')");
-							num++;
-							num6++;
+							int num4 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[pair]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 1]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 2]["PunchDateTime"]) + "')");
+							serialNo++;
+							pair++;
 						}
-						if (num3 == 1)
+						if (unpairedPunch == 1)
 						{
-							num5 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime) Values(" + num + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dataTable2.Rows[num6 + 1]["PunchDateTime"]) + "','" + SqlText(dataTable2.Rows[num6 + 2]["PunchDateTime"]) + "')");
+							num5 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[pair + 1]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 2]["PunchDateTime"]) + "')");
 						}
 					}
 				}
@@ -653,14 +653,14 @@ namespace Zaltezo._7
 			}
 			try
 			{
-				string text = "";
+				string branchIds = "";
 				DataTable dataTable;
 				if (Database.Branch_Per != null)
 				{
-					text = Database.Branch_Per.ToString();
-					if (text.Length == 0)
+					branchIds = Database.Branch_Per.ToString();
+					if (branchIds.Length == 0)
 					{
-						text = "0";
+						branchIds = "0";
 					}
 				}
 				else
@@ -695,27 +695,27 @@ namespace Zaltezo._7
 
 		private void fillBranch()
 		{
-			string text = "";
-			string text2 = (Database.Branch_Per != null && Database.Branch_Per.ToString().Length > 0) ? Database.Branch_Per.ToString() : "0";
+			string companyFilter = "";
+			string branchIds = (Database.Branch_Per != null && Database.Branch_Per.ToString().Length > 0) ? Database.Branch_Per.ToString() : "0";
 			if (FewCompany.Checked)
 			{
-				text = "CompanyID in(0,";
+				companyFilter = "CompanyID in(0,";
 				foreach (DataRowView checkedItem in chkcompanylist.CheckedItems)
 				{
-					text = text + checkedItem[0].ToString() + ",";
+					companyFilter = companyFilter + checkedItem[0].ToString() + ",";
 				}
-				text = text.Remove(text.Length - 1);
-				text += ")";
+				companyFilter = companyFilter.Remove(companyFilter.Length - 1);
+				companyFilter += ")";
 				try
 				{
 					DataTable dataTable;
 					if (Database.dbtype == "MS ACCESS")
 					{
-						dataTable = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + text + ") and BranchId in(" + text2 + ") order by Branch_Name");
+						dataTable = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch Where  (" + companyFilter + ") and BranchId in(" + branchIds + ") order by Branch_Name");
 					}
 					else
 					{
-						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + text + ") and BranchId in(" + text2 + ") order by Branch_Name");
+						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + companyFilter + ") and BranchId in(" + branchIds + ") order by Branch_Name");
 					}
 					Chkshiftlist.DataSource = dataTable;
 					Chkshiftlist.DisplayMember = dataTable.Columns[1].ToString();
@@ -726,45 +726,45 @@ namespace Zaltezo._7
 				}
 				return;
 			}
-			DataTable dataTable2;
+			DataTable branches;
 			if (Database.dbtype == "MS ACCESS")
 			{
-				dataTable2 = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch where BranchId in(" + text2 + ")  Order by [Branch_Name]");
+				branches = AccessDataBase.GetDataTable("Select BranchId,Branch_Name from Mst_Branch where BranchId in(" + branchIds + ")  Order by [Branch_Name]");
 			}
 			else
 			{
-				dataTable2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + text2 + ")  order by Branch_Name");
+				branches = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch where BranchId in(" + branchIds + ")  order by Branch_Name");
 			}
-			Chkshiftlist.DataSource = dataTable2;
-			Chkshiftlist.DisplayMember = dataTable2.Columns[1].ToString();
-			Chkshiftlist.ValueMember = dataTable2.Columns[0].ToString();
+			Chkshiftlist.DataSource = branches;
+			Chkshiftlist.DisplayMember = branches.Columns[1].ToString();
+			Chkshiftlist.ValueMember = branches.Columns[0].ToString();
 		}
 
 		private void Filldepartment()
 		{
-			string text = "";
+			string branchIds = "";
 			if (Allshift1.Checked)
 			{
-				text = " 0,";
+				branchIds = " 0,";
 				foreach (DataRowView checkedItem in Chkshiftlist.CheckedItems)
 				{
-					text = text + checkedItem[0].ToString() + ",";
+					branchIds = branchIds + checkedItem[0].ToString() + ",";
 				}
-				if (text.Length > 1)
+				if (branchIds.Length > 1)
 				{
-					text = text.Remove(text.Length - 1);
-					text += ")";
+					branchIds = branchIds.Remove(branchIds.Length - 1);
+					branchIds += ")";
 				}
 				try
 				{
 					DataTable dataTable;
 					if (Database.dbtype == "MS ACCESS")
 					{
-						dataTable = AccessDataBase.GetDataTable("Select [DeptId],[Dept_Name] from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + text + ") order BY Dept_name");
+						dataTable = AccessDataBase.GetDataTable("Select [DeptId],[Dept_Name] from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + branchIds + ") order BY Dept_name");
 					}
 					else
 					{
-						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + text + ") order BY Dept_name");
+						dataTable = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + branchIds + ") order BY Dept_name");
 					}
 					chkdepartmentlist.DataSource = dataTable;
 					chkdepartmentlist.DisplayMember = dataTable.Columns[1].ToString();
@@ -775,32 +775,32 @@ namespace Zaltezo._7
 				}
 				return;
 			}
-			DataTable dataTable2;
+			DataTable departments;
 			if (Database.dbtype == "MS ACCESS")
 			{
-				dataTable2 = AccessDataBase.GetDataTable("SELECT [DeptId],[Dept_Name]  FROM [Mst_Department]  Order by [Dept_Name]");
+				departments = AccessDataBase.GetDataTable("SELECT [DeptId],[Dept_Name]  FROM [Mst_Department]  Order by [Dept_Name]");
 			}
 			else
 			{
-				dataTable2 = TelreVo.BusinessObject.SelectMst_DepartmentList();
+				departments = TelreVo.BusinessObject.SelectMst_DepartmentList();
 			}
-			chkdepartmentlist.DataSource = dataTable2;
-			chkdepartmentlist.DisplayMember = dataTable2.Columns[1].ToString();
-			chkdepartmentlist.ValueMember = dataTable2.Columns[0].ToString();
+			chkdepartmentlist.DataSource = departments;
+			chkdepartmentlist.DisplayMember = departments.Columns[1].ToString();
+			chkdepartmentlist.ValueMember = departments.Columns[0].ToString();
 		}
 
 		private void btn_ShowReport_Click(object sender, EventArgs e)
 		{
-			DateTime dateTime = txtdate.Value;
-			DateTime dateTime2 = txttodate.Value;
-			Database.rptfrdt = dateTime.ToShortDateString();
-			Database.rpttodt = dateTime2.ToShortDateString();
+			DateTime fromDate = txtdate.Value;
+			DateTime toDate = txttodate.Value;
+			Database.rptfrdt = fromDate.ToShortDateString();
+			Database.rpttodt = toDate.ToShortDateString();
 			Database.Nepaldate = txtdate.Value.ToString("dd-MM-yyyy");
 			Database.NepaltodayPrintDate = DateTime.Now.ToString("dd-MM-yyyy");
 			try
 			{
 				GlobalVariable.pagename = "Daily.cs";
-				string text = "";
+				string empIdList = "";
 				if (FewCompany.Checked)
 				{
 					qry1 = "And companyid in(";
@@ -896,14 +896,14 @@ namespace Zaltezo._7
 				if (optFewEmployee.Checked)
 				{
 					qry4 = "and Empid in (";
-					int num2 = 0;
+					int itemIndex = 0;
 					foreach (DataRowView item5 in chkemployeelist.Items)
 					{
-						if (chkemployeelist.GetItemChecked(num2))
+						if (chkemployeelist.GetItemChecked(itemIndex))
 						{
 							qry4 = qry4 + item5[0].ToString() + ",";
 						}
-						num2++;
+						itemIndex++;
 					}
 					qry4 = qry4.Remove(qry4.Length - 1);
 					qry4 += ")";
@@ -952,8 +952,8 @@ namespace Zaltezo._7
 				}
 				if (Database.utype.ToString() == "emp")
 				{
-					text = Database.empid.ToString() + "|";
-					TelreVo.BusinessObject.InsertEmpId(text);
+					empIdList = Database.empid.ToString() + "|";
+					TelreVo.BusinessObject.InsertEmpId(empIdList);
 				}
 				if (OptLeaveTran.Checked)
 				{
@@ -1289,10 +1289,10 @@ namespace Zaltezo._7
 
 		private void txtSearchEmployee_TextChanged(object sender, EventArgs e)
 		{
-			int num = chkemployeelist.FindString(txtSearchEmployee.Text, (chkemployeelist.Items.Count > 5) ? 5 : -1);
-			if (num >= 0)
+			int matchIndex = chkemployeelist.FindString(txtSearchEmployee.Text, (chkemployeelist.Items.Count > 5) ? 5 : -1);
+			if (matchIndex >= 0)
 			{
-				chkemployeelist.SelectedIndex = num;
+				chkemployeelist.SelectedIndex = matchIndex;
 			}
 			if (txtSearchEmployee.Text.Trim() == "")
 			{
@@ -1420,14 +1420,14 @@ namespace Zaltezo._7
 			}
 			try
 			{
-				string text = "";
+				string branchIds = "";
 				DataTable dataTable;
 				if (Database.Branch_Per != null)
 				{
-					text = Database.Branch_Per.ToString();
-					if (text.Length == 0)
+					branchIds = Database.Branch_Per.ToString();
+					if (branchIds.Length == 0)
 					{
-						text = "0";
+						branchIds = "0";
 					}
 				}
 				else
