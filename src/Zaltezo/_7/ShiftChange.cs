@@ -73,7 +73,7 @@ namespace Zaltezo._7
                 // The form stays open only if entry 30 is in the comma-separated per list. An
                 // entry is compared when its comma is reached, and the last entry after the loop,
                 // so "30,21" and "21,30" both pass.
-                int str1 = 30;
+                int requiredRight = 30;
                 bool b = false;
                 foreach (char c in per)
                 {
@@ -82,7 +82,7 @@ namespace Zaltezo._7
                         // An empty entry, as in "21,,30,", makes Convert.ToInt32 throw. The catch
                         // then skips Close and the form stays open. A missing user row at Rows[0]
                         // ends the same way.
-                        if (str1 == Convert.ToInt32(per1)) b = true;
+                        if (requiredRight == Convert.ToInt32(per1)) b = true;
                         per1 = "";
                     }
                     else
@@ -91,7 +91,7 @@ namespace Zaltezo._7
 
                     }
                 }
-                if (per1.Length > 0 && str1 == Convert.ToInt32(per1)) b = true;
+                if (per1.Length > 0 && requiredRight == Convert.ToInt32(per1)) b = true;
                 if (b == true)
                 {
 
@@ -332,58 +332,58 @@ namespace Zaltezo._7
 
 
 
-                string str1 = "";
+                string companyIds = "";
                 // Company_Per is a comma-separated id list pasted into IN(...). When it is empty,
                 // the company list stays unbound.
                 if (Database.Company_Per.ToString().Length > 0)
                 {
-                    str1 = Database.Company_Per.ToString();
+                    companyIds = Database.Company_Per.ToString();
                     DataTable dt_CompId;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         // The Access query returns every column and the server query names two.
                         // The binding below takes column 0 as value and column 1 as text, so on
                         // Access the first two columns of Mst_Company must be the id and the name.
-                        dt_CompId = AccessDataBase.GetDataTable("Select Distinct * from Mst_Company where   CompanyId in(" + str1 + ")  order By CompanyId ");
+                        dt_CompId = AccessDataBase.GetDataTable("Select Distinct * from Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
                     }
                     else
                     {
-                        dt_CompId = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + str1 + ")  order By CompanyId ");
+                        dt_CompId = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
                     }
                     checkedListBox1_Company.DataSource = dt_CompId;
                     checkedListBox1_Company.ValueMember = dt_CompId.Columns[0].ToString();
                     checkedListBox1_Company.DisplayMember = dt_CompId.Columns[1].ToString();
                 }
 
-                string str = "";
+                string branchIds = "";
 
                 // A null permission is written back as "0", and an empty one becomes "0" locally.
                 // Every IN(...) below therefore gets at least one value; "" gives "BranchId
                 // in(0)".
                 if ((Database.Branch_Per) != null)
                 {
-                    str = Database.Branch_Per.ToString();
-                    int no = str.Length;
-                    if (str.Length == 0)
+                    branchIds = Database.Branch_Per.ToString();
+                    int no = branchIds.Length;
+                    if (branchIds.Length == 0)
                     {
-                        str = "0";
+                        branchIds = "0";
                     }
 
                 }
                 else
                 {
                     Database.Branch_Per = "0";
-                    str = "0";
+                    branchIds = "0";
                 }
 
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from   mst_branch where BranchId in(" + str + ") order by  Branch_Name");
+                    dt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from   mst_branch where BranchId in(" + branchIds + ") order by  Branch_Name");
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(Database.constr, "Select  BranchId,Branch_name from   mst_branch where BranchId in(" + str + ") Order By  Branch_Name");
+                    dt = Database.ExecuteTextDataTable(Database.constr, "Select  BranchId,Branch_name from   mst_branch where BranchId in(" + branchIds + ") Order By  Branch_Name");
                 }
 
 
@@ -397,11 +397,11 @@ namespace Zaltezo._7
                 {
                     // Departments are limited to those with at least one employee in the permitted
                     // branches.
-                    dt1 = AccessDataBase.GetDataTable("Select Deptid,Dept_Name from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + str + ")) order by Dept_Name");
+                    dt1 = AccessDataBase.GetDataTable("Select Deptid,Dept_Name from mst_Department  where Deptid in(Select Distinct DeptID  from mst_employee Where  BranchId in(" + branchIds + ")) order by Dept_Name");
                 }
                 else
                 {
-                    dt1 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + str + ")) order by Dept_Name");
+                    dt1 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct * from dbo.mst_Department  where Deptid in(Select Distinct DeptID  from dbo.mst_employee Where  BranchId in(" + branchIds + ")) order by Dept_Name");
                 }
 
                 checkedListBox3_Department.DataSource = dt1;
@@ -496,11 +496,11 @@ namespace Zaltezo._7
 
                     if ((Database.Branch_Per) != null)
                     {
-                        str = Database.Branch_Per.ToString();
-                        int no = str.Length;
-                        if (str.Length == 0)
+                        branchIds = Database.Branch_Per.ToString();
+                        int no = branchIds.Length;
+                        if (branchIds.Length == 0)
                         {
-                            str = "0";
+                            branchIds = "0";
                         }
 
                     }
@@ -515,11 +515,11 @@ namespace Zaltezo._7
                         // 8. The list can therefore change on the first refill even with the same
                         // selections. Access shows "name code"; the server shows "name(code)" in
                         // lower case.
-                        dtEmp = AccessDataBase.GetDataTable("Select empid , Empname &' '& Empcode as Emp from mst_employee where active=1 and len(ReginDate)<6 and branchid in(" + str + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                        dtEmp = AccessDataBase.GetDataTable("Select empid , Empname &' '& Empcode as Emp from mst_employee where active=1 and len(ReginDate)<6 and branchid in(" + branchIds + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                     }
                     else
                     {
-                        dtEmp = Database.ExecuteTextDataTable(Database.constr, "Select empid,LOWER(empname) +'('+Empcode +')'   as Empname  from dbo.mst_employee where active=1  and len(ReginDate)<6    and branchid in(" + str + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                        dtEmp = Database.ExecuteTextDataTable(Database.constr, "Select empid,LOWER(empname) +'('+Empcode +')'   as Empname  from dbo.mst_employee where active=1  and len(ReginDate)<6    and branchid in(" + branchIds + ") and " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                     }
                     checkedListBox5_Employee.DataSource = dtEmp;
                     checkedListBox5_Employee.ValueMember = dtEmp.Columns[0].ToString();
@@ -607,8 +607,8 @@ namespace Zaltezo._7
                             // BETWEEN includes both end dates. Rows whose SHIFT is 'OFF' keep
                             // their value. SHIFT and SHIFTATTENDED both get the chosen code,
                             // trimmed, with single quotes doubled for the string literal.
-                            string str = "  UPDATE  [Tran_Attendance] SET [SHIFT]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "',[SHIFTATTENDED]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "' Where  [DateOFFICE]  between  #" + startdate + "# and   #" + enddate + "# and  [SHIFT]<>'OFF' and [EmpId]=" + drFewEmp[0] + "";
-                            queries.Add(str);
+                            string updateQuery = "  UPDATE  [Tran_Attendance] SET [SHIFT]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "',[SHIFTATTENDED]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "' Where  [DateOFFICE]  between  #" + startdate + "# and   #" + enddate + "# and  [SHIFT]<>'OFF' and [EmpId]=" + drFewEmp[0] + "";
+                            queries.Add(updateQuery);
                         }
                         else
                         {
@@ -632,8 +632,8 @@ namespace Zaltezo._7
 
                         if (Database.dbtype == "MS ACCESS")
                         {
-                            string str = "  UPDATE  [Tran_Attendance] SET [SHIFT]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "',[SHIFTATTENDED]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "' Where  [DateOFFICE]  between  #" + startdate + "# and   #" + enddate + "# and  [SHIFT]<>'OFF' and [EmpId]=" + drFewEmp1[0] + "";
-                            queries.Add(str);
+                            string updateQuery = "  UPDATE  [Tran_Attendance] SET [SHIFT]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "',[SHIFTATTENDED]='" + cb_SelectShift.Text.Trim().Replace("'", "''") + "' Where  [DateOFFICE]  between  #" + startdate + "# and   #" + enddate + "# and  [SHIFT]<>'OFF' and [EmpId]=" + drFewEmp1[0] + "";
+                            queries.Add(updateQuery);
                         }
                         else
                         {
@@ -791,15 +791,15 @@ namespace Zaltezo._7
 
             try
             {
-                String str = "";
+                String branchIds = "";
                 DataTable dtEmp;
                 if ((Database.Branch_Per) != null)
                 {
-                    str = Database.Branch_Per.ToString();
-                    int no = str.Length;
-                    if (str.Length == 0)
+                    branchIds = Database.Branch_Per.ToString();
+                    int no = branchIds.Length;
+                    if (branchIds.Length == 0)
                     {
-                        str = "0";
+                        branchIds = "0";
                     }
 
                 }
@@ -928,15 +928,15 @@ namespace Zaltezo._7
 
             try
             {
-                String str = "";
+                String branchIds = "";
                 DataTable dtEmp = null;
                 if ((Database.Branch_Per) != null)
                 {
-                    str = Database.Branch_Per.ToString();
-                    int no = str.Length;
-                    if (str.Length == 0)
+                    branchIds = Database.Branch_Per.ToString();
+                    int no = branchIds.Length;
+                    if (branchIds.Length == 0)
                     {
-                        str = "0";
+                        branchIds = "0";
                     }
 
                 }
@@ -1089,15 +1089,15 @@ namespace Zaltezo._7
             }
             if (rb_AllCompany.Checked)
             {
-                string str = (Database.Branch_Per == null || Database.Branch_Per.ToString().Length == 0) ? "0" : Database.Branch_Per.ToString();
+                string branchIds = (Database.Branch_Per == null || Database.Branch_Per.ToString().Length == 0) ? "0" : Database.Branch_Per.ToString();
                 DataTable dt;
                 if (Database.dbtype == "MS ACCESS")
                 {
-                    dt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from   mst_branch where BranchId in(" + str + ") order by  Branch_Name");
+                    dt = AccessDataBase.GetDataTable("Select  BranchId,Branch_name from   mst_branch where BranchId in(" + branchIds + ") order by  Branch_Name");
                 }
                 else
                 {
-                    dt = Database.ExecuteTextDataTable(Database.constr, "Select  BranchId,Branch_name from   mst_branch where BranchId in(" + str + ") Order By  Branch_Name");
+                    dt = Database.ExecuteTextDataTable(Database.constr, "Select  BranchId,Branch_name from   mst_branch where BranchId in(" + branchIds + ") Order By  Branch_Name");
                 }
                 checkedListBox2_Branch.DataSource = dt;
                 checkedListBox2_Branch.DisplayMember = dt.Columns[1].ToString();
@@ -1430,15 +1430,15 @@ namespace Zaltezo._7
 
             try
             {
-                String str = "";
+                String branchIds = "";
                 DataTable dtEmp = null;
                 if ((Database.Branch_Per) != null)
                 {
-                    str = Database.Branch_Per.ToString();
-                    int no = str.Length;
-                    if (str.Length == 0)
+                    branchIds = Database.Branch_Per.ToString();
+                    int no = branchIds.Length;
+                    if (branchIds.Length == 0)
                     {
-                        str = "0";
+                        branchIds = "0";
                     }
 
                 }
