@@ -391,30 +391,30 @@ namespace Zaltezo._7
             // 41 is not among its entries.
             if (dt.Rows.Count > 0)
             {
-                string bb = "";
-                Int32 aa = 41;
-                bool flag = false;
-                string bbb = dt.Rows[0]["per"].ToString();
+                string entry = "";
+                Int32 requiredRight = 41;
+                bool hasRight = false;
+                string rights = dt.Rows[0]["per"].ToString();
                 // Walks the "per" text as a comma-separated list, dropping spaces. An entry is
                 // compared with 41 only when a comma follows it. So "12, 41," grants the right and
                 // "12,41" does not.
-                for (Int32 c = 0; c < bbb.Length; c++)
+                for (Int32 c = 0; c < rights.Length; c++)
                 {
-                    Object a = (Object)bbb[c];
+                    Object a = (Object)rights[c];
                     if (a.ToString() == ",")
                     {
-                        if (aa == Convert.ToInt32(bb))
+                        if (requiredRight == Convert.ToInt32(entry))
                         {
-                            flag = true;
+                            hasRight = true;
                         }
-                        bb = "";
+                        entry = "";
                     }
                     else
                     {
-                        bb = bb + a.ToString().Trim();
+                        entry = entry + a.ToString().Trim();
                     }
                 }
-                if (flag == true)
+                if (hasRight == true)
                 {
                 }
                 else
