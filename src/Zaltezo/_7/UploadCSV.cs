@@ -185,12 +185,12 @@ namespace Zaltezo._7
                 int formid = 8;
                 bool ismeeting = false;
 
-                string str4 = dtrights.Rows[0]["per"].ToString();
+                string rights = dtrights.Rows[0]["per"].ToString();
                 // An id is compared only when a comma follows it, so "2,8," grants access and
                 // "2,8" does not. An empty entry, as in "2,,8,", makes Convert.ToInt32 throw.
-                for (int i = 0; i < str4.Length; i++)
+                for (int i = 0; i < rights.Length; i++)
                 {
-                    var c = str4[i];
+                    var c = rights[i];
 
                     if (c.ToString() == ",")
                     {
