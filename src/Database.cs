@@ -283,7 +283,7 @@ public class Database
         {
             DataTable dt = null;
 
-            string cardno9 = WebSocketLoader.sReplicate1(vEnrollNumber.ToString(), 8);
+            string paddedCardNo = WebSocketLoader.sReplicate1(vEnrollNumber.ToString(), 8);
 
             try
             {
@@ -296,12 +296,12 @@ public class Database
                 if (dbtype == "MS ACCESS")
                 {
 
-                     dt = AccessDataBase.GetDataTable("Select  empcode,empname  from mst_employee where CardNo='" + AccessText(cardno9) + "'");
+                     dt = AccessDataBase.GetDataTable("Select  empcode,empname  from mst_employee where CardNo='" + AccessText(paddedCardNo) + "'");
 
                 }
                 else
                 {
-                     dt = Database.ExecuteParamTextDataTable(_WF_APPLICATION, "Select empcode,empname from mst_employee where CardNo=@CardNo", TextParam("@CardNo", cardno9));
+                     dt = Database.ExecuteParamTextDataTable(_WF_APPLICATION, "Select empcode,empname from mst_employee where CardNo=@CardNo", TextParam("@CardNo", paddedCardNo));
                 }
 
                 if (dt.Rows.Count > 0)
@@ -331,7 +331,7 @@ public class Database
 
                         string qry1 = "INSERT INTO [Mst_Employee] ([EmpName],[FatherName],[EmpCode],[pwd],[CardNo],[CompanyId],[DeptId],[DesigId],[BranchId],[OTimePoliceId],[DateofJoin],[ShiftId],[ShiftType],[ShiftPatternId],[IsAutoShift],[Auto_Shifts],[FirstOffDay],[SecondOffDayType],[SecondOffDay],[HalfDayShiftId],[SecondWeekOffDays],[ShiftRemaindays],[CDays],[ShiftStartDate],[ShiftCode],[HalfDayShiftCode],[By_User],ReginDate)" +
                              "     VALUES " +
-                              "  ('" + AccessText(name) + "'  ,'','" + AccessText(vEnrollNumber) + "','" + AccessText(vEnrollNumber.ToString().Trim()) + "','" + AccessText(cardno9) + "'," + dtemmowner.Rows[0]["CompanyId"].ToString() + "," + dtemmowner.Rows[0]["Deptid"].ToString() + "," + dtemmowner.Rows[0]["DesigId"].ToString() + "," + dtemmowner.Rows[0]["BranchId"].ToString() + "," + dtemmowner.Rows[0]["OTimePoliceId"].ToString() + ",'"+reginForDate.ToShortDateString()+"'," + dtemmowner.Rows[0]["ShiftId"].ToString() + ",'" + dtemmowner.Rows[0]["ShiftType"].ToString() + "',  '' ,'False',  '" + dtemmowner.Rows[0]["Auto_Shifts"].ToString() + "','" + dtemmowner.Rows[0]["FirstOffDay"].ToString() + "','" + dtemmowner.Rows[0]["SecondOffDayType"].ToString() + "', '" + dtemmowner.Rows[0]["SecondOffDay"].ToString() + "'," + dtemmowner.Rows[0]["HalfDayShiftId"].ToString() + ",'" + dtemmowner.Rows[0]["SecondWeekOffDays"].ToString() + "'," + dtemmowner.Rows[0]["ShiftRemaindays"].ToString() + "," + dtemmowner.Rows[0]["CDays"].ToString() + ",   '"+reginForDate.ToShortDateString()+"','" + dtemmowner.Rows[0]["ShiftCode"].ToString() + "',  '" + dtemmowner.Rows[0]["HalfDayShiftCode"].ToString() + "'," + dtemmowner.Rows[0]["By_User"].ToString() + ",'" + "" + "')";
+                              "  ('" + AccessText(name) + "'  ,'','" + AccessText(vEnrollNumber) + "','" + AccessText(vEnrollNumber.ToString().Trim()) + "','" + AccessText(paddedCardNo) + "'," + dtemmowner.Rows[0]["CompanyId"].ToString() + "," + dtemmowner.Rows[0]["Deptid"].ToString() + "," + dtemmowner.Rows[0]["DesigId"].ToString() + "," + dtemmowner.Rows[0]["BranchId"].ToString() + "," + dtemmowner.Rows[0]["OTimePoliceId"].ToString() + ",'"+reginForDate.ToShortDateString()+"'," + dtemmowner.Rows[0]["ShiftId"].ToString() + ",'" + dtemmowner.Rows[0]["ShiftType"].ToString() + "',  '' ,'False',  '" + dtemmowner.Rows[0]["Auto_Shifts"].ToString() + "','" + dtemmowner.Rows[0]["FirstOffDay"].ToString() + "','" + dtemmowner.Rows[0]["SecondOffDayType"].ToString() + "', '" + dtemmowner.Rows[0]["SecondOffDay"].ToString() + "'," + dtemmowner.Rows[0]["HalfDayShiftId"].ToString() + ",'" + dtemmowner.Rows[0]["SecondWeekOffDays"].ToString() + "'," + dtemmowner.Rows[0]["ShiftRemaindays"].ToString() + "," + dtemmowner.Rows[0]["CDays"].ToString() + ",   '"+reginForDate.ToShortDateString()+"','" + dtemmowner.Rows[0]["ShiftCode"].ToString() + "',  '" + dtemmowner.Rows[0]["HalfDayShiftCode"].ToString() + "'," + dtemmowner.Rows[0]["By_User"].ToString() + ",'" + "" + "')";
 
                         AccessDataBase.InsertData(qry1);
                     }
@@ -343,7 +343,7 @@ public class Database
                                     "     VALUES     (@EmpName,'',@EmpCode,@EmpCode,@CardNo," + dtemmowner.Rows[0]["CompanyId"].ToString() + "," + dtemmowner.Rows[0]["Deptid"].ToString() + "," + dtemmowner.Rows[0]["DesigId"].ToString() + "," + dtemmowner.Rows[0]["BranchId"].ToString() + "," + dtemmowner.Rows[0]["OTimePoliceId"].ToString() + ",'" + DateTime.Now.ToString("01/01/yyyy") + "','','','" + dtemmowner.Rows[0]["ShiftId"].ToString() + "','','',0,'','','','',1,'',1,1,getdate(),'','','',1,getdate(),1,'','','','','',1,'',1,'')";
 
 
-                        Database.ExecuteParamText(_WF_APPLICATION, qry, TextParam("@EmpName", name), TextParam("@EmpCode", vEnrollNumber), TextParam("@CardNo", cardno9));
+                        Database.ExecuteParamText(_WF_APPLICATION, qry, TextParam("@EmpName", name), TextParam("@EmpCode", vEnrollNumber), TextParam("@CardNo", paddedCardNo));
 
                         qry = "";
                         Database.ExecuteText(_WF_APPLICATION, "update mst_employee  Set  shiftType ='" + dtemmowner.Rows[0]["shiftType"].ToString() + "',SecondOffDayType='" + dtemmowner.Rows[0]["SecondOffDayType"].ToString() + "',SecondOffDay='" + dtemmowner.Rows[0]["SecondOffDay"].ToString().Trim() + "',HalfDayShiftId=" + dtemmowner.Rows[0]["HalfDayShiftId"].ToString() + ",ShiftCode='" + dtemmowner.Rows[0]["ShiftCode"].ToString() + "',HalfDayShiftCode='" + dtemmowner.Rows[0]["HalfDayShiftCode"].ToString() + "',ShiftRemainDays=" + dtemmowner.Rows[0]["ShiftRemainDays"].ToString() + ",CDays=" + dtemmowner.Rows[0]["CDays"].ToString() + " where empid=(select max(empid) from mst_employee)");
@@ -426,9 +426,9 @@ public class Database
         try
         {
 
-            DataTable dt15 = Database.ExecuteTextDataTable(constr, "select  machineno, punchdatetime ,cardno   from Tran_MachineRawPunch where      convert(varchar, punchdatetime,112)   Between   '" + dast.ToString("yyyyMMdd") + "'  and   '" + dast.ToString("yyyyMMdd") + "'  order by  punchdatetime ");
+            DataTable dayPunches = Database.ExecuteTextDataTable(constr, "select  machineno, punchdatetime ,cardno   from Tran_MachineRawPunch where      convert(varchar, punchdatetime,112)   Between   '" + dast.ToString("yyyyMMdd") + "'  and   '" + dast.ToString("yyyyMMdd") + "'  order by  punchdatetime ");
 
-            for (int i = 0; i <= dt15.Rows.Count - 1; i++)
+            for (int i = 0; i <= dayPunches.Rows.Count - 1; i++)
             {
                 string machineNumber = Machineno.ToString();
 
