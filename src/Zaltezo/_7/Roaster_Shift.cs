@@ -51,9 +51,9 @@ namespace Zaltezo._7
                 }
 
 
-                string r = "";
-                int v = 31;
-                bool sss = false;
+                string entry = "";
+                int requiredRight = 31;
+                bool hasRight = false;
                 // The list is split on commas and each entry is compared as an integer after
                 // spaces are removed. An entry that does not parse never matches.
                 foreach (char ss in per)
@@ -61,17 +61,17 @@ namespace Zaltezo._7
                     if (ss.ToString() == ",")
                     {
                         int rightId;
-                        if (int.TryParse(r, out rightId) && v == rightId)
-                            sss = true;
-                        r = "";
+                        if (int.TryParse(entry, out rightId) && requiredRight == rightId)
+                            hasRight = true;
+                        entry = "";
                     }
                     else
                     {
-                        r += ss.ToString().Trim();
+                        entry += ss.ToString().Trim();
                     }
                 }
 
-                if (!sss)
+                if (!hasRight)
                 {
                     this.Close();
                 }
@@ -995,27 +995,27 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                     string frmdt = dat.Substring(6, 4);
 
                     frmdt = "12/31/" + frmdt;
-                    DataTable aa;
+                    DataTable dutyDays;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
+                        dutyDays = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
                          "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" + frmdt + "# and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
                     }
                     else
                     {
-                        aa = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" +
+                        dutyDays = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" +
                         dat.Trim() + "','" + frmdt + "'," + ds.Rows[i]["Empid"].ToString() + "");
                     }
 
                     // Rows are walked in the order the query returns them, and the rotation
                     // follows that order day by day.
-                    for (int j = 0; j <= aa.Rows.Count - 1; j++)
+                    for (int j = 0; j <= dutyDays.Rows.Count - 1; j++)
                     {
                         // This is the same rotation as the monthly rhythm, but the boundary is the
                         // 16th, so the code changes mid-month. DateTime.Parse uses the current
                         // culture, so each row's Date text has to parse in the machine's date
                         // format.
-                        if (DateTime.Parse(aa.Rows[j]["Date"].ToString()).Day.ToString().Trim() == "16")
+                        if (DateTime.Parse(dutyDays.Rows[j]["Date"].ToString()).Day.ToString().Trim() == "16")
                         {
                             if (myshiftorder.Length < 1)
                             {
@@ -1032,7 +1032,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                             }
                             shift = myshiftorder.Substring(0, 3);
                         }
-                        if (aa.Rows[j]["Shift"].ToString().Trim() != "OFF")
+                        if (dutyDays.Rows[j]["Shift"].ToString().Trim() != "OFF")
                         {
                             shift = myshiftorder.Substring(0, 3);
 
@@ -1041,14 +1041,14 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                                 // Shift and ShiftAttended receive the same code. Single quotes are
                                 // doubled so that a quote inside a code stays part of the SQL
                                 // literal.
-                                string ss = "UPDATE Tran_Attendance set shift ='" +
-                               shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "";
-                                AccessDataBase.InsertData(ss);
+                                string updateQuery = "UPDATE Tran_Attendance set shift ='" +
+                               shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "";
+                                AccessDataBase.InsertData(updateQuery);
                             }
                             else
                             {
                                 Database.ExecuteText(Database.constr, "UPDATE dbo.Tran_Attendance set shift ='" +
-                               shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "");
+                               shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "");
                             }
                         }
                     }
@@ -1090,23 +1090,23 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                     string frmdt = dat.Substring(6, 4);
 
                     frmdt = "12/31/" + frmdt;
-                    DataTable aa;
+                    DataTable dutyDays;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
+                        dutyDays = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
                          "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" + frmdt + "# and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
                     }
                     else
                     {
-                        aa = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" + dat.Trim() +
+                        dutyDays = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" + dat.Trim() +
                         "','" + frmdt + "'," + ds.Rows[i]["Empid"].ToString() + "");
                     }
 
-                    for (int j = 0; j <= aa.Rows.Count - 1; j++)
+                    for (int j = 0; j <= dutyDays.Rows.Count - 1; j++)
                     {
                         // The monthly rhythm advances on the 1st of each month. The day test runs
                         // before the OFF test, so an OFF row on the 1st still advances the order.
-                        if (DateTime.Parse(aa.Rows[j]["Date"].ToString()).Day.ToString().Trim() == "1")
+                        if (DateTime.Parse(dutyDays.Rows[j]["Date"].ToString()).Day.ToString().Trim() == "1")
                         {
                             // An empty order at a boundary restarts from the label. If the label
                             // is also empty, Substring throws and the save ends in the catch of
@@ -1128,7 +1128,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                             }
                             shift = myshiftorder.Substring(0, 3);
                         }
-                        if (aa.Rows[j]["Shift"].ToString().Trim() != "OFF")
+                        if (dutyDays.Rows[j]["Shift"].ToString().Trim() != "OFF")
                         {
                             // Between boundaries every working row gets the current head, and the
                             // order does not change.
@@ -1136,14 +1136,14 @@ rb_FewCompany.Text="عدد قليل من الشركات";
 
                             if (Database.dbtype == "MS ACCESS")
                             {
-                                string ss = "UPDATE Tran_Attendance set shift ='" +
-                                 shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "";
-                                AccessDataBase.InsertData(ss);
+                                string updateQuery = "UPDATE Tran_Attendance set shift ='" +
+                                 shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "";
+                                AccessDataBase.InsertData(updateQuery);
                             }
                             else
                             {
                                 Database.ExecuteText(Database.constr, "UPDATE dbo.Tran_Attendance set shift ='" +
-                                 shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "");
+                                 shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "");
                             }
                         }
                     }
@@ -1184,26 +1184,26 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                     string frmdt = dat.Substring(6, 4);
 
                     frmdt = "12/31/" + frmdt;
-                    DataTable aa;
+                    DataTable dutyDays;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
+                        dutyDays = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
                          "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" +
                          frmdt + "# and   [Empid]= " + ds.Rows[i]["Empid"].ToString() + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + ds.Rows[i]["Empid"].ToString() + "'");
                     }
                     else
                     {
-                        aa = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" + dat.Trim() + "','" +
+                        dutyDays = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" + dat.Trim() + "','" +
                         frmdt + "'," + ds.Rows[i]["Empid"].ToString() + "");
                     }
 
-                    for (int j = 0; j <= aa.Rows.Count - 1; j++)
+                    for (int j = 0; j <= dutyDays.Rows.Count - 1; j++)
                     {
                         // The daily rhythm gives each working row the next code. OFF rows are
                         // skipped and do not consume a code. Example with "DAY,EVE,NGT,": three
                         // working days get DAY, EVE and NGT, the order is then empty, and the
                         // fourth working day restarts at DAY.
-                        if (aa.Rows[j]["Shift"].ToString().Trim() != "OFF")
+                        if (dutyDays.Rows[j]["Shift"].ToString().Trim() != "OFF")
                         {
                             if (myshiftorder.Length < 1)
                             {
@@ -1217,14 +1217,14 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                                 shift = myshiftorder.Substring(0, 3);
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    string ss = "UPDATE Tran_Attendance set shift ='" + shift.Trim().Replace("'", "''") +
-                                   "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "";
-                                    AccessDataBase.InsertData(ss);
+                                    string updateQuery = "UPDATE Tran_Attendance set shift ='" + shift.Trim().Replace("'", "''") +
+                                   "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "";
+                                    AccessDataBase.InsertData(updateQuery);
                                 }
                                 else
                                 {
                                     Database.ExecuteText(Database.constr, "UPDATE dbo.Tran_Attendance set shift ='" +
-                                   shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "");
+                                   shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "");
                                 }
                                 // Replace removes every copy of the code, so a code entered twice
                                 // in the order is consumed in one step. The comma form goes first
@@ -1279,20 +1279,20 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                     // btnSave's catch.
                     int emp = Convert.ToInt32(ds.Rows[i]["Empid"].ToString());
                     frmdt = "12/31/" + frmdt;
-                    DataTable aa;
+                    DataTable dutyDays;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        aa = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
+                        dutyDays = AccessDataBase.GetDataTable("select [RowId],Format (DateOffice,'mm/dd/yyyy') as [Date],[Shift] " +
                          "FROM [Tran_Attendance] where dateoffice between #" + dat.Trim() + "# and  #" +
                          frmdt + "# and   [Empid]= " + emp + " order By  dateoffice, '" + dat.Trim() + "','" + frmdt + "','" + emp + "'");
                     }
                     else
                     {
-                        aa = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" + dat.Trim() +
+                        dutyDays = Database.ExecuteTextDataTable(Database.constr, " Exec Select_All_DutyReg '" + dat.Trim() +
                         "','" + frmdt + "'," + emp + "");
                     }
 
-                    for (int j = 0; j <= aa.Rows.Count - 1; j++)
+                    for (int j = 0; j <= dutyDays.Rows.Count - 1; j++)
                     {
                         // The weekly rhythm advances only on OFF rows, so every working day
                         // between two OFF days gets the same code. Example with "DAY,NGT,":
@@ -1304,7 +1304,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                             shift = myshiftorder.Substring(0, 3);
                             // The OFF row itself is not written. Only the position in the order
                             // moves.
-                            if (aa.Rows[j]["Shift"].ToString().Trim() == "OFF")
+                            if (dutyDays.Rows[j]["Shift"].ToString().Trim() == "OFF")
                             {
                                 myshiftorder = myshiftorder.Replace(shift + ",", "");
                                 myshiftorder = myshiftorder.Replace(shift, "");
@@ -1314,18 +1314,18 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                                 }
                                 shift = myshiftorder.Substring(0, 3);
                             }
-                            if (aa.Rows[j]["Shift"].ToString().Trim() != "OFF")
+                            if (dutyDays.Rows[j]["Shift"].ToString().Trim() != "OFF")
                             {
                                 if (Database.dbtype == "MS ACCESS")
                                 {
-                                    string ss = "UPDATE Tran_Attendance set shift ='" + shift.Trim().Replace("'", "''") +
-                                   "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "";
-                                    AccessDataBase.InsertData(ss);
+                                    string updateQuery = "UPDATE Tran_Attendance set shift ='" + shift.Trim().Replace("'", "''") +
+                                   "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "";
+                                    AccessDataBase.InsertData(updateQuery);
                                 }
                                 else
                                 {
                                     Database.ExecuteText(Database.constr, "UPDATE dbo.Tran_Attendance set shift ='" +
-                                   shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + aa.Rows[j]["RowId"].ToString() + "");
+                                   shift.Trim().Replace("'", "''") + "',ShiftAttended ='" + shift.Trim().Replace("'", "''") + "' where  RowId=" + dutyDays.Rows[j]["RowId"].ToString() + "");
                                 }
                             }
                         }
