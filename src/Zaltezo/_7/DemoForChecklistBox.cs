@@ -20,54 +20,54 @@ namespace Zaltezo._7
 
         private void DemoForChecklistBox_Load(object sender, EventArgs e)
         {
-            BindGridView(); int ab = Convert.ToInt32(ID.ToString());
-            System.Data.DataTable dta2 = Database.ExecuteTextDataTable(Database.constr, "Select HoliDayId,Description,HolidayName,Convert(char(10),HolidayDate,103) as HoliDayDate ,EmpId from   dbo.Mst_HoliDay  where Holidayid=" + ab + "" + "");
-            if (dta2.Rows.Count > 0)
+            BindGridView(); int holidayId = Convert.ToInt32(ID.ToString());
+            System.Data.DataTable holiday = Database.ExecuteTextDataTable(Database.constr, "Select HoliDayId,Description,HolidayName,Convert(char(10),HolidayDate,103) as HoliDayDate ,EmpId from   dbo.Mst_HoliDay  where Holidayid=" + holidayId + "" + "");
+            if (holiday.Rows.Count > 0)
             {
-                txtHoliday.Text = dta2.Rows[0]["HolidayName"].ToString();
-                dateTime_Holiday.Text = dta2.Rows[0]["HolidayDate"].ToString();
-                txtHolidayDesc.Text = dta2.Rows[0]["Description"].ToString();
-                qry4 = dta2.Rows[0]["Empid"].ToString();
+                txtHoliday.Text = holiday.Rows[0]["HolidayName"].ToString();
+                dateTime_Holiday.Text = holiday.Rows[0]["HolidayDate"].ToString();
+                txtHolidayDesc.Text = holiday.Rows[0]["Description"].ToString();
+                qry4 = holiday.Rows[0]["Empid"].ToString();
             }
-            fun1(); string dd = "";
+            AddHolidayEmpIdColumn(); string companyIds = "";
             // Company_Per goes straight into IN(...). When it is empty the company list is left
             // unbound.
             if (Database.Company_Per.ToString().Length > 0)
             {
-                dd = Database.Company_Per.ToString();
-                System.Data.DataTable dt6 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + dd + ")  order By CompanyId ");
-                checkedListBox1_Company.DataSource = dt6;
+                companyIds = Database.Company_Per.ToString();
+                System.Data.DataTable companies = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
+                checkedListBox1_Company.DataSource = companies;
                 // Column 1 is the name and column 0 is the ID, following the SELECT order.
-                checkedListBox1_Company.DisplayMember = dt6.Columns[1].ToString();
-                checkedListBox1_Company.ValueMember = dt6.Columns[0].ToString();
+                checkedListBox1_Company.DisplayMember = companies.Columns[1].ToString();
+                checkedListBox1_Company.ValueMember = companies.Columns[0].ToString();
             }
 
 
 
-            string ll = "";
+            string branchIds = "";
             // A null or empty branch list becomes "0" so the IN(...) below stays valid SQL. When
             // null, "0" is also written back to Database.Branch_Per.
             if (Database.Branch_Per != null)
             {
-                ll = Database.Branch_Per.ToString();
-                if (ll.Length == 0)
-                    ll = "0";
+                branchIds = Database.Branch_Per.ToString();
+                if (branchIds.Length == 0)
+                    branchIds = "0";
             }
             else
             {
                 Database.Branch_Per = "0";
-                ll = "0";
+                branchIds = "0";
             }
 
 
-            string qryy = "Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in(" + ll + ") Order By  Branch_Name ";
-            System.Data.DataTable dt7 = Database.ExecuteTextDataTable(Database.constr, qryy);
-            checkedListBox2_Branch .DataSource = dt7;
-            checkedListBox2_Branch.DisplayMember = dt7.Columns[1].ToString();
-            checkedListBox2_Branch.ValueMember = dt7.Columns[0].ToString();
+            string qryy = "Select  BranchId,Branch_name from   dbo.Mst_Branch where BranchId in(" + branchIds + ") Order By  Branch_Name ";
+            System.Data.DataTable branches = Database.ExecuteTextDataTable(Database.constr, qryy);
+            checkedListBox2_Branch .DataSource = branches;
+            checkedListBox2_Branch.DisplayMember = branches.Columns[1].ToString();
+            checkedListBox2_Branch.ValueMember = branches.Columns[0].ToString();
         }
 
-        private void fun1()
+        private void AddHolidayEmpIdColumn()
         {
             try
             {
@@ -96,19 +96,19 @@ namespace Zaltezo._7
         {
             // Cell 0 is HolidayId because of the SELECT column order in BindGridView.
             ID = Convert.ToInt32(gv_Holidays.Rows[e.RowIndex].Cells[0].Value.ToString());
-            System.Data.DataTable dta2 = Database.ExecuteTextDataTable(Database.constr, "Select HoliDayId,Description,HolidayName,Convert(char(10),HolidayDate,103) as HoliDayDate ,EmpId from   dbo.Mst_HoliDay  where Holidayid=" + ID + "" + "");
-            if (dta2.Rows.Count > 0)
+            System.Data.DataTable holiday = Database.ExecuteTextDataTable(Database.constr, "Select HoliDayId,Description,HolidayName,Convert(char(10),HolidayDate,103) as HoliDayDate ,EmpId from   dbo.Mst_HoliDay  where Holidayid=" + ID + "" + "");
+            if (holiday.Rows.Count > 0)
             {
-                string ff = dta2.Rows[0]["HolidayDate"].ToString();
+                string holidayDate = holiday.Rows[0]["HolidayDate"].ToString();
                 // Style 103 gives dd/MM/yyyy, which is rearranged to yyyy/MM/dd: characters 6–9
                 // are the year, 3–4 the month and 0–1 the day. A value shorter than 10 characters
                 // throws here.
-                ff = ff.Substring(6, 4) + "/" + ff.Substring(3, 2) + "/" + ff.Substring(0, 2);
+                holidayDate = holidayDate.Substring(6, 4) + "/" + holidayDate.Substring(3, 2) + "/" + holidayDate.Substring(0, 2);
 
-                txtHoliday.Text = dta2.Rows[0]["HolidayName"].ToString();
-                dateTime_Holiday.Text = ff;
-                txtHolidayDesc.Text = dta2.Rows[0]["Description"].ToString();
-                qry4 = dta2.Rows[0]["Empid"].ToString();
+                txtHoliday.Text = holiday.Rows[0]["HolidayName"].ToString();
+                dateTime_Holiday.Text = holidayDate;
+                txtHolidayDesc.Text = holiday.Rows[0]["Description"].ToString();
+                qry4 = holiday.Rows[0]["Empid"].ToString();
                 // These are static, so clearing them affects every open instance.
                 qry1 = ""; qry2 = ""; qry3 = "";
                 if (rb_FewCompany.Checked)
