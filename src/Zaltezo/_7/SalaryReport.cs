@@ -186,7 +186,7 @@ namespace Zaltezo._7
         private void CheckRights()
         {
             DataTable dtper;
-            string Flag = "";
+            string rights = "";
             try
             {
                 if ( Database.uid.ToString() != "emp")
@@ -196,39 +196,39 @@ namespace Zaltezo._7
                     else
                         dtper = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim());
                     // If no user row comes back, Rows[0] throws and the catch closes the form.
-                    Flag = dtper.Rows[0]["per"].ToString();
+                    rights = dtper.Rows[0]["per"].ToString();
                 }
                 else
                 {
-                    // This fixed list holds no 36, so for "emp" fg stays false and the form
+                    // This fixed list holds no 36, so for "emp" hasRight stays false and the form
                     // closes.
-                    Flag = "21,42,43,52,27";
+                    rights = "21,42,43,52,27";
                 }
-                string fln = "";
-                int intgstr = 36;
-                bool fg = false;
+                string entry = "";
+                int requiredRight = 36;
+                bool hasRight = false;
                 // Only entries followed by a comma are compared. For "21,36," both 21 and 36 are
-                // tested. For "21,36" the loop ends with "36" still in fln, so it is never
+                // tested. For "21,36" the loop ends with "36" still in entry, so it is never
                 // compared and the form closes.
-                foreach (char c in Flag)
+                foreach (char c in rights)
                 {
                     if (c.ToString() == ",")
                     {
-                        int flagValue;
-                        if (int.TryParse(fln, out flagValue) && intgstr == flagValue)
+                        int rightId;
+                        if (int.TryParse(entry, out rightId) && requiredRight == rightId)
                         {
-                            fg = true;
+                            hasRight = true;
                         }
-                        fln = "";
+                        entry = "";
                     }
                     else
                     {
                         // Spaces are trimmed out, so "21, 36," still parses as 21 and 36. Entries
                         // that are not numbers fail TryParse and are skipped.
-                        fln = fln + c.ToString().Trim();
+                        entry = entry + c.ToString().Trim();
                     }
                 }
-                if (fg == false)
+                if (hasRight == false)
                 {
                    
                     Close();
@@ -352,23 +352,23 @@ namespace Zaltezo._7
             }
             else
             {
-                string Company_id1 = "";
+                string companyIds = "";
                 // Company_Per is pasted inside IN(...), so it must be a comma-separated list of
                 // ids such as "1,4". When it is empty the company list is left unbound.
                 if (Database.Company_Per.ToString().Length > 0)
                 {
-                    Company_id1 = Database.Company_Per.ToString();
+                    companyIds = Database.Company_Per.ToString();
 
                     DataTable dt3;
                     if (Database.dbtype == "MS ACCESS")
                     {
                         if (AccessDataBase.cn1.State == ConnectionState.Open)
                         { AccessDataBase.cn1.Close(); AccessDataBase.cn1.Open(); }
-                        dt3 = AccessDataBase.GetDataTable("Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + Company_id1 + ")  order By CompanyId ");
+                        dt3 = AccessDataBase.GetDataTable("Select Distinct CompanyId,Companyname from Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
                     }
                     else
                     {
-                        dt3 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + Company_id1 + ")  order By CompanyId ");
+                        dt3 = Database.ExecuteTextDataTable(Database.constr, "Select Distinct CompanyId,Companyname from dbo.Mst_Company where   CompanyId in(" + companyIds + ")  order By CompanyId ");
                     }
 
                     chkcompanylist.DataSource = dt3;
