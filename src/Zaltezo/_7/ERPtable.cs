@@ -655,12 +655,12 @@ namespace Zaltezo._7
                                 // The card number is quoted with EscapeSql because this query is
                                 // built as text.
                                 dt_punch = AccessDataBase.GetDataTable("Select cardno from  Tran_MachineRawPunch Where cardno='" + EscapeSql(cardno) + "' " + Date2 + "");
-                                int k5 = dt_punch.Rows.Count;
-                                if (k5 == 0)
+                                int punchCount = dt_punch.Rows.Count;
+                                if (punchCount == 0)
                                 {
                                     finalinout = ERPtable.txtin;
                                 }
-                                else if (k5 == 1)
+                                else if (punchCount == 1)
                                 {
                                     finalinout = ERPtable.txtout;
                                 }
@@ -669,9 +669,9 @@ namespace Zaltezo._7
                                 // count gives in. For example, 2 punches give in and 3 give out.
                                 // Together with the 0 gives in and 1 gives out cases, the
                                 // direction alternates starting from in.
-                                if (k5 > 1)
+                                if (punchCount > 1)
                                 {
-                                    if ((k5 + 1) % 2 == 0)
+                                    if ((punchCount + 1) % 2 == 0)
                                     {
 
                                         finalinout = ERPtable.txtout;
@@ -689,21 +689,21 @@ namespace Zaltezo._7
                                 // every punch for the card on attlog's calendar day, whatever the
                                 // time.
                                 dt_punch = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select cardno from  Tran_MachineRawPunch Where cardno='" + EscapeSql(cardno) + "' and convert(char(10),punchdatetime,112)= '" + attlog.ToString("yyyyMMdd") + "'");
-                                int k5 = dt_punch.Rows.Count;
-                                if (k5 == 0)
+                                int punchCount = dt_punch.Rows.Count;
+                                if (punchCount == 0)
                                 {
                                     finalinout = ERPtable.txtin;
                                 }
-                                else if (k5 == 1)
+                                else if (punchCount == 1)
                                 {
                                     finalinout = ERPtable.txtout;
                                 }
 
                                 // Uses the same alternation as the Access branch. An odd count
                                 // gives out and an even count gives in.
-                                if (k5 > 1)
+                                if (punchCount > 1)
                                 {
-                                    if ((k5 + 1) % 2 == 0)
+                                    if ((punchCount + 1) % 2 == 0)
                                     {
 
                                         finalinout = ERPtable.txtout;
@@ -868,16 +868,16 @@ namespace Zaltezo._7
         /// </summary>
         public static void setparameters()
         {
-            DataTable dil = null;
+            DataTable erpSettings = null;
 
 
             if (Database.dbtype == "MS ACCESS")
             {
-                dil = AccessDataBase.GetDataTable("select  *  from  Erp_tableName");
-                // When the Access read returns null, the table is created, but dil stays null. The
-                // dil.Rows access below then throws, and the catch sets ERPID1 to 0. The export
+                erpSettings = AccessDataBase.GetDataTable("select  *  from  Erp_tableName");
+                // When the Access read returns null, the table is created, but erpSettings stays null. The
+                // erpSettings.Rows access below then throws, and the catch sets ERPID1 to 0. The export
                 // therefore stays off until settings are saved and this method runs again.
-                if (dil == null)
+                if (erpSettings == null)
                 {
                     AccessDataBase.InsertData(" Create Table Erp_tableName (CBODatabasetype text,txtportno text,txtserverName text,txtdatabasename text,txtusername text,txtpwd text,TxtTableName text,txtempcode text,chktxtempcode text,CboEmpcodetype text,txtdigit text,txtLogDateTime text,chktxtLogDateTime text,txtLogDateTimeformat text,txtLogDate text,chktxtLogDate text,txtLogDateFormat text,txtLogTime text,chktxtLogTime text,txtLogTimeFormat text,txtLogDateTime2 text,chktxtLogDateTime2 text,txtLogDateTime2Format text,txtLogDate2 text,chktxtLogDate2 text,txtLogDate2Format text,txtLogTime2 text,chktxtLogTime2 text,txtLogTime2Format text,txtDownloadDateTime text,chktxtDownloadDateTime text,DownloadDateTimeFormat text,txtDirection text,chktxtDirection text,txtin text,txtout text,txtDeviceSerialNumber text,chktxtDeviceSerialNumber text,txtdeviceid text,txtDeviceipAddress text,chktxtDeviceipAddress text ,chktxtdeviceid text)");
 
@@ -888,12 +888,12 @@ namespace Zaltezo._7
             {
                 try
                 {
-                    dil = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  *  from  Erp_tableName");
+                    erpSettings = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  *  from  Erp_tableName");
                 }
                 catch (Exception ex2)
                 {
 
-                    // The create runs only when the select throws, and dil stays null here too.
+                    // The create runs only when the select throws, and erpSettings stays null here too.
                     // This makes the method fall through to ERPID1 = 0 in the same way.
                     Database.ExecuteTextDataTable(Database._WF_APPLICATION, " Create Table Erp_tableName (CBODatabasetype text,txtportno text,txtserverName text,txtdatabasename text,txtusername text,txtpwd text,TxtTableName text,txtempcode text,chktxtempcode text,CboEmpcodetype text,txtdigit text,txtLogDateTime text,chktxtLogDateTime text,txtLogDateTimeformat text,txtLogDate text,chktxtLogDate text,txtLogDateFormat text,txtLogTime text,chktxtLogTime text,txtLogTimeFormat text,txtLogDateTime2 text,chktxtLogDateTime2 text,txtLogDateTime2Format text,txtLogDate2 text,chktxtLogDate2 text,txtLogDate2Format text,txtLogTime2 text,chktxtLogTime2 text,txtLogTime2Format text,txtDownloadDateTime text,chktxtDownloadDateTime text,DownloadDateTimeFormat text,txtDirection text,chktxtDirection text,txtin text,txtout text,txtDeviceSerialNumber text,chktxtDeviceSerialNumber text,txtdeviceid text,txtDeviceipAddress text,chktxtDeviceipAddress text,chktxtdeviceid text  )");
                 }
@@ -908,7 +908,7 @@ namespace Zaltezo._7
 
 
                 // Only row 0 is read. Any other rows are ignored.
-                if (dil.Rows.Count > 0)
+                if (erpSettings.Rows.Count > 0)
                 {
                     Program.ERPID1 = 1;
 
@@ -917,52 +917,52 @@ namespace Zaltezo._7
                     // Every column is read with ToString, so a missing or DBNull value becomes an
                     // empty string. A missing column name throws, which also leaves the export
                     // off.
-                    ERPtable. CBODatabasetype = dil.Rows[0]["CBODatabasetype"].ToString();
-                    ERPtable.txtportno = dil.Rows[0]["txtportno"].ToString();
-                    ERPtable.txtserverName = dil.Rows[0]["txtserverName"].ToString();
-                    ERPtable.txtdatabasename = dil.Rows[0]["txtdatabasename"].ToString();
-                    ERPtable.txtusername = dil.Rows[0]["txtusername"].ToString();
-                    ERPtable.txtpwd = dil.Rows[0]["txtpwd"].ToString();
-                    ERPtable.TxtTableName = dil.Rows[0]["TxtTableName"].ToString();
-                    ERPtable.txtempcode = dil.Rows[0]["txtempcode"].ToString();
+                    ERPtable. CBODatabasetype = erpSettings.Rows[0]["CBODatabasetype"].ToString();
+                    ERPtable.txtportno = erpSettings.Rows[0]["txtportno"].ToString();
+                    ERPtable.txtserverName = erpSettings.Rows[0]["txtserverName"].ToString();
+                    ERPtable.txtdatabasename = erpSettings.Rows[0]["txtdatabasename"].ToString();
+                    ERPtable.txtusername = erpSettings.Rows[0]["txtusername"].ToString();
+                    ERPtable.txtpwd = erpSettings.Rows[0]["txtpwd"].ToString();
+                    ERPtable.TxtTableName = erpSettings.Rows[0]["TxtTableName"].ToString();
+                    ERPtable.txtempcode = erpSettings.Rows[0]["txtempcode"].ToString();
                     // Only the exact text "False" turns a flag off. An empty string, "false", "0",
                     // or any other text turns it on.
-                    ERPtable.chktxtempcode = ((dil.Rows[0]["chktxtempcode"].ToString() == "False") ? false : true);
-                    ERPtable.CboEmpcodetype = dil.Rows[0]["CboEmpcodetype"].ToString();
-                    ERPtable.txtdigit = dil.Rows[0]["txtdigit"].ToString();
-                    ERPtable.txtLogDateTime = dil.Rows[0]["txtLogDateTime"].ToString();
-                    ERPtable.chktxtLogDateTime = ((dil.Rows[0]["chktxtLogDateTime"].ToString() == "False") ? false : true);
-                    ERPtable.txtLogDateTimeformat= dil.Rows[0]["txtLogDateTimeformat"].ToString();
-                     ERPtable.txtLogDate = dil.Rows[0]["txtLogDate"].ToString();
-                    ERPtable.chktxtLogDate = ((dil.Rows[0]["chktxtLogDate"].ToString() == "False") ? false : true);
-                    ERPtable.txtLogDateFormat = dil.Rows[0]["txtLogDateFormat"].ToString();
-                    ERPtable.txtLogTime = dil.Rows[0]["txtLogTime"].ToString();
-                    ERPtable.chktxtLogTime = ((dil.Rows[0]["chktxtLogTime"].ToString() == "False") ? false : true);
-                    ERPtable.txtLogTimeFormat = dil.Rows[0]["txtLogTimeFormat"].ToString();
-                    ERPtable.txtLogDateTime2 = dil.Rows[0]["txtLogDateTime2"].ToString();
-                    ERPtable.chktxtLogDateTime2 = ((dil.Rows[0]["chktxtLogDateTime2"].ToString() == "False") ? false : true);
-                    ERPtable.txtLogDateTime2Format  = dil.Rows[0]["txtLogDateTime2Format"].ToString();
-                    ERPtable.txtLogDate2= dil.Rows[0]["txtLogDate2"].ToString();
-                    ERPtable.chktxtLogDate2 = ((dil.Rows[0]["chktxtLogDate2"].ToString() == "False") ? false : true);
-                    ERPtable.txtLogDate2Format = dil.Rows[0]["txtLogDate2Format"].ToString();
-                    ERPtable.txtLogTime2 = dil.Rows[0]["txtLogTime2"].ToString();
-                    ERPtable.chktxtLogTime2 = ((dil.Rows[0]["chktxtLogTime2"].ToString() == "False") ? false : true);
-                    ERPtable.txtLogTime2Format = dil.Rows[0]["txtLogTime2Format"].ToString();
-                    ERPtable.txtDownloadDateTime = dil.Rows[0]["txtDownloadDateTime"].ToString();
-                    ERPtable.chktxtDownloadDateTime = ((dil.Rows[0]["chktxtDownloadDateTime"].ToString() == "False") ? false : true);
-                    ERPtable.DownloadDateTimeFormat = dil.Rows[0]["DownloadDateTimeFormat"].ToString();
+                    ERPtable.chktxtempcode = ((erpSettings.Rows[0]["chktxtempcode"].ToString() == "False") ? false : true);
+                    ERPtable.CboEmpcodetype = erpSettings.Rows[0]["CboEmpcodetype"].ToString();
+                    ERPtable.txtdigit = erpSettings.Rows[0]["txtdigit"].ToString();
+                    ERPtable.txtLogDateTime = erpSettings.Rows[0]["txtLogDateTime"].ToString();
+                    ERPtable.chktxtLogDateTime = ((erpSettings.Rows[0]["chktxtLogDateTime"].ToString() == "False") ? false : true);
+                    ERPtable.txtLogDateTimeformat= erpSettings.Rows[0]["txtLogDateTimeformat"].ToString();
+                     ERPtable.txtLogDate = erpSettings.Rows[0]["txtLogDate"].ToString();
+                    ERPtable.chktxtLogDate = ((erpSettings.Rows[0]["chktxtLogDate"].ToString() == "False") ? false : true);
+                    ERPtable.txtLogDateFormat = erpSettings.Rows[0]["txtLogDateFormat"].ToString();
+                    ERPtable.txtLogTime = erpSettings.Rows[0]["txtLogTime"].ToString();
+                    ERPtable.chktxtLogTime = ((erpSettings.Rows[0]["chktxtLogTime"].ToString() == "False") ? false : true);
+                    ERPtable.txtLogTimeFormat = erpSettings.Rows[0]["txtLogTimeFormat"].ToString();
+                    ERPtable.txtLogDateTime2 = erpSettings.Rows[0]["txtLogDateTime2"].ToString();
+                    ERPtable.chktxtLogDateTime2 = ((erpSettings.Rows[0]["chktxtLogDateTime2"].ToString() == "False") ? false : true);
+                    ERPtable.txtLogDateTime2Format  = erpSettings.Rows[0]["txtLogDateTime2Format"].ToString();
+                    ERPtable.txtLogDate2= erpSettings.Rows[0]["txtLogDate2"].ToString();
+                    ERPtable.chktxtLogDate2 = ((erpSettings.Rows[0]["chktxtLogDate2"].ToString() == "False") ? false : true);
+                    ERPtable.txtLogDate2Format = erpSettings.Rows[0]["txtLogDate2Format"].ToString();
+                    ERPtable.txtLogTime2 = erpSettings.Rows[0]["txtLogTime2"].ToString();
+                    ERPtable.chktxtLogTime2 = ((erpSettings.Rows[0]["chktxtLogTime2"].ToString() == "False") ? false : true);
+                    ERPtable.txtLogTime2Format = erpSettings.Rows[0]["txtLogTime2Format"].ToString();
+                    ERPtable.txtDownloadDateTime = erpSettings.Rows[0]["txtDownloadDateTime"].ToString();
+                    ERPtable.chktxtDownloadDateTime = ((erpSettings.Rows[0]["chktxtDownloadDateTime"].ToString() == "False") ? false : true);
+                    ERPtable.DownloadDateTimeFormat = erpSettings.Rows[0]["DownloadDateTimeFormat"].ToString();
 
 
-                    ERPtable.txtDirection = dil.Rows[0]["txtDirection"].ToString();
-                    ERPtable.chktxtDirection = ((dil.Rows[0]["chktxtDirection"].ToString() == "False") ? false : true);
-                    ERPtable.txtin = dil.Rows[0]["txtin"].ToString();
-                    ERPtable.txtout = dil.Rows[0]["txtout"].ToString();
-                    ERPtable.txtDeviceSerialNumber = dil.Rows[0]["txtDeviceSerialNumber"].ToString();
-                    ERPtable.chktxtDeviceSerialNumber = ((dil.Rows[0]["chktxtDeviceSerialNumber"].ToString() == "False") ? false : true);
-                    ERPtable.txtdeviceid = dil.Rows[0]["txtdeviceid"].ToString();
-                    ERPtable.txtDeviceipAddress = dil.Rows[0]["txtDeviceipAddress"].ToString();
-                    ERPtable.chktxtDeviceipAddress = ((dil.Rows[0]["chktxtDeviceipAddress"].ToString() == "False") ? false : true);
-                    ERPtable.chktxtdeviceid = ((dil.Rows[0]["chktxtdeviceid"].ToString() == "False") ? false : true);
+                    ERPtable.txtDirection = erpSettings.Rows[0]["txtDirection"].ToString();
+                    ERPtable.chktxtDirection = ((erpSettings.Rows[0]["chktxtDirection"].ToString() == "False") ? false : true);
+                    ERPtable.txtin = erpSettings.Rows[0]["txtin"].ToString();
+                    ERPtable.txtout = erpSettings.Rows[0]["txtout"].ToString();
+                    ERPtable.txtDeviceSerialNumber = erpSettings.Rows[0]["txtDeviceSerialNumber"].ToString();
+                    ERPtable.chktxtDeviceSerialNumber = ((erpSettings.Rows[0]["chktxtDeviceSerialNumber"].ToString() == "False") ? false : true);
+                    ERPtable.txtdeviceid = erpSettings.Rows[0]["txtdeviceid"].ToString();
+                    ERPtable.txtDeviceipAddress = erpSettings.Rows[0]["txtDeviceipAddress"].ToString();
+                    ERPtable.chktxtDeviceipAddress = ((erpSettings.Rows[0]["chktxtDeviceipAddress"].ToString() == "False") ? false : true);
+                    ERPtable.chktxtdeviceid = ((erpSettings.Rows[0]["chktxtdeviceid"].ToString() == "False") ? false : true);
                 }
                 else
                 {
