@@ -269,7 +269,7 @@ public class WebSocketLoader
                             string alogc = _ori.Value<string>("count");
                             attLogcount = alogc;
                             JToken record = _ori["record"];
-                            string s = "";
+                            string deviceSerial = "";
                             string esnno = "";
                             try
                             {
@@ -279,7 +279,7 @@ public class WebSocketLoader
                             {
                                 esnno = "";
                             }
-                            string agy = session.SessionID;
+                            string sessionId = session.SessionID;
                             DataTable dwsid = null;
                             if (Database.dbtype == "MS ACCESS")
                             {
@@ -304,7 +304,7 @@ public class WebSocketLoader
                                 {
                                     if (esnno.Length > 2)
                                     {
-                                        s = esnno;
+                                        deviceSerial = esnno;
                                     }
                                 }
                                 catch (Exception n)
@@ -316,33 +316,33 @@ public class WebSocketLoader
                                 {
                                     try
                                     {
-                                        string userid1 = sReplicate1(userid.ToString(), 8);
+                                        string cardNo = sReplicate1(userid.ToString(), 8);
                                         string con = Database._WF_APPLICATION;
 
-                                        DataTable dtdevice12;
-                                        string d1;
-                                        d1 = "0";
+                                        DataTable device;
+                                        string deviceNo;
+                                        deviceNo = "0";
 
                                         if (Database.dbtype == "MS ACCESS")
                                         {
-                                            dtdevice12 = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MAchineip='" + EscapeSql(s) + "'");
+                                            device = AccessDataBase.GetDataTable("select * from Mst_MachineType1 where MAchineip='" + EscapeSql(deviceSerial) + "'");
                                         }
                                         else
                                         {
-                                            dtdevice12 = Database.ExecuteTextDataTable(con, "select * from Mst_MachineType1 where MAchineip='" + EscapeSql(s.Trim()) + "'");
+                                            device = Database.ExecuteTextDataTable(con, "select * from Mst_MachineType1 where MAchineip='" + EscapeSql(deviceSerial.Trim()) + "'");
                                         }
-                                        if (dtdevice12.Rows.Count > 0)
+                                        if (device.Rows.Count > 0)
                                         {
-                                            d1 = dtdevice12.Rows[0]["Machineno"].ToString();
+                                            deviceNo = device.Rows[0]["Machineno"].ToString();
                                         }
                                         else
                                         {
-                                            d1 = "1";
+                                            deviceNo = "1";
                                         }
-                                        Database.deviceid = d1;
+                                        Database.deviceid = deviceNo;
                                         Database.RealtimeEvent = 1;
                                         Database.photodata1 = "";
-                                        Database.enrollid = userid1;
+                                        Database.enrollid = cardNo;
                                         Database.punchtime = t.ToString("dd-MM-yyyy HH:mm:ss");
 
                                         DataTable dr;
@@ -350,16 +350,16 @@ public class WebSocketLoader
                                         Database.RealtimeEvent = 1;
                                         if (Program.ERPID == 9)
                                         {
-                                            Database.greytHR_API(int.Parse(userid1), int.Parse(d1), t);
+                                            Database.greytHR_API(int.Parse(cardNo), int.Parse(deviceNo), t);
                                         }
 
                                         if (Database.dbtype == "MS ACCESS")
                                         {
-                                            dr = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno='" + userid1 + "' and punchdatetime= #" + t.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                                            dr = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno='" + cardNo + "' and punchdatetime= #" + t.ToString("MM/dd/yyyy HH:mm:ss") + "#");
                                         }
                                         else
                                         {
-                                            dr = Database.ExecuteTextDataTable(con, "Select * from  Tran_MachineRawPunch Where cardno='" + userid1 + "' and punchdatetime= '" + t.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + d1 + "'");
+                                            dr = Database.ExecuteTextDataTable(con, "Select * from  Tran_MachineRawPunch Where cardno='" + cardNo + "' and punchdatetime= '" + t.ToString("MM/dd/yyyy HH:mm:ss") + "'  and  machineno='" + deviceNo + "'");
                                         }
                                         if (dr.Rows.Count > 0)
                                         {
@@ -379,23 +379,23 @@ public class WebSocketLoader
 
                                             if (Database.dbtype == "MS ACCESS")
                                             {
-                                                AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + userid1.Trim() + "','" + t.ToString(Database.dateformatwithtime) + "'," + d1.Trim() + ",'N','" + FormStringforTimmy(recmode, userid) + "')");
+                                                AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardNo.Trim() + "','" + t.ToString(Database.dateformatwithtime) + "'," + deviceNo.Trim() + ",'N','" + FormStringforTimmy(recmode, userid) + "')");
                                             }
                                             else
                                             {
                                                 if (Program.ERPID == 5)
-                                                    Database.Spine_HRMS(int.Parse(userid1), t, d1.ToString(), null);
-                                                Database.ExecuteTextDataTable(con, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + userid1 + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + d1 + "','N','" + FormStringforTimmy(recmode, userid) + "')");
+                                                    Database.Spine_HRMS(int.Parse(cardNo), t, deviceNo.ToString(), null);
+                                                Database.ExecuteTextDataTable(con, "insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardNo + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + deviceNo + "','N','" + FormStringforTimmy(recmode, userid) + "')");
                                             }
                                             DataTable userrow = null;
 
                                             if (Database.dbtype == "MS ACCESS")
                                             {
-                                                userrow = AccessDataBase.GetDataTable("Select Empid,empcode,cardno1,empname from  Mst_Employee Where cardno='" + userid1.Trim() + "'");
+                                                userrow = AccessDataBase.GetDataTable("Select Empid,empcode,cardno1,empname from  Mst_Employee Where cardno='" + cardNo.Trim() + "'");
                                             }
                                             else
                                             {
-                                                userrow = Database.ExecuteTextDataTable(con, "Select Empid,empcode,cardno1,empname from  Mst_Employee Where cardno='" + userid1.Trim() + "'");
+                                                userrow = Database.ExecuteTextDataTable(con, "Select Empid,empcode,cardno1,empname from  Mst_Employee Where cardno='" + cardNo.Trim() + "'");
                                             }
                                             if (userrow.Rows.Count > 0)
                                             {
@@ -447,13 +447,13 @@ public class WebSocketLoader
                                             {
                                                 if (Database.dbtype == "MS ACCESS")
                                                 {
-                                                    AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + userid1.Trim() + "' ,'' ,'" + userid1.Trim() + "','" + userid1.Trim() + "' ,'" + sReplicate1(userid1.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                                    AccessDataBase.InsertData(" Insert  into [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardNo.Trim() + "' ,'' ,'" + cardNo.Trim() + "','" + cardNo.Trim() + "' ,'" + sReplicate1(cardNo.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                                                 }
                                                 else
                                                 {
                                                     try
                                                     {
-                                                        Database.ExecuteText(con, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + userid1.Trim() + "' ,'' ,'" + userid1.Trim() + "','" + userid1.Trim() + "' ,'" + sReplicate1(userid1.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
+                                                        Database.ExecuteText(con, " Insert  into  [Mst_Employee]([EmpName],FatherName  ,[EmpCode],[pwd] ,[CardNo] ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names]) select   '" + cardNo.Trim() + "' ,'' ,'" + cardNo.Trim() + "','" + cardNo.Trim() + "' ,'" + sReplicate1(cardNo.Trim(), 8) + "' ,[CompanyId],[DeptId] ,[DesigId] ,[BranchId] ,[OTimePoliceId] ,[DateofJoin],[ReginDate] ,[SuperiourName] ,[ShiftId] ,[ShiftType] ,[ShiftPatternId] ,[IsAutoShift] ,[Auto_Shifts],[FirstOffDay] ,[SecondOffDayType] ,[SecondOffDay],[HalfDayShiftId] ,[SecondWeekOffDays] ,[ShiftRemaindays] ,[CDays],[ShiftStartDate] ,[ShiftCode] ,[HalfDayShiftCode] ,[ImagePath] ,[active] ,[On_Date] ,[By_User] ,[BSalary],[LeaveActive] ,[LaveBalance]  ,[CorpPolicyid],[DateofBirth],[GPSActive] ,[cardno1] ,[Validitystart] ,[Validityend] ,[WeekTimeZone] ,[WeekTimeZone2] ,[WeekTimeZone3] ,[WeekTimeZone4] ,[Branch_Names] ,[CompanyNames] ,[Dept_Names] ,[Desig_Names] from mst_employee  where empid =(select min(empid) from mst_employee where active=1)");
                                                     }
                                                     catch (Exception ex)
                                                     {
@@ -1030,17 +1030,17 @@ public class WebSocketLoader
 
                                                     if (matchdate >= fromdate && matchdate <= todate && userid > 0)
                                                     {
-                                                        string userid1 = sReplicate1(userid.ToString(), 8);
+                                                        string cardNo = sReplicate1(userid.ToString(), 8);
                                                         string con = Database._WF_APPLICATION;
                                                         DataTable dr;
 
-                                                        dr = Database.ExecuteTextDataTable(con, "Select * from  Tran_Daily_Attendance_Temp Where cardno='" + userid1 + "' and punchdatetime= '" + t.ToString("MM/dd/yyyy HH:mm") + "'");
+                                                        dr = Database.ExecuteTextDataTable(con, "Select * from  Tran_Daily_Attendance_Temp Where cardno='" + cardNo + "' and punchdatetime= '" + t.ToString("MM/dd/yyyy HH:mm") + "'");
                                                         if (dr.Rows.Count > 0)
                                                         {
                                                         }
                                                         else
                                                         {
-                                                            Database.ExecuteTextDataTable(con, "insert into Tran_Daily_Attendance_Temp(cardno,PunchDateTime,machineno) values('" + userid1 + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + Program.gMachineNumber + "')");
+                                                            Database.ExecuteTextDataTable(con, "insert into Tran_Daily_Attendance_Temp(cardno,PunchDateTime,machineno) values('" + cardNo + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + Program.gMachineNumber + "')");
                                                         }
                                                     }
 
@@ -1106,15 +1106,15 @@ public class WebSocketLoader
 
                                                     if (matchdate >= fromdate && matchdate <= todate && userid > 0)
                                                     {
-                                                        string userid1 = sReplicate1(userid.ToString(), 8);
+                                                        string cardNo = sReplicate1(userid.ToString(), 8);
                                                         string con = Database._WF_APPLICATION;
                                                         if (Database.dbtype == "MS ACCESS")
                                                         {
-                                                            AccessDataBase.InsertData("insert into Tran_Daily_Attendance_Temp(cardno,PunchDateTime,machineno) values('" + userid1.Trim() + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "'," + Program.gMachineNumber + ")");
+                                                            AccessDataBase.InsertData("insert into Tran_Daily_Attendance_Temp(cardno,PunchDateTime,machineno) values('" + cardNo.Trim() + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "'," + Program.gMachineNumber + ")");
                                                         }
                                                         else
                                                         {
-                                                            Database.ExecuteTextDataTable(con, "insert into Tran_Daily_Attendance_Temp(cardno,PunchDateTime,machineno) values('" + userid1 + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + Program.gMachineNumber + "')");
+                                                            Database.ExecuteTextDataTable(con, "insert into Tran_Daily_Attendance_Temp(cardno,PunchDateTime,machineno) values('" + cardNo + "','" + t.ToString("MM/dd/yyyy HH:mm:ss") + "','" + Program.gMachineNumber + "')");
                                                         }
                                                     }
                                                 }
