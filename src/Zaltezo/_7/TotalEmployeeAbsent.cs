@@ -146,8 +146,8 @@ namespace Zaltezo._7
                     DataTable totalemployeeabsent;
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        string strempname1 = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# order by dateoffice";
-                        totalemployeeabsent = AccessDataBase.GetDataTable(strempname1);
+                        string absentQuery = "SELECT     me.EmpCode, me.EmpName AS [EmployeeName], Format(Ta.IN1,'hh:mm') AS [InTime],Format(Ta.OUT2,'hh:mm')   AS [OutTime],  Ta.STATUS AS Status  FROM Tran_Attendance AS Ta ,Mst_Employee AS me, Mst_Department where    me.DeptId = Mst_Department.DeptId and    ta.IN1 is NULL  and  Ta.EmpId = me.EmpId  and me.active=1 and  me.branchId in(" + branch + ") and Format(ta.dateoffice,'mm/dd/yyyy')=#" + DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "# order by dateoffice";
+                        totalemployeeabsent = AccessDataBase.GetDataTable(absentQuery);
                     }
                     else
                     {
