@@ -230,11 +230,11 @@ namespace Zaltezo._7
             {
                 return;
             }
-            int s = gv_TotalEmployee.CurrentCell.RowIndex;
+            int rowIndex = gv_TotalEmployee.CurrentCell.RowIndex;
             // Cell 0 is read as the employee code, so every query on this form must keep EmpCode
             // as its first column.
             int id;
-            if (int.TryParse(Convert.ToString(gv_TotalEmployee.Rows[s].Cells[0].Value), out id))
+            if (int.TryParse(Convert.ToString(gv_TotalEmployee.Rows[rowIndex].Cells[0].Value), out id))
             {
                 Database.CountId = id;
             }
