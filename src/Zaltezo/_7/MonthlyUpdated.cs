@@ -225,25 +225,25 @@ namespace Zaltezo._7
                 {
                     Rights = "21,42,43,52,27";
                 }
-                string temp1 = "";
+                string entry = "";
                 int formid = 43;
-                bool form = false;
+                bool hasRight = false;
                 foreach (var element in Rights)
                 {
                     if (element.ToString() == ",")
                     {
-                        if (formid == Convert.ToInt32(temp1))
+                        if (formid == Convert.ToInt32(entry))
                         {
-                            form = true;
+                            hasRight = true;
                         }
-                        temp1 = "";
+                        entry = "";
                     }
                     else
                     {
-                        temp1 += element.ToString().Trim();
+                        entry += element.ToString().Trim();
                     }
                 }
-                if (form == false)
+                if (hasRight == false)
                 {
                     Close();
                 }
