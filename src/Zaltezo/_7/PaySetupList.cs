@@ -20,21 +20,21 @@ namespace Zaltezo._7
             System.Data.DataTable dttemp = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_user Where  User_Id=" + Database.uid.ToString().Trim() + "");
             if (dttemp.Rows.Count > 0)
             {
-                string m_formid1 = "";
+                string entry = "";
                 int m_formid = 34;
                 bool allowedaccess = false;
-                String oString = dttemp.Rows[0]["per"].ToString();
-                for (int i = 0; i < oString.Length; i++)
+                String rights = dttemp.Rows[0]["per"].ToString();
+                for (int i = 0; i < rights.Length; i++)
                 {
-                    object oChar = oString[i];
+                    object oChar = rights[i];
                     if (oChar.ToString() == ",")
                     {
-                        if (m_formid == System.Convert.ToInt32(m_formid1)) { allowedaccess = true; }
-                        m_formid1 = "";
+                        if (m_formid == System.Convert.ToInt32(entry)) { allowedaccess = true; }
+                        entry = "";
                     }
                     else
                     {
-                        m_formid1 = m_formid1 + oChar.ToString().Trim();
+                        entry = entry + oChar.ToString().Trim();
                     }
                 }
                 if (allowedaccess == true)
