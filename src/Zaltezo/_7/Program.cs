@@ -339,14 +339,14 @@ namespace Zaltezo._7
             #region // get sms params
             try
             {
-                DataTable c_Dt1 = Database.ExecuteTextDataTable(Database.constr, "Select * from  SMS_API");
-                if (c_Dt1.Rows.Count > 0)
+                DataTable smsSettings = Database.ExecuteTextDataTable(Database.constr, "Select * from  SMS_API");
+                if (smsSettings.Rows.Count > 0)
                 {
-                    Database.smtpname = c_Dt1.Rows[0]["smtp_name"].ToString().Trim();
-                    Database.port = c_Dt1.Rows[0]["portno"].ToString().Trim();
-                    Database.emailid = c_Dt1.Rows[0]["email_add"].ToString().Trim();
-                    Database.pwd = c_Dt1.Rows[0]["pwd1"].ToString().Trim();
-                    Database.absentsms = int.Parse(c_Dt1.Rows[0]["AbsentStat"].ToString().Trim());
+                    Database.smtpname = smsSettings.Rows[0]["smtp_name"].ToString().Trim();
+                    Database.port = smsSettings.Rows[0]["portno"].ToString().Trim();
+                    Database.emailid = smsSettings.Rows[0]["email_add"].ToString().Trim();
+                    Database.pwd = smsSettings.Rows[0]["pwd1"].ToString().Trim();
+                    Database.absentsms = int.Parse(smsSettings.Rows[0]["AbsentStat"].ToString().Trim());
                 }
             }
             catch (Exception) { }
