@@ -671,8 +671,7 @@ namespace Zaltezo._7
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            bool flag = disposing && this.components != null;
-            if (flag)
+            if (disposing && this.components != null)
             {
                 this.components.Dispose();
             }

@@ -242,10 +242,9 @@ namespace Zaltezo._7
 				string entry = "";
 				int requiredRight = 28;
 				bool hasRight = false;
-				string text3 = rights;
-				for (int i = 0; i < text3.Length; i++)
+				for (int i = 0; i < rights.Length; i++)
 				{
-					object obj = text3[i];
+					object obj = rights[i];
 					if (obj.ToString() == ",")
 					{
 						if (requiredRight == Convert.ToInt32(entry))
@@ -491,10 +490,9 @@ namespace Zaltezo._7
 						int serialNo = 1;
 						int punchCount = dayPunches.Rows.Count;
 						int unpairedPunch;
-						int num5;
 						if (punchCount == 2)
 						{
-							num5 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[0]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[0]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[1]["PunchDateTime"]) + "')");
+							Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[0]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[0]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[1]["PunchDateTime"]) + "')");
 						}
 						unpairedPunch = punchCount % 2;
 						if (unpairedPunch == 1)
@@ -504,13 +502,13 @@ namespace Zaltezo._7
 						int pair = 1;
 						while (pair <= punchCount / 2)
 						{
-							int num4 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[pair]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 1]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 2]["PunchDateTime"]) + "')");
+							Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime,OutTime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[pair]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 1]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 2]["PunchDateTime"]) + "')");
 							serialNo++;
 							pair++;
 						}
 						if (unpairedPunch == 1)
 						{
-							num5 = Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[pair + 1]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 2]["PunchDateTime"]) + "')");
+							Database.ExecuteText(Database.constr, "Insert into dbo.All_In_Out_Table(srno,Cardno,OfficeDate,intime) Values(" + serialNo + ",'" + SqlText(dataTable.Rows[i]["CardNo"]) + "','" + SqlText(dayPunches.Rows[pair + 1]["PunchDateTime"]) + "','" + SqlText(dayPunches.Rows[pair + 2]["PunchDateTime"]) + "')");
 						}
 					}
 				}
