@@ -972,7 +972,7 @@ public class Database
 
     private static SqlParameter TextParam(string parametername, string value)
     {
-        return new SqlParameter(parametername, (object)(value ?? ""));
+        return new SqlParameter(parametername, value ?? "");
     }
 
     private static string AccessText(string value)

@@ -400,7 +400,7 @@ namespace Zaltezo._7
                 // "12,41" does not.
                 for (Int32 c = 0; c < rights.Length; c++)
                 {
-                    Object a = (Object)rights[c];
+                    Object a = rights[c];
                     if (a.ToString() == ",")
                     {
                         if (requiredRight == Convert.ToInt32(entry))
