@@ -146,31 +146,31 @@ namespace Zaltezo._7
             // If no Mst_user row matches the user id, no check is made and the form stays open.
             if (dt.Rows.Count > 0)
             {
-                string s = "";
+                string entry = "";
                 // The permission text is a comma-separated list of numbers, and the form stays
                 // open only if one of them equals 9. A number counts only once the comma after it
                 // is read, so "3,9," keeps the form open but "3,9" closes it. An empty entry, as
                 // in "3,,9,", makes Convert.ToInt32 throw, and nothing here catches that.
-                int controls = 9;
-                Boolean find = false;
+                int requiredRight = 9;
+                Boolean hasRight = false;
                 string permission = dt.Rows[0]["per"].ToString();
                 for (int i = 0; i < permission.Length; i++)
                 {
-                    object s1 = permission[i];
-                    if (s1.ToString() == ",")
+                    object ch = permission[i];
+                    if (ch.ToString() == ",")
                     {
-                        if (controls == Convert.ToInt32(s))
+                        if (requiredRight == Convert.ToInt32(entry))
                         {
-                            find = true;
+                            hasRight = true;
                         }
-                        s = "";
+                        entry = "";
                     }
                     else
                     {
-                        s = s + s1.ToString().Trim();
+                        entry = entry + ch.ToString().Trim();
                     }
                 }
-                if (find)
+                if (hasRight)
                 {
                 }
                 else
