@@ -181,9 +181,9 @@ namespace Zaltezo._7
             DataTable dtrights = Database.ExecuteTextDataTable(Database.constr, "Select * from  Mst_user Where  User_Id=" + (Database.uid.ToString()+ "").Trim() + "");
             if (dtrights.Rows.Count > 0)
             {
-                string x = "";
+                string entry = "";
                 int formid = 8;
-                bool ismeeting = false;
+                bool hasRight = false;
 
                 string rights = dtrights.Rows[0]["per"].ToString();
                 // An id is compared only when a comma follows it, so "2,8," grants access and
@@ -194,21 +194,21 @@ namespace Zaltezo._7
 
                     if (c.ToString() == ",")
                     {
-                        if (formid == System.Convert.ToInt32(x))
+                        if (formid == System.Convert.ToInt32(entry))
                         {
-                            ismeeting = true;
+                            hasRight = true;
 
                         }
-                        x = "";
+                        entry = "";
 
                     }
                     else
                     {
-                        x = x + c.ToString().Trim();
+                        entry = entry + c.ToString().Trim();
                     }
 
                 }
-                if (ismeeting)
+                if (hasRight)
                 {
 
                 }
