@@ -69,12 +69,12 @@ namespace Zaltezo._7
                     // closes the form for the "emp" user.
                     per = "21,42,43,52,27";
                 }
-                string per1 = "";
+                string entry = "";
                 // The form stays open only if entry 30 is in the comma-separated per list. An
                 // entry is compared when its comma is reached, and the last entry after the loop,
                 // so "30,21" and "21,30" both pass.
                 int requiredRight = 30;
-                bool b = false;
+                bool hasRight = false;
                 foreach (char c in per)
                 {
                     if (c.ToString() == ",")
@@ -82,17 +82,17 @@ namespace Zaltezo._7
                         // An empty entry, as in "21,,30,", makes Convert.ToInt32 throw. The catch
                         // then skips Close and the form stays open. A missing user row at Rows[0]
                         // ends the same way.
-                        if (requiredRight == Convert.ToInt32(per1)) b = true;
-                        per1 = "";
+                        if (requiredRight == Convert.ToInt32(entry)) hasRight = true;
+                        entry = "";
                     }
                     else
                     {
-                        per1 = per1 + c.ToString().Trim();
+                        entry = entry + c.ToString().Trim();
 
                     }
                 }
-                if (per1.Length > 0 && requiredRight == Convert.ToInt32(per1)) b = true;
-                if (b == true)
+                if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry)) hasRight = true;
+                if (hasRight == true)
                 {
 
 
