@@ -89,10 +89,10 @@ namespace Zaltezo._7
                 DateTime ShiftStartdate = DateTime.Today;
                 DateTime dtTo = DateTime.Today;
                 int noshiftdays = 7;
-                string ss = "";
-                string a1 = "";
+                string shiftCode = "";
+                string shiftPattern = "";
                 int vindex = 0;
-                string vshift = "";
+                string dayName = "";
                 string vShiftAttenede = "";
                 string xstatus = "N";
 
@@ -116,49 +116,49 @@ namespace Zaltezo._7
                 #endregion
                 try
                 {
-                    DataTable dt1 = Database.ExecuteTextDataTable(con, query);
+                    DataTable dtMstEmp = Database.ExecuteTextDataTable(con, query);
 
-                    if (dt1.Rows.Count > 0)
+                    if (dtMstEmp.Rows.Count > 0)
                     {
-                        for (int zz = 0; zz < dt1.Rows.Count; zz++)
+                        for (int zz = 0; zz < dtMstEmp.Rows.Count; zz++)
                         {
-                            if (ShiftStartdate < DateTime.Parse(dt1.Rows[zz]["ShiftStartDate"].ToString()))
+                            if (ShiftStartdate < DateTime.Parse(dtMstEmp.Rows[zz]["ShiftStartDate"].ToString()))
                             {
-                                ShiftStartdate = DateTime.Parse(dt1.Rows[zz]["ShiftStartDate"].ToString());
+                                ShiftStartdate = DateTime.Parse(dtMstEmp.Rows[zz]["ShiftStartDate"].ToString());
                             }
 
                             noshiftdays = 7;
 
-                            ss = dt1.Rows[zz]["ShiftCode"].ToString();
+                            shiftCode = dtMstEmp.Rows[zz]["ShiftCode"].ToString();
 
                             // A shift pattern is a comma-separated list of 3-character shift
                             // codes. A fixed shift repeats its own code three times, so the
                             // stepping below works the same way for fixed and rotational shifts.
-                            if (dt1.Rows[zz]["ShiftType"].ToString() == "Fixed")
+                            if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Fixed")
                             {
                                 noshiftdays = 7;
-                                a1 = ss + "," + ss + "," + ss;
+                                shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                             }
-                            else if (dt1.Rows[zz]["ShiftType"].ToString() == "Rotational")
+                            else if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Rotational")
                             {
                                 // For rotational shifts, the first block lasts ShiftRemaindays
                                 // working days. Every later block lasts CDays, which is reset
                                 // after the inner loop.
-                                noshiftdays = int.Parse(dt1.Rows[zz]["ShiftRemaindays"].ToString());
-                                a1 = dt1.Rows[zz]["ShiftPatternId"].ToString();
+                                noshiftdays = int.Parse(dtMstEmp.Rows[zz]["ShiftRemaindays"].ToString());
+                                shiftPattern = dtMstEmp.Rows[zz]["ShiftPatternId"].ToString();
                             }
                             else
                             {
                                 // An unknown ShiftType writes "IGN" on every day that is not an
                                 // off day.
-                                a1 = "IGN,IGN,IGN";
-                                ss = "IGN";
+                                shiftPattern = "IGN,IGN,IGN";
+                                shiftCode = "IGN";
                             }
 
                             // InStr is 1-based and returns 0 when not found. In that case the
                             // employee's current code is not in the pattern, and generation starts
                             // at the first slot.
-                            vindex = Microsoft.VisualBasic.Strings.InStr(a1.ToString(), ss, Microsoft.VisualBasic.CompareMethod.Text);
+                            vindex = Microsoft.VisualBasic.Strings.InStr(shiftPattern.ToString(), shiftCode, Microsoft.VisualBasic.CompareMethod.Text);
 
                             if (vindex <= 0)
                             {
@@ -182,12 +182,12 @@ namespace Zaltezo._7
                                     {
                                         MaxWeekOffcount = 0;
                                     }
-                                    vshift = dtTo.ToString("dddd"); ;
+                                    dayName = dtTo.ToString("dddd"); ;
                                     // DayOfWeek.ToString() gives the English day name, such as
                                     // "Sunday". FirstOffDay and SecondOffDay must be stored in
                                     // that exact form to match.
-                                    vshift = dtTo.Date.DayOfWeek.ToString();
-                                    if (vshift == dt1.Rows[zz]["FirstOffDay"].ToString().Trim())
+                                    dayName = dtTo.Date.DayOfWeek.ToString();
+                                    if (dayName == dtMstEmp.Rows[zz]["FirstOffDay"].ToString().Trim())
                                     {
                                         vShiftAttenede = "OFF";
                                         if (xstatus != "Y")
@@ -199,22 +199,22 @@ namespace Zaltezo._7
                                             noshiftdays += 1;
                                         }
                                     }
-                                    else if (vshift == dt1.Rows[zz]["SecondOffDay"].ToString().Trim())
+                                    else if (dayName == dtMstEmp.Rows[zz]["SecondOffDay"].ToString().Trim())
                                     {
                                         MaxWeekOffcount++;
                                         // SecondWeekOffDays is searched as text for the occurrence
                                         // number. With "2,4", the 2nd and 4th SecondOffDay of the
                                         // month are off. It is a plain substring match, so "12"
                                         // would also match 1 and 2.
-                                        if (Microsoft.VisualBasic.Strings.InStr(dt1.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                        if (Microsoft.VisualBasic.Strings.InStr(dtMstEmp.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                         {
 
                                             // A "Half" second off day records the half-day shift
                                             // code in place of OFF. The day then gets status "A",
                                             // not "WO".
-                                            if (dt1.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
+                                            if (dtMstEmp.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {
-                                                vShiftAttenede = dt1.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
+                                                vShiftAttenede = dtMstEmp.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
 
                                             }
                                             else
@@ -232,7 +232,7 @@ namespace Zaltezo._7
                                             // previous day's value.
                                             try
                                             {
-                                                vShiftAttenede = a1.Substring(vindex - 1, 3);                                                 
+                                                vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);                                                 
                                             }
                                             catch (Exception eX)
                                             {
@@ -244,7 +244,7 @@ namespace Zaltezo._7
                                     {
                                         // vindex is 1-based, so vindex - 1 is the 0-based start of
                                         // the current 3-character slot.
-                                        vShiftAttenede = a1.Substring(vindex - 1, 3);
+                                        vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
                                     }
 
                                     if (vShiftAttenede == "OFF")
@@ -279,8 +279,8 @@ namespace Zaltezo._7
 
                                     // A day that already has a row is skipped, so a rerun only
                                     // fills in missing days.
-                                    DataTable dt22 = Database.ExecuteTextDataTable(con, "Select * from Tran_Attendance Where Empid=" + dt1.Rows[zz]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + dtTo.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'");
-                                    if (dt22.Rows.Count > 0)                                  
+                                    DataTable dtExisting = Database.ExecuteTextDataTable(con, "Select * from Tran_Attendance Where Empid=" + dtMstEmp.Rows[zz]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + dtTo.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'");
+                                    if (dtExisting.Rows.Count > 0)                                  
                                     {
                                     }
                                     else
@@ -288,7 +288,7 @@ namespace Zaltezo._7
                                         // The date is written as "MMM dd yyyy", for example "Jan
                                         // 05 2021", and SQL Server converts it. ShiftAttended is
                                         // written with a trailing space.
-                                        query = "Insert Into Tran_Attendance(EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dt1.Rows[zz]["EmpId"].ToString() + ",'" + dtTo.ToString("MMM dd yyyy") + "','" + vShiftAttenede.Trim().Replace("'", "''") + "','" + vShiftAttenede.Trim().Replace("'", "''") + " ','" + vStatus + "'," + WO_Value.ToString() + "," + AbsentValue.ToString() + ")";
+                                        query = "Insert Into Tran_Attendance(EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dtMstEmp.Rows[zz]["EmpId"].ToString() + ",'" + dtTo.ToString("MMM dd yyyy") + "','" + vShiftAttenede.Trim().Replace("'", "''") + "','" + vShiftAttenede.Trim().Replace("'", "''") + " ','" + vStatus + "'," + WO_Value.ToString() + "," + AbsentValue.ToString() + ")";
                                         Database.ExecuteText(con, query);
                                     }
                                     noshiftdays -= 1;
@@ -296,7 +296,7 @@ namespace Zaltezo._7
                                 }
                                 // Each block after the first lasts CDays days. Zero or a negative
                                 // value falls back to 7.
-                                noshiftdays = int.Parse(dt1.Rows[zz]["cdays"].ToString());
+                                noshiftdays = int.Parse(dtMstEmp.Rows[zz]["cdays"].ToString());
                                 if (noshiftdays <= 0)
                                 {
                                     noshiftdays = 7;
@@ -305,13 +305,13 @@ namespace Zaltezo._7
                                 // moves to the next code. Example: in "GS1,GS2,NS1", slots start
                                 // at 1, 5 and 9, and 13 wraps back to 1.
                                 vindex += 4;
-                                if (vindex > a1.Length)
+                                if (vindex > shiftPattern.Length)
                                 {
                                     vindex = 1;
                                 }
                                 // A slot of three spaces counts as the end of the pattern and
                                 // wraps back to the first code.
-                                if (a1.ToString().Trim().Substring(vindex - 1, 3) == "   ")
+                                if (shiftPattern.ToString().Trim().Substring(vindex - 1, 3) == "   ")
                                 {
                                     vindex = 1;
                                 }
@@ -415,10 +415,10 @@ namespace Zaltezo._7
                 DateTime dtFrom = DateTime.Today;
                 DateTime dtTo = DateTime.Today;
                 int noshiftdays = 7;
-                string ss = "";
-                string a1 = "";
+                string shiftCode = "";
+                string shiftPattern = "";
                 int vindex = 0;
-                string vshift = "";
+                string dayName = "";
                 string vShiftAttenede = "";
                 var _dateResWO = new List<string>();
                 string xstatus = "N";
@@ -438,9 +438,9 @@ namespace Zaltezo._7
               
                 try
                 {
-                    DataTable dt1 = Database.ExecuteTextDataTable(con, query);
+                    DataTable dtMstEmp = Database.ExecuteTextDataTable(con, query);
 
-                    if (dt1.Rows.Count > 0)
+                    if (dtMstEmp.Rows.Count > 0)
                     {
                         Att_dt.Columns.Add(new DataColumn("EmpId", typeof(Int32)));
                         Att_dt.Columns.Add(new DataColumn("DateOffice", typeof(string)));
@@ -451,34 +451,34 @@ namespace Zaltezo._7
                         Att_dt.Columns.Add(new DataColumn("AbsentValue", typeof(Int32)));
 
                         
-                        for (int zz = 0; zz < dt1.Rows.Count; zz++)
+                        for (int zz = 0; zz < dtMstEmp.Rows.Count; zz++)
                         {
-                            if (ShiftStartdate < DateTime.Parse(dt1.Rows[zz]["ShiftStartDate"].ToString()))
+                            if (ShiftStartdate < DateTime.Parse(dtMstEmp.Rows[zz]["ShiftStartDate"].ToString()))
                             {
-                                ShiftStartdate = DateTime.Parse(dt1.Rows[zz]["ShiftStartDate"].ToString());
+                                ShiftStartdate = DateTime.Parse(dtMstEmp.Rows[zz]["ShiftStartDate"].ToString());
                             }
 
                             noshiftdays = 7;
 
-                            ss = dt1.Rows[zz]["ShiftCode"].ToString();
+                            shiftCode = dtMstEmp.Rows[zz]["ShiftCode"].ToString();
 
-                            if (dt1.Rows[zz]["ShiftType"].ToString() == "Fixed")
+                            if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Fixed")
                             {
                                 noshiftdays = 7;
-                                a1 = ss + "," + ss + "," + ss;
+                                shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                             }
-                            else if (dt1.Rows[zz]["ShiftType"].ToString() == "Rotational")
+                            else if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Rotational")
                             {
-                                noshiftdays = int.Parse(dt1.Rows[zz]["ShiftRemaindays"].ToString());
-                                a1 = dt1.Rows[zz]["ShiftPatternId"].ToString();
+                                noshiftdays = int.Parse(dtMstEmp.Rows[zz]["ShiftRemaindays"].ToString());
+                                shiftPattern = dtMstEmp.Rows[zz]["ShiftPatternId"].ToString();
                             }
                             else
                             {
                                 noshiftdays = 7;
-                                a1 = ss + "," + ss + "," + ss;
+                                shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                             }
 
-                            vindex = Microsoft.VisualBasic.Strings.InStr(a1.ToString(), ss, Microsoft.VisualBasic.CompareMethod.Text);
+                            vindex = Microsoft.VisualBasic.Strings.InStr(shiftPattern.ToString(), shiftCode, Microsoft.VisualBasic.CompareMethod.Text);
 
                             if (vindex <= 0)
                             {
@@ -500,9 +500,9 @@ namespace Zaltezo._7
                                         MaxWeekOffcount = 0;
                                     }
 
-                                    vshift = dtTo.ToString("dddd"); ;
-                                    vshift = dtTo.Date.DayOfWeek.ToString();
-                                    if (vshift == dt1.Rows[zz]["FirstOffDay"].ToString().Trim())
+                                    dayName = dtTo.ToString("dddd"); ;
+                                    dayName = dtTo.Date.DayOfWeek.ToString();
+                                    if (dayName == dtMstEmp.Rows[zz]["FirstOffDay"].ToString().Trim())
                                     {
                                         vShiftAttenede = "OFF";
                                         if (xstatus != "Y")
@@ -510,17 +510,17 @@ namespace Zaltezo._7
                                             noshiftdays += 1;
                                         }
                                     }
-                                    else if (vshift == dt1.Rows[zz]["SecondOffDay"].ToString().Trim())
+                                    else if (dayName == dtMstEmp.Rows[zz]["SecondOffDay"].ToString().Trim())
                                     {
                                         // The count restarts on day 1, so it is the occurrence
                                         // number of SecondOffDay within this month.
                                         MaxWeekOffcount++;
-                                        if (Microsoft.VisualBasic.Strings.InStr(dt1.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                        if (Microsoft.VisualBasic.Strings.InStr(dtMstEmp.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                         {
 
-                                            if (dt1.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
+                                            if (dtMstEmp.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {                                            
-                                                vShiftAttenede = dt1.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
+                                                vShiftAttenede = dtMstEmp.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
                                                 xWotype = "Half";
                                             }
                                             else
@@ -540,11 +540,11 @@ namespace Zaltezo._7
                                                 // was not found. For a "Half" type, the InStr test
                                                 // below repeats the one just made, so it always
                                                 // gives OFF.
-                                                if (dt1.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
+                                                if (dtMstEmp.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
                                                 {
-                                                    if (Microsoft.VisualBasic.Strings.InStr(dt1.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                                    if (Microsoft.VisualBasic.Strings.InStr(dtMstEmp.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                                     {
-                                                        vShiftAttenede = dt1.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
+                                                        vShiftAttenede = dtMstEmp.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
                                                         xWotype = "Half";
                                                     }
                                                     else
@@ -559,13 +559,13 @@ namespace Zaltezo._7
                                                         // Employees with GPSACTIVE = 1 get every non-listed
                                                         // SecondOffDay as OFF instead of their pattern
                                                         // shift.
-                                                        if (dt1.Rows[zz]["GPSACTIVE"].ToString().Trim() == "1")
+                                                        if (dtMstEmp.Rows[zz]["GPSACTIVE"].ToString().Trim() == "1")
                                                         {
                                                             vShiftAttenede = "OFF";
                                                         }
                                                         else
                                                         {
-                                                            vShiftAttenede = a1.Substring(vindex - 1, 3);
+                                                            vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
                                                         }
                                                     }
                                                     catch (Exception eX)
@@ -580,7 +580,7 @@ namespace Zaltezo._7
                                     }
                                     else
                                     {
-                                        vShiftAttenede = a1.Substring(vindex - 1, 3);
+                                        vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
                                     }
 
                                     if (vShiftAttenede == "OFF")
@@ -612,7 +612,7 @@ namespace Zaltezo._7
 
                                     // The date is written as ISO "yyyy-MM-dd", so SQL Server reads
                                     // it the same way under any language setting.
-                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dt1.Rows[zz]["EmpId"].ToString() + ",'" + dtTo.ToString("yyyy-MM-dd")+ "','" + vShiftAttenede.Replace("'", "''") + "','" + vShiftAttenede.Replace("'", "''") + " ','" + vStatus + "'," + WO_Value.ToString() + "," + AbsentValue.ToString() + ")";
+                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dtMstEmp.Rows[zz]["EmpId"].ToString() + ",'" + dtTo.ToString("yyyy-MM-dd")+ "','" + vShiftAttenede.Replace("'", "''") + "','" + vShiftAttenede.Replace("'", "''") + " ','" + vStatus + "'," + WO_Value.ToString() + "," + AbsentValue.ToString() + ")";
                                     
                                     // The statements are joined with no separator. SQL Server
                                     // accepts INSERT statements written one after another as a
@@ -624,17 +624,17 @@ namespace Zaltezo._7
                                     noshiftdays -= 1;                             
                                     dtTo = dtTo.AddDays(1);                               
                                 }
-                                noshiftdays = int.Parse(dt1.Rows[zz]["cdays"].ToString());
+                                noshiftdays = int.Parse(dtMstEmp.Rows[zz]["cdays"].ToString());
                                 if (noshiftdays <= 0)
                                 {
                                     noshiftdays = 7;
                                 }
                                 vindex += 4;
-                                if (vindex > a1.Length)
+                                if (vindex > shiftPattern.Length)
                                 {
                                     vindex = 1;
                                 }
-                                if (a1.ToString().Trim().Substring(vindex - 1, 3) == "   ")
+                                if (shiftPattern.ToString().Trim().Substring(vindex - 1, 3) == "   ")
                                 {
                                     vindex = 1;
                                 }
@@ -700,10 +700,10 @@ namespace Zaltezo._7
                 DateTime dtFrom = DateTime.Today;
                 DateTime dtTo = DateTime.Today;
                 int noshiftdays = 7;
-                string ss = "";
-                string a1 = "";
+                string shiftCode = "";
+                string shiftPattern = "";
                 int vindex = 0;
-                string vshift = "";
+                string dayName = "";
                 string vShiftAttenede = "";
                 var _dateResWO = new List<string>();
                 string xstatus = "N";
@@ -725,9 +725,9 @@ namespace Zaltezo._7
                 #endregion
                 try
                 {
-                    DataTable dt1 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, query);
+                    DataTable dtMstEmp = Database.ExecuteTextDataTable(Database._WF_APPLICATION, query);
 
-                    if (dt1.Rows.Count > 0)
+                    if (dtMstEmp.Rows.Count > 0)
                     {
                         using (SqlConnection conn1 = new SqlConnection(con))
                         {
@@ -735,7 +735,7 @@ namespace Zaltezo._7
                             DateTime firstDayOfMonth = new DateTime(ShiftStartdate.Year, ShiftStartdate.Month, 1);
                             DateTime lastDayOfMonth = firstDayOfMonth.AddMonths(1).AddDays(-1);
                       
-                            DataTable Anew_dt = null;
+                            DataTable leave_dt = null;
                             DataTable holidy_dt = null;
 
                             // "where 1=0" returns no rows, so Fill only brings the column schema.
@@ -749,34 +749,34 @@ namespace Zaltezo._7
                             
                            Att_dt = createDataSet2.Tables["Transhift"];
 
-                            for (int zz = 0; zz < dt1.Rows.Count; zz++)
+                            for (int zz = 0; zz < dtMstEmp.Rows.Count; zz++)
                             {
-                                if (ShiftStartdate < DateTime.Parse(dt1.Rows[zz]["ShiftStartDate"].ToString()))
+                                if (ShiftStartdate < DateTime.Parse(dtMstEmp.Rows[zz]["ShiftStartDate"].ToString()))
                                 {
-                                    ShiftStartdate = DateTime.Parse(dt1.Rows[zz]["ShiftStartDate"].ToString());
+                                    ShiftStartdate = DateTime.Parse(dtMstEmp.Rows[zz]["ShiftStartDate"].ToString());
                                 }
 
                                 noshiftdays = 7;
 
-                                ss = dt1.Rows[zz]["ShiftCode"].ToString();
+                                shiftCode = dtMstEmp.Rows[zz]["ShiftCode"].ToString();
 
-                                if (dt1.Rows[zz]["ShiftType"].ToString() == "Fixed")
+                                if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Fixed")
                                 {
                                     noshiftdays = 7;
-                                    a1 = ss + "," + ss + "," + ss;
+                                    shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
-                                else if (dt1.Rows[zz]["ShiftType"].ToString() == "Rotational")
+                                else if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Rotational")
                                 {
-                                    noshiftdays = int.Parse(dt1.Rows[zz]["ShiftRemaindays"].ToString());
-                                    a1 = dt1.Rows[zz]["ShiftPatternId"].ToString();
+                                    noshiftdays = int.Parse(dtMstEmp.Rows[zz]["ShiftRemaindays"].ToString());
+                                    shiftPattern = dtMstEmp.Rows[zz]["ShiftPatternId"].ToString();
                                 }
                                 else
                                 {
                                     noshiftdays = 7;
-                                    a1 = ss + "," + ss + "," + ss;
+                                    shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
 
-                                vindex = Microsoft.VisualBasic.Strings.InStr(a1.ToString(), ss, Microsoft.VisualBasic.CompareMethod.Text);
+                                vindex = Microsoft.VisualBasic.Strings.InStr(shiftPattern.ToString(), shiftCode, Microsoft.VisualBasic.CompareMethod.Text);
 
                                 if (vindex <= 0)
                                 {
@@ -798,9 +798,9 @@ namespace Zaltezo._7
                                             MaxWeekOffcount = 0;
                                         }
 
-                                        vshift = dtTo.ToString("dddd"); ;
-                                        vshift = dtTo.Date.DayOfWeek.ToString();
-                                        if (vshift == dt1.Rows[zz]["FirstOffDay"].ToString().Trim())
+                                        dayName = dtTo.ToString("dddd"); ;
+                                        dayName = dtTo.Date.DayOfWeek.ToString();
+                                        if (dayName == dtMstEmp.Rows[zz]["FirstOffDay"].ToString().Trim())
                                         {
                                             vShiftAttenede = "OFF";
                                             if (xstatus != "Y")
@@ -808,15 +808,15 @@ namespace Zaltezo._7
                                                 noshiftdays += 1;
                                             }
                                         }
-                                        else if (vshift == dt1.Rows[zz]["SecondOffDay"].ToString().Trim())
+                                        else if (dayName == dtMstEmp.Rows[zz]["SecondOffDay"].ToString().Trim())
                                         {
                                             MaxWeekOffcount++;
-                                            if (Microsoft.VisualBasic.Strings.InStr(dt1.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                            if (Microsoft.VisualBasic.Strings.InStr(dtMstEmp.Rows[zz]["SecondWeekOffDays"].ToString().Trim(), MaxWeekOffcount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                             {
 
-                                                if (dt1.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
+                                                if (dtMstEmp.Rows[zz]["SecondOffDayType"].ToString().Trim() == "Half")
                                                 {
-                                                    vShiftAttenede = dt1.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
+                                                    vShiftAttenede = dtMstEmp.Rows[zz]["HalfDayShiftCode"].ToString().Trim();
                                                     xWotype = "Half";
 
                                                 }
@@ -837,13 +837,13 @@ namespace Zaltezo._7
                                                     // Employees with GPSACTIVE = 1 get every
                                                     // SecondOffDay not listed in SecondWeekOffDays as
                                                     // OFF.
-                                                    if (dt1.Rows[zz]["GPSACTIVE"].ToString().Trim() == "1")
+                                                    if (dtMstEmp.Rows[zz]["GPSACTIVE"].ToString().Trim() == "1")
                                                     {
                                                         vShiftAttenede = "OFF";
                                                     }
                                                     else
                                                     {
-                                                        vShiftAttenede = a1.Substring(vindex - 1, 3);
+                                                        vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
                                                     }
                                                     #endregion
                                                 }
@@ -854,7 +854,7 @@ namespace Zaltezo._7
                                         }
                                         else
                                         {
-                                            vShiftAttenede = a1.Substring(vindex - 1, 3);
+                                            vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
                                         }
                                         AbsentValue = 1;
                                         if (vShiftAttenede == "OFF")
@@ -906,13 +906,13 @@ namespace Zaltezo._7
                                         // An approved leave application matches when this day lies
                                         // between its from date and to date, compared on the date part
                                         // through style 112 (yyyymmdd).
-                                        Anew_dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid " +
+                                        leave_dt = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid " +
                        " where ('" + dtTo.ToString("yyyyMMdd") + "' between convert(char(10),Fromdate,112)  and" +
                        " convert(char(10),todate,112)) and a.ApprovedStatus='Approved' and " +
                        "empid=" + eEmpId + "");
 
 
-                                        if (Anew_dt.Rows.Count > 0)
+                                        if (leave_dt.Rows.Count > 0)
                                         {
 
                                             dSucessLeave = "sucess";
@@ -921,9 +921,9 @@ namespace Zaltezo._7
                                             // checks are not exclusive, so the last one that
                                             // matches wins. Full Day sets 1.0 even if Quarter was
                                             // also set.
-                                            if (Anew_dt.Rows.Count > 0)
+                                            if (leave_dt.Rows.Count > 0)
                                             {
-                                                if (Anew_dt.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
+                                                if (leave_dt.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
                                                 {
                                                     lvalue_L = 0.25;
                                                     lvalue_P = 0.0;
@@ -933,33 +933,33 @@ namespace Zaltezo._7
                                                     lvalue_A = 0.25;
 
                                                     AbsentValue = 0;
-                                                    lcode = Anew_dt.Rows[0]["LTypeCode"].ToString();
+                                                    lcode = leave_dt.Rows[0]["LTypeCode"].ToString();
                                                 }
-                                                if (Anew_dt.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
+                                                if (leave_dt.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                                 {
                                                     lvalue_L = 0.5;
                                                     lvalue_P = 0.0;
                                                     lvalue_A = 0.5;
 
                                                     AbsentValue = 0;
-                                                    lcode = Anew_dt.Rows[0]["LTypeCode"].ToString();
+                                                    lcode = leave_dt.Rows[0]["LTypeCode"].ToString();
                                                 }
-                                                if (Anew_dt.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
+                                                if (leave_dt.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                                 {
                                                     lvalue_L = 0.75;
                                                     lvalue_P = 0.0;
                                                     lvalue_A = 0.75;
 
                                                     AbsentValue = 0;
-                                                    lcode = Anew_dt.Rows[0]["LTypeCode"].ToString();
+                                                    lcode = leave_dt.Rows[0]["LTypeCode"].ToString();
                                                 }
-                                                if (Anew_dt.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
+                                                if (leave_dt.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                                 {
                                                     lvalue_L = 1.0;
                                                     lvalue_P = 0;
                                                     lvalue_A = 1.0;
                                                     AbsentValue = 0;
-                                                    lcode = Anew_dt.Rows[0]["LTypeCode"].ToString();
+                                                    lcode = leave_dt.Rows[0]["LTypeCode"].ToString();
                                                 }
 
                                             }
@@ -1006,7 +1006,7 @@ namespace Zaltezo._7
                                         #endregion
 
                                         DataRow dr2 = Att_dt.NewRow();
-                                        dr2["EmpId"] = Convert.ToInt32(dt1.Rows[zz]["EmpId"].ToString());
+                                        dr2["EmpId"] = Convert.ToInt32(dtMstEmp.Rows[zz]["EmpId"].ToString());
                                         // DateOffice is a string column in Att_dt, filled with the
                                         // short date of the current culture. The culture must be
                                         // one that SQL Server can parse on insert.
@@ -1033,17 +1033,17 @@ namespace Zaltezo._7
                                         noshiftdays -= 1;
                                         dtTo = dtTo.AddDays(1);
                                     }
-                                    noshiftdays = int.Parse(dt1.Rows[zz]["cdays"].ToString());
+                                    noshiftdays = int.Parse(dtMstEmp.Rows[zz]["cdays"].ToString());
                                     if (noshiftdays <= 0)
                                     {
                                         noshiftdays = 7;
                                     }
                                     vindex += 4;
-                                    if (vindex > a1.Length)
+                                    if (vindex > shiftPattern.Length)
                                     {
                                         vindex = 1;
                                     }
-                                    if (a1.ToString().Trim().Substring(vindex - 1, 3) == "   ")
+                                    if (shiftPattern.ToString().Trim().Substring(vindex - 1, 3) == "   ")
                                     {
                                         vindex = 1;
                                     }
