@@ -109,7 +109,7 @@ namespace Zaltezo._7
             String dStatus = "";
             int leave = 0;
             int wo = 0;
-            int tempcnt = 0;
+            int secondOffCount = 0;
             DataTable dtMstEmp;
 
             DateTime iDate = DateTime.Today;
@@ -118,16 +118,16 @@ namespace Zaltezo._7
             DateTime DateTemp = DateTime.Today;
             // Days left in the current pattern slot. When it reaches 0, the pointer moves to the
             // next slot.
-            int nWeekDays1 = 7;
-            string tempShift, shiftPattern;
+            int slotDaysLeft = 7;
+            string shiftCode, shiftPattern;
             // 1-based character position of the current 3-letter shift code inside shiftPattern.
             // It is 1-based because Strings.InStr is 1-based. Substring is 0-based, which is why
             // the reads use p - 1.
             int p = 0; //pattern index
-            string iDay;
-            string tempShift1 = "";
+            string dayName;
+            string dayShift = "";
             // Always "N" in this method, so every off day extends the current slot by one day (see
-            // the nWeekDays1 + 1 below).
+            // the slotDaysLeft + 1 below).
             string isfull = "N";
             TimeSpan ts;
             ts = MxDate.Subtract(mNDate);
@@ -161,16 +161,16 @@ namespace Zaltezo._7
                             CurrentDate = DateTime.Parse(dtMstEmp.Rows[i1]["ShiftStartDate"].ToString());
                         }
 
-                        nWeekDays1 = 7;
+                        slotDaysLeft = 7;
 
-                        tempShift = dtMstEmp.Rows[i1]["ShiftCode"].ToString();
+                        shiftCode = dtMstEmp.Rows[i1]["ShiftCode"].ToString();
                         // "Fixed" repeats the employee's own shift code three times. For "GEN" the
                         // pattern is "GEN,GEN,GEN", so every slot yields the same code, with 7-day
                         // slots.
                         if (dtMstEmp.Rows[i1]["ShiftType"].ToString() == "Fixed")
                         {
-                            nWeekDays1 = 7;
-                            shiftPattern = tempShift + "," + tempShift + "," + tempShift;
+                            slotDaysLeft = 7;
+                            shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                         }
                         else if (dtMstEmp.Rows[i1]["ShiftType"].ToString() == "Rotational")
                         {
@@ -178,7 +178,7 @@ namespace Zaltezo._7
                             // pattern comes from ShiftPatternId. That value is used as a
                             // comma-separated list of 3-character codes, for example
                             // "MOR,EVE,NIT".
-                            nWeekDays1 = int.Parse(dtMstEmp.Rows[i1]["ShiftRemaindays"].ToString());
+                            slotDaysLeft = int.Parse(dtMstEmp.Rows[i1]["ShiftRemaindays"].ToString());
                             shiftPattern = dtMstEmp.Rows[i1]["ShiftPatternId"].ToString();
 
                         }
@@ -187,12 +187,12 @@ namespace Zaltezo._7
                             // Any other shift type gets the placeholder code IGN for every working
                             // day.
                             shiftPattern = "IGN,IGN,IGN";
-                            tempShift = "IGN";
+                            shiftCode = "IGN";
                         }
 
                         // Starts the rotation at the slot holding the employee's current shift
                         // code. For "MOR,EVE,NIT" with current code "EVE", p is 5.
-                        p = Strings.InStr(shiftPattern, tempShift, Microsoft.VisualBasic.CompareMethod.Text);
+                        p = Strings.InStr(shiftPattern, shiftCode, Microsoft.VisualBasic.CompareMethod.Text);
 
                         // If the code is not found in the pattern, InStr returns 0 and the
                         // rotation starts at the first slot.
@@ -205,59 +205,59 @@ namespace Zaltezo._7
                         dStatus = "";
                         leave = 0;
                         wo = 0;
-                        tempcnt = 0;
+                        secondOffCount = 0;
                         // The outer loop moves across slots until the year ends. The inner loop
                         // fills the days of one slot.
                         while ((iDate.Date.Year == CurrentDate.Year))
                         {
-                            while ((nWeekDays1 > 0) & (iDate.Date.Year == CurrentDate.Year))
+                            while ((slotDaysLeft > 0) & (iDate.Date.Year == CurrentDate.Year))
                             {
-                                // tempcnt counts how many times the second off day has occurred in
+                                // secondOffCount counts how many times the second off day has occurred in
                                 // the current month, so it restarts on the 1st.
                                 if (iDate.Day == 1)
                                 {
-                                    tempcnt = 0;
+                                    secondOffCount = 0;
                                 }
-                                iDay = iDate.ToString("dddd");
+                                dayName = iDate.ToString("dddd");
                                 // This overwrites the previous line. DayOfWeek gives the English
                                 // name (for example "Sunday") regardless of culture, and that is
                                 // the form FirstOffDay and SecondOffDay are compared against.
-                                iDay = iDate.Date.DayOfWeek.ToString();
+                                dayName = iDate.Date.DayOfWeek.ToString();
                                 // A weekly off day becomes OFF. It does not use up a day of the
-                                // current slot, because nWeekDays1 is raised by one and then
+                                // current slot, because slotDaysLeft is raised by one and then
                                 // lowered by one at the end of the iteration.
-                                if (iDay == dtMstEmp.Rows[i1]["FirstOffDay"].ToString().Trim())
+                                if (dayName == dtMstEmp.Rows[i1]["FirstOffDay"].ToString().Trim())
                                 {
-                                    tempShift1 = "OFF";
+                                    dayShift = "OFF";
                                     if (isfull != "Y")
                                     {
 
-                                        nWeekDays1 = nWeekDays1 + 1;
+                                        slotDaysLeft = slotDaysLeft + 1;
                                     }
                                 }
-                                else if (iDay == dtMstEmp.Rows[i1]["SecondOffDay"].ToString().Trim())
+                                else if (dayName == dtMstEmp.Rows[i1]["SecondOffDay"].ToString().Trim())
                                 {
-                                    tempcnt = tempcnt + 1;
+                                    secondOffCount = secondOffCount + 1;
                                     // SecondWeekOffDays lists which occurrences in the month are
                                     // off. "2,4" makes the 2nd and 4th occurrence off. The test is
                                     // a plain substring search, so "1" would also match inside
                                     // "10".
-                                    if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), tempcnt.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                    if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                     {
                                         // "Half" gives the half-day shift code instead of a full
                                         // OFF on those occurrences.
                                         if (dtMstEmp.Rows[i1]["SecondOffDayType"].ToString().Trim() == "Half")
                                         {
-                                            tempShift1 = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
+                                            dayShift = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
                                         }
                                         else
                                         {
-                                            tempShift1 = "OFF";
+                                            dayShift = "OFF";
                                         }
                                         if (isfull != "Y")
                                         {
 
-                                            nWeekDays1 = nWeekDays1 + 1;
+                                            slotDaysLeft = slotDaysLeft + 1;
                                         }
                                     }
                                     else
@@ -265,9 +265,9 @@ namespace Zaltezo._7
                                         try
                                         {
                                             // This reads the current slot's code at p - 1, as for
-                                            // normal days. Any failure is swallowed, and tempShift1
+                                            // normal days. Any failure is swallowed, and dayShift
                                             // then keeps the previous day's code.
-                                            tempShift1 = shiftPattern.Substring(p - 1, 3);
+                                            dayShift = shiftPattern.Substring(p - 1, 3);
                                         }
                                         catch (Exception ex)
                                         {
@@ -278,12 +278,12 @@ namespace Zaltezo._7
                                 {
                                     // A normal working day takes the 3-character code of the
                                     // current slot. For "MOR,EVE,NIT" with p = 5, that is "EVE".
-                                    tempShift1 = shiftPattern.Substring(p - 1, 3);
+                                    dayShift = shiftPattern.Substring(p - 1, 3);
                                 }
 
                                 // WO rows store WO_Value 1. Both branches store AbsentValue 1
                                 // until punches are processed.
-                                if (tempShift1 == "OFF")
+                                if (dayShift == "OFF")
                                 {
                                     dStatus = "WO"; leave = 1;
                                     wo = 0;
@@ -298,14 +298,14 @@ namespace Zaltezo._7
                                 // A code shorter than three characters picks up the separator, for
                                 // example "GE,". The comma is stripped and the full code is taken
                                 // from the first Mst_Shift code ending in "GE".
-                                if (tempShift1.Contains(","))
+                                if (dayShift.Contains(","))
                                 {
-                                    string sh = tempShift1;
+                                    string sh = dayShift;
                                     sh = sh.Remove(sh.Length - 1);
                                     DataTable dts = Database.ExecuteTextDataTable(con, "Select * from  Mst_Shift  Where ShiftCode  like '%" + EscapeLiteral(sh.Trim()) + "'");
                                     if (dts.Rows.Count > 0)
                                     {
-                                        tempShift1 = dts.Rows[0]["ShiftCode"].ToString();
+                                        dayShift = dts.Rows[0]["ShiftCode"].ToString();
                                     }
                                 }
                                 // A row is inserted only if none exists for that employee and
@@ -317,24 +317,24 @@ namespace Zaltezo._7
                                     // The date is written as "MMM dd yyyy", which SQL Server
                                     // parses as text. ShiftAttended is stored with a trailing
                                     // space.
-                                    query = "Insert Into Tran_Attendance(EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dtMstEmp.Rows[i1]["EmpId"].ToString() + ",'" + iDate.ToString("MMM dd yyyy") + "','" + EscapeLiteral(tempShift1.Trim()) + "','" + EscapeLiteral(tempShift1.Trim()) + " ','" + dStatus + "'," + wo + "," + leave + ")";
+                                    query = "Insert Into Tran_Attendance(EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dtMstEmp.Rows[i1]["EmpId"].ToString() + ",'" + iDate.ToString("MMM dd yyyy") + "','" + EscapeLiteral(dayShift.Trim()) + "','" + EscapeLiteral(dayShift.Trim()) + " ','" + dStatus + "'," + wo + "," + leave + ")";
                                     Database.ExecuteText(con, query);
                                 }
 
 
                                 // Every day, including off days (after their +1), uses up one day
                                 // of the slot.
-                                nWeekDays1 = nWeekDays1 - 1;
+                                slotDaysLeft = slotDaysLeft - 1;
 
                                 iDate = iDate.AddDays(1);
                             }
 
                             // Every slot after the first lasts CDays days. Zero or a negative
                             // value falls back to 7.
-                            nWeekDays1 = int.Parse(dtMstEmp.Rows[i1]["cdays"].ToString());
-                            if (!(nWeekDays1 > 0))
+                            slotDaysLeft = int.Parse(dtMstEmp.Rows[i1]["cdays"].ToString());
+                            if (!(slotDaysLeft > 0))
                             {
-                                nWeekDays1 = 7;
+                                slotDaysLeft = 7;
                             }
                             // Moves to the next 3-character code: 3 letters plus 1 comma. For
                             // "MOR,EVE,NIT" (length 11), p goes 1, 5, 9, then 13, which is past
@@ -454,7 +454,7 @@ namespace Zaltezo._7
             String dStatus = "";
             int leave = 0;
             int wo = 0;
-            int tempcnt = 0;
+            int secondOffCount = 0;
             string insertquery = "";
 
             DataTable dt = new DataTable();
@@ -463,11 +463,11 @@ namespace Zaltezo._7
             int cnt1 = 0;
             DateTime iDate1 = DateTime.Today;
             DateTime DateTemp = DateTime.Today;
-            int nWeekDays1 = 7;
-            string tempShift, shiftPattern;
+            int slotDaysLeft = 7;
+            string shiftCode, shiftPattern;
             int p = 0; //pattern index
-            string iDay;
-            string tempShift1 = "";
+            string dayName;
+            string dayShift = "";
             string dtstatusType = "";
             string isfull = "N";
             TimeSpan ts;
@@ -511,18 +511,18 @@ namespace Zaltezo._7
                             CurrentDate = DateTime.Parse(dtMstEmp.Rows[i1]["ShiftStartDate"].ToString());
                         }
 
-                        nWeekDays1 = 7;
+                        slotDaysLeft = 7;
 
-                        tempShift = dtMstEmp.Rows[i1]["ShiftCode"].ToString();
+                        shiftCode = dtMstEmp.Rows[i1]["ShiftCode"].ToString();
 
                         if (dtMstEmp.Rows[i1]["ShiftType"].ToString() == "Fixed")
                         {
-                            nWeekDays1 = 7;
-                            shiftPattern = tempShift + "," + tempShift + "," + tempShift;
+                            slotDaysLeft = 7;
+                            shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                         }
                         else if (dtMstEmp.Rows[i1]["ShiftType"].ToString() == "Rotational")
                         {
-                            nWeekDays1 = int.Parse(dtMstEmp.Rows[i1]["ShiftRemaindays"].ToString());
+                            slotDaysLeft = int.Parse(dtMstEmp.Rows[i1]["ShiftRemaindays"].ToString());
                             shiftPattern = dtMstEmp.Rows[i1]["ShiftPatternId"].ToString();
 
                         }
@@ -530,11 +530,11 @@ namespace Zaltezo._7
                         {
                             // Unlike the yearly version, an unknown shift type is treated as Fixed
                             // on the employee's own shift.
-                            nWeekDays1 = 7;
-                            shiftPattern = tempShift + "," + tempShift + "," + tempShift;
+                            slotDaysLeft = 7;
+                            shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                         }
 
-                        p = Strings.InStr(shiftPattern, tempShift, Microsoft.VisualBasic.CompareMethod.Text);
+                        p = Strings.InStr(shiftPattern, shiftCode, Microsoft.VisualBasic.CompareMethod.Text);
 
                         if (!(p > 0))
                         {
@@ -544,46 +544,46 @@ namespace Zaltezo._7
                         dStatus = "";
                         leave = 0;
                         wo = 0;
-                        tempcnt = 0;
+                        secondOffCount = 0;
                         while ((iDate.Date.Month == CurrentDate.Month) && (iDate.Date.Year == CurrentDate.Year))
                         {
-                            while ((nWeekDays1 > 0) && (iDate.Date.Month == CurrentDate.Month) && (iDate.Date.Year == CurrentDate.Year))
+                            while ((slotDaysLeft > 0) && (iDate.Date.Month == CurrentDate.Month) && (iDate.Date.Year == CurrentDate.Year))
                             {
                                 if (iDate.Day == 1)
                                 {
-                                    tempcnt = 0;
+                                    secondOffCount = 0;
                                 }
-                                iDay = iDate.ToString("dddd");
-                                iDay = iDate.Date.DayOfWeek.ToString();
-                                if (iDay == dtMstEmp.Rows[i1]["FirstOffDay"].ToString().Trim())
+                                dayName = iDate.ToString("dddd");
+                                dayName = iDate.Date.DayOfWeek.ToString();
+                                if (dayName == dtMstEmp.Rows[i1]["FirstOffDay"].ToString().Trim())
                                 {
-                                    tempShift1 = "OFF";
+                                    dayShift = "OFF";
                                     if (isfull != "Y")
                                     {
 
-                                        nWeekDays1 = nWeekDays1 + 1;
+                                        slotDaysLeft = slotDaysLeft + 1;
                                     }
                                 }
-                                else if (iDay == dtMstEmp.Rows[i1]["SecondOffDay"].ToString().Trim())
+                                else if (dayName == dtMstEmp.Rows[i1]["SecondOffDay"].ToString().Trim())
                                 {
-                                    tempcnt = tempcnt + 1;
+                                    secondOffCount = secondOffCount + 1;
                                     // An occurrence listed in SecondWeekOffDays becomes a half-day
                                     // shift or OFF, depending on SecondOffDayType.
-                                    if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), tempcnt.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                    if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                     {
                                         if (dtMstEmp.Rows[i1]["SecondOffDayType"].ToString().Trim() == "Half")
                                         {
-                                            tempShift1 = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
+                                            dayShift = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
                                             dtstatusType = "Half";
                                         }
                                         else
                                         {
-                                            tempShift1 = "OFF";
+                                            dayShift = "OFF";
                                         }
                                         if (isfull != "Y")
                                         {
 
-                                            nWeekDays1 = nWeekDays1 + 1;
+                                            slotDaysLeft = slotDaysLeft + 1;
                                         }
                                     }
                                     else
@@ -595,14 +595,14 @@ namespace Zaltezo._7
                                             // these days become OFF.
                                             if (dtMstEmp.Rows[i1]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {
-                                                if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), tempcnt.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                                if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                                 {
-                                                    tempShift1 = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
+                                                    dayShift = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
                                                     dtstatusType = "Half";
                                                 }
                                                 else
                                                 {
-                                                    tempShift1 = "OFF";
+                                                    dayShift = "OFF";
                                                 }
                                             }
                                             else
@@ -614,11 +614,11 @@ namespace Zaltezo._7
                                                     // the current slot's code is read at p - 1.
                                                     if (dtMstEmp.Rows[i1]["GPSACTIVE"].ToString().Trim() == "1")
                                                     {
-                                                        tempShift1 = "OFF";
+                                                        dayShift = "OFF";
                                                     }
                                                     else
                                                     {
-                                                        tempShift1 = shiftPattern.Substring(p - 1, 3);
+                                                        dayShift = shiftPattern.Substring(p - 1, 3);
                                                     }
                                                 }
                                                 catch (Exception ex)
@@ -633,9 +633,9 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    tempShift1 = shiftPattern.Substring(p - 1, 3);
+                                    dayShift = shiftPattern.Substring(p - 1, 3);
                                 }
-                                if (tempShift1 == "OFF")
+                                if (dayShift == "OFF")
                                 {
                                     dStatus = "WO"; leave = 1;
                                     wo = 0;
@@ -646,32 +646,32 @@ namespace Zaltezo._7
                                     dStatus = "A"; leave = 1;
                                     wo = 0;
                                 }
-                                if (tempShift1.Contains(","))
+                                if (dayShift.Contains(","))
                                 {
-                                    string sh = tempShift1;
+                                    string sh = dayShift;
                                     sh = sh.Remove(sh.Length - 1);
                                     DataTable dts = Database.ExecuteTextDataTable(con, "Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + EscapeLiteral(sh.Trim()) + "'");
                                     if (dts.Rows.Count > 0)
                                     {
-                                        tempShift1 = dts.Rows[0]["ShiftCode"].ToString();
+                                        dayShift = dts.Rows[0]["ShiftCode"].ToString();
                                     }
 
                                 }
                                 // Date is written as ISO yyyy-MM-dd. Each statement is
                                 // concatenated with no separator, which T-SQL accepts between
                                 // INSERT statements.
-                                query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dtMstEmp.Rows[i1]["EmpId"].ToString() + ",'" + iDate.ToString("yyyy-MM-dd") + "','" + EscapeLiteral(tempShift1) + "','" + EscapeLiteral(tempShift1) + " ','" + dStatus + "'," + wo + "," + leave + ")";
+                                query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + dtMstEmp.Rows[i1]["EmpId"].ToString() + ",'" + iDate.ToString("yyyy-MM-dd") + "','" + EscapeLiteral(dayShift) + "','" + EscapeLiteral(dayShift) + " ','" + dStatus + "'," + wo + "," + leave + ")";
                                 insertquery = insertquery + query;
                                 dtstatusType = "";
-                                nWeekDays1 = nWeekDays1 - 1;
+                                slotDaysLeft = slotDaysLeft - 1;
 
                                 iDate = iDate.AddDays(1);
                             }
 
-                            nWeekDays1 = int.Parse(dtMstEmp.Rows[i1]["cdays"].ToString());
-                            if (!(nWeekDays1 > 0))
+                            slotDaysLeft = int.Parse(dtMstEmp.Rows[i1]["cdays"].ToString());
+                            if (!(slotDaysLeft > 0))
                             {
-                                nWeekDays1 = 7;
+                                slotDaysLeft = 7;
                             }
                             p = p + 4;
                             if (p > shiftPattern.Length)
@@ -735,7 +735,7 @@ namespace Zaltezo._7
             String dStatus = "";
             int leave = 0;
             int wo = 0;
-            int tempcnt = 0;
+            int secondOffCount = 0;
             string insertquery = "";
 
             DataTable dt = new DataTable();
@@ -744,11 +744,11 @@ namespace Zaltezo._7
             int cnt1 = 0;
             DateTime iDate1 = DateTime.Today;
             DateTime DateTemp = DateTime.Today;
-            int nWeekDays1 = 7;
-            string tempShift, shiftPattern;
+            int slotDaysLeft = 7;
+            string shiftCode, shiftPattern;
             int p = 0; //pattern index
-            string iDay;
-            string tempShift1 = "";
+            string dayName;
+            string dayShift = "";
             string dtstatusType = "";
             string isfull = "N";
             TimeSpan ts;
@@ -796,14 +796,14 @@ namespace Zaltezo._7
                                 CurrentDate = DateTime.Parse(dtMstEmp.Rows[i1]["ShiftStartDate"].ToString());
                             }
 
-                            nWeekDays1 = 7;
+                            slotDaysLeft = 7;
 
-                            tempShift = dtMstEmp.Rows[i1]["ShiftCode"].ToString();
+                            shiftCode = dtMstEmp.Rows[i1]["ShiftCode"].ToString();
 
                             if (dtMstEmp.Rows[i1]["ShiftType"].ToString() == "Fixed")
                             {
-                                nWeekDays1 = 7;
-                                shiftPattern = tempShift + "," + tempShift + "," + tempShift;
+                                slotDaysLeft = 7;
+                                shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                             }
                             else if (dtMstEmp.Rows[i1]["ShiftType"].ToString() == "Rotational")
                             {
@@ -816,17 +816,17 @@ namespace Zaltezo._7
                                 int dim = System.DateTime.DaysInMonth(prevMonth.Year, prevMonth.Month);
                                 // Built from year, month and last day, for example "2024-2-29".
                                 // DateTime.Parse accepts this ISO-like order in any culture.
-                                DateTime dt2 = DateTime.Parse(prevMonth.Year + "-" + prevMonth.Month + "-" + dim);
-                                string con1 = " where  Empid =" + eEmpId + " and  Convert(char(10),dateoffice,112) between '" + dt2.ToString("yyyyMMdd") + "'  and  '" + dt2.ToString("yyyyMMdd") + "'    ";
-                                DataTable dm = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  paycode,FIRSTHALFLEAVECODE  from   Tran_Attendance  " + con1 + "");
-                                if (dm.Rows.Count > 0)
+                                DateTime prevMonthLastDay = DateTime.Parse(prevMonth.Year + "-" + prevMonth.Month + "-" + dim);
+                                string lastDayFilter = " where  Empid =" + eEmpId + " and  Convert(char(10),dateoffice,112) between '" + prevMonthLastDay.ToString("yyyyMMdd") + "'  and  '" + prevMonthLastDay.ToString("yyyyMMdd") + "'    ";
+                                DataTable dtLastDay = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select  paycode,FIRSTHALFLEAVECODE  from   Tran_Attendance  " + lastDayFilter + "");
+                                if (dtLastDay.Rows.Count > 0)
                                 {
                                     // paycode must hold a whole number. Text such as "P01" would
                                     // make int.Parse throw and abort the month.
-                                    nWeekDays1 = int.Parse(dm.Rows[0]["paycode"].ToString());
-                                    tempShift = dm.Rows[0]["FIRSTHALFLEAVECODE"].ToString();
+                                    slotDaysLeft = int.Parse(dtLastDay.Rows[0]["paycode"].ToString());
+                                    shiftCode = dtLastDay.Rows[0]["FIRSTHALFLEAVECODE"].ToString();
 
-                                    // tempShift now holds the carried-over slot code, so the InStr
+                                    // shiftCode now holds the carried-over slot code, so the InStr
                                     // below resumes at that slot instead of at the employee's base
                                     // shift.
                                     shiftPattern = dtMstEmp.Rows[i1]["ShiftPatternId"].ToString();
@@ -835,7 +835,7 @@ namespace Zaltezo._7
                                 {
                                     // Without a previous-month row, the rotation starts from
                                     // ShiftRemaindays, as in the first month.
-                                    nWeekDays1 = int.Parse(dtMstEmp.Rows[i1]["ShiftRemaindays"].ToString());
+                                    slotDaysLeft = int.Parse(dtMstEmp.Rows[i1]["ShiftRemaindays"].ToString());
                                     shiftPattern = dtMstEmp.Rows[i1]["ShiftPatternId"].ToString();
                                 }
 
@@ -843,11 +843,11 @@ namespace Zaltezo._7
                             }
                             else
                             {
-                                nWeekDays1 = 7;
-                                shiftPattern = tempShift + "," + tempShift + "," + tempShift;
+                                slotDaysLeft = 7;
+                                shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                             }
 
-                            p = Strings.InStr(shiftPattern, tempShift, Microsoft.VisualBasic.CompareMethod.Text);
+                            p = Strings.InStr(shiftPattern, shiftCode, Microsoft.VisualBasic.CompareMethod.Text);
 
                             if (!(p > 0))
                             {
@@ -857,43 +857,43 @@ namespace Zaltezo._7
                             dStatus = "";
                             leave = 1;
                             wo = 0;
-                            tempcnt = 0;
+                            secondOffCount = 0;
                             while ((iDate.Date.Month == CurrentDate.Month) && (iDate.Date.Year == CurrentDate.Year))
                             {
-                                while ((nWeekDays1 > 0) && (iDate.Date.Month == CurrentDate.Month) && (iDate.Date.Year == CurrentDate.Year))
+                                while ((slotDaysLeft > 0) && (iDate.Date.Month == CurrentDate.Month) && (iDate.Date.Year == CurrentDate.Year))
                                 {
                                     if (iDate.Day == 1)
                                     {
-                                        tempcnt = 0;
+                                        secondOffCount = 0;
                                     }
-                                    iDay = iDate.ToString("dddd");
-                                    iDay = iDate.Date.DayOfWeek.ToString();
-                                    if (iDay == dtMstEmp.Rows[i1]["FirstOffDay"].ToString().Trim())
+                                    dayName = iDate.ToString("dddd");
+                                    dayName = iDate.Date.DayOfWeek.ToString();
+                                    if (dayName == dtMstEmp.Rows[i1]["FirstOffDay"].ToString().Trim())
                                     {
-                                        tempShift1 = "OFF";
+                                        dayShift = "OFF";
                                         if (isfull != "Y")
                                         {
 
-                                            nWeekDays1 = nWeekDays1 + 1;
+                                            slotDaysLeft = slotDaysLeft + 1;
                                         }
                                     }
-                                    else if (iDay == dtMstEmp.Rows[i1]["SecondOffDay"].ToString().Trim())
+                                    else if (dayName == dtMstEmp.Rows[i1]["SecondOffDay"].ToString().Trim())
                                     {
-                                        tempcnt = tempcnt + 1;
-                                        if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), tempcnt.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                        secondOffCount = secondOffCount + 1;
+                                        if (Strings.InStr(dtMstEmp.Rows[i1]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                         {
                                             if (dtMstEmp.Rows[i1]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {
-                                                tempShift1 = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
+                                                dayShift = dtMstEmp.Rows[i1]["HalfDayShiftCode"].ToString().Trim();
                                                 dtstatusType = "Half";
                                             }
                                             else
                                             {
-                                                tempShift1 = "OFF";
+                                                dayShift = "OFF";
                                             }
                                             if (isfull != "Y")
                                             {
-                                                nWeekDays1 = nWeekDays1 + 1;
+                                                slotDaysLeft = slotDaysLeft + 1;
                                             }
                                         }
                                         else
@@ -903,11 +903,11 @@ namespace Zaltezo._7
 
                                                 if (dtMstEmp.Rows[i1]["GPSACTIVE"].ToString().Trim() == "1")
                                                 {
-                                                    tempShift1 = "OFF";
+                                                    dayShift = "OFF";
                                                 }
                                                 else
                                                 {
-                                                    tempShift1 = shiftPattern.Substring(p - 1, 3);
+                                                    dayShift = shiftPattern.Substring(p - 1, 3);
                                                 }
 
                                             }
@@ -918,12 +918,12 @@ namespace Zaltezo._7
                                     }
                                     else
                                     {
-                                        tempShift1 = shiftPattern.Substring(p - 1, 3);
+                                        dayShift = shiftPattern.Substring(p - 1, 3);
                                     }
                                     // Unlike the other builders, WO days are stored here with
                                     // AbsentValue 0, and working days with 1.
                                     leave = 1;
-                                    if (tempShift1 == "OFF")
+                                    if (dayShift == "OFF")
                                     {
                                         dStatus = "WO"; leave = 0;
                                         wo = 0;
@@ -934,14 +934,14 @@ namespace Zaltezo._7
                                         dStatus = "A"; leave = 1;
                                         wo = 0;
                                     }
-                                    if (tempShift1.Contains(","))
+                                    if (dayShift.Contains(","))
                                     {
-                                        string sh = tempShift1;
+                                        string sh = dayShift;
                                         sh = sh.Remove(sh.Length - 1);
                                         DataTable dts = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + EscapeLiteral(sh.Trim()) + "'");
                                         if (dts.Rows.Count > 0)
                                         {
-                                            tempShift1 = dts.Rows[0]["ShiftCode"].ToString();
+                                            dayShift = dts.Rows[0]["ShiftCode"].ToString();
                                         }
 
                                     }
@@ -980,14 +980,14 @@ namespace Zaltezo._7
                                     // holds the days still left after this day. On the month's
                                     // last day, that is the carry value read at the start of the
                                     // next month.
-                                    nWeekDays1 = nWeekDays1 - 1;
-                                    dr["paycode"] = nWeekDays1;
+                                    slotDaysLeft = slotDaysLeft - 1;
+                                    dr["paycode"] = slotDaysLeft;
                                     try
                                     {
                                         // Stores the current slot's code for the next month to
                                         // resume from. For p = 5 in "MOR,EVE,NIT", that is "EVE".
-                                        string tempShift2 = shiftPattern.Substring(p - 1, 3);
-                                        dr["FIRSTHALFLEAVECODE"] = tempShift2;
+                                        string slotCode = shiftPattern.Substring(p - 1, 3);
+                                        dr["FIRSTHALFLEAVECODE"] = slotCode;
                                     }
                                     catch (Exception ex)
                                     {
@@ -999,12 +999,12 @@ namespace Zaltezo._7
 
                                     // Database.shifts must have at least 32 slots because
                                     // iDate.Day reaches 31.
-                                    Database.shifts[iDate.Day] = tempShift1;
+                                    Database.shifts[iDate.Day] = dayShift;
 
 
-                                    dr["Shift"] = tempShift1;
+                                    dr["Shift"] = dayShift;
                                     dr["ShiftType"] = dtstatusType;
-                                    dr["ShiftAttended"] = tempShift1;
+                                    dr["ShiftAttended"] = dayShift;
                                     dr["Status"] = (stateval == "" ? dStatus : stateval);
                                     dr["WO_Value"] = wo;
                                     dr["LEAVETYPE"] = lcode1;
@@ -1019,10 +1019,10 @@ namespace Zaltezo._7
                                     iDate = iDate.AddDays(1);
                                 }
 
-                                nWeekDays1 = int.Parse(dtMstEmp.Rows[i1]["cdays"].ToString());
-                                if (!(nWeekDays1 > 0))
+                                slotDaysLeft = int.Parse(dtMstEmp.Rows[i1]["cdays"].ToString());
+                                if (!(slotDaysLeft > 0))
                                 {
-                                    nWeekDays1 = 7;
+                                    slotDaysLeft = 7;
                                 }
                                 p = p + 4;
                                 if (p > shiftPattern.Length)
