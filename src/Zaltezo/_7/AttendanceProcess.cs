@@ -1090,11 +1090,11 @@ namespace Zaltezo._7
             string ShiftAttended = "";
             bool issholiday = false;
             bool issingle = false;
-            string strquery4 = "";
+            string afterPrevOutFilter = "";
             // Always 0, so every dtMstEmp.Rows[i] read in this method refers to the first row, as
             // do the Rows[0] reads.
             int i = 0;
-            DataRow[] dr1 = null;
+            DataRow[] shiftRows = null;
             ts = MxDate.Subtract(mNDate);
             // Inclusive day count: 1 to 31 January gives 31.
             cnt = (int)ts.Days + 1;
@@ -1181,10 +1181,10 @@ namespace Zaltezo._7
                         string tempSchInTime = "null";
                         string tempSchOutTime = "null";
                         string tempLunchStart = "null";
-                        string Sns = "";
+                        string earlyIgnore = "";
                         string intemp = "";
                         string outtemp = "";
-                        string aaa = "";
+                        string savedRemark = "";
                         string tempShiftAttended = "";
                         string In1Mannual = "N";
                         string In2Mannual = "N";
@@ -1193,8 +1193,8 @@ namespace Zaltezo._7
                         string Status = "A";
                         string allpunchs = "";
                         string leaveTypeCode = "";
-                        string temp1 = "";
-                        string temp = "";
+                        string timeText = "";
+                        string dateTimeText = "";
                         string remark = "";
                         long HoursWorked = 0;
                         long ExcLunchHours = 0;
@@ -1254,32 +1254,32 @@ namespace Zaltezo._7
                         if ((ShiftAttended == "OFF") || (ShiftAttended == "IGN") || (ShiftAttended == "WO"))
                         {
 
-                            int ts2 = 0;
-                            DataTable dsFirst = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   convert(varchar(10), punchdatetime,112)  =  '" + iDate.ToString("yyyyMMdd") + "'  " + strquery4 + "   order by  punchdatetime  ");
+                            int punchMinutes = 0;
+                            DataTable dsFirst = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   convert(varchar(10), punchdatetime,112)  =  '" + iDate.ToString("yyyyMMdd") + "'  " + afterPrevOutFilter + "   order by  punchdatetime  ");
                             if (dsFirst.Rows.Count > 0)
                             {
-                                TimeSpan ts3 = System.TimeSpan.Parse(dsFirst.Rows[0]["intime"].ToString());
+                                TimeSpan punchTime = System.TimeSpan.Parse(dsFirst.Rows[0]["intime"].ToString());
                                 // Time of day in minutes past midnight, for example 08:55 gives
                                 // 535.
-                                int ew = ts3.Hours * 60;
-                                ts3 = System.TimeSpan.Parse(dsFirst.Rows[0]["intime"].ToString());
-                                ts2 = ew + ts3.Minutes;
-                                DataTable dt3 = Database.dtshiftLists;
-                                int[] ary = new int[dt3.Rows.Count];
-                                int[] ary2 = new int[dt3.Rows.Count];
+                                int hourMinutes = punchTime.Hours * 60;
+                                punchTime = System.TimeSpan.Parse(dsFirst.Rows[0]["intime"].ToString());
+                                punchMinutes = hourMinutes + punchTime.Minutes;
+                                DataTable dtShifts = Database.dtshiftLists;
+                                int[] shiftStarts = new int[dtShifts.Rows.Count];
+                                int[] ary2 = new int[dtShifts.Rows.Count];
 
-                                for (int o = 0; o <= dt3.Rows.Count - 1; o++)
+                                for (int o = 0; o <= dtShifts.Rows.Count - 1; o++)
                                 {
-                                    string bb1 = TelreVo.CommonFunctions.FmtTime(dt3.Rows[o]["StartTime"].ToString());
-                                    ary[o] = System.TimeSpan.Parse(bb1).Hours * 60 + System.TimeSpan.Parse(bb1).Minutes;
-                                    ary2[o] = System.TimeSpan.Parse(bb1).Hours * 60 + System.TimeSpan.Parse(bb1).Minutes;
+                                    string startTime = TelreVo.CommonFunctions.FmtTime(dtShifts.Rows[o]["StartTime"].ToString());
+                                    shiftStarts[o] = System.TimeSpan.Parse(startTime).Hours * 60 + System.TimeSpan.Parse(startTime).Minutes;
+                                    ary2[o] = System.TimeSpan.Parse(startTime).Hours * 60 + System.TimeSpan.Parse(startTime).Minutes;
                                 }
                                 // Example: starts {480, 840, 1320} with a first punch at 535 pick
                                 // 480 (08:00), because 55 is the smallest distance.
-                                int closest = ClosestTo(ary, ts2);
-                                int index20 = Array.IndexOf(ary, closest);
+                                int closest = ClosestTo(shiftStarts, punchMinutes);
+                                int nearestIndex = Array.IndexOf(shiftStarts, closest);
 
-                                string sh = dt3.Rows[index20]["ShiftCode"].ToString();
+                                string sh = dtShifts.Rows[nearestIndex]["ShiftCode"].ToString();
 
 
                                 dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + EscapeLiteral(sh.Trim()) + "'");
@@ -1287,7 +1287,7 @@ namespace Zaltezo._7
                                 tempShiftAttended = ShiftAttended;
                                 ShiftAttended = sh.Trim();
 
-                                dr1 = dtShift.Select("Shiftcode='" + EscapeLiteral(sh.Trim()) + "'");
+                                shiftRows = dtShift.Select("Shiftcode='" + EscapeLiteral(sh.Trim()) + "'");
 
 
                             }
@@ -1298,7 +1298,7 @@ namespace Zaltezo._7
                                     // With no punches on an off day, the employee's base shift
                                     // supplies the window.
                                     dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where ShiftId =" + dtMstEmp.Rows[0]["ShiftId"].ToString() + "");
-                                    dr1 = dtShift.Select("Shiftcode='" + EscapeLiteral(dtShift.Rows[0]["Shiftcode"].ToString()) + "'");
+                                    shiftRows = dtShift.Select("Shiftcode='" + EscapeLiteral(dtShift.Rows[0]["Shiftcode"].ToString()) + "'");
 
                                 }
 
@@ -1311,10 +1311,10 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dr1 = dtShift.Select("Shiftcode='" + EscapeLiteral(ShiftAttended) + "'");
+                                    shiftRows = dtShift.Select("Shiftcode='" + EscapeLiteral(ShiftAttended) + "'");
 
 
-                                    ShiftAttended = dr1[0]["Shiftcode"].ToString();
+                                    ShiftAttended = shiftRows[0]["Shiftcode"].ToString();
 
                                 }
                                 catch (Exception)
@@ -1323,11 +1323,11 @@ namespace Zaltezo._7
 
                             }
                         }
-                        int ss = 0;
-                        string s12 = "";
+                        int firstPunchMinutes = 0;
+                        string firstPunchText = "";
                         DateTime yDate = iDate;
                         yDate = yDate.AddDays(-1);
-                        string strquery3 = "";
+                        string prevOut2 = "";
                         try
                         {
                             // For the second day onward, this reads the previous row's Out2 so
@@ -1335,28 +1335,28 @@ namespace Zaltezo._7
                             // first two days look the value up in the database instead.
                             if (p > 1)
                             {
-                                strquery3 = dtTranAttendance.Rows[p - 1]["out2"].ToString();
+                                prevOut2 = dtTranAttendance.Rows[p - 1]["out2"].ToString();
                             }
                             else
                             {
-                                DataTable dt7 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select out2 from Tran_Attendance where empid = " + dtMstEmp.Rows[i]["empid"].ToString() + " and convert(char(10), DateOFFICE, 112) = '" + yDate.ToString("yyyyMMdd") + "'");
-                                if (dt7.Rows.Count > 0)
+                                DataTable dtPrevDay = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select out2 from Tran_Attendance where empid = " + dtMstEmp.Rows[i]["empid"].ToString() + " and convert(char(10), DateOFFICE, 112) = '" + yDate.ToString("yyyyMMdd") + "'");
+                                if (dtPrevDay.Rows.Count > 0)
                                 {
-                                    strquery3 = dt7.Rows[0]["Out2"].ToString();
+                                    prevOut2 = dtPrevDay.Rows[0]["Out2"].ToString();
                                 }
                             }
 
-                            if (strquery3.Length > 5)
+                            if (prevOut2.Length > 5)
                             {
 
-                                DateTime ff = DateTime.Parse(strquery3);
+                                DateTime prevOutTime = DateTime.Parse(prevOut2);
                                 // Seconds are forced to 59, so every punch in the out-punch's own
                                 // minute is excluded. An out at 06:05 excludes everything up to
                                 // 06:05:59.
-                                string keyword = ff.ToString("MMM dd yyyy HH:mm:59");
+                                string keyword = prevOutTime.ToString("MMM dd yyyy HH:mm:59");
 
-                                strquery4 = "and  punchdatetime > '" + keyword + "'";
-                                strquery3 = strquery4;
+                                afterPrevOutFilter = "and  punchdatetime > '" + keyword + "'";
+                                prevOut2 = afterPrevOutFilter;
                             }
 
                         }
@@ -1368,34 +1368,34 @@ namespace Zaltezo._7
                         // first punch of the day, chosen from the Auto_Shifts list of shift ids.
                         if (dtMstEmp.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            DataTable dsAuto = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   convert(varchar(10), punchdatetime,112)  =  '" + iDate.ToString("yyyyMMdd") + "'  " + strquery4 + "    order by  punchdatetime ");
+                            DataTable dsAuto = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   convert(varchar(10), punchdatetime,112)  =  '" + iDate.ToString("yyyyMMdd") + "'  " + afterPrevOutFilter + "    order by  punchdatetime ");
                             if (dsAuto.Rows.Count == 0)
                             {
                                 // With no punch on the calendar day, this searches the 25 hours
                                 // from midnight so an early next-day punch can still place a night
                                 // shift.
-                                dsAuto = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and     punchdatetime   Between   '" + iDate.ToString("MMM dd yyyy HH:mm:ss") + "'  and   '" + iDate.AddHours(25).ToString("MMM dd yyyy HH:mm:ss") + "'  " + strquery4 + "    order by  punchdatetime ");
+                                dsAuto = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and     punchdatetime   Between   '" + iDate.ToString("MMM dd yyyy HH:mm:ss") + "'  and   '" + iDate.AddHours(25).ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "    order by  punchdatetime ");
 
                             }
                             if (dsAuto.Rows.Count > 0)
                             {
-                                s12 = dsAuto.Rows[0]["intime"].ToString();
+                                firstPunchText = dsAuto.Rows[0]["intime"].ToString();
                                 TimeSpan tsIn = System.TimeSpan.Parse(dsAuto.Rows[0]["intime"].ToString());
-                                int vf = tsIn.Hours * 60;
+                                int hourMinutes = tsIn.Hours * 60;
                                 tsIn = System.TimeSpan.Parse(dsAuto.Rows[0]["intime"].ToString());
-                                ss = vf + tsIn.Minutes;
+                                firstPunchMinutes = hourMinutes + tsIn.Minutes;
                             }
                             // Auto_Shifts is placed into an IN (...) list as it stands, so it must
                             // be a comma-separated list of numeric ids.
-                            DataTable dt5 = Database.ExecuteTextDataTable(con, "Select StartTime,ShiftCode from  Mst_shift Where ShiftId in(" + dtMstEmp.Rows[0]["Auto_Shifts"].ToString() + ")");
-                            int[] ary = new int[dt5.Rows.Count];
-                            int[] ary2 = new int[dt5.Rows.Count];
+                            DataTable dtAutoShifts = Database.ExecuteTextDataTable(con, "Select StartTime,ShiftCode from  Mst_shift Where ShiftId in(" + dtMstEmp.Rows[0]["Auto_Shifts"].ToString() + ")");
+                            int[] shiftStarts = new int[dtAutoShifts.Rows.Count];
+                            int[] ary2 = new int[dtAutoShifts.Rows.Count];
 
-                            for (int o = 0; o <= dt5.Rows.Count - 1; o++)
+                            for (int o = 0; o <= dtAutoShifts.Rows.Count - 1; o++)
                             {
-                                string bb1 = TelreVo.CommonFunctions.FmtTime(dt5.Rows[o]["StartTime"].ToString());
-                                ary[o] = System.TimeSpan.Parse(bb1).Hours * 60 + System.TimeSpan.Parse(bb1).Minutes;
-                                ary2[o] = System.TimeSpan.Parse(bb1).Hours * 60 + System.TimeSpan.Parse(bb1).Minutes;
+                                string startTime = TelreVo.CommonFunctions.FmtTime(dtAutoShifts.Rows[o]["StartTime"].ToString());
+                                shiftStarts[o] = System.TimeSpan.Parse(startTime).Hours * 60 + System.TimeSpan.Parse(startTime).Minutes;
+                                ary2[o] = System.TimeSpan.Parse(startTime).Hours * 60 + System.TimeSpan.Parse(startTime).Minutes;
                             }
                             tempInTime = "null";
                             Out1 = "null";
@@ -1405,21 +1405,21 @@ namespace Zaltezo._7
                                 {
                                     int closest = 0;
 
-                                    closest = ClosestTo(ary, ss);
+                                    closest = ClosestTo(shiftStarts, firstPunchMinutes);
                                     // If the nearest start is more than 4 hours after the first
                                     // punch, the shift starting nearest 23:10 (1390 minutes) is
                                     // used instead. A punch at 18:00 (1080) against starts {480,
                                     // 1320} picks 1320.
-                                    if (closest - ss > 240)
+                                    if (closest - firstPunchMinutes > 240)
                                     {
-                                        closest = ClosestTo(ary, 1390);
+                                        closest = ClosestTo(shiftStarts, 1390);
                                     }
-                                    int index2 = Array.IndexOf(ary, closest);
-                                    string sh = dt5.Rows[index2]["ShiftCode"].ToString();
+                                    int nearestIndex = Array.IndexOf(shiftStarts, closest);
+                                    string sh = dtAutoShifts.Rows[nearestIndex]["ShiftCode"].ToString();
 
                                     dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + EscapeLiteral(sh.Trim()) + "'");
 
-                                    dr1 = dtShift.Select("Shiftcode='" + EscapeLiteral(sh) + "'");
+                                    shiftRows = dtShift.Select("Shiftcode='" + EscapeLiteral(sh) + "'");
                                 }
                                 else
                                 {
@@ -1427,22 +1427,22 @@ namespace Zaltezo._7
                                     {
                                         int closest = 0;
 
-                                        closest = ClosestTo(ary, ss);
-                                        if (closest - ss > 240)
+                                        closest = ClosestTo(shiftStarts, firstPunchMinutes);
+                                        if (closest - firstPunchMinutes > 240)
                                         {
-                                            closest = ClosestTo(ary, 1390);
+                                            closest = ClosestTo(shiftStarts, 1390);
                                         }
-                                        int index2 = Array.IndexOf(ary, closest);
-                                        string sh = dt5.Rows[index2]["ShiftCode"].ToString();
+                                        int nearestIndex = Array.IndexOf(shiftStarts, closest);
+                                        string sh = dtAutoShifts.Rows[nearestIndex]["ShiftCode"].ToString();
                                         dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + EscapeLiteral(sh) + "'");
                                         ShiftAttended = sh.Trim();
-                                        dr1 = dtShift.Select("Shiftcode='" + EscapeLiteral(sh) + "'");
+                                        shiftRows = dtShift.Select("Shiftcode='" + EscapeLiteral(sh) + "'");
 
                                     }
                                     catch (Exception)
                                     {
                                         dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + EscapeLiteral(ShiftAttended) + "'");
-                                        dr1 = dtShift.Select("Shiftcode='" + EscapeLiteral(ShiftAttended) + "'");
+                                        shiftRows = dtShift.Select("Shiftcode='" + EscapeLiteral(ShiftAttended) + "'");
 
                                     }
                                 }
@@ -1465,13 +1465,13 @@ namespace Zaltezo._7
                             {
                                 // Earlyignore "1" later clamps an early in-punch to the scheduled
                                 // start.
-                                Sns = dr1[0]["Earlyignore"].ToString();
+                                earlyIgnore = shiftRows[0]["Earlyignore"].ToString();
 
                             }
                             catch (Exception)
                             {
                             }
-                            if (dr1[0]["shiftcode"].ToString() == "OFF")
+                            if (shiftRows[0]["shiftcode"].ToString() == "OFF")
                             {
                                 try
                                 {
@@ -1487,7 +1487,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dtemployee = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + EscapeLiteral(dr1[0]["shiftcode"].ToString()) + "'");
+                                    dtemployee = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + EscapeLiteral(shiftRows[0]["shiftcode"].ToString()) + "'");
 
                                 }
                                 catch (Exception)
@@ -1496,63 +1496,63 @@ namespace Zaltezo._7
                             }
 
                             //StartTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["StartTime"].ToString());
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["StartTime"].ToString());
                             // FmtTime must return "HH:mm". The next lines read hours from
                             // characters 0 to 1 and minutes from 3 to 4.
-                            temp = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
-                            eDt = DateTime.Parse(temp);
-                            tempSchInTime = temp;
+                            dateTimeText = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            eDt = DateTime.Parse(dateTimeText);
+                            tempSchInTime = dateTimeText;
 
 
                             //MaxEarlyComming
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["MaxEarlyComming"].ToString());
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming"].ToString());
                             // The window opens MaxEarlyComming before the start. With a 09:00
                             // start and 01:30 allowed, it opens at 07:30.
-                            eDt = eDt.AddHours(-double.Parse(temp1.ToString().Trim().Substring(0, 2)));
-                            eDt = eDt.AddMinutes(-double.Parse(temp1.ToString().Trim().Substring(3, 2)));
+                            eDt = eDt.AddHours(-double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            eDt = eDt.AddMinutes(-double.Parse(timeText.ToString().Trim().Substring(3, 2)));
                             //EndTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["EndTime"].ToString());
-                            temp = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
-                            bDt = DateTime.Parse(temp);
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["EndTime"].ToString());
+                            dateTimeText = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            bDt = DateTime.Parse(dateTimeText);
                             // Start and end are stored as decimal hours-style numbers such as
                             // 22.00 and 6.00. An end below the start means the shift ends the next
                             // day.
-                            if (decimal.Parse(dr1[0]["EndTime"].ToString()) < decimal.Parse(dr1[0]["StartTime"].ToString())) { bDt = bDt.AddDays(1); }
+                            if (decimal.Parse(shiftRows[0]["EndTime"].ToString()) < decimal.Parse(shiftRows[0]["StartTime"].ToString())) { bDt = bDt.AddDays(1); }
                             tempSchOutTime = bDt.ToString("yyyy-MM-dd HH:mm:ss");
 
                             //MaxLateGoing
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["MaxLateGoing"].ToString());
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing"].ToString());
                             // The window closes MaxLateGoing after the end. An 18:00 end with
                             // 02:00 allowed closes at 20:00, and punches in [07:30, 20:00] count
                             // for the day.
-                            bDt = bDt.AddHours(double.Parse(temp1.ToString().Trim().Substring(0, 2)));
-                            bDt = bDt.AddMinutes(double.Parse(temp1.ToString().Trim().Substring(3, 2)));
+                            bDt = bDt.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            bDt = bDt.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
                             if (bDt < eDt) { bDt = bDt.AddDays(1); }
 
                             //LDStartTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1Begun"].ToString());
-                            tempLunchStart = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString());
+                            tempLunchStart = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             //LDEndTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1End"].ToString());
-                            tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString());
+                            tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             // A break ending before it begins crosses midnight, so its end moves
                             // to the next day.
-                            if (decimal.Parse(dr1[0]["Break1End"].ToString()) < decimal.Parse(dr1[0]["Break1Begun"].ToString())) { DateTime lunchEnd = DateTime.Parse(tempLunchEnd); lunchEnd = lunchEnd.AddDays(1); tempLunchEnd = lunchEnd.ToString("yyyy-MM-dd HH:mm:ss"); }
+                            if (decimal.Parse(shiftRows[0]["Break1End"].ToString()) < decimal.Parse(shiftRows[0]["Break1Begun"].ToString())) { DateTime lunchEnd = DateTime.Parse(tempLunchEnd); lunchEnd = lunchEnd.AddDays(1); tempLunchEnd = lunchEnd.ToString("yyyy-MM-dd HH:mm:ss"); }
 
                             lunchTaken = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempLunchStart), DateTime.Parse(tempLunchEnd), FirstDayOfWeek.System, FirstWeekOfYear.System);
                             ldWork1 = lunchTaken;
                             // Minimum break allowance: Break1Duration plus Break2Duration, in
                             // minutes. A shorter gap between Out1 and In2 is raised to this
                             // figure.
-                            ldWork = CommonFunctions.GetTotMin(dr1[0]["Break1Duration"].ToString().Trim());
-                            ldWork = ldWork + CommonFunctions.GetTotMin(dr1[0]["Break2Duration"].ToString().Trim());
+                            ldWork = CommonFunctions.GetTotMin(shiftRows[0]["Break1Duration"].ToString().Trim());
+                            ldWork = ldWork + CommonFunctions.GetTotMin(shiftRows[0]["Break2Duration"].ToString().Trim());
 
                             //CurrentShiftDuration
                             WorkDuration = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempSchInTime), DateTime.Parse(tempSchOutTime), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                             //LDStartTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1Begun"].ToString());
-                            tempLunchStart = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString());
+                            tempLunchStart = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             dStart = DateTime.Parse(tempLunchStart);
 
 
@@ -1560,72 +1560,72 @@ namespace Zaltezo._7
                             try
                             {
 
-                                temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception)
                             {
-                                temp1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
 
                             // The lunch punch window opens MaxEarlyComming2 before Break1Begun and
                             // closes MaxLateGoing2 after Break1End. A missing column falls back to
                             // zero.
-                            dStart = dStart.AddHours(-double.Parse(temp1.ToString().Trim().Substring(0, 2)));
-                            dStart = dStart.AddMinutes(-double.Parse(temp1.ToString().Trim().Substring(3, 2)));
+                            dStart = dStart.AddHours(-double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            dStart = dStart.AddMinutes(-double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
                             //LDEndTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1End"].ToString());
-                            tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString());
+                            tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             dEnd = DateTime.Parse(tempLunchEnd);
                             try
                             {
 
-                                temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception)
                             {
-                                temp1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
 
-                            dEnd = dEnd.AddHours(double.Parse(temp1.ToString().Trim().Substring(0, 2)));
-                            dEnd = dEnd.AddMinutes(double.Parse(temp1.ToString().Trim().Substring(3, 2)));
+                            dEnd = dEnd.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            dEnd = dEnd.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
                             //LDStartTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2Begun"].ToString());
-                            tempLunchStart = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString());
+                            tempLunchStart = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             dStart1 = DateTime.Parse(tempLunchStart);
 
                             //MaxEarlyComming
                             try
                             {
 
-                                temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception)
                             {
-                                temp1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
 
                             // From here on, tempLunchStart and tempLunchEnd hold the widened lunch
                             // window, not the scheduled break times.
                             tempLunchStart = dStart.ToString(Database.dateformatwithtime);
                             tempLunchEnd = dEnd.ToString(Database.dateformatwithtime);
-                            dStart1 = dStart1.AddHours(-double.Parse(temp1.ToString().Trim().Substring(0, 2)));
-                            dStart1 = dStart1.AddMinutes(-double.Parse(temp1.ToString().Trim().Substring(3, 2)));
+                            dStart1 = dStart1.AddHours(-double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            dStart1 = dStart1.AddMinutes(-double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
                             //LDEndTime
-                            temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2End"].ToString());
-                            tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + temp1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString());
+                            tempLunchEnd = iDate.Date.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             dEnd1 = DateTime.Parse(tempLunchEnd);
                             tempLunchEnd = dEnd.ToString(Database.dateformatwithtime);
                             try
                             {
 
-                                temp1 = TelreVo.CommonFunctions.FmtTime(dr1[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception)
                             {
-                                temp1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
                         }
 
@@ -1633,7 +1633,7 @@ namespace Zaltezo._7
 
                         // Clears a filter string of that exact form. Filters built above use a
                         // different form, so they are kept.
-                        if (strquery4 == "and  dbo.FORMAT1(punchdatetime,'MM/dd/yyyy HH:mm')> '01/01/1900 00:00:00'") { strquery4 = ""; }
+                        if (afterPrevOutFilter == "and  dbo.FORMAT1(punchdatetime,'MM/dd/yyyy HH:mm')> '01/01/1900 00:00:00'") { afterPrevOutFilter = ""; }
 
                         //last punch out punch capture
 
@@ -1644,16 +1644,16 @@ namespace Zaltezo._7
                                 // The previous row's Out2 moves the lower bound again, so punches
                                 // consumed by the previous day are excluded from this day's
                                 // window.
-                                strquery3 = dtTranAttendance.Rows[p - 1]["Out2"].ToString();
+                                prevOut2 = dtTranAttendance.Rows[p - 1]["Out2"].ToString();
 
 
-                                if (strquery3.Length > 5)
+                                if (prevOut2.Length > 5)
                                 {
 
-                                    DateTime ff = DateTime.Parse(strquery3);
-                                    string keyword1 = ff.ToString("MMM dd yyyy HH:mm:59");
+                                    DateTime prevOutTime = DateTime.Parse(prevOut2);
+                                    string keyword1 = prevOutTime.ToString("MMM dd yyyy HH:mm:59");
 
-                                    strquery4 = "and  punchdatetime > '" + keyword1 + "'";
+                                    afterPrevOutFilter = "and  punchdatetime > '" + keyword1 + "'";
 
                                 }
                             }
@@ -1669,18 +1669,18 @@ namespace Zaltezo._7
                             // First and last punch inside the shift window become the in and out
                             // candidates. The highest remark text among those punches is carried
                             // as the day's remark.
-                            st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + strquery4 + "");
+                            st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
 
                             // Temperature readings of punches in the window, newest first.
-                            ds2 = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + strquery4 + "  and len(temp)>0 order by punchdatetime desc");
+                            ds2 = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
 
 
 
                         }
                         else
                         {
-                            st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + strquery4 + "");
-                            ds2 = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + strquery4 + "  and len(temp)>0 order by punchdatetime desc");
+                            st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
+                            ds2 = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
                         }
                         if (ds2.Rows.Count > 0)
                         {
@@ -1760,7 +1760,7 @@ namespace Zaltezo._7
                             {
                                 // Lists the distinct punches in the window to fill the Punch1 to
                                 // Punch16 columns and the allpunchs text.
-                                DataTable st4 = Database.ExecuteTextDataTable(con, "select  Distinct    punchdatetime   from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + strquery4 + " order by  punchdatetime");
+                                DataTable st4 = Database.ExecuteTextDataTable(con, "select  Distinct    punchdatetime   from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + " order by  punchdatetime");
                                 string s124 = "";
                                 string s125 = "";
                                 if (st4.Rows.Count > 0)
@@ -1781,8 +1781,8 @@ namespace Zaltezo._7
                                             {
                                                 duplicate1 = "00:01";
                                             }
-                                            temp1 = DateTime.Parse(st4.Rows[i22]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(temp1);
-                                            temp1 = DateTime.Parse(st4.Rows[i22 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(temp1);
+                                            timeText = DateTime.Parse(st4.Rows[i22]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(timeText);
+                                            timeText = DateTime.Parse(st4.Rows[i22 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(timeText);
                                             TimeSpan dss = TimeSpan.Parse(duplicate1);
                                             t3 = (dss.Hours * 60) + dss.Minutes;
                                             t5 = (st32.Hours * 60) + st32.Minutes;
@@ -1901,11 +1901,11 @@ namespace Zaltezo._7
                                 if (st.Rows[0]["remark"].ToString().Length > 0)
                                 {
                                     remark = st.Rows[0]["remark"].ToString();
-                                    aaa = remark;
+                                    savedRemark = remark;
                                 }
                                 else
                                 {
-                                    aaa = "";
+                                    savedRemark = "";
                                 }
                             }
                             else
@@ -1920,7 +1920,7 @@ namespace Zaltezo._7
                         {
                             // With Earlyignore "1", arriving before the scheduled start is
                             // recorded as arriving at the start, so early minutes are not counted.
-                            if ((Sns == "1") && !(st.Rows[0]["intime"] == DBNull.Value))
+                            if ((earlyIgnore == "1") && !(st.Rows[0]["intime"] == DBNull.Value))
                             {
                                 if (DateTime.Parse(st.Rows[0]["intime"].ToString()) < DateTime.Parse(tempSchInTime))
                                 {
@@ -1931,7 +1931,7 @@ namespace Zaltezo._7
                         catch (Exception)
                         {
                         }
-                        Sns = "";
+                        earlyIgnore = "";
 
                         // With RequiredPunch 0 or 1, missing punches are filled from the schedule.
                         // With no punch, the day runs start to end. With only an in-punch after
@@ -2019,8 +2019,8 @@ namespace Zaltezo._7
                             // example 13:00 to 13:45 is 45 minutes.
                             if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
                             {
-                                TimeSpan st67 = System.TimeSpan.Parse(DateTime.Parse(dr1[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
-                                TimeSpan en67 = System.TimeSpan.Parse(DateTime.Parse(dr1[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan st67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan en67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
 
                                 totalMinutesINTIME3 = (st67.Hours * 60) + st67.Minutes;
                                 totalMinutesINTIME4 = (en67.Hours * 60) + en67.Minutes;
@@ -2029,10 +2029,10 @@ namespace Zaltezo._7
                                 try
                                 {
 
-                                    string except = "Update Tran_Attendance Set Break1Shiftin='" + dr1[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string except = "Update Tran_Attendance Set Break1Shiftin='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
                                     Database.ExecuteText(con, except);
-                                    string except1 = "Update Tran_Attendance Set Break1Shiftout='" + dr1[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string except1 = "Update Tran_Attendance Set Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, except1);
                                 }
                                 catch
@@ -2045,10 +2045,10 @@ namespace Zaltezo._7
                                     // The Break2 updates carry an extra quoted value and a ")"
                                     // after the SET list, so the server rejects them. The empty
                                     // catch hides this.
-                                    string except2 = "Update Tran_Attendance Set Break2Shiftin='" + dr1[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2Begun"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string except2 = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
                                     Database.ExecuteText(con, except2);
-                                    string except3 = "Update Tran_Attendance Set Break2Shiftout='" + dr1[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2End"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string except3 = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, except3);
                                 }
                                 catch
@@ -2067,8 +2067,8 @@ namespace Zaltezo._7
                             // formula 3 subtracts them from overtime.
                             if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
                             {
-                                TimeSpan st67 = System.TimeSpan.Parse(DateTime.Parse(dr1[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
-                                TimeSpan en67 = System.TimeSpan.Parse(DateTime.Parse(dr1[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan st67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan en67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
 
                                 totalMinutesINTIME3 = (st67.Hours * 60) + st67.Minutes;
                                 totalMinutesINTIME4 = (en67.Hours * 60) + en67.Minutes;
@@ -2077,7 +2077,7 @@ namespace Zaltezo._7
                                 DateTime date1 = DateTime.Parse(tempLunchStart);
                                 DateTime date2 = DateTime.Parse(tempLunchEnd);
 
-                                DataTable st1 = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + date1.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + date2.ToString(sdateformatwithtimeplug) + "' as datetime)  " + strquery4 + "");
+                                DataTable st1 = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + date1.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + date2.ToString(sdateformatwithtimeplug) + "' as datetime)  " + afterPrevOutFilter + "");
 
                                 string inpunch = "null";
                                 string outpunch = "null";
@@ -2129,7 +2129,7 @@ namespace Zaltezo._7
                                         // Minutes the lunch out-punch came after Break1End.
                                         // Returning at 14:10 against a 14:00 end gives 10. A
                                         // negative value counts as 0.
-                                        lunchchecking = (DateTime.Parse(outpunch).TimeOfDay.Subtract(TimeSpan.Parse(dr1[0]["Break1End"].ToString().Replace(".", ":")))).Hours * 60 + (DateTime.Parse(outpunch).TimeOfDay.Subtract(TimeSpan.Parse(dr1[0]["Break1End"].ToString().Replace(".", ":")))).Minutes;
+                                        lunchchecking = (DateTime.Parse(outpunch).TimeOfDay.Subtract(TimeSpan.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")))).Hours * 60 + (DateTime.Parse(outpunch).TimeOfDay.Subtract(TimeSpan.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")))).Minutes;
 
                                         if (lunchchecking > 0)
                                         {
@@ -2151,9 +2151,9 @@ namespace Zaltezo._7
                                 {
 
 
-                                    string except2 = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftin ='" + dr1[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string except2 = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftin ='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, except2);
-                                    string except3 = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftout='" + dr1[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string except3 = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, except3);
                                 }
                                 catch
@@ -2162,10 +2162,10 @@ namespace Zaltezo._7
 
                                 try
                                 {
-                                    string except4 = "Update Tran_Attendance Set Break2Shiftin='" + dr1[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2Begun"].ToString()) + "" +
+                                    string except4 = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "" +
                                         "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, except4);
-                                    string except5 = "Update Tran_Attendance Set Break2Shiftout='" + dr1[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break2End"].ToString()) + "" +
+                                    string except5 = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "" +
                                         "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, except5);
                                 }
@@ -2213,8 +2213,8 @@ namespace Zaltezo._7
                                             {
                                                 duplicate1 = "00:01";
                                             }
-                                            temp1 = DateTime.Parse(dsPunch.Rows[i2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(temp1);
-                                            temp1 = DateTime.Parse(dsPunch.Rows[i2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(temp1);
+                                            timeText = DateTime.Parse(dsPunch.Rows[i2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(timeText);
+                                            timeText = DateTime.Parse(dsPunch.Rows[i2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(timeText);
                                             TimeSpan dss = TimeSpan.Parse(duplicate1);
                                             t3 = (dss.Hours * 60) + dss.Minutes;
                                             t5 = (st32.Hours * 60) + st32.Minutes;
@@ -2254,8 +2254,8 @@ namespace Zaltezo._7
                                     {
                                         int t3, totalMinutes1, totalMinutes2;
                                         string duplicate1 = duplicatePunch.ToString().Replace(".", ":");
-                                        temp1 = DateTime.Parse(dsPunch.Rows[j2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(temp1);
-                                        temp1 = DateTime.Parse(dsPunch.Rows[j2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(temp1);
+                                        timeText = DateTime.Parse(dsPunch.Rows[j2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(timeText);
+                                        timeText = DateTime.Parse(dsPunch.Rows[j2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(timeText);
                                         TimeSpan dss = TimeSpan.Parse(duplicate1);
                                         t3 = (dss.Hours * 60) + dss.Minutes;
 
@@ -2337,7 +2337,7 @@ namespace Zaltezo._7
                                     TimeSpan packouttime;
                                     if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
                                     {
-                                        dt11 = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + dStart.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + dEnd.ToString(sdateformatwithtimeplug) + "' as datetime)  " + strquery4 + "");
+                                        dt11 = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + dStart.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + dEnd.ToString(sdateformatwithtimeplug) + "' as datetime)  " + afterPrevOutFilter + "");
                                     }
                                     if (!(dt11.Rows[0]["intime"] == DBNull.Value))
                                     {
@@ -2347,7 +2347,7 @@ namespace Zaltezo._7
                                         lunchpunchout = dt11.Rows[0]["outtime"].ToString();
                                         if (lunchpunchin.Trim() == lunchpunchout.Trim())
                                         {
-                                            string except2 = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                            string except2 = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                             Database.ExecuteText(con, except2);
                                         }
                                         else
@@ -2361,10 +2361,10 @@ namespace Zaltezo._7
                                             int totalMinutesINTIME1 = (packintime.Hours * 60) + lpack.Minutes;
                                             int totalMinutesINTIME2 = (packouttime.Hours * 60) + lpack1.Minutes;
                                             cano3 = (totalMinutesINTIME2 - totalMinutesINTIME1);
-                                            string except2 = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                            string except2 = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
                                             Database.ExecuteText(con, except2);
-                                            string except3 = "Update Tran_Attendance Set Break1Shiftout='" + lunchpunchout + "',Break1Out='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(dr1[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                            string except3 = "Update Tran_Attendance Set Break1Shiftout='" + lunchpunchout + "',Break1Out='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                             Database.ExecuteText(con, except3);
                                         }
                                     }
@@ -3017,8 +3017,8 @@ namespace Zaltezo._7
                                 {
                                     remark = dtleaveinfo.Rows[0]["Reason"].ToString();
                                     dtTranAttendance.Rows[p]["Reason"] = remark;
-                                    aaa = remark;
-                                    aaa = "";
+                                    savedRemark = remark;
+                                    savedRemark = "";
                                     remark = dtleaveinfo.Rows[0]["LTypeCode"].ToString();
                                     // The Dur1 to Dur4 checks run in order, so a later match
                                     // overrides an earlier one. "Full Day" wins over "Half Day".
@@ -3482,30 +3482,30 @@ namespace Zaltezo._7
 
                             if (ShiftAttended == "OFF")
                             {
-                                DateTime dt4 = iDate; DateTime dte = iDate;
-                                DataTable dt5 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT holidaydate,empid  from Mst_Holiday where    convert(char(10) ,holidaydate,112) = '" + iDate.AddDays(-1).ToString("yyyyMMdd") + "'");
-                                if (dt5.Rows.Count > 0)
+                                DateTime fromDate = iDate; DateTime toDate = iDate;
+                                DataTable dtHolidayBefore = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT holidaydate,empid  from Mst_Holiday where    convert(char(10) ,holidaydate,112) = '" + iDate.AddDays(-1).ToString("yyyyMMdd") + "'");
+                                if (dtHolidayBefore.Rows.Count > 0)
                                 {
-                                    dt4 = dt4.AddDays(-2);
+                                    fromDate = fromDate.AddDays(-2);
                                 }
                                 else
                                 {
-                                    dt4 = dt4.AddDays(-1);
+                                    fromDate = fromDate.AddDays(-1);
                                 }
 
-                                DataTable dt7 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT holidaydate,empid  from Mst_Holiday where    convert(char(10) ,holidaydate,112) = '" + iDate.AddDays(1).ToString("yyyyMMdd") + "'");
-                                if (dt7.Rows.Count > 0)
+                                DataTable dtHolidayAfter = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "SELECT holidaydate,empid  from Mst_Holiday where    convert(char(10) ,holidaydate,112) = '" + iDate.AddDays(1).ToString("yyyyMMdd") + "'");
+                                if (dtHolidayAfter.Rows.Count > 0)
                                 {
-                                    dte = dte.AddDays(2);
+                                    toDate = toDate.AddDays(2);
                                 }
                                 else
                                 {
-                                    dte = dte.AddDays(1);
+                                    toDate = toDate.AddDays(1);
                                 }
-                                DataTable dt6 = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and convert(char(10), punchdatetime,112) Between  '" + dt4.ToString("yyyyMMdd") + "' and '" + dte.ToString("yyyyMMdd") + "' ");
-                                if (dt6.Rows.Count > 0)
+                                DataTable dtPunchCount = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and convert(char(10), punchdatetime,112) Between  '" + fromDate.ToString("yyyyMMdd") + "' and '" + toDate.ToString("yyyyMMdd") + "' ");
+                                if (dtPunchCount.Rows.Count > 0)
                                 {
-                                    if (dt6.Rows[0]["empid"].ToString().Trim() == "0")
+                                    if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")
                                     {
                                         remark = "Due to Absent Before and after WO";
                                         AbsentValue = 1;
@@ -3928,12 +3928,12 @@ namespace Zaltezo._7
                                 }
                             }
 
-                            if (aaa.Length > 0)
+                            if (savedRemark.Length > 0)
                             {
-                                remark = aaa;
-                                aaa = remark;
+                                remark = savedRemark;
+                                savedRemark = remark;
 
-                                aaa = "";
+                                savedRemark = "";
                             }
 
                             // With leave, the leave type code is appended to the status, for
