@@ -1662,7 +1662,7 @@ namespace Zaltezo._7
                         {
                         }
 
-                        DataTable ds2 = null;
+                        DataTable dtTemps = null;
 
                         if (dtMstEmp.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
@@ -1672,7 +1672,7 @@ namespace Zaltezo._7
                             st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
 
                             // Temperature readings of punches in the window, newest first.
-                            ds2 = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
+                            dtTemps = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
 
 
 
@@ -1680,13 +1680,13 @@ namespace Zaltezo._7
                         else
                         {
                             st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
-                            ds2 = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
+                            dtTemps = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
                         }
-                        if (ds2.Rows.Count > 0)
+                        if (dtTemps.Rows.Count > 0)
                         {
-                            if (ds2.Rows.Count == 1)
+                            if (dtTemps.Rows.Count == 1)
                             {
-                                intemp = ds2.Rows[0]["temp"].ToString();
+                                intemp = dtTemps.Rows[0]["temp"].ToString();
                                 outtemp = "";
                                 if (!(intemp.Length < 2))
                                 {
@@ -1697,56 +1697,56 @@ namespace Zaltezo._7
                                     // throws and is not caught here.
                                     string tk1 = intemp.Trim().Substring(0, 2);
                                     string tk2 = intemp.Trim().Substring(0, 4);
-                                    double tre = double.Parse(tk2);
+                                    double celsius = double.Parse(tk2);
 
                                     if (Program.calcius == 1)
                                     {
-                                        intemp = tre + " C";
+                                        intemp = celsius + " C";
                                     }
                                     else
                                     {
                                         // Celsius to Fahrenheit: 36.5 * 9 / 5 + 32 = 97.7 F.
-                                        string cr = ((tre * 9.0 / 5.0) + 32.0).ToString();
-                                        intemp = cr + " F";
+                                        string fahrenheit = ((celsius * 9.0 / 5.0) + 32.0).ToString();
+                                        intemp = fahrenheit + " F";
                                     }
 
                                 }
 
                             }
-                            if (ds2.Rows.Count > 1)
+                            if (dtTemps.Rows.Count > 1)
                             {
                                 // Rows are newest first, so intemp comes from the latest punch and
                                 // outtemp from the earliest.
-                                intemp = ds2.Rows[0]["temp"].ToString();
+                                intemp = dtTemps.Rows[0]["temp"].ToString();
                                 if (intemp.Length > 2)
                                 {
                                     string tk1 = intemp.Trim().Substring(0, 2);
                                     string tk2 = intemp.Trim().Substring(0, 4);
-                                    double tre = double.Parse(tk2);
+                                    double celsius = double.Parse(tk2);
                                     if (Program.calcius == 1)
                                     {
-                                        intemp = tre + " C";
+                                        intemp = celsius + " C";
                                     }
                                     else
                                     {
-                                        string cr = ((tre * 9.0 / 5.0) + 32.0).ToString();
-                                        intemp = cr + " F";
+                                        string fahrenheit = ((celsius * 9.0 / 5.0) + 32.0).ToString();
+                                        intemp = fahrenheit + " F";
                                     }
                                 }
-                                outtemp = ds2.Rows[ds2.Rows.Count - 1]["temp"].ToString();
+                                outtemp = dtTemps.Rows[dtTemps.Rows.Count - 1]["temp"].ToString();
                                 if (outtemp.Length > 2)
                                 {
                                     string tk1 = outtemp.Trim().Substring(0, 2);
                                     string tk2 = outtemp.Trim().Substring(0, 4);
-                                    double tre = double.Parse(tk2);
+                                    double celsius = double.Parse(tk2);
                                     if (Program.calcius == 1)
                                     {
-                                        outtemp = tre + " C";
+                                        outtemp = celsius + " C";
                                     }
                                     else
                                     {
-                                        string cr = ((tre * 9.0 / 5.0) + 32.0).ToString();
-                                        outtemp = cr + " F";
+                                        string fahrenheit = ((celsius * 9.0 / 5.0) + 32.0).ToString();
+                                        outtemp = fahrenheit + " F";
                                     }
                                 }
                             }
@@ -1760,57 +1760,57 @@ namespace Zaltezo._7
                             {
                                 // Lists the distinct punches in the window to fill the Punch1 to
                                 // Punch16 columns and the allpunchs text.
-                                DataTable st4 = Database.ExecuteTextDataTable(con, "select  Distinct    punchdatetime   from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + " order by  punchdatetime");
+                                DataTable dtWindowPunches = Database.ExecuteTextDataTable(con, "select  Distinct    punchdatetime   from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + " order by  punchdatetime");
                                 string s124 = "";
-                                string s125 = "";
-                                if (st4.Rows.Count > 0)
+                                string punchColumnsUpdate = "";
+                                if (dtWindowPunches.Rows.Count > 0)
                                 {
-                                    int i22 = 0;
-                                    while (i22 < st4.Rows.Count - 1)
+                                    int punchIndex = 0;
+                                    while (punchIndex < dtWindowPunches.Rows.Count - 1)
                                     {
 
                                         try
                                         {
-                                            int t3, t4, t5;
-                                            string duplicate1 = "";
+                                            int gapMinutes, nextMinutes, firstMinutes;
+                                            string duplicateGapText = "";
                                             try
                                             {
-                                                duplicate1 = dtMstEmp.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                                duplicateGapText = dtMstEmp.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
                                             }
                                             catch (Exception)
                                             {
-                                                duplicate1 = "00:01";
+                                                duplicateGapText = "00:01";
                                             }
-                                            timeText = DateTime.Parse(st4.Rows[i22]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(timeText);
-                                            timeText = DateTime.Parse(st4.Rows[i22 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(timeText);
-                                            TimeSpan dss = TimeSpan.Parse(duplicate1);
-                                            t3 = (dss.Hours * 60) + dss.Minutes;
-                                            t5 = (st32.Hours * 60) + st32.Minutes;
-                                            t4 = (en32.Hours * 60) + en32.Minutes;
+                                            timeText = DateTime.Parse(dtWindowPunches.Rows[punchIndex]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan firstTime = System.TimeSpan.Parse(timeText);
+                                            timeText = DateTime.Parse(dtWindowPunches.Rows[punchIndex + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan nextTime = System.TimeSpan.Parse(timeText);
+                                            TimeSpan duplicateGap = TimeSpan.Parse(duplicateGapText);
+                                            gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
+                                            firstMinutes = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            nextMinutes = (nextTime.Hours * 60) + nextTime.Minutes;
                                             // Two neighbouring punches closer than
                                             // DuplidatePunchMin (and more than 0 minutes apart)
                                             // are one event. One of them is removed and the scan
                                             // starts over from near the beginning. With a 00:05
                                             // gap, 09:00 and 09:03 collapse to one.
-                                            if (((t4 - t5) < t3) && (t4 - t5) > 0)
+                                            if (((nextMinutes - firstMinutes) < gapMinutes) && (nextMinutes - firstMinutes) > 0)
                                             {
                                                 // The first punch of the pair is removed when the
                                                 // punch before it is on the same date. Otherwise the
                                                 // second is removed.
-                                                if (i22 > 0 && DateTime.Parse(st4.Rows[i22 - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(st4.Rows[i22]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
+                                                if (punchIndex > 0 && DateTime.Parse(dtWindowPunches.Rows[punchIndex - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(dtWindowPunches.Rows[punchIndex]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
                                                 {
-                                                    DataRow objDataRow = st4.Rows[i22];
-                                                    st4.Rows.Remove(objDataRow);
-                                                    st4.AcceptChanges();
-                                                    i22 = 0;
+                                                    DataRow objDataRow = dtWindowPunches.Rows[punchIndex];
+                                                    dtWindowPunches.Rows.Remove(objDataRow);
+                                                    dtWindowPunches.AcceptChanges();
+                                                    punchIndex = 0;
                                                 }
                                                 else
                                                 {
-                                                    DataRow objDataRow = st4.Rows[i22 + 1];
-                                                    st4.Rows.Remove(objDataRow);
-                                                    st4.AcceptChanges();
+                                                    DataRow objDataRow = dtWindowPunches.Rows[punchIndex + 1];
+                                                    dtWindowPunches.Rows.Remove(objDataRow);
+                                                    dtWindowPunches.AcceptChanges();
 
-                                                    i22 = 0;
+                                                    punchIndex = 0;
                                                 }
 
                                             }
@@ -1821,42 +1821,42 @@ namespace Zaltezo._7
                                         {
                                         }
 
-                                        i22 = i22 + 1;
+                                        punchIndex = punchIndex + 1;
 
                                     }
-                                    s125 = "Update Tran_Attendance Set ";
-                                    for (int i11 = 0; i11 <= st4.Rows.Count - 1; i11++)
+                                    punchColumnsUpdate = "Update Tran_Attendance Set ";
+                                    for (int i11 = 0; i11 <= dtWindowPunches.Rows.Count - 1; i11++)
                                     {
-                                        allpunchs = allpunchs + DateTime.Parse(st4.Rows[i11]["punchdatetime"].ToString()).ToString("HH:mm:ss") + " ";
+                                        allpunchs = allpunchs + DateTime.Parse(dtWindowPunches.Rows[i11]["punchdatetime"].ToString()).ToString("HH:mm:ss") + " ";
 
 
                                         // Only 16 punch columns exist. With more than 16 punches,
                                         // the first 15 are kept and the last punch of the day goes
                                         // into Punch16.
-                                        if (st4.Rows.Count > 16)
+                                        if (dtWindowPunches.Rows.Count > 16)
                                         {
                                             if (i11 < 15)
                                             {
-                                                s125 = s125 + " punch" + (i11 + 1) + "='" + DateTime.Parse(st4.Rows[i11]["punchdatetime"].ToString()).ToString("HH:mm:ss") + "'," + "";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (i11 + 1) + "='" + DateTime.Parse(dtWindowPunches.Rows[i11]["punchdatetime"].ToString()).ToString("HH:mm:ss") + "'," + "";
                                             }
                                             else if (i11 == 15)
                                             {
-                                                s125 = s125 + " punch" + (i11 + 1) + "='" + DateTime.Parse(st4.Rows[st4.Rows.Count - 1]["punchdatetime"].ToString()).ToString("HH:mm:ss") + "'," + "";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (i11 + 1) + "='" + DateTime.Parse(dtWindowPunches.Rows[dtWindowPunches.Rows.Count - 1]["punchdatetime"].ToString()).ToString("HH:mm:ss") + "'," + "";
                                             }
                                         }
                                         else
                                         {
                                             if (i11 < 16)
                                             {
-                                                s125 = s125 + " punch" + (i11 + 1) + "='" + DateTime.Parse(st4.Rows[i11]["punchdatetime"].ToString()).ToString("HH:mm:ss") + "'," + "";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (i11 + 1) + "='" + DateTime.Parse(dtWindowPunches.Rows[i11]["punchdatetime"].ToString()).ToString("HH:mm:ss") + "'," + "";
                                             }
                                         }
                                     }
                                 }
                                 // Drops the trailing comma left by the SET list.
-                                s125 = s125.Remove(s125.Length - 1, 1) + "  where RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                punchColumnsUpdate = punchColumnsUpdate.Remove(punchColumnsUpdate.Length - 1, 1) + "  where RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
-                                Database.ExecuteText(con, s125);
+                                Database.ExecuteText(con, punchColumnsUpdate);
                             }
                         }
                         catch (Exception)
@@ -1873,25 +1873,25 @@ namespace Zaltezo._7
                             {
                                 Out1 = DateTime.Parse(st.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
 
-                                TimeSpan c12 = TimeSpan.Parse(tempInTime.Substring(11, 5));
-                                TimeSpan c15 = TimeSpan.Parse(Out1.Substring(11, 5));
+                                TimeSpan inTimeOfDay = TimeSpan.Parse(tempInTime.Substring(11, 5));
+                                TimeSpan outTimeOfDay = TimeSpan.Parse(Out1.Substring(11, 5));
                                 int totalMinutesINTIME;
                                 int totalMinutesENDtIME;
                                 // An out-punch within DuplidatePunchMin of the in-punch is treated
                                 // as a repeat, so the day is left with an in time only.
-                                if (!(c15 < c12))
+                                if (!(outTimeOfDay < inTimeOfDay))
                                 {
                                     string chekduplicate = dtMstEmp.Rows[0]["DuplidatePunchMin"].ToString().Replace(";", ":").Replace(".", ":");
-                                    TimeSpan dss;
-                                    int t3;
-                                    dss = TimeSpan.Parse(chekduplicate);
+                                    TimeSpan duplicateGap;
+                                    int gapMinutes;
+                                    duplicateGap = TimeSpan.Parse(chekduplicate);
 
-                                    t3 = (dss.Hours * 60) + dss.Minutes;
+                                    gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
 
-                                    totalMinutesINTIME = (c12.Hours * 60) + c12.Minutes;
-                                    totalMinutesENDtIME = (c15.Hours * 60) + c15.Minutes;
+                                    totalMinutesINTIME = (inTimeOfDay.Hours * 60) + inTimeOfDay.Minutes;
+                                    totalMinutesENDtIME = (outTimeOfDay.Hours * 60) + outTimeOfDay.Minutes;
 
-                                    if (!((totalMinutesENDtIME - totalMinutesINTIME) > t3))
+                                    if (!((totalMinutesENDtIME - totalMinutesINTIME) > gapMinutes))
                                     {
                                         Out1 = "null";
                                         remark = "Mis Punch";
@@ -1968,13 +1968,13 @@ namespace Zaltezo._7
                             Out1 = "null";
 
                         }
-                        int totalMinutesINTIME3 = 0;
-                        int totalMinutesINTIME4 = 0;
-                        int cano3 = 0;
-                        int cano4 = 0;
-                        string duplicate = "";
+                        int breakBeginMinutes = 0;
+                        int breakEndMinutes = 0;
+                        int breakMinutes = 0;
+                        int lunchWindowMinutes = 0;
+                        string workHrCalc = "";
                         string duplicatePunch = "";
-                        // duplicate receives the shift's WorkHrCalc: "1" sums punch pairs, "2" is
+                        // workHrCalc receives the shift's WorkHrCalc: "1" sums punch pairs, "2" is
                         // first-to-last, "3" is first-to-last minus lunch. The shift's lunchdeduct
                         // overwrites the employee row, so the rules below follow the shift.
                         if (dtMstEmp.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
@@ -1984,7 +1984,7 @@ namespace Zaltezo._7
                             // through the outer catch.
                             if (dtemployee.Rows.Count > 0)
                             {
-                                duplicate = dtemployee.Rows[0]["WorkHrCalc"].ToString();
+                                workHrCalc = dtemployee.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
                                     dtMstEmp.Rows[0]["lunchdeduct"] = dtemployee.Rows[0]["lunchdeduct"].ToString();
@@ -2000,7 +2000,7 @@ namespace Zaltezo._7
                         {
                             if (dtemployee.Rows.Count > 0)
                             {
-                                duplicate = dtemployee.Rows[0]["WorkHrCalc"].ToString();
+                                workHrCalc = dtemployee.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
                                     dtMstEmp.Rows[0]["lunchdeduct"] = dtemployee.Rows[0]["lunchdeduct"].ToString();
@@ -2017,23 +2017,23 @@ namespace Zaltezo._7
                             // With WorkHrCalc 3 and lunchdeduct not "1", the break times are
                             // stored on the row. mGatePass stores the scheduled break length, for
                             // example 13:00 to 13:45 is 45 minutes.
-                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
+                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
-                                TimeSpan st67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
-                                TimeSpan en67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan breakBegin = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan breakEnd = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
 
-                                totalMinutesINTIME3 = (st67.Hours * 60) + st67.Minutes;
-                                totalMinutesINTIME4 = (en67.Hours * 60) + en67.Minutes;
-                                cano3 = ((totalMinutesINTIME4 - totalMinutesINTIME3));
+                                breakBeginMinutes = (breakBegin.Hours * 60) + breakBegin.Minutes;
+                                breakEndMinutes = (breakEnd.Hours * 60) + breakEnd.Minutes;
+                                breakMinutes = ((breakEndMinutes - breakBeginMinutes));
 
                                 try
                                 {
 
-                                    string except = "Update Tran_Attendance Set Break1Shiftin='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string break1InUpdate = "Update Tran_Attendance Set Break1Shiftin='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
-                                    Database.ExecuteText(con, except);
-                                    string except1 = "Update Tran_Attendance Set Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                    Database.ExecuteText(con, except1);
+                                    Database.ExecuteText(con, break1InUpdate);
+                                    string break1OutUpdate = "Update Tran_Attendance Set Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    Database.ExecuteText(con, break1OutUpdate);
                                 }
                                 catch
                                 {
@@ -2045,11 +2045,11 @@ namespace Zaltezo._7
                                     // The Break2 updates carry an extra quoted value and a ")"
                                     // after the SET list, so the server rejects them. The empty
                                     // catch hides this.
-                                    string except2 = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string break2InUpdate = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
-                                    Database.ExecuteText(con, except2);
-                                    string except3 = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                    Database.ExecuteText(con, except3);
+                                    Database.ExecuteText(con, break2InUpdate);
+                                    string break2OutUpdate = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    Database.ExecuteText(con, break2OutUpdate);
                                 }
                                 catch
                                 {
@@ -2065,48 +2065,48 @@ namespace Zaltezo._7
                             // With lunchdeduct not "0", the lunch-window punches are read. The
                             // minutes returned after Break1End are stored in EXCLUNCHHOURS, and
                             // formula 3 subtracts them from overtime.
-                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
+                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
-                                TimeSpan st67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
-                                TimeSpan en67 = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan breakBegin = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
+                                TimeSpan breakEnd = System.TimeSpan.Parse(DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
 
-                                totalMinutesINTIME3 = (st67.Hours * 60) + st67.Minutes;
-                                totalMinutesINTIME4 = (en67.Hours * 60) + en67.Minutes;
-                                cano3 = ((totalMinutesINTIME4 - totalMinutesINTIME3));
+                                breakBeginMinutes = (breakBegin.Hours * 60) + breakBegin.Minutes;
+                                breakEndMinutes = (breakEnd.Hours * 60) + breakEnd.Minutes;
+                                breakMinutes = ((breakEndMinutes - breakBeginMinutes));
 
                                 DateTime date1 = DateTime.Parse(tempLunchStart);
                                 DateTime date2 = DateTime.Parse(tempLunchEnd);
 
-                                DataTable st1 = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + date1.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + date2.ToString(sdateformatwithtimeplug) + "' as datetime)  " + afterPrevOutFilter + "");
+                                DataTable dtLunchPunches = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + date1.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + date2.ToString(sdateformatwithtimeplug) + "' as datetime)  " + afterPrevOutFilter + "");
 
                                 string inpunch = "null";
                                 string outpunch = "null";
                                 int lunchchecking;
-                                if (!(st1.Rows[0]["intime"] == DBNull.Value))
+                                if (!(dtLunchPunches.Rows[0]["intime"] == DBNull.Value))
                                 {
-                                    inpunch = DateTime.Parse(st1.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
-                                    if (!(DateTime.Parse(st1.Rows[0]["intime"].ToString()) == DateTime.Parse(st1.Rows[0]["outtime"].ToString())))
+                                    inpunch = DateTime.Parse(dtLunchPunches.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                                    if (!(DateTime.Parse(dtLunchPunches.Rows[0]["intime"].ToString()) == DateTime.Parse(dtLunchPunches.Rows[0]["outtime"].ToString())))
                                     {
-                                        outpunch = DateTime.Parse(st1.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                                        outpunch = DateTime.Parse(dtLunchPunches.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
 
-                                        TimeSpan c12 = TimeSpan.Parse(inpunch.Substring(11, 5));
-                                        TimeSpan c15 = TimeSpan.Parse(outpunch.Substring(11, 5));
-                                        if (!(c15 < c12))
+                                        TimeSpan inTimeOfDay = TimeSpan.Parse(inpunch.Substring(11, 5));
+                                        TimeSpan outTimeOfDay = TimeSpan.Parse(outpunch.Substring(11, 5));
+                                        if (!(outTimeOfDay < inTimeOfDay))
                                         {
                                             // A fixed one-minute gap decides whether the lunch in
                                             // and out are distinct punches.
                                             string chekduplicate = "00:01";
 
-                                            TimeSpan dss;
-                                            int t3, totalMinutesINTIME1, totalMinutesENDtIME2;
-                                            dss = TimeSpan.Parse(chekduplicate);
+                                            TimeSpan duplicateGap;
+                                            int gapMinutes, totalMinutesINTIME1, totalMinutesENDtIME2;
+                                            duplicateGap = TimeSpan.Parse(chekduplicate);
 
-                                            t3 = (dss.Hours * 60) + dss.Minutes;
+                                            gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
 
-                                            totalMinutesINTIME1 = (c12.Hours * 60) + c12.Minutes;
-                                            totalMinutesENDtIME2 = (c15.Hours * 60) + c15.Minutes;
+                                            totalMinutesINTIME1 = (inTimeOfDay.Hours * 60) + inTimeOfDay.Minutes;
+                                            totalMinutesENDtIME2 = (outTimeOfDay.Hours * 60) + outTimeOfDay.Minutes;
 
-                                            if (!((totalMinutesENDtIME2 - totalMinutesINTIME1) > t3))
+                                            if (!((totalMinutesENDtIME2 - totalMinutesINTIME1) > gapMinutes))
                                             {
                                                 outpunch = "null";
 
@@ -2151,10 +2151,10 @@ namespace Zaltezo._7
                                 {
 
 
-                                    string except2 = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftin ='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                    Database.ExecuteText(con, except2);
-                                    string except3 = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                    Database.ExecuteText(con, except3);
+                                    string break1InUpdate = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftin ='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    Database.ExecuteText(con, break1InUpdate);
+                                    string break1OutUpdate = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lunchchecking + ", Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    Database.ExecuteText(con, break1OutUpdate);
                                 }
                                 catch
                                 {
@@ -2162,12 +2162,12 @@ namespace Zaltezo._7
 
                                 try
                                 {
-                                    string except4 = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "" +
+                                    string break2InUpdate = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "" +
                                         "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                    Database.ExecuteText(con, except4);
-                                    string except5 = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "" +
+                                    Database.ExecuteText(con, break2InUpdate);
+                                    string break2OutUpdate = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "" +
                                         "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                    Database.ExecuteText(con, except5);
+                                    Database.ExecuteText(con, break2OutUpdate);
                                 }
                                 catch
                                 {
@@ -2180,9 +2180,9 @@ namespace Zaltezo._7
                         // WorkHrCalc "1" sums the time between punch pairs (1st to 2nd, 3rd to
                         // 4th, and so on). Example: 09:00, 13:00, 14:00, 18:00 gives 240 + 240 =
                         // 480 minutes. An odd last punch adds nothing.
-                        if (duplicate == "1")
+                        if (workHrCalc == "1")
                         {
-                            long l2 = 0;
+                            long pairedMinutes = 0;
                             DataTable dsPunch = Database.ExecuteTextDataTable(con, "select      punchdatetime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'   Order by  punchdatetime");
                             if (dsPunch.Rows.Count > 0)
                             {
@@ -2197,44 +2197,44 @@ namespace Zaltezo._7
                                 {
 
 
-                                    int i2 = 0;
-                                    while (i2 < dsPunch.Rows.Count - 1)
+                                    int punchIndex = 0;
+                                    while (punchIndex < dsPunch.Rows.Count - 1)
                                     {
 
                                         try
                                         {
-                                            int t3, t4, t5;
-                                            string duplicate1 = "";
+                                            int gapMinutes, nextMinutes, firstMinutes;
+                                            string duplicateGapText = "";
                                             try
                                             {
-                                                duplicate1 = dtMstEmp.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                                duplicateGapText = dtMstEmp.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
                                             }
                                             catch (Exception)
                                             {
-                                                duplicate1 = "00:01";
+                                                duplicateGapText = "00:01";
                                             }
-                                            timeText = DateTime.Parse(dsPunch.Rows[i2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(timeText);
-                                            timeText = DateTime.Parse(dsPunch.Rows[i2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(timeText);
-                                            TimeSpan dss = TimeSpan.Parse(duplicate1);
-                                            t3 = (dss.Hours * 60) + dss.Minutes;
-                                            t5 = (st32.Hours * 60) + st32.Minutes;
-                                            t4 = (en32.Hours * 60) + en32.Minutes;
-                                            if (((t4 - t5) < t3) && (t4 - t5) > 0)
+                                            timeText = DateTime.Parse(dsPunch.Rows[punchIndex]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan firstTime = System.TimeSpan.Parse(timeText);
+                                            timeText = DateTime.Parse(dsPunch.Rows[punchIndex + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan nextTime = System.TimeSpan.Parse(timeText);
+                                            TimeSpan duplicateGap = TimeSpan.Parse(duplicateGapText);
+                                            gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
+                                            firstMinutes = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            nextMinutes = (nextTime.Hours * 60) + nextTime.Minutes;
+                                            if (((nextMinutes - firstMinutes) < gapMinutes) && (nextMinutes - firstMinutes) > 0)
                                             {
-                                                if (i2 > 0 && DateTime.Parse(dsPunch.Rows[i2 - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(dsPunch.Rows[i2]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
+                                                if (punchIndex > 0 && DateTime.Parse(dsPunch.Rows[punchIndex - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(dsPunch.Rows[punchIndex]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
                                                 {
-                                                    DataRow objDataRow = dsPunch.Rows[i2];
+                                                    DataRow objDataRow = dsPunch.Rows[punchIndex];
                                                     dsPunch.Rows.Remove(objDataRow);
                                                     dsPunch.AcceptChanges();
-                                                    i2 = 0;
+                                                    punchIndex = 0;
                                                 }
                                                 else
                                                 {
-                                                    DataRow objDataRow = dsPunch.Rows[i2 + 1];
+                                                    DataRow objDataRow = dsPunch.Rows[punchIndex + 1];
                                                     dsPunch.Rows.Remove(objDataRow);
                                                     dsPunch.AcceptChanges();
 
-                                                    i2 = 0;
+                                                    punchIndex = 0;
                                                 }
                                             }
 
@@ -2244,7 +2244,7 @@ namespace Zaltezo._7
                                         {
                                         }
 
-                                        i2 = i2 + 1;
+                                        punchIndex = punchIndex + 1;
 
                                     }
                                     // Steps by 2 so each pair is in/out. Only pairs starting at
@@ -2252,22 +2252,22 @@ namespace Zaltezo._7
                                     // Punch16.
                                     for (int j2 = 0; j2 < dsPunch.Rows.Count - 1; j2 = j2 + 2)
                                     {
-                                        int t3, totalMinutes1, totalMinutes2;
-                                        string duplicate1 = duplicatePunch.ToString().Replace(".", ":");
-                                        timeText = DateTime.Parse(dsPunch.Rows[j2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan st32 = System.TimeSpan.Parse(timeText);
-                                        timeText = DateTime.Parse(dsPunch.Rows[j2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan en32 = System.TimeSpan.Parse(timeText);
-                                        TimeSpan dss = TimeSpan.Parse(duplicate1);
-                                        t3 = (dss.Hours * 60) + dss.Minutes;
+                                        int gapMinutes, totalMinutes1, totalMinutes2;
+                                        string duplicateGapText = duplicatePunch.ToString().Replace(".", ":");
+                                        timeText = DateTime.Parse(dsPunch.Rows[j2]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan firstTime = System.TimeSpan.Parse(timeText);
+                                        timeText = DateTime.Parse(dsPunch.Rows[j2 + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"); TimeSpan nextTime = System.TimeSpan.Parse(timeText);
+                                        TimeSpan duplicateGap = TimeSpan.Parse(duplicateGapText);
+                                        gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
 
-                                        totalMinutes1 = (st32.Hours * 60) + st32.Minutes;
-                                        totalMinutes2 = (en32.Hours * 60) + en32.Minutes;
+                                        totalMinutes1 = (firstTime.Hours * 60) + firstTime.Minutes;
+                                        totalMinutes2 = (nextTime.Hours * 60) + nextTime.Minutes;
 
-                                        bool withinDuplicate = ((totalMinutes2 - totalMinutes1) < t3) && (totalMinutes2 - totalMinutes1) > 0;
+                                        bool withinDuplicate = ((totalMinutes2 - totalMinutes1) < gapMinutes) && (totalMinutes2 - totalMinutes1) > 0;
                                         // A pair inside the duplicate gap is measured to the
                                         // second. Other pairs use minute-level text, so seconds
                                         // are dropped before the difference is taken.
                                         string pairFormat = withinDuplicate ? "yyyy-MM-dd HH:mm:ss" : sdateformatwithtimeplug;
-                                        l2 = l2 + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dsPunch.Rows[j2]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dsPunch.Rows[j2 + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        pairedMinutes = pairedMinutes + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dsPunch.Rows[j2]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dsPunch.Rows[j2 + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                                         if (j2 <= 14)
                                         {
@@ -2294,9 +2294,9 @@ namespace Zaltezo._7
 
                                 }
                             }
-                            HoursWorked = l2;
-                            // cano4 is still 0 at this point, so hours are the paired sum.
-                            HoursWorked = HoursWorked + cano4;
+                            HoursWorked = pairedMinutes;
+                            // lunchWindowMinutes is still 0 at this point, so hours are the paired sum.
+                            HoursWorked = HoursWorked + lunchWindowMinutes;
                             if ((HoursWorked > 0))
                             {
                                 try
@@ -2323,32 +2323,32 @@ namespace Zaltezo._7
 
                         }
 
-                        if (duplicate == "3")
+                        if (workHrCalc == "3")
                         {
-                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
+                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
 
                                 try
                                 {
-                                    DataTable dt11 = null;
+                                    DataTable dtLunchPunches = null;
                                     string lunchpunchin = "";
                                     string lunchpunchout = "";
                                     TimeSpan packintime;
                                     TimeSpan packouttime;
-                                    if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
+                                    if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                                     {
-                                        dt11 = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + dStart.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + dEnd.ToString(sdateformatwithtimeplug) + "' as datetime)  " + afterPrevOutFilter + "");
+                                        dtLunchPunches = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and   cast(dbo.format1(punchdatetime,'" + sdateformatwithtimeplug + "') as datetime) Between   cast('" + dStart.ToString(sdateformatwithtimeplug) + "' as datetime) and  cast('" + dEnd.ToString(sdateformatwithtimeplug) + "' as datetime)  " + afterPrevOutFilter + "");
                                     }
-                                    if (!(dt11.Rows[0]["intime"] == DBNull.Value))
+                                    if (!(dtLunchPunches.Rows[0]["intime"] == DBNull.Value))
                                     {
-                                        packintime = System.TimeSpan.Parse(DateTime.Parse(dt11.Rows[0]["intime"].ToString()).ToString("HH:mm:ss"));
-                                        packouttime = System.TimeSpan.Parse(DateTime.Parse(dt11.Rows[0]["outtime"].ToString()).ToString("HH:mm:ss"));
-                                        lunchpunchin = dt11.Rows[0]["intime"].ToString();
-                                        lunchpunchout = dt11.Rows[0]["outtime"].ToString();
+                                        packintime = System.TimeSpan.Parse(DateTime.Parse(dtLunchPunches.Rows[0]["intime"].ToString()).ToString("HH:mm:ss"));
+                                        packouttime = System.TimeSpan.Parse(DateTime.Parse(dtLunchPunches.Rows[0]["outtime"].ToString()).ToString("HH:mm:ss"));
+                                        lunchpunchin = dtLunchPunches.Rows[0]["intime"].ToString();
+                                        lunchpunchout = dtLunchPunches.Rows[0]["outtime"].ToString();
                                         if (lunchpunchin.Trim() == lunchpunchout.Trim())
                                         {
-                                            string except2 = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                            Database.ExecuteText(con, except2);
+                                            string break1InUpdate = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                            Database.ExecuteText(con, break1InUpdate);
                                         }
                                         else
                                         {
@@ -2360,12 +2360,12 @@ namespace Zaltezo._7
                                             // lunch length: 13:05 to 13:50 gives 45.
                                             int totalMinutesINTIME1 = (packintime.Hours * 60) + lpack.Minutes;
                                             int totalMinutesINTIME2 = (packouttime.Hours * 60) + lpack1.Minutes;
-                                            cano3 = (totalMinutesINTIME2 - totalMinutesINTIME1);
-                                            string except2 = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                            breakMinutes = (totalMinutesINTIME2 - totalMinutesINTIME1);
+                                            string break1InUpdate = "Update Tran_Attendance Set Break1Shiftin='" + lunchpunchin + "',Break1in='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
-                                            Database.ExecuteText(con, except2);
-                                            string except3 = "Update Tran_Attendance Set Break1Shiftout='" + lunchpunchout + "',Break1Out='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + cano3 + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
-                                            Database.ExecuteText(con, except3);
+                                            Database.ExecuteText(con, break1InUpdate);
+                                            string break1OutUpdate = "Update Tran_Attendance Set Break1Shiftout='" + lunchpunchout + "',Break1Out='" + iDate.Date.ToString(sdateformat) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                            Database.ExecuteText(con, break1OutUpdate);
                                         }
                                     }
                                 }
@@ -2386,28 +2386,28 @@ namespace Zaltezo._7
                                 {
                                 }
                             }
-                            // Both lunchdeduct values 0 and 1 subtract the break length in cano3,
+                            // Both lunchdeduct values 0 and 1 subtract the break length in breakMinutes,
                             // but only when it is positive and shorter than the hours worked.
                             // Example: 540 - 45 = 495.
-                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
+                            if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
                                 //0 is deduct
-                                if (HoursWorked > cano3)
+                                if (HoursWorked > breakMinutes)
                                 {
-                                    if (cano3 > 0)
+                                    if (breakMinutes > 0)
                                     {
-                                        HoursWorked = HoursWorked - cano3;
+                                        HoursWorked = HoursWorked - breakMinutes;
                                     }
                                 }
                             }
-                            else if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && duplicate == "3")
+                            else if (dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtMstEmp.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
                                 //1 is show as OT
-                                if (HoursWorked > cano3)
+                                if (HoursWorked > breakMinutes)
                                 {
-                                    if (cano3 > 0)
+                                    if (breakMinutes > 0)
                                     {
-                                        HoursWorked = HoursWorked - cano3;
+                                        HoursWorked = HoursWorked - breakMinutes;
                                     }
                                 }
                             }
@@ -2416,15 +2416,15 @@ namespace Zaltezo._7
                                 // Any other lunchdeduct value subtracts the length of the widened
                                 // lunch window between 13:00 less MaxEarlyComming2 and Break1End
                                 // plus MaxLateGoing2, read from characters 11 to 15 of each text.
-                                TimeSpan s31 = TimeSpan.Parse(tempLunchStart.Substring(11, 5)); TimeSpan s32 = TimeSpan.Parse(tempLunchEnd.Substring(11, 5));
-                                cano4 = (s32.Subtract(s31)).Hours * 60 + (s32.Subtract(s31)).Minutes;
+                                TimeSpan lunchWindowStart = TimeSpan.Parse(tempLunchStart.Substring(11, 5)); TimeSpan lunchWindowEnd = TimeSpan.Parse(tempLunchEnd.Substring(11, 5));
+                                lunchWindowMinutes = (lunchWindowEnd.Subtract(lunchWindowStart)).Hours * 60 + (lunchWindowEnd.Subtract(lunchWindowStart)).Minutes;
 
                                 //Worked hours - days lunch hours
-                                if (HoursWorked > cano4)
+                                if (HoursWorked > lunchWindowMinutes)
                                 {
-                                    if (cano4 > 0)
+                                    if (lunchWindowMinutes > 0)
                                     {
-                                        HoursWorked = HoursWorked - cano4;
+                                        HoursWorked = HoursWorked - lunchWindowMinutes;
                                     }
                                 }
                             }
@@ -2432,7 +2432,7 @@ namespace Zaltezo._7
                         }
                         // WorkHrCalc "2" is plain first-to-last punch minutes, with no lunch
                         // deduction.
-                        if (duplicate == "2")
+                        if (workHrCalc == "2")
                         {
                             if (tempOutTime != "null")
                             {
