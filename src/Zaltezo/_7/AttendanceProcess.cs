@@ -2482,31 +2482,31 @@ namespace Zaltezo._7
                                 Status = "P";
                                 HalfDayValue = 1;
                                 AbsentValue = 0;
-                                long ava = 0;
-                                long avb = 0;
+                                long inBeforeStart = 0;
+                                long outBeforeEnd = 0;
                                 if (ShiftAttended != "IGN" || ShiftAttended != "OFF")
                                 {
-                                    ava = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempInTime), DateTime.Parse(tempSchInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempInTime), DateTime.Parse(tempSchInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     try
                                     {
                                         // tempOutTime is "null" here, so this parse throws.
                                         // EarlyDeparture then stays 0 through the empty catch.
-                                        avb = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempOutTime), DateTime.Parse(tempSchOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                        outBeforeEnd = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempOutTime), DateTime.Parse(tempSchOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     }
                                     catch
                                     {
                                     }
-                                    if (ava > 0)
+                                    if (inBeforeStart > 0)
                                     {
-                                        EarlyArrival1 = ava;
+                                        EarlyArrival1 = inBeforeStart;
                                     }
-                                    else if (System.Math.Abs(ava) > TelreVo.CommonFunctions.GetTotMin(dtMstEmp.Rows[0]["LateHour"].ToString()))
+                                    else if (System.Math.Abs(inBeforeStart) > TelreVo.CommonFunctions.GetTotMin(dtMstEmp.Rows[0]["LateHour"].ToString()))
                                     {
-                                        LateArrival1 = System.Math.Abs(ava);
+                                        LateArrival1 = System.Math.Abs(inBeforeStart);
                                     }
-                                    if (avb > 0)
+                                    if (outBeforeEnd > 0)
                                     {
-                                        EarlyDeparture = avb;
+                                        EarlyDeparture = outBeforeEnd;
                                     }
                                 }
                             }
@@ -2515,22 +2515,22 @@ namespace Zaltezo._7
                                 // In and out both known: minutes before the scheduled start count
                                 // as early arrival, and minutes before the scheduled end count as
                                 // early departure.
-                                long avh = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempInTime), DateTime.Parse(tempSchInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
-                                long avi = 0;
+                                long inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempInTime), DateTime.Parse(tempSchInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long outBeforeEnd = 0;
                                 try
                                 {
-                                    avi = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempOutTime), DateTime.Parse(tempSchOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    outBeforeEnd = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempOutTime), DateTime.Parse(tempSchOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 }
                                 catch
                                 {
                                 }
-                                if (avh > 0)
+                                if (inBeforeStart > 0)
                                 {
-                                    EarlyArrival1 = avh;
+                                    EarlyArrival1 = inBeforeStart;
                                 }
-                                if (avi > 0)
+                                if (outBeforeEnd > 0)
                                 {
-                                    EarlyDeparture = avi;
+                                    EarlyDeparture = outBeforeEnd;
                                 }
                                 if (In2 != "null")
                                 {
@@ -2544,40 +2544,40 @@ namespace Zaltezo._7
                             }
                             try
                             {
-                                string pdt = dtMstEmp.Rows[0]["PresentDuration"].ToString();
-                                string pdt1 = dtMstEmp.Rows[0]["HalfDayWorkHour"].ToString();
-                                string pdt2 = dtMstEmp.Rows[0]["HalfDayAbsentHour"].ToString();
+                                string presentDurationText = dtMstEmp.Rows[0]["PresentDuration"].ToString();
+                                string halfDayText = dtMstEmp.Rows[0]["HalfDayWorkHour"].ToString();
+                                string halfDayAbsentText = dtMstEmp.Rows[0]["HalfDayAbsentHour"].ToString();
                                 // Both thresholds below come from HalfDayAbsentHour.
                                 // HalfDayWorkHour is read but replaced.
-                                pdt1 = pdt2;
-                                pdt1 = pdt1.Replace(".", ":");
-                                pdt2 = pdt2.Replace(".", ":");
-                                pdt = pdt.Replace(".", ":");
+                                halfDayText = halfDayAbsentText;
+                                halfDayText = halfDayText.Replace(".", ":");
+                                halfDayAbsentText = halfDayAbsentText.Replace(".", ":");
+                                presentDurationText = presentDurationText.Replace(".", ":");
                                 // Policy times are stored like "4.00". Dots become colons so
                                 // TimeSpan can parse "4:00" as 4 hours.
-                                TimeSpan ts1 = System.TimeSpan.Parse(pdt1);
-                                int a1d = 0;
-                                TimeSpan ts2d = System.TimeSpan.Parse(pdt2);
-                                a1d = (ts2d.Hours * 60) + ts2d.Minutes;
+                                TimeSpan halfDayTime = System.TimeSpan.Parse(halfDayText);
+                                int halfDayAbsentMinutes = 0;
+                                TimeSpan halfDayAbsentTime = System.TimeSpan.Parse(halfDayAbsentText);
+                                halfDayAbsentMinutes = (halfDayAbsentTime.Hours * 60) + halfDayAbsentTime.Minutes;
 
-                                int cano = (ts1.Hours * 60) + ts1.Minutes;
-                                TimeSpan tsPresent = System.TimeSpan.Parse(pdt);
-                                int cano1 = (tsPresent.Hours * 60) + tsPresent.Minutes;
+                                int halfDayMinutes = (halfDayTime.Hours * 60) + halfDayTime.Minutes;
+                                TimeSpan tsPresent = System.TimeSpan.Parse(presentDurationText);
+                                int presentMinutes = (tsPresent.Hours * 60) + tsPresent.Minutes;
                                 try
                                 {
                                     // A "Half" roster day halves both present thresholds. 480 and
                                     // 240 become 240 and 120.
                                     if (dtTranAttendance.Rows[p]["ShiftType"].ToString().Trim() == "Half")
                                     {
-                                        cano1 = cano1 / 2;
-                                        if (cano1 < 0)
+                                        presentMinutes = presentMinutes / 2;
+                                        if (presentMinutes < 0)
                                         {
-                                            cano1 = 0;
+                                            presentMinutes = 0;
                                         }
-                                        cano = cano / 2;
-                                        if (cano < 0)
+                                        halfDayMinutes = halfDayMinutes / 2;
+                                        if (halfDayMinutes < 0)
                                         {
-                                            cano = 0;
+                                            halfDayMinutes = 0;
                                         }
                                     }
                                 }
@@ -2589,7 +2589,7 @@ namespace Zaltezo._7
                                 // and PresentDuration 8:00 (480). 200 minutes gives A, 300 gives
                                 // P/2, 500 gives P. The OFF checks inside are never reached,
                                 // because each branch requires a day that is not OFF.
-                                if ((HoursWorked < a1d) && (ShiftAttended != "OFF"))
+                                if ((HoursWorked < halfDayAbsentMinutes) && (ShiftAttended != "OFF"))
                                 {
                                     Status = "A";
                                     HalfDayValue = 0.0;
@@ -2599,7 +2599,7 @@ namespace Zaltezo._7
                                         Status = "A/OW";
                                     }
                                 }
-                                else if ((HoursWorked) < (cano1) && (ShiftAttended != "OFF"))
+                                else if ((HoursWorked) < (presentMinutes) && (ShiftAttended != "OFF"))
                                 {
                                     Status = "P/2";
                                     HalfDayValue = 0.5;
@@ -2611,7 +2611,7 @@ namespace Zaltezo._7
                                     }
                                 }
 
-                                else if ((HoursWorked) < (cano1) && HoursWorked < cano && (ShiftAttended != "OFF"))
+                                else if ((HoursWorked) < (presentMinutes) && HoursWorked < halfDayMinutes && (ShiftAttended != "OFF"))
                                 {
                                     Status = "P/2";
                                     HalfDayValue = 0.5;
@@ -2623,7 +2623,7 @@ namespace Zaltezo._7
                                     }
                                 }
 
-                                else if ((HoursWorked >= cano) && (ShiftAttended != "OFF"))
+                                else if ((HoursWorked >= halfDayMinutes) && (ShiftAttended != "OFF"))
                                 {
                                     Status = "P";
                                     HalfDayValue = 1.0;
@@ -2634,7 +2634,7 @@ namespace Zaltezo._7
 
                                     }
                                 }
-                                else if ((HoursWorked) < (cano1) && (ShiftAttended != "OFF"))
+                                else if ((HoursWorked) < (presentMinutes) && (ShiftAttended != "OFF"))
                                 {
                                     Status = "A";
                                     HalfDayValue = 0.0;
@@ -2689,17 +2689,17 @@ namespace Zaltezo._7
                                     AbsentValue = 0.0;
                                 }
 
-                                long awl = 0;
+                                long inBeforeStart = 0;
                                 if (ShiftAttended != "IGN")
                                 {
-                                    awl = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempInTime), DateTime.Parse(tempSchInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
-                                    if (awl > 0)
+                                    inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(tempInTime), DateTime.Parse(tempSchInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    if (inBeforeStart > 0)
                                     {
-                                        EarlyArrival1 = awl;
+                                        EarlyArrival1 = inBeforeStart;
                                     }
-                                    else if (System.Math.Abs(awl) > TelreVo.CommonFunctions.GetTotMin(dtMstEmp.Rows[0]["LateHour"].ToString()))
+                                    else if (System.Math.Abs(inBeforeStart) > TelreVo.CommonFunctions.GetTotMin(dtMstEmp.Rows[0]["LateHour"].ToString()))
                                     {
-                                        LateArrival1 = System.Math.Abs(awl);
+                                        LateArrival1 = System.Math.Abs(inBeforeStart);
                                     }
                                 }
 
@@ -3227,12 +3227,12 @@ namespace Zaltezo._7
                                                             // replaced: SID sender id, UID user name, PWD
                                                             // password, MSG message, MNO mobile number. The
                                                             // message template gets Name#, Date# and Time#.
-                                                            string sid = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); sid = sid.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); sid = sid.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); sid = sid.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                            string smsUrl = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); smsUrl = smsUrl.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); smsUrl = smsUrl.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); smsUrl = smsUrl.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
                                                             string smsdata = dtcheckapi.Rows[0]["Latesms"].ToString().Trim(); smsdata = smsdata.Replace("Name#", " " + dtMstEmp.Rows[i]["Empname"].ToString()); smsdata = smsdata.Replace("Date#", " " + tempInTime.Substring(1, 10)); smsdata = smsdata.Replace("Time#", " " + tempInTime.Substring(12, 5));
 
-                                                            sid = sid.Replace("MSG", smsdata);
+                                                            smsUrl = smsUrl.Replace("MSG", smsdata);
 
-                                                            sid = sid.Replace("MNO", dtMstEmp.Rows[i]["PhoneNo"].ToString());
+                                                            smsUrl = smsUrl.Replace("MNO", dtMstEmp.Rows[i]["PhoneNo"].ToString());
                                                             string sc = "";
 
                                                             if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "1")
@@ -3241,7 +3241,7 @@ namespace Zaltezo._7
                                                                 // as valid mobile numbers.
                                                                 if (dtMstEmp.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                                 {
-                                                                    SendSms.Late_Sms(sid, "", dtTranAttendance.Rows[p]["RowId"].ToString(), con, smsdata);
+                                                                    SendSms.Late_Sms(smsUrl, "", dtTranAttendance.Rows[p]["RowId"].ToString(), con, smsdata);
                                                                     dtTranAttendance.Rows[p]["latesms1"] = "1";
                                                                 }
                                                             }
@@ -3280,19 +3280,19 @@ namespace Zaltezo._7
                                                         if ((dtTranAttendance.Rows[p]["Sms1"].ToString() == "") || ((dtTranAttendance.Rows[p]["Sms1"].ToString() == "0") && dtcheckapi.Rows[0]["inStat"].ToString() == "1" && (dtTranAttendance.Rows[p]["Sms3"].ToString() == "0")))
                                                         {
 
-                                                            string sid = "";
+                                                            string smsUrl = "";
 
                                                             Sms1 = "1";
 
 
-                                                            sid = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); sid = sid.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); sid = sid.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); sid = sid.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
-                                                            string dys = dtcheckapi.Rows[0]["InSms"].ToString().Trim();
-                                                            dys = dys.Replace("Name#", " " + dtMstEmp.Rows[0]["Empname"].ToString());
-                                                            dys = dys.Replace("Date#", " " + tempInTime.Substring(1, 10));
-                                                            dys = dys.Replace("Time#", " " + tempInTime.Substring(12, 5));
-                                                            sid = sid.Replace("MSG", dys);
+                                                            smsUrl = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); smsUrl = smsUrl.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); smsUrl = smsUrl.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); smsUrl = smsUrl.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                            string inSmsText = dtcheckapi.Rows[0]["InSms"].ToString().Trim();
+                                                            inSmsText = inSmsText.Replace("Name#", " " + dtMstEmp.Rows[0]["Empname"].ToString());
+                                                            inSmsText = inSmsText.Replace("Date#", " " + tempInTime.Substring(1, 10));
+                                                            inSmsText = inSmsText.Replace("Time#", " " + tempInTime.Substring(12, 5));
+                                                            smsUrl = smsUrl.Replace("MSG", inSmsText);
 
-                                                            sid = sid.Replace("MNO", dtMstEmp.Rows[0]["PhoneNo"].ToString());
+                                                            smsUrl = smsUrl.Replace("MNO", dtMstEmp.Rows[0]["PhoneNo"].ToString());
 
 
                                                             if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "1")
@@ -3301,7 +3301,7 @@ namespace Zaltezo._7
                                                                 {
                                                                     if ((dtTranAttendance.Rows[p]["latesms1"].ToString() == "0"))
                                                                     {
-                                                                        SendSms.Present_inSms(sid, "", dtTranAttendance.Rows[p]["RowId"].ToString(), con, dys);
+                                                                        SendSms.Present_inSms(smsUrl, "", dtTranAttendance.Rows[p]["RowId"].ToString(), con, inSmsText);
                                                                     }
                                                                 }
                                                             }
@@ -3312,7 +3312,7 @@ namespace Zaltezo._7
                                                                     Database.ExecuteText(con, "update Tran_Attendance Set Sms1=1 WHere RowId=" + dtTranAttendance.Rows[p]["RowId"].ToString() + "");
                                                                     try
                                                                     {
-                                                                        sendemail.sendmail(dtMstEmp.Rows[0]["EmailAddress"].ToString().Trim(), dys, "In Attendance Of : " + dtMstEmp.Rows[0]["Empname"].ToString());
+                                                                        sendemail.sendmail(dtMstEmp.Rows[0]["EmailAddress"].ToString().Trim(), inSmsText, "In Attendance Of : " + dtMstEmp.Rows[0]["Empname"].ToString());
                                                                     }
                                                                     catch (Exception)
                                                                     {
@@ -3338,7 +3338,7 @@ namespace Zaltezo._7
                                                 {
                                                     if (tempOutTime != "null")
                                                     {
-                                                        string sid1 = ""; string smsdata1 = "";
+                                                        string outSmsUrl = ""; string smsdata1 = "";
                                                         if ((dtTranAttendance.Rows[p]["Sms2"].ToString() == "") || ((dtTranAttendance.Rows[p]["Sms2"].ToString() == "0") && dtcheckapi.Rows[0]["OutStat"].ToString() == "1" && (dtTranAttendance.Rows[p]["Sms3"].ToString() == "0")))
                                                         {
                                                             Sms2 = "1";
@@ -3353,7 +3353,7 @@ namespace Zaltezo._7
                                                                 {
                                                                     if ((dtall.Rows.Count % 2) == 0)
                                                                     {
-                                                                        sid1 = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); sid1 = sid1.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); sid1 = sid1.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); sid1 = sid1.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                                        outSmsUrl = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); outSmsUrl = outSmsUrl.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); outSmsUrl = outSmsUrl.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); outSmsUrl = outSmsUrl.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
                                                                         smsdata1 = dtcheckapi.Rows[0]["OutSms"].ToString().Trim();
                                                                         smsdata1 = smsdata1.Replace("Name#", " " + dtMstEmp.Rows[0]["Empname"].ToString());
                                                                         smsdata1 = smsdata1.Replace("Date#", " " + tempOutTime.Substring(1, 10));
@@ -3363,7 +3363,7 @@ namespace Zaltezo._7
                                                                     {
 
                                                                         smsdata1 = dtcheckapi.Rows[0]["InSms"].ToString().Trim();
-                                                                        sid1 = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); sid1 = sid1.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); sid1 = sid1.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); sid1 = sid1.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                                        outSmsUrl = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); outSmsUrl = outSmsUrl.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); outSmsUrl = outSmsUrl.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); outSmsUrl = outSmsUrl.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
                                                                         smsdata1 = smsdata1.Replace("Name#", " " + dtMstEmp.Rows[0]["Empname"].ToString());
                                                                         smsdata1 = smsdata1.Replace("Date#", " " + tempOutTime.Substring(1, 10));
                                                                         smsdata1 = smsdata1.Replace("Time#", " " + tempOutTime.Substring(12, 5));
@@ -3373,15 +3373,15 @@ namespace Zaltezo._7
                                                             }
                                                             else
                                                             {
-                                                                sid1 = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); sid1 = sid1.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); sid1 = sid1.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); sid1 = sid1.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
+                                                                outSmsUrl = dtcheckapi.Rows[0]["S_Api"].ToString().Trim(); outSmsUrl = outSmsUrl.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim()); outSmsUrl = outSmsUrl.Replace("UID", dtcheckapi.Rows[0]["uname"].ToString().Trim()); outSmsUrl = outSmsUrl.Replace("PWD", dtcheckapi.Rows[0]["pwd"].ToString().Trim());
                                                                 smsdata1 = dtcheckapi.Rows[0]["OutSms"].ToString().Trim();
                                                                 smsdata1 = smsdata1.Replace("Name#", " " + dtMstEmp.Rows[i]["Empname"].ToString());
                                                                 smsdata1 = smsdata1.Replace("Date#", " " + tempOutTime.Substring(1, 10));
                                                                 smsdata1 = smsdata1.Replace("Time#", " " + tempOutTime.Substring(12, 5));
                                                             }
 
-                                                            sid1 = sid1.Replace("MSG", smsdata1);
-                                                            sid1 = sid1.Replace("MNO", dtMstEmp.Rows[i]["PhoneNo"].ToString());
+                                                            outSmsUrl = outSmsUrl.Replace("MSG", smsdata1);
+                                                            outSmsUrl = outSmsUrl.Replace("MNO", dtMstEmp.Rows[i]["PhoneNo"].ToString());
 
 
 
@@ -3391,7 +3391,7 @@ namespace Zaltezo._7
                                                                 if (dtMstEmp.Rows[i]["PhoneNo"].ToString().Length > 9)
                                                                 {
 
-                                                                    SendSms.Present_OutSms(sid1, "", dtTranAttendance.Rows[p]["RowId"].ToString(), con, smsdata1);
+                                                                    SendSms.Present_OutSms(outSmsUrl, "", dtTranAttendance.Rows[p]["RowId"].ToString(), con, smsdata1);
                                                                 }
                                                             }
                                                             else if (dtcheckapi.Rows[0]["Active"].ToString().Trim() == "2")
@@ -3550,8 +3550,8 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    TimeSpan ts31 = System.TimeSpan.Parse(dtMstEmp.Rows[0]["IgnoreOTSetting"].ToString());
-                                    int totalMinutes = (ts31.Hours * 60) + ts31.Minutes;
+                                    TimeSpan ignoreOtTime = System.TimeSpan.Parse(dtMstEmp.Rows[0]["IgnoreOTSetting"].ToString());
+                                    int totalMinutes = (ignoreOtTime.Hours * 60) + ignoreOtTime.Minutes;
                                     if (!(OtDuration > totalMinutes))
                                     {
                                         OtDuration = 0;
@@ -3581,13 +3581,13 @@ namespace Zaltezo._7
                         {
                             try
                             {
-                                long dm1 = 0;
-                                long dm2 = 0;
-                                TimeSpan dss = System.TimeSpan.Parse(dtMstEmp.Rows[0]["LateArrival"].ToString());
-                                TimeSpan dss1 = System.TimeSpan.Parse(dtMstEmp.Rows[0]["EarlyDept"].ToString());
-                                dm1 = (dss.Hours * 60) + dss.Minutes;
-                                dm2 = (dss1.Hours * 60) + dss1.Minutes;
-                                if (LateArrival1 > dm1)
+                                long lateLimit = 0;
+                                long earlyLimit = 0;
+                                TimeSpan lateLimitTime = System.TimeSpan.Parse(dtMstEmp.Rows[0]["LateArrival"].ToString());
+                                TimeSpan earlyLimitTime = System.TimeSpan.Parse(dtMstEmp.Rows[0]["EarlyDept"].ToString());
+                                lateLimit = (lateLimitTime.Hours * 60) + lateLimitTime.Minutes;
+                                earlyLimit = (earlyLimitTime.Hours * 60) + earlyLimitTime.Minutes;
+                                if (LateArrival1 > lateLimit)
                                 {
 
                                     if (dtMstEmp.Rows[0]["Showforlate"].ToString().Trim() == "1" && ShiftAttended != "OFF" && !issholiday)
@@ -3606,7 +3606,7 @@ namespace Zaltezo._7
                                         remark = "Due to late Arrival";
                                     }
                                 }
-                                else if (EarlyDeparture > dm2)
+                                else if (EarlyDeparture > earlyLimit)
                                 {
                                     if (dtMstEmp.Rows[0]["Showforealry"].ToString().Trim() == "1" && ShiftAttended != "OFF" && !issholiday)
                                     {
@@ -3646,13 +3646,13 @@ namespace Zaltezo._7
                         {
                             LateArrival1 = 0;
                         }
-                        string k3 = "";
+                        string departureText = "";
                         if (departureDiff < 0 && EarlyDeparture > 0)
                         {
                             try
                             {
-                                k3 = departureDiff.ToString().Replace("-", "");
-                                EarlyDeparture = int.Parse(k3);
+                                departureText = departureDiff.ToString().Replace("-", "");
+                                EarlyDeparture = int.Parse(departureText);
 
                             }
                             catch (Exception)
@@ -3769,24 +3769,24 @@ namespace Zaltezo._7
                             // late arrival and early going deductions
                             double LateValue = 0;
                             double EarlyValue = 0;
-                            int p1 = 0;
+                            int lateSlabsActive = 0;
                             try
                             {
-                                p1 = int.Parse(dtshiftsLists.Rows[0]["chkativelate"].ToString());
+                                lateSlabsActive = int.Parse(dtshiftsLists.Rows[0]["chkativelate"].ToString());
                             }
                             catch (Exception)
                             {
-                                p1 = 0;
+                                lateSlabsActive = 0;
                             }
 
-                            int p2 = 0;
+                            int earlySlabsActive = 0;
                             try
                             {
-                                p2 = int.Parse(dtshiftsLists.Rows[0]["chkActiveEralygoing"].ToString());
+                                earlySlabsActive = int.Parse(dtshiftsLists.Rows[0]["chkActiveEralygoing"].ToString());
                             }
                             catch (Exception)
                             {
-                                p2 = 0;
+                                earlySlabsActive = 0;
                             }
                             int PunchEvents = 0;
                             if (LateArrival1 > 0 && ShiftAttended != "OFF")
@@ -3794,7 +3794,7 @@ namespace Zaltezo._7
                                 PunchEvents = 1;
                                 LateValue = 1;
                             }
-                            else if (p1 == 1 && ShiftAttended == "OFF")
+                            else if (lateSlabsActive == 1 && ShiftAttended == "OFF")
                             {
                                 PunchEvents = 1;
                                 LateValue = 1;
@@ -3812,7 +3812,7 @@ namespace Zaltezo._7
                                 PunchEvents1 = 1;
                                 EarlyValue = 1;
                             }
-                            else if (p2 == 1 && ShiftAttended == "OFF")
+                            else if (earlySlabsActive == 1 && ShiftAttended == "OFF")
                             {
                                 PunchEvents1 = 1;
                                 EarlyValue = 1;
@@ -3835,8 +3835,8 @@ namespace Zaltezo._7
                                         long[] lateLimits = new long[4];
                                         for (int n = 0; n < 4; n++)
                                         {
-                                            TimeSpan dss = System.TimeSpan.Parse(dtshiftsLists.Rows[0]["txtLate" + (n + 1)].ToString());
-                                            lateLimits[n] = (dss.Hours * 60) + dss.Minutes;
+                                            TimeSpan slabTime = System.TimeSpan.Parse(dtshiftsLists.Rows[0]["txtLate" + (n + 1)].ToString());
+                                            lateLimits[n] = (slabTime.Hours * 60) + slabTime.Minutes;
                                         }
                                         for (int n = 0; n < 4; n++)
                                         {
@@ -3847,14 +3847,14 @@ namespace Zaltezo._7
                                                 // a holiday.
                                                 if ((deduction > 0) && (n < 3 || ShiftAttended != "OFF") && (!issholiday))
                                                 {
-                                                    int pp1 = 100;
-                                                    pp1 = pp1 - deduction;
+                                                    int presentPercent = 100;
+                                                    presentPercent = presentPercent - deduction;
                                                     // The deduction percent becomes a fraction by text.
                                                     // Deduction 25 gives ".75", which is 0.75 present
                                                     // and 0.25 absent. A one-digit deduction such as 5
                                                     // gives ".95". Status is P-LT above 0.5, P/2-LT from
                                                     // above 0 to 0.5, otherwise A-LT.
-                                                    HalfDayValue = double.Parse("." + pp1.ToString());
+                                                    HalfDayValue = double.Parse("." + presentPercent.ToString());
                                                     AbsentValue = 1.0 - HalfDayValue;
                                                     if (HalfDayValue > 0.5)
                                                     {
@@ -3891,8 +3891,8 @@ namespace Zaltezo._7
                                         long[] earlyLimits = new long[4];
                                         for (int n = 0; n < 4; n++)
                                         {
-                                            TimeSpan dss = System.TimeSpan.Parse(dtshiftsLists.Rows[0]["txtEalry" + (n + 1)].ToString());
-                                            earlyLimits[n] = (dss.Hours * 60) + dss.Minutes;
+                                            TimeSpan slabTime = System.TimeSpan.Parse(dtshiftsLists.Rows[0]["txtEalry" + (n + 1)].ToString());
+                                            earlyLimits[n] = (slabTime.Hours * 60) + slabTime.Minutes;
                                         }
                                         for (int n = 0; n < 4; n++)
                                         {
@@ -3901,9 +3901,9 @@ namespace Zaltezo._7
                                                 int deduction = int.Parse(dtshiftsLists.Rows[0]["cboEarlyded" + (n + 1)].ToString().Trim());
                                                 if ((deduction > 0) && (!issholiday))
                                                 {
-                                                    int pp1 = 100;
-                                                    pp1 = pp1 - deduction;
-                                                    HalfDayValue = double.Parse("." + pp1.ToString());
+                                                    int presentPercent = 100;
+                                                    presentPercent = presentPercent - deduction;
+                                                    HalfDayValue = double.Parse("." + presentPercent.ToString());
                                                     AbsentValue = 1.0 - HalfDayValue;
                                                     if (HalfDayValue > 0.5)
                                                     {
@@ -3954,9 +3954,9 @@ namespace Zaltezo._7
                         {
                             HalfDayValue = 0;
                         }
-                        double k = 0;
-                        double k1 = 0;
-                        double k4 = 0;
+                        double workdayOt = 0;
+                        double weekOffOt = 0;
+                        double holidayOt = 0;
 
                         // Overtime is weighted 1.5x on working days (Ot1), 3x on week-offs (Ot2)
                         // and 3x on holidays (Ot3). 60 minutes gives 90, 180 and 180.
@@ -3964,8 +3964,8 @@ namespace Zaltezo._7
                         {
                             if (OtDuration > 0)
                             {
-                                k = (Int32)OtDuration;
-                                k = k * 1.5;
+                                workdayOt = (Int32)OtDuration;
+                                workdayOt = workdayOt * 1.5;
                             }
 
                         }
@@ -3973,8 +3973,8 @@ namespace Zaltezo._7
                         {
                             if (OtDuration > 0)
                             {
-                                k1 = (Int32)OtDuration;
-                                k1 = k1 * 3;
+                                weekOffOt = (Int32)OtDuration;
+                                weekOffOt = weekOffOt * 3;
                             }
 
                         }
@@ -3982,15 +3982,15 @@ namespace Zaltezo._7
                         {
                             if (OtDuration > 0)
                             {
-                                k4 = (Int32)OtDuration;
-                                k4 = k4 * 3;
+                                holidayOt = (Int32)OtDuration;
+                                holidayOt = holidayOt * 3;
                             }
 
                         }
 
                         // One UPDATE writes every computed figure for the day, keyed by RowId.
                         // Times already carry their quotes or the literal null.
-                        string updateQuery = "   Update Tran_Attendance Set  Ot1=" + k + ",Ot2=" + k1 + ",Ot3=" + k4 + ", LeaveCode = '" + EscapeLiteral(leaveTypeCode) + "', in_temp ='" + EscapeLiteral(intemp) + "',out_temp ='" + EscapeLiteral(outtemp) + "' , ShiftStartTime = '" + sShiftStart + "', ShiftEndTime='" + sShiftEnd + "',LunchStartTime='" + tempLunchStart + "', LunchEndTime='" + sLunchEnd + "', HoursWorked=" + HoursWorked + ",ExcLunchHours=" + ExcLunchHours + ",OtDuration=" + OtDuration + ", OsDuration=" + OtDuration + ",OtAmount=" + OtAmount + ", EarlyArrival=" + EarlyArrival1 + ",EarlyDeparture=" + EarlyDeparture + ",LateArrival=" + LateArrival1 + ", LunchEarlyDeparture=" + LunchEarlyDeparture + ", LunchLateArrival=" + LunchLateArrival + ",TotalLossHrs=" + TotalLoss + ",Status='" + EscapeLiteral(Status) + "',ShiftAttended='" + EscapeLiteral(ShiftAttended) + "',In1=" + inTime + ",In2=" + In2 + ",out1=" + Out1 + ",Out2=" + outTime + ",In1Mannual='" + In1Mannual + "',In2Mannual='" + In2Mannual + "',Out1Mannual='" + Out1Mannual + "',Out2Mannual='" + Out2Mannual + "', leaveamount=" + Leaveday + ", LeaveValue=" + Leaveday + ",PresentValue=" + HalfDayValue + ",AbsentValue=" + AbsentValue + ",Holiday_Value=" + HolidayValue + ",Wo_Value=" + WoValue + ",OutWorkDuration=" + outWorktype + ",Remark='" + remark.Replace("'", "''") + "',allpunchs='" + allpunchs + "' ,LEAVETYPE2='" + PunchIgnore + "' where RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                        string updateQuery = "   Update Tran_Attendance Set  Ot1=" + workdayOt + ",Ot2=" + weekOffOt + ",Ot3=" + holidayOt + ", LeaveCode = '" + EscapeLiteral(leaveTypeCode) + "', in_temp ='" + EscapeLiteral(intemp) + "',out_temp ='" + EscapeLiteral(outtemp) + "' , ShiftStartTime = '" + sShiftStart + "', ShiftEndTime='" + sShiftEnd + "',LunchStartTime='" + tempLunchStart + "', LunchEndTime='" + sLunchEnd + "', HoursWorked=" + HoursWorked + ",ExcLunchHours=" + ExcLunchHours + ",OtDuration=" + OtDuration + ", OsDuration=" + OtDuration + ",OtAmount=" + OtAmount + ", EarlyArrival=" + EarlyArrival1 + ",EarlyDeparture=" + EarlyDeparture + ",LateArrival=" + LateArrival1 + ", LunchEarlyDeparture=" + LunchEarlyDeparture + ", LunchLateArrival=" + LunchLateArrival + ",TotalLossHrs=" + TotalLoss + ",Status='" + EscapeLiteral(Status) + "',ShiftAttended='" + EscapeLiteral(ShiftAttended) + "',In1=" + inTime + ",In2=" + In2 + ",out1=" + Out1 + ",Out2=" + outTime + ",In1Mannual='" + In1Mannual + "',In2Mannual='" + In2Mannual + "',Out1Mannual='" + Out1Mannual + "',Out2Mannual='" + Out2Mannual + "', leaveamount=" + Leaveday + ", LeaveValue=" + Leaveday + ",PresentValue=" + HalfDayValue + ",AbsentValue=" + AbsentValue + ",Holiday_Value=" + HolidayValue + ",Wo_Value=" + WoValue + ",OutWorkDuration=" + outWorktype + ",Remark='" + remark.Replace("'", "''") + "',allpunchs='" + allpunchs + "' ,LEAVETYPE2='" + PunchIgnore + "' where RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
                         // This write goes through Database._WF_APPLICATION, while most reads above
                         // use con.
