@@ -1458,7 +1458,7 @@ namespace Zaltezo._7
                             ShiftAttended = tempShiftAttended;
                             tempShiftAttended = "";
                         }
-                        DataTable dtemployee = null;
+                        DataTable dtShiftSettings = null;
                         if (dtShift.Rows.Count > 0)
                         {
                             try
@@ -1475,7 +1475,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dtemployee = Database.ExecuteTextDataTable(con, "select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift   order by  Shiftid");
+                                    dtShiftSettings = Database.ExecuteTextDataTable(con, "select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift   order by  Shiftid");
 
                                 }
                                 catch (Exception)
@@ -1487,7 +1487,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dtemployee = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + EscapeLiteral(shiftRows[0]["shiftcode"].ToString()) + "'");
+                                    dtShiftSettings = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + EscapeLiteral(shiftRows[0]["shiftcode"].ToString()) + "'");
 
                                 }
                                 catch (Exception)
@@ -1629,7 +1629,7 @@ namespace Zaltezo._7
                             }
                         }
 
-                        DataTable st = null;
+                        DataTable dtInOut = null;
 
                         // Clears a filter string of that exact form. Filters built above use a
                         // different form, so they are kept.
@@ -1669,7 +1669,7 @@ namespace Zaltezo._7
                             // First and last punch inside the shift window become the in and out
                             // candidates. The highest remark text among those punches is carried
                             // as the day's remark.
-                            st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
+                            dtInOut = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
 
                             // Temperature readings of punches in the window, newest first.
                             dtTemps = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
@@ -1679,7 +1679,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            st = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
+                            dtInOut = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "");
                             dtTemps = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + EscapeLiteral(dtMstEmp.Rows[i]["CardNo"].ToString()) + "' and  punchdatetime between '" + eDt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + bDt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime desc");
                         }
                         if (dtTemps.Rows.Count > 0)
@@ -1756,7 +1756,7 @@ namespace Zaltezo._7
                         // punches between the first and the last one
                         try
                         {
-                            if (!(st.Rows[0]["intime"] == DBNull.Value))
+                            if (!(dtInOut.Rows[0]["intime"] == DBNull.Value))
                             {
                                 // Lists the distinct punches in the window to fill the Punch1 to
                                 // Punch16 columns and the allpunchs text.
@@ -1863,15 +1863,15 @@ namespace Zaltezo._7
                         {
                         }
 
-                        if (!(st.Rows[0]["intime"] == DBNull.Value))
+                        if (!(dtInOut.Rows[0]["intime"] == DBNull.Value))
                         {
                             issingle = true;
-                            tempInTime = DateTime.Parse(st.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                            tempInTime = DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
                             // A single punch (in equals out) has no out time and is marked "Mis
                             // Punch".
-                            if (!(DateTime.Parse(st.Rows[0]["intime"].ToString()) == DateTime.Parse(st.Rows[0]["outtime"].ToString())))
+                            if (!(DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()) == DateTime.Parse(dtInOut.Rows[0]["outtime"].ToString())))
                             {
-                                Out1 = DateTime.Parse(st.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                                Out1 = DateTime.Parse(dtInOut.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
 
                                 TimeSpan inTimeOfDay = TimeSpan.Parse(tempInTime.Substring(11, 5));
                                 TimeSpan outTimeOfDay = TimeSpan.Parse(Out1.Substring(11, 5));
@@ -1898,9 +1898,9 @@ namespace Zaltezo._7
                                     }
                                 }
 
-                                if (st.Rows[0]["remark"].ToString().Length > 0)
+                                if (dtInOut.Rows[0]["remark"].ToString().Length > 0)
                                 {
-                                    remark = st.Rows[0]["remark"].ToString();
+                                    remark = dtInOut.Rows[0]["remark"].ToString();
                                     savedRemark = remark;
                                 }
                                 else
@@ -1920,9 +1920,9 @@ namespace Zaltezo._7
                         {
                             // With Earlyignore "1", arriving before the scheduled start is
                             // recorded as arriving at the start, so early minutes are not counted.
-                            if ((earlyIgnore == "1") && !(st.Rows[0]["intime"] == DBNull.Value))
+                            if ((earlyIgnore == "1") && !(dtInOut.Rows[0]["intime"] == DBNull.Value))
                             {
-                                if (DateTime.Parse(st.Rows[0]["intime"].ToString()) < DateTime.Parse(tempSchInTime))
+                                if (DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()) < DateTime.Parse(tempSchInTime))
                                 {
                                     tempInTime = tempSchInTime;
                                 }
@@ -1979,36 +1979,36 @@ namespace Zaltezo._7
                         // overwrites the employee row, so the rules below follow the shift.
                         if (dtMstEmp.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            // dtemployee stays null if the shift lookups above failed. Reading
+                            // dtShiftSettings stays null if the shift lookups above failed. Reading
                             // .Rows then throws, which ends processing of the remaining days
                             // through the outer catch.
-                            if (dtemployee.Rows.Count > 0)
+                            if (dtShiftSettings.Rows.Count > 0)
                             {
-                                workHrCalc = dtemployee.Rows[0]["WorkHrCalc"].ToString();
+                                workHrCalc = dtShiftSettings.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
-                                    dtMstEmp.Rows[0]["lunchdeduct"] = dtemployee.Rows[0]["lunchdeduct"].ToString();
+                                    dtMstEmp.Rows[0]["lunchdeduct"] = dtShiftSettings.Rows[0]["lunchdeduct"].ToString();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                duplicatePunch = dtemployee.Rows[0]["DuplidatePunchMin"].ToString();
+                                duplicatePunch = dtShiftSettings.Rows[0]["DuplidatePunchMin"].ToString();
                             }
 
                         }
                         else
                         {
-                            if (dtemployee.Rows.Count > 0)
+                            if (dtShiftSettings.Rows.Count > 0)
                             {
-                                workHrCalc = dtemployee.Rows[0]["WorkHrCalc"].ToString();
+                                workHrCalc = dtShiftSettings.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
-                                    dtMstEmp.Rows[0]["lunchdeduct"] = dtemployee.Rows[0]["lunchdeduct"].ToString();
+                                    dtMstEmp.Rows[0]["lunchdeduct"] = dtShiftSettings.Rows[0]["lunchdeduct"].ToString();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                duplicatePunch = dtemployee.Rows[0]["DuplidatePunchMin"].ToString();
+                                duplicatePunch = dtShiftSettings.Rows[0]["DuplidatePunchMin"].ToString();
                             }
                         }
                         try
