@@ -14,23 +14,23 @@ namespace Zaltezo._7
     {
         public static void CalculateAttendanceFast(double eEmpId, DateTime mNDate, DateTime MxDate, String con, DataTable dtShift, DataTable dtcheckapi)
         {
-            DataTable dttttt = dtShift;
+            DataTable originalShifts = dtShift;
             DataTable dt;
-            DataTable dtAttB;
+            DataTable dtShiftSettings;
             TimeSpan ts;
-            DateTime suball = DateTime.Today;
+            DateTime attDate = DateTime.Today;
 
             DateTime tranedt = default(DateTime), transtdt = default(DateTime), LunchBegun = default(DateTime), LunchEnd = default(DateTime), LunchBegun2 = default(DateTime), LunchEnd2 = default(DateTime);
-            DateTime qq1;
+            DateTime parsedTime;
 
             string up_In1 = "null";
             string up_In2 = "null";
             string up_Out1 = "null";
             string up_Out2 = "null";
-            string ret2 = "null";
-            string ret3 = "null";
-            string ret = "null";
-            string ret1 = "null";
+            string schInText = "null";
+            string schOutText = "null";
+            string lunchStartText = "null";
+            string lunchEndText = "null";
 
             string mloss = "N", munderstay = "N", moverstay = "N", mlunchhrout = "N";
 
@@ -46,14 +46,14 @@ namespace Zaltezo._7
             Int64 lunch_early = 0;
             Int64 lunch_late = 0;
             Int64 loss = 0;
-            string Loss = "";
+            string earlyIgnore = "";
             double leavetype = 0;
             double mpre = 0.0;
             double mabs = 0.0;
             double holiday = 0;
             int wk_off = 0;
             int outworkmin = 0;
-            string _dupdata1 = "";
+            string shiftAttended = "";
             bool isHoliday = false;
             Int64 diffMin = 0;
             Int64 early_diff = 0;
@@ -65,22 +65,22 @@ namespace Zaltezo._7
             Int64 lunch_diff = 0;
             Int64 lunch_plan = 0;
             string leave_Code = "";
-            string _new = "";
-            string _new1 = "";
-            string _dupdata = "";
-            string ShftFrom = "";
-            string n = "";
-            string xquery = "";
+            string timeText = "";
+            string dateTimeText = "";
+            string remark = "";
+            string afterPrevOutFilter = "";
+            string allPunches = "";
+            string updateBatch = "";
 
-            suball = mNDate;
-            string iii = "";
-            string jjj = "";
-            string kkk = "";
-            string lll = "";
+            attDate = mNDate;
+            string sShiftStart = "";
+            string sShiftEnd = "";
+            string sLunchStart = "";
+            string sLunchEnd = "";
             string in1_temp = "";
             string out2_temp = "";
 
-            DataRow[] _dataRow = null;
+            DataRow[] shiftRows = null;
 
             query = "select b.LateArrival,b.EarlyDept,b.Showforlate , a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,s1.WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,'' as HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
             try
@@ -117,12 +117,12 @@ namespace Zaltezo._7
                         up_In2 = "null";
                         up_Out1 = "null";
                         up_Out2 = "null";
-                        ret2 = "null";
-                        Loss = "";
+                        schInText = "null";
+                        earlyIgnore = "";
                         string _m1 = "";
                         string pyq = "";
-                        ret3 = "null";
-                        ret = "null";
+                        schOutText = "null";
+                        lunchStartText = "null";
                         mloss = "N";
                         munderstay = "N";
                         moverstay = "N";
@@ -134,7 +134,7 @@ namespace Zaltezo._7
                         ot_amt = 0.0;
                         early_arr = 0;
                         early_dept = 0;
-                        n = "";
+                        allPunches = "";
                         leave_Code = "";
                         late_arr = 0;
                         lunch_early = 0;
@@ -156,29 +156,29 @@ namespace Zaltezo._7
                         lunch_diff = 0;
                         lunch_plan = 0;
                         hWrk = 0;
-                        _new = "";
-                        _new1 = "";
-                        _dupdata = "";
+                        timeText = "";
+                        dateTimeText = "";
+                        remark = "";
 
                         if (ds.Tables["Tran"].Rows.Count > 0)
                         {
-                            _dupdata1 = ds.Tables["Tran"].Rows[I]["ShiftAttended"].ToString();
+                            shiftAttended = ds.Tables["Tran"].Rows[I]["ShiftAttended"].ToString();
                             if (!(ds.Tables["Tran"].Rows[I]["ShiftAttended"] == DBNull.Value))
                             {
                                 if (ds.Tables["Tran"].Rows[I]["ShiftAttended"].ToString().Trim().Equals(""))
                                 {
-                                    _dupdata1 = ds.Tables["Tran"].Rows[I]["Shift"].ToString();
+                                    shiftAttended = ds.Tables["Tran"].Rows[I]["Shift"].ToString();
                                 }
                             }
-                            _dupdata1 = _dupdata1.Trim();
+                            shiftAttended = shiftAttended.Trim();
                         }
-                        suball = DateTime.Parse(ds.Tables["Tran"].Rows[I]["DateOffice"].ToString());
-                        if (_dupdata1 == "OFF" || _dupdata1 == "IGN" || _dupdata1 == "WO")
+                        attDate = DateTime.Parse(ds.Tables["Tran"].Rows[I]["DateOffice"].ToString());
+                        if (shiftAttended == "OFF" || shiftAttended == "IGN" || shiftAttended == "WO")
                         {
                             if (dtShift.Rows.Count > 0)
                             {
                                 int pockk1 = 0;
-                                DataTable mstdt = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + suball.ToString("yyyyMMdd") + "'  " + ShftFrom + "   order by  punchdatetime  ");
+                                DataTable mstdt = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + attDate.ToString("yyyyMMdd") + "'  " + afterPrevOutFilter + "   order by  punchdatetime  ");
                                 if (mstdt.Rows.Count > 0)
                                 {
                                     ts = TimeSpan.Parse(mstdt.Rows[0]["intime"].ToString());
@@ -195,7 +195,7 @@ namespace Zaltezo._7
                                 int intindex = Array.IndexOf(indexs, closest);
                                 string yyy1 = OShift.Rows[intindex]["ShiftCode"].ToString();
                                 dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyy1.Trim() + "'");
-                                _dataRow = dtShift.Select("Shiftcode='" + yyy1.Trim() + "'");
+                                shiftRows = dtShift.Select("Shiftcode='" + yyy1.Trim() + "'");
                             }
                         }
                         else
@@ -204,9 +204,9 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dtShift = dttttt;
-                                    _dataRow = dtShift.Select("Shiftcode='" + _dupdata1 + "'");
-                                    _dupdata1 = _dataRow[0]["Shiftcode"].ToString();
+                                    dtShift = originalShifts;
+                                    shiftRows = dtShift.Select("Shiftcode='" + shiftAttended + "'");
+                                    shiftAttended = shiftRows[0]["Shiftcode"].ToString();
                                 }
                                 catch (Exception)
                                 {
@@ -216,7 +216,7 @@ namespace Zaltezo._7
 
                         int closest1 = 0;
 
-                        DateTime dateeofffff = suball;
+                        DateTime dateeofffff = attDate;
                         dateeofffff = dateeofffff.AddDays(-1);
                         string edot = "";
                         try
@@ -229,8 +229,8 @@ namespace Zaltezo._7
                                 {
                                     DateTime t2 = DateTime.Parse(edot);
                                     string dddffffffe = t2.ToString("MMM dd yyyy HH:mm:59");
-                                    ShftFrom = "and  punchdatetime > '" + dddffffffe + "'";
-                                    edot = ShftFrom;
+                                    afterPrevOutFilter = "and  punchdatetime > '" + dddffffffe + "'";
+                                    edot = afterPrevOutFilter;
                                 }
                             }
                         }
@@ -240,7 +240,7 @@ namespace Zaltezo._7
 
                         if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            DataTable dttp = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + suball.ToString("yyyyMMdd") + "'  " + ShftFrom + "    order by  punchdatetime ");
+                            DataTable dttp = Database.ExecuteTextDataTable(con, "select convert(char(10), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + attDate.ToString("yyyyMMdd") + "'  " + afterPrevOutFilter + "    order by  punchdatetime ");
                             if (dttp.Rows.Count > 0)
                             {
                                 ts = TimeSpan.Parse(dttp.Rows[0]["intime"].ToString());
@@ -259,14 +259,14 @@ namespace Zaltezo._7
 
                             try
                             {
-                                if (_dupdata1.Trim() == "OFF")
+                                if (shiftAttended.Trim() == "OFF")
                                 {
                                     int processes1 = ClosestTo(indexs, closest1);
                                     int intindex = Array.IndexOf(indexs, processes1);
                                     string yyyy = OShift.Rows[intindex]["ShiftCode"].ToString();
 
                                     dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyyy.Trim() + "'");
-                                    _dataRow = dtShift.Select("Shiftcode='" + yyyy + "'");
+                                    shiftRows = dtShift.Select("Shiftcode='" + yyyy + "'");
                                 }
                                 else
                                 {
@@ -278,13 +278,13 @@ namespace Zaltezo._7
                                         string yyyy = OShift.Rows[intindex]["ShiftCode"].ToString();
 
                                         dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyyy + "'");
-                                        _dupdata1 = yyyy.Trim();
-                                        _dataRow = dtShift.Select("Shiftcode='" + yyyy + "'");
+                                        shiftAttended = yyyy.Trim();
+                                        shiftRows = dtShift.Select("Shiftcode='" + yyyy + "'");
                                     }
                                     catch (Exception)
                                     {
-                                        dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + _dupdata1 + "'");
-                                        _dataRow = dtShift.Select("Shiftcode='" + _dupdata1 + "'");
+                                        dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + shiftAttended + "'");
+                                        shiftRows = dtShift.Select("Shiftcode='" + shiftAttended + "'");
                                     }
                                 }
                             }
@@ -293,21 +293,21 @@ namespace Zaltezo._7
                             }
                         }
 
-                        dtAttB = null;
+                        dtShiftSettings = null;
                         if (dtShift.Rows.Count > 0)
                         {
                             try
                             {
-                                Loss = _dataRow[0]["Earlyignore"].ToString();
+                                earlyIgnore = shiftRows[0]["Earlyignore"].ToString();
                             }
                             catch (Exception)
                             {
                             }
-                            if (_dataRow[0]["shiftcode"].ToString() == "OFF")
+                            if (shiftRows[0]["shiftcode"].ToString() == "OFF")
                             {
                                 try
                                 {
-                                    dtAttB = Database.ExecuteTextDataTable(con, "select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift   order by  Shiftid");
+                                    dtShiftSettings = Database.ExecuteTextDataTable(con, "select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift   order by  Shiftid");
                                 }
                                 catch (Exception)
                                 {
@@ -317,109 +317,109 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dtAttB = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + _dataRow[0]["shiftcode"].ToString() + "'");
+                                    dtShiftSettings = Database.ExecuteTextDataTable(con, "select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + shiftRows[0]["shiftcode"].ToString() + "'");
                                 }
                                 catch (Exception)
                                 {
                                 }
                             }
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["StartTime"].ToString());
-                            qq1 = suball.Date;
-                            _new1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            transtdt = DateTime.Parse(_new1);
-                            ret2 = _new1;
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxEarlyComming"].ToString());
-                            transtdt = transtdt.AddHours(-(Double.Parse(_new.ToString().Trim().Substring(0, 2))));
-                            transtdt = transtdt.AddMinutes(-(Double.Parse(_new.ToString().Trim().Substring(3, 2))));
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["EndTime"].ToString());
-                            qq1 = suball.Date;
-                            _new1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            tranedt = DateTime.Parse(_new1);
-                            if (decimal.Parse(_dataRow[0]["EndTime"].ToString()) < decimal.Parse(_dataRow[0]["StartTime"].ToString()))
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["StartTime"].ToString());
+                            parsedTime = attDate.Date;
+                            dateTimeText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            transtdt = DateTime.Parse(dateTimeText);
+                            schInText = dateTimeText;
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming"].ToString());
+                            transtdt = transtdt.AddHours(-(Double.Parse(timeText.ToString().Trim().Substring(0, 2))));
+                            transtdt = transtdt.AddMinutes(-(Double.Parse(timeText.ToString().Trim().Substring(3, 2))));
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["EndTime"].ToString());
+                            parsedTime = attDate.Date;
+                            dateTimeText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            tranedt = DateTime.Parse(dateTimeText);
+                            if (decimal.Parse(shiftRows[0]["EndTime"].ToString()) < decimal.Parse(shiftRows[0]["StartTime"].ToString()))
                             {
                                 tranedt = tranedt.AddDays(1);
                             }
-                            ret3 = tranedt.ToString("yyyy-MM-dd HH:mm:ss");
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxLateGoing"].ToString());
-                            tranedt = tranedt.AddHours(Double.Parse(_new.ToString().Trim().Substring(0, 2)));
-                            tranedt = tranedt.AddMinutes(Double.Parse(_new.ToString().Trim().Substring(3, 2)));
+                            schOutText = tranedt.ToString("yyyy-MM-dd HH:mm:ss");
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing"].ToString());
+                            tranedt = tranedt.AddHours(Double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            tranedt = tranedt.AddMinutes(Double.Parse(timeText.ToString().Trim().Substring(3, 2)));
                             if (tranedt < transtdt)
                             {
                                 tranedt = tranedt.AddDays(1);
                             }
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString());
-                            qq1 = suball.Date;
-                            ret = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString());
-                            qq1 = suball.Date;
-                            ret1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            if (decimal.Parse(_dataRow[0]["Break1End"].ToString()) < decimal.Parse(_dataRow[0]["Break1Begun"].ToString()))
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString());
+                            parsedTime = attDate.Date;
+                            lunchStartText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString());
+                            parsedTime = attDate.Date;
+                            lunchEndText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            if (decimal.Parse(shiftRows[0]["Break1End"].ToString()) < decimal.Parse(shiftRows[0]["Break1Begun"].ToString()))
                             {
-                                qq1 = DateTime.Parse(ret1);
-                                qq1 = qq1.AddDays(1);
-                                ret1 = qq1.ToString("yyyy-MM-dd HH:mm:ss");
+                                parsedTime = DateTime.Parse(lunchEndText);
+                                parsedTime = parsedTime.AddDays(1);
+                                lunchEndText = parsedTime.ToString("yyyy-MM-dd HH:mm:ss");
                             }
 
-                            lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret), DateTime.Parse(ret1), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            lunch_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(lunchStartText), DateTime.Parse(lunchEndText), FirstDayOfWeek.System, FirstWeekOfYear.System);
                             lunch_plan = lunch_diff;
-                            lunch_min = TelreVo.CommonFunctions.GetTotMin(_dataRow[0]["Break1Duration"].ToString().Trim());
-                            lunch_min += TelreVo.CommonFunctions.GetTotMin(_dataRow[0]["Break2Duration"].ToString().Trim());
+                            lunch_min = TelreVo.CommonFunctions.GetTotMin(shiftRows[0]["Break1Duration"].ToString().Trim());
+                            lunch_min += TelreVo.CommonFunctions.GetTotMin(shiftRows[0]["Break2Duration"].ToString().Trim());
 
-                            diffMin = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2), DateTime.Parse(ret3), FirstDayOfWeek.System, FirstWeekOfYear.System);
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString());
-                            qq1 = suball.Date;
-                            ret = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            LunchBegun = DateTime.Parse(ret);
+                            diffMin = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schInText), DateTime.Parse(schOutText), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString());
+                            parsedTime = attDate.Date;
+                            lunchStartText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            LunchBegun = DateTime.Parse(lunchStartText);
                             try
                             {
-                                _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception)
                             {
-                                _new = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            LunchBegun = LunchBegun.AddHours(-(Double.Parse(_new.ToString().Trim().Substring(0, 2))));
-                            LunchBegun = LunchBegun.AddMinutes(-(Double.Parse(_new.ToString().Trim().Substring(3, 2))));
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString());
-                            qq1 = suball.Date;
-                            ret1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            LunchEnd = DateTime.Parse(ret1);
+                            LunchBegun = LunchBegun.AddHours(-(Double.Parse(timeText.ToString().Trim().Substring(0, 2))));
+                            LunchBegun = LunchBegun.AddMinutes(-(Double.Parse(timeText.ToString().Trim().Substring(3, 2))));
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString());
+                            parsedTime = attDate.Date;
+                            lunchEndText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            LunchEnd = DateTime.Parse(lunchEndText);
                             try
                             {
-                                _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception)
                             {
-                                _new = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            LunchEnd = LunchEnd.AddHours(Double.Parse(_new.ToString().Trim().Substring(0, 2)));
-                            LunchEnd = LunchEnd.AddMinutes(Double.Parse(_new.ToString().Trim().Substring(3, 2)));
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2Begun"].ToString());
-                            qq1 = suball.Date;
-                            ret = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            LunchBegun2 = DateTime.Parse(ret);
+                            LunchEnd = LunchEnd.AddHours(Double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            LunchEnd = LunchEnd.AddMinutes(Double.Parse(timeText.ToString().Trim().Substring(3, 2)));
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString());
+                            parsedTime = attDate.Date;
+                            lunchStartText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            LunchBegun2 = DateTime.Parse(lunchStartText);
                             try
                             {
-                                _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception)
                             {
-                                _new = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            ret = LunchBegun.ToString(Database.dateformatwithtime);
-                            ret1 = LunchEnd.ToString(Database.dateformatwithtime);
-                            LunchBegun2 = LunchBegun2.AddHours(-(Double.Parse(_new.ToString().Trim().Substring(0, 2))));
-                            LunchBegun2 = LunchBegun2.AddMinutes(-(Double.Parse(_new.ToString().Trim().Substring(3, 2))));
-                            _new = TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2End"].ToString());
-                            qq1 = suball.Date;
-                            ret1 = qq1.ToString("yyyy-MM-dd") + " " + _new.ToString();
-                            LunchEnd2 = DateTime.Parse(ret1);
+                            lunchStartText = LunchBegun.ToString(Database.dateformatwithtime);
+                            lunchEndText = LunchEnd.ToString(Database.dateformatwithtime);
+                            LunchBegun2 = LunchBegun2.AddHours(-(Double.Parse(timeText.ToString().Trim().Substring(0, 2))));
+                            LunchBegun2 = LunchBegun2.AddMinutes(-(Double.Parse(timeText.ToString().Trim().Substring(3, 2))));
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString());
+                            parsedTime = attDate.Date;
+                            lunchEndText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
+                            LunchEnd2 = DateTime.Parse(lunchEndText);
                         }
 
                         DataTable dtIn = null;
-                        if (ShftFrom == "and  dbo.FORMAT1(punchdatetime,'MM/dd/yyyy HH:mm')> '01/01/1900 00:00:00'")
+                        if (afterPrevOutFilter == "and  dbo.FORMAT1(punchdatetime,'MM/dd/yyyy HH:mm')> '01/01/1900 00:00:00'")
                         {
-                            ShftFrom = "";
+                            afterPrevOutFilter = "";
                         }
                         try
                         {
@@ -428,9 +428,9 @@ namespace Zaltezo._7
                                 edot = ds.Tables["Tran"].Rows[I - 1]["Out2"].ToString();
                                 if (edot.Length > 5)
                                 {
-                                    qq1 = DateTime.Parse(edot);
-                                    string ddddeee = qq1.ToString("MMM dd yyyy HH:mm:59");
-                                    ShftFrom = "and  punchdatetime > '" + ddddeee + "'";
+                                    parsedTime = DateTime.Parse(edot);
+                                    string ddddeee = parsedTime.ToString("MMM dd yyyy HH:mm:59");
+                                    afterPrevOutFilter = "and  punchdatetime > '" + ddddeee + "'";
                                 }
                             }
                         }
@@ -442,7 +442,7 @@ namespace Zaltezo._7
                         DataTable dttt = null;
                         if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + "  and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where   in_Out1 in('In','In/Out') )");
+                            dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where   in_Out1 in('In','In/Out') )");
                             if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
                                 outFrom = "and  punchdatetime>  '" +
@@ -454,7 +454,7 @@ namespace Zaltezo._7
                         }
                         else
                         {
-                            dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + "   and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('In','In/Out'))");
+                            dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "   and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('In','In/Out'))");
 
                             if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
@@ -463,7 +463,7 @@ namespace Zaltezo._7
                             }
 
                             dttt = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'      and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
-                            ddddt = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + "  and len(temp)>0 order by punchdatetime  ");
+                            ddddt = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime  ");
                         }
 
                         if (dtIn.Rows[0]["intime"] != DBNull.Value && dttt.Rows[0]["outtime"] != DBNull.Value)
@@ -532,19 +532,19 @@ namespace Zaltezo._7
                             }
                         }
 
-                        n = "";
+                        allPunches = "";
                         try
                         {
                             if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
-                                DataTable fg = Database.ExecuteTextDataTable(con, "select  Distinct  dbo.FORMAT1(punchdatetime,'HH:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + ShftFrom + " order by  dbo.FORMAT1(punchdatetime,'HH:mm')");
+                                DataTable fg = Database.ExecuteTextDataTable(con, "select  Distinct  dbo.FORMAT1(punchdatetime,'HH:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + " order by  dbo.FORMAT1(punchdatetime,'HH:mm')");
                                 String dd2 = "";
                                 if (fg.Rows.Count > 0)
                                 {
                                     dd2 = "Update Tran_Attendance Set ";
                                     for (int dd = 0; !(dd > (fg.Rows.Count - 1)); dd += 1)
                                     {
-                                        n = n + fg.Rows[dd]["punchdatetime1"].ToString() + " ";
+                                        allPunches = allPunches + fg.Rows[dd]["punchdatetime1"].ToString() + " ";
                                         if (fg.Rows.Count > 16)
                                         {
                                             if (dd < 15)
@@ -597,49 +597,49 @@ namespace Zaltezo._7
                                     if (!(min3 - min1 > dao))
                                     {
                                         up_Out1 = "null";
-                                        _dupdata = "Mis Punch";
+                                        remark = "Mis Punch";
                                     }
                                 }
                             }
                             else
                             {
                                 up_Out1 = "null";
-                                _dupdata = "Mis Punch";
+                                remark = "Mis Punch";
                             }
                         }
 
                         try
                         {
-                            if (Loss == "1" && dtIn.Rows[0]["intime"] != DBNull.Value)
+                            if (earlyIgnore == "1" && dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
-                                if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) < DateTime.Parse(ret2))
+                                if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) < DateTime.Parse(schInText))
                                 {
-                                    up_In1 = ret2 + ":00";
+                                    up_In1 = schInText + ":00";
                                 }
                             }
                         }
                         catch (Exception)
                         {
                         }
-                        Loss = "";
+                        earlyIgnore = "";
 
                         if (dt.Rows[0]["Requiredpunch"].ToString().Trim().Equals("0") || dt.Rows[0]["Requiredpunch"].ToString().Trim().Equals("1"))
                         {
                             if (up_In1 == "null")
                             {
-                                up_In1 = ret2;
-                                up_Out2 = ret3;
+                                up_In1 = schInText;
+                                up_Out2 = schOutText;
                             }
                             if (up_In1 != "null" && up_Out2 == "null")
                             {
-                                if (DateTime.Parse(up_In1) > DateTime.Parse(ret3))
+                                if (DateTime.Parse(up_In1) > DateTime.Parse(schOutText))
                                 {
                                     up_Out2 = up_In1;
-                                    up_In1 = ret2;
+                                    up_In1 = schInText;
                                 }
                                 else
                                 {
-                                    up_Out2 = ret3;
+                                    up_Out2 = schOutText;
                                 }
                             }
                         }
@@ -658,32 +658,32 @@ namespace Zaltezo._7
                         string dupPunchMin = "";
                         if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            if (dtAttB.Rows.Count > 0)
+                            if (dtShiftSettings.Rows.Count > 0)
                             {
-                                workhrcalc = dtAttB.Rows[0]["WorkHrCalc"].ToString();
+                                workhrcalc = dtShiftSettings.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
-                                    dt.Rows[0]["lunchdeduct"] = dtAttB.Rows[0]["lunchdeduct"].ToString();
+                                    dt.Rows[0]["lunchdeduct"] = dtShiftSettings.Rows[0]["lunchdeduct"].ToString();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                dupPunchMin = dtAttB.Rows[0]["DuplidatePunchMin"].ToString();
+                                dupPunchMin = dtShiftSettings.Rows[0]["DuplidatePunchMin"].ToString();
                             }
                         }
                         else
                         {
-                            if (dtAttB.Rows.Count > 0)
+                            if (dtShiftSettings.Rows.Count > 0)
                             {
-                                workhrcalc = dtAttB.Rows[0]["WorkHrCalc"].ToString();
+                                workhrcalc = dtShiftSettings.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
-                                    dt.Rows[0]["lunchdeduct"] = dtAttB.Rows[0]["lunchdeduct"].ToString();
+                                    dt.Rows[0]["lunchdeduct"] = dtShiftSettings.Rows[0]["lunchdeduct"].ToString();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                dupPunchMin = dtAttB.Rows[0]["DuplidatePunchMin"].ToString();
+                                dupPunchMin = dtShiftSettings.Rows[0]["DuplidatePunchMin"].ToString();
                             }
                         }
 
@@ -691,25 +691,25 @@ namespace Zaltezo._7
                         {
                             if (dt.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
                             {
-                                qq1 = DateTime.Parse(_dataRow[0]["Break1Begun"].ToString().Replace(".", ":"));
-                                TimeSpan b1Begin = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
-                                qq1 = DateTime.Parse(_dataRow[0]["Break1End"].ToString().Replace(".", ":"));
-                                TimeSpan b1End = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":"));
+                                TimeSpan b1Begin = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":"));
+                                TimeSpan b1End = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                 lunchBeginMin = b1Begin.Hours * 60 + b1Begin.Minutes;
                                 lunchEndMin = b1End.Hours * 60 + b1End.Minutes;
                                 lunchMinutes = lunchEndMin - lunchBeginMin;
                                 try
                                 {
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + _dataRow[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + _dataRow[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + _dataRow[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + _dataRow[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                                 catch
                                 {
@@ -723,25 +723,25 @@ namespace Zaltezo._7
                         {
                             if (dt.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
                             {
-                                qq1 = DateTime.Parse(_dataRow[0]["Break1Begun"].ToString().Replace(".", ":"));
-                                TimeSpan b1Begin = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
-                                qq1 = DateTime.Parse(_dataRow[0]["Break1End"].ToString().Replace(".", ":"));
-                                TimeSpan b1End = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":"));
+                                TimeSpan b1Begin = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":"));
+                                TimeSpan b1End = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                 lunchBeginMin = b1Begin.Hours * 60 + b1Begin.Minutes;
                                 lunchEndMin = b1End.Hours * 60 + b1End.Minutes;
                                 lunchMinutes = lunchEndMin - lunchBeginMin;
                                 try
                                 {
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + _dataRow[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + _dataRow[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "',Break1in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "',Break1Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                                 catch
                                 {
                                 }
                                 try
                                 {
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + _dataRow[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + _dataRow[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + suball.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                                 catch
                                 {
@@ -775,10 +775,10 @@ namespace Zaltezo._7
                                             {
                                                 dupText = "00:01";
                                             }
-                                            qq1 = DateTime.Parse(dtPunch.Rows[k]["punchdatetime"].ToString());
-                                            TimeSpan p1 = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
-                                            qq1 = DateTime.Parse(dtPunch.Rows[k + 1]["punchdatetime"].ToString());
-                                            TimeSpan p2 = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dtPunch.Rows[k]["punchdatetime"].ToString());
+                                            TimeSpan p1 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dtPunch.Rows[k + 1]["punchdatetime"].ToString());
+                                            TimeSpan p2 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                             TimeSpan dup = TimeSpan.Parse(dupText);
                                             int dupMin = dup.Hours * 60 + dup.Minutes;
                                             int m1 = p1.Hours * 60 + p1.Minutes;
@@ -798,10 +798,10 @@ namespace Zaltezo._7
                                     for (int p = 0; p < dtPunch.Rows.Count - 1; p += 2)
                                     {
                                         string dupText = dupPunchMin.ToString().Replace(".", ":");
-                                        qq1 = DateTime.Parse(dtPunch.Rows[p]["punchdatetime"].ToString());
-                                        TimeSpan first = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
-                                        qq1 = DateTime.Parse(dtPunch.Rows[p + 1]["punchdatetime"].ToString());
-                                        TimeSpan second = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                        parsedTime = DateTime.Parse(dtPunch.Rows[p]["punchdatetime"].ToString());
+                                        TimeSpan first = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                        parsedTime = DateTime.Parse(dtPunch.Rows[p + 1]["punchdatetime"].ToString());
+                                        TimeSpan second = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                         TimeSpan dup = TimeSpan.Parse(dupText);
                                         int dupMin = dup.Hours * 60 + dup.Minutes;
                                         int firstMin = first.Hours * 60 + first.Minutes;
@@ -833,8 +833,8 @@ namespace Zaltezo._7
                                 }
                                 if (dtPunch.Rows.Count == 1)
                                 {
-                                    qq1 = DateTime.Parse(dtPunch.Rows[0]["punchdatetime"].ToString());
-                                    Database.ExecuteTextDataTable(con, "Update Tran_Attendance Set Punch1='" + qq1.ToString(_d1) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    parsedTime = DateTime.Parse(dtPunch.Rows[0]["punchdatetime"].ToString());
+                                    Database.ExecuteTextDataTable(con, "Update Tran_Attendance Set Punch1='" + parsedTime.ToString(_d1) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                             }
                             hWrk = punchMin;
@@ -852,27 +852,27 @@ namespace Zaltezo._7
                                     string lunchOut = "";
                                     if (dt.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dt.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workhrcalc == "3")
                                     {
-                                        dtLunch = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   cast(dbo.format1(punchdatetime,'" + _d1 + "') as datetime) Between   cast('" + LunchBegun.ToString(_d1) + "' as datetime) and  cast('" + LunchEnd.ToString(_d1) + "' as datetime)  " + ShftFrom);
+                                        dtLunch = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   cast(dbo.format1(punchdatetime,'" + _d1 + "') as datetime) Between   cast('" + LunchBegun.ToString(_d1) + "' as datetime) and  cast('" + LunchEnd.ToString(_d1) + "' as datetime)  " + afterPrevOutFilter);
                                     }
                                     if (dtLunch.Rows[0]["intime"] != DBNull.Value)
                                     {
-                                        qq1 = DateTime.Parse(dtLunch.Rows[0]["intime"].ToString());
-                                        TimeSpan lin = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
-                                        qq1 = DateTime.Parse(dtLunch.Rows[0]["outtime"].ToString());
-                                        TimeSpan lout = TimeSpan.Parse(qq1.ToString("HH:mm:ss"));
+                                        parsedTime = DateTime.Parse(dtLunch.Rows[0]["intime"].ToString());
+                                        TimeSpan lin = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                        parsedTime = DateTime.Parse(dtLunch.Rows[0]["outtime"].ToString());
+                                        TimeSpan lout = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                         lunchIn = dtLunch.Rows[0]["intime"].ToString();
                                         lunchOut = dtLunch.Rows[0]["outtime"].ToString();
                                         if (lunchIn.Trim() == lunchOut.Trim())
                                         {
-                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + lunchIn + "',Break1in='" + suball.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + lunchIn + "',Break1in='" + attDate.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                         }
                                         else
                                         {
                                             int inMin = lin.Hours * 60 + lin.Minutes;
                                             int outMin = lout.Hours * 60 + lout.Minutes;
                                             lunchMinutes = outMin - inMin;
-                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + lunchIn + "',Break1in='" + suball.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + lunchOut + "',Break1Out='" + suball.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(_dataRow[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftin='" + lunchIn + "',Break1in='" + attDate.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString()) + "' ,mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                            Database.ExecuteText(con, "Update Tran_Attendance Set Break1Shiftout='" + lunchOut + "',Break1Out='" + attDate.Date.ToString(_d) + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString()) + "' , mGatePass='" + lunchMinutes + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                         }
                                     }
                                 }
@@ -912,8 +912,8 @@ namespace Zaltezo._7
                             }
                             else
                             {
-                                TimeSpan breakStart = TimeSpan.Parse(ret.Substring(11, 5));
-                                TimeSpan breakEnd = TimeSpan.Parse(ret1.Substring(11, 5));
+                                TimeSpan breakStart = TimeSpan.Parse(lunchStartText.Substring(11, 5));
+                                TimeSpan breakEnd = TimeSpan.Parse(lunchEndText.Substring(11, 5));
                                 ts = breakEnd.Subtract(breakStart);
                                 breakMin = ts.Hours * 60 + ts.Minutes;
                                 if (hWrk > breakMin)
@@ -939,7 +939,7 @@ namespace Zaltezo._7
                             }
                         }
 
-                        if (_dupdata1 == "OFF")
+                        if (shiftAttended == "OFF")
                         {
                             wk_off = 1;
                             Status = "WO";
@@ -972,12 +972,12 @@ namespace Zaltezo._7
                                 mabs = 0;
                                 long late_arrhalf = 0;
                                 long earlyarrhalf = 0;
-                                if (_dupdata1 != "IGN" || _dupdata1 != "OFF")
+                                if (shiftAttended != "IGN" || shiftAttended != "OFF")
                                 {
-                                    late_arrhalf = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    late_arrhalf = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(schInText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     try
                                     {
-                                        earlyarrhalf = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(ret3), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                        earlyarrhalf = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(schOutText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     }
                                     catch
                                     {
@@ -999,11 +999,11 @@ namespace Zaltezo._7
 
                             if (up_Out2 != "null" && up_In1 != "null")
                             {
-                                long m = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long m = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(schInText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 long erl = 0;
                                 try
                                 {
-                                    erl = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(ret3), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    erl = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(schOutText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 }
                                 catch
                                 {
@@ -1062,25 +1062,25 @@ namespace Zaltezo._7
                                 catch (Exception)
                                 {
                                 }
-                                if (hWrk >= presentMin && _dupdata1 != "OFF")
+                                if (hWrk >= presentMin && shiftAttended != "OFF")
                                 {
                                     Status = "P";
                                     mpre = 1;
                                     mabs = 0;
                                 }
-                                if (hWrk <= presentMin && presentMin >= halfDayMin && halfDayMin >= 0 && _dupdata1 != "OFF")
+                                if (hWrk <= presentMin && presentMin >= halfDayMin && halfDayMin >= 0 && shiftAttended != "OFF")
                                 {
                                     Status = "P/2";
                                     mpre = 0.5;
                                     mabs = 0.5;
                                 }
-                                if (hWrk < halfDayMin && _dupdata1 != "OFF")
+                                if (hWrk < halfDayMin && shiftAttended != "OFF")
                                 {
                                     Status = "A";
                                     mpre = 0;
                                     mabs = 1;
                                 }
-                                if (hWrk < halfAbsentMin && _dupdata1 != "OFF")
+                                if (hWrk < halfAbsentMin && shiftAttended != "OFF")
                                 {
                                     Status = "A";
                                     mpre = 0;
@@ -1088,7 +1088,7 @@ namespace Zaltezo._7
                                 }
                                 if (Status == "A")
                                 {
-                                    _dupdata = "";
+                                    remark = "";
                                 }
                             }
                             catch (Exception)
@@ -1102,28 +1102,28 @@ namespace Zaltezo._7
                                     mpre = 0;
                                     mabs = 1;
                                     Status = "A";
-                                    _dupdata = "Due to Single Punch";
+                                    remark = "Due to Single Punch";
                                 }
                                 else if (dt.Rows[0]["absentonsinglePunch"].ToString() == "2")
                                 {
                                     mpre = 0.5;
                                     mabs = 0.5;
                                     Status = "P/2";
-                                    _dupdata = "Due to Single Punch";
+                                    remark = "Due to Single Punch";
                                 }
                                 else
                                 {
                                     early_arr = 0;
                                     Status = "P";
-                                    _dupdata = "MIS";
+                                    remark = "MIS";
                                     mpre = 1;
                                     mabs = 0;
                                 }
                                 long late_arrsingle = 0;
 
-                                if (_dupdata1 != "IGN")
+                                if (shiftAttended != "IGN")
                                 {
-                                    late_arrsingle = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    late_arrsingle = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(schInText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     if (late_arrsingle > 0)
                                     {
                                         early_arr = late_arrsingle;
@@ -1147,18 +1147,18 @@ namespace Zaltezo._7
                                         }
                                     }
                                 }
-                                if (_dupdata1 != "IGN")
+                                if (shiftAttended != "IGN")
                                 {
                                     if (hWrk >= TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["PresentDuration"].ToString()))
                                     {
-                                        if (up_In2 != "null" && up_Out1 != "null" && ret != "null")
+                                        if (up_In2 != "null" && up_Out1 != "null" && lunchStartText != "null")
                                         {
-                                            lunch_early_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(ret), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            lunch_early_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out1), DateTime.Parse(lunchStartText), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             if (lunch_early_diff > 0)
                                             {
                                                 lunch_early = lunch_early_diff;
                                             }
-                                            lunch_late_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret1), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            lunch_late_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(lunchEndText), DateTime.Parse(up_In2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             if (lunch_late_diff > 0)
                                             {
                                                 lunch_late = lunch_late_diff;
@@ -1168,7 +1168,7 @@ namespace Zaltezo._7
                                                 exc_lunch = lunch_diff - lunch_plan;
                                             }
                                         }
-                                        late_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(ret2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        late_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(schInText), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         if (late_diff > 0)
                                         {
                                             early_arr = late_diff;
@@ -1177,17 +1177,17 @@ namespace Zaltezo._7
                                         {
                                             late_arr = Math.Abs(late_diff);
                                         }
-                                        early_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret3), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        early_diff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schOutText), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         if (early_diff < 0 && Math.Abs(early_diff) > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["EarlyHour"].ToString()))
                                         {
                                             early_dept = Math.Abs(early_diff);
                                         }
                                         Status = "P";
                                         mpre = 1;
-                                        final_diff1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2), DateTime.Parse(ret3), FirstDayOfWeek.System, FirstWeekOfYear.System) - hWrk;
-                                        if (ret != "null")
+                                        final_diff1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schInText), DateTime.Parse(schOutText), FirstDayOfWeek.System, FirstWeekOfYear.System) - hWrk;
+                                        if (lunchStartText != "null")
                                         {
-                                            final_diff1 = final_diff1 - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret), DateTime.Parse(ret1), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            final_diff1 = final_diff1 - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(lunchStartText), DateTime.Parse(lunchEndText), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         }
                                         if (final_diff1 > 0)
                                         {
@@ -1204,7 +1204,7 @@ namespace Zaltezo._7
                                         {
                                             if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
                                             {
-                                                ot = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret3), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                                ot = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schOutText), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             }
                                             else if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("2"))
                                             {
@@ -1216,7 +1216,7 @@ namespace Zaltezo._7
                                             }
                                             else if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("3"))
                                             {
-                                                ot = early_arr + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret3), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System) - exc_lunch;
+                                                ot = early_arr + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schOutText), DateTime.Parse(up_Out2), FirstDayOfWeek.System, FirstWeekOfYear.System) - exc_lunch;
                                             }
                                             if (ot < 0)
                                             {
@@ -1229,31 +1229,31 @@ namespace Zaltezo._7
                             }
                         }
 
-                        iii = "";
-                        jjj = "";
-                        kkk = "";
-                        lll = "";
-                        if (_dupdata1.Trim() != "OFF")
+                        sShiftStart = "";
+                        sShiftEnd = "";
+                        sLunchStart = "";
+                        sLunchEnd = "";
+                        if (shiftAttended.Trim() != "OFF")
                         {
-                            qq1 = DateTime.Parse(ret2);
-                            iii = qq1.ToString(_d2);
-                            qq1 = DateTime.Parse(ret3);
-                            jjj = qq1.ToString(_d2);
-                            qq1 = DateTime.Parse(ret);
-                            kkk = qq1.ToString(_d2);
-                            qq1 = DateTime.Parse(ret1);
-                            lll = qq1.ToString(ret1);
-                            iii = "'" + iii + "'";
-                            jjj = "'" + jjj + "'";
-                            kkk = "'" + kkk + "'";
-                            lll = "'" + lll + "'";
+                            parsedTime = DateTime.Parse(schInText);
+                            sShiftStart = parsedTime.ToString(_d2);
+                            parsedTime = DateTime.Parse(schOutText);
+                            sShiftEnd = parsedTime.ToString(_d2);
+                            parsedTime = DateTime.Parse(lunchStartText);
+                            sLunchStart = parsedTime.ToString(_d2);
+                            parsedTime = DateTime.Parse(lunchEndText);
+                            sLunchEnd = parsedTime.ToString(lunchEndText);
+                            sShiftStart = "'" + sShiftStart + "'";
+                            sShiftEnd = "'" + sShiftEnd + "'";
+                            sLunchStart = "'" + sLunchStart + "'";
+                            sLunchEnd = "'" + sLunchEnd + "'";
                         }
                         else
                         {
-                            iii = "null";
-                            jjj = "null";
-                            kkk = "null";
-                            lll = "null";
+                            sShiftStart = "null";
+                            sShiftEnd = "null";
+                            sLunchStart = "null";
+                            sLunchEnd = "null";
                         }
 
                         in1_temp = "";
@@ -1293,21 +1293,21 @@ namespace Zaltezo._7
                         }
 
                         loss = late_arr + early_dept + lunch_late + lunch_early;
-                        if (ret2 != "null")
+                        if (schInText != "null")
                         {
-                            ret2 = "'" + ret2 + "'";
+                            schInText = "'" + schInText + "'";
                         }
-                        if (ret3 != "null")
+                        if (schOutText != "null")
                         {
-                            ret3 = "'" + ret3 + "'";
+                            schOutText = "'" + schOutText + "'";
                         }
-                        if (ret != "null")
+                        if (lunchStartText != "null")
                         {
-                            ret = "'" + ret + "'";
+                            lunchStartText = "'" + lunchStartText + "'";
                         }
-                        if (ret1 != "null")
+                        if (lunchEndText != "null")
                         {
-                            ret1 = "'" + ret1 + "'";
+                            lunchEndText = "'" + lunchEndText + "'";
                         }
                         if (up_In1 != "null")
                         {
@@ -1330,7 +1330,7 @@ namespace Zaltezo._7
                         {
                             try
                             {
-                                string shiftIn = ret2.Substring(12, 5);
+                                string shiftIn = schInText.Substring(12, 5);
                                 string punchIn = up_In1.Substring(12, 5);
                                 string lateHour = dt.Rows[0]["LateHour"].ToString().Replace(".", ":");
                                 string earlyHour = dt.Rows[0]["EarlyHour"].ToString().Replace(".", ":");
@@ -1356,7 +1356,7 @@ namespace Zaltezo._7
                             }
                         }
 
-                        if (_dupdata1.Trim() == "OFF")
+                        if (shiftAttended.Trim() == "OFF")
                         {
                             late_arr = 0;
                             early_dept = 0;
@@ -1366,7 +1366,7 @@ namespace Zaltezo._7
                             ot = hWrk;
                             os = hWrk;
                             Status = "WO";
-                            _dupdata = "Week OFF";
+                            remark = "Week OFF";
                             if (up_In1 != "null")
                             {
                                 Status = "POW";
@@ -1386,14 +1386,14 @@ namespace Zaltezo._7
                             holiday = 1;
                             mabs = 0;
                             Status = "HLD";
-                            _dupdata = "Holiday";
+                            remark = "Holiday";
                             if (up_In1 != "null")
                             {
                                 holiday = 0;
                                 mpre = 1;
                                 mabs = 0;
                                 Status = "POH";
-                                _dupdata = "POH";
+                                remark = "POH";
                                 if (up_Out2 != "null")
                                 {
                                     try
@@ -1423,34 +1423,34 @@ namespace Zaltezo._7
 
                         if (up_In1 == "null")
                         {
-                            DataTable dtLeave = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where (convert(char(10),Fromdate,112) between '" + suball.ToString("yyyyMMdd") + "'  and'" + suball.ToString("yyyyMMdd") + "'  or convert(char(10),todate,112) between '" + suball.ToString("yyyyMMdd") + "'  and '" + suball.ToString("yyyyMMdd") + "') and empid=" + eEmpId);
+                            DataTable dtLeave = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where (convert(char(10),Fromdate,112) between '" + attDate.ToString("yyyyMMdd") + "'  and'" + attDate.ToString("yyyyMMdd") + "'  or convert(char(10),todate,112) between '" + attDate.ToString("yyyyMMdd") + "'  and '" + attDate.ToString("yyyyMMdd") + "') and empid=" + eEmpId);
                             leavetype = 0;
                             leave_Code = "";
                             if (dtLeave.Rows.Count > 0)
                             {
                                 leave_Code = dtLeave.Rows[0]["LTypeCode"].ToString();
-                                _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                 Status = dtLeave.Rows[0]["LTypeCode"].ToString();
                                 ds.Tables["Tran"].Rows[I]["LEAVECODE"] = dtLeave.Rows[0]["LTypeCode"];
                                 if (dtLeave.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
                                 {
                                     leavetype = 0.25;
-                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                    remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                 }
                                 if (dtLeave.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                 {
                                     leavetype = 0.5;
-                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                    remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                 }
                                 if (dtLeave.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                 {
                                     leavetype = 0.75;
-                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                    remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                 }
                                 if (dtLeave.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                 {
                                     leavetype = 1;
-                                    _dupdata = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                    remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                 }
                             }
                             if (leavetype > 0)
@@ -1460,7 +1460,7 @@ namespace Zaltezo._7
                                     leavetype = 0.25;
                                     mabs = 0.75;
                                     mpre = 0;
-                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    remark = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                     Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                 }
                                 else if (leavetype == 0.5)
@@ -1468,7 +1468,7 @@ namespace Zaltezo._7
                                     leavetype = 0.5;
                                     mabs = 0.5;
                                     mpre = 0;
-                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    remark = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                     Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                 }
                                 else if (leavetype == 0.75)
@@ -1476,7 +1476,7 @@ namespace Zaltezo._7
                                     leavetype = 0.75;
                                     mabs = 0.25;
                                     mpre = 0;
-                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    remark = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                     Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                 }
                                 else
@@ -1484,7 +1484,7 @@ namespace Zaltezo._7
                                     leavetype = 1;
                                     mabs = 0;
                                     mpre = 0;
-                                    _dupdata = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
+                                    remark = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                     Status = ds.Tables["Tran"].Rows[I]["LEAVECODE"].ToString();
                                 }
                             }
@@ -1609,12 +1609,12 @@ namespace Zaltezo._7
                         {
                         }
 
-                        if (_dupdata1.Trim() == "OFF")
+                        if (shiftAttended.Trim() == "OFF")
                         {
                             decimal minPresent = decimal.Parse(dt.Rows[0]["MinPresentForWO"].ToString().Trim());
                             if ((decimal)Database.wocount >= minPresent)
                             {
-                                _dupdata = "";
+                                remark = "";
                                 mabs = 0;
                                 mpre = 0;
                                 wk_off = 1;
@@ -1626,7 +1626,7 @@ namespace Zaltezo._7
                             }
                             else
                             {
-                                _dupdata = "Due to Max Absent in this Week";
+                                remark = "Due to Max Absent in this Week";
                                 mabs = 0;
                                 mpre = 0;
                                 wk_off = 0;
@@ -1637,18 +1637,18 @@ namespace Zaltezo._7
 
                         if (dt.Rows[0]["AWAasAAA"].ToString() == "True")
                         {
-                            if (_dupdata1 == "OFF")
+                            if (shiftAttended == "OFF")
                             {
-                                DateTime dayBefore = suball;
+                                DateTime dayBefore = attDate;
                                 dayBefore = dayBefore.AddDays(-1);
-                                DateTime dayAfter = suball;
+                                DateTime dayAfter = attDate;
                                 dayAfter = dayAfter.AddDays(1);
                                 DataTable dtAround = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and convert(char(10), punchdatetime,112) Between  '" + dayBefore.ToString("yyyyMMdd") + "' and '" + dayAfter.ToString("yyyyMMdd") + "' ");
                                 if (dtAround.Rows.Count > 0)
                                 {
                                     if (dtAround.Rows[0]["empid"].ToString().Trim() == "0")
                                     {
-                                        _dupdata = "Due to Absent Before and after WO";
+                                        remark = "Due to Absent Before and after WO";
                                         mabs = 1;
                                         mpre = 0;
                                         wk_off = 0;
@@ -1656,7 +1656,7 @@ namespace Zaltezo._7
                                     }
                                     else
                                     {
-                                        _dupdata = "";
+                                        remark = "";
                                         mabs = 0;
                                         mpre = 0;
                                         wk_off = 1;
@@ -1669,7 +1669,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    _dupdata = "Due to Absent Before and after WO";
+                                    remark = "Due to Absent Before and after WO";
                                     mabs = 1;
                                     mpre = 0;
                                     wk_off = 0;
@@ -1699,7 +1699,7 @@ namespace Zaltezo._7
                             ot = hWrk;
                             os = hWrk;
                         }
-                        if (dt.Rows.Count > 0 && _dupdata1 != "OFF" && holiday == 0 && Status != "HLD")
+                        if (dt.Rows.Count > 0 && shiftAttended != "OFF" && holiday == 0 && Status != "HLD")
                         {
                             try
                             {
@@ -1711,36 +1711,36 @@ namespace Zaltezo._7
                                 earlyLimit = earlyLimitSpan.Hours * 60 + earlyLimitSpan.Minutes;
                                 if (late_arr > lateLimit)
                                 {
-                                    if (dt.Rows[0]["Showforlate"].ToString().Trim() == "1" && _dupdata1 != "OFF" && !isHoliday)
+                                    if (dt.Rows[0]["Showforlate"].ToString().Trim() == "1" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         mpre = 0.5;
                                         mabs = 0.5;
                                         Status = "P/2";
-                                        _dupdata = "Due to late Arrival";
+                                        remark = "Due to late Arrival";
                                     }
-                                    else if (dt.Rows[0]["Showforlate"].ToString().Trim() == "2" && _dupdata1 != "OFF" && !isHoliday)
+                                    else if (dt.Rows[0]["Showforlate"].ToString().Trim() == "2" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         mpre = 0;
                                         mabs = 1;
                                         Status = "A";
-                                        _dupdata = "Due to late Arrival";
+                                        remark = "Due to late Arrival";
                                     }
                                 }
                                 else if (early_dept > earlyLimit)
                                 {
-                                    if (dt.Rows[0]["Showforealry"].ToString().Trim() == "1" && _dupdata1 != "OFF" && !isHoliday)
+                                    if (dt.Rows[0]["Showforealry"].ToString().Trim() == "1" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         mpre = 0.5;
                                         mabs = 0.5;
                                         Status = "P/2";
-                                        _dupdata = "Due to Ealry Dept";
+                                        remark = "Due to Ealry Dept";
                                     }
-                                    else if (dt.Rows[0]["Showforealry"].ToString().Trim() == "2" && _dupdata1 != "OFF" && !isHoliday)
+                                    else if (dt.Rows[0]["Showforealry"].ToString().Trim() == "2" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         mpre = 0;
                                         mabs = 1;
                                         Status = "A";
-                                        _dupdata = "Due to Ealry Dept";
+                                        remark = "Due to Ealry Dept";
                                     }
                                 }
                             }
@@ -1748,7 +1748,7 @@ namespace Zaltezo._7
                             {
                             }
                         }
-                        if (ot > 0 && _dupdata1 != "OFF")
+                        if (ot > 0 && shiftAttended != "OFF")
                         {
                             if (dt.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
                             {
@@ -1786,62 +1786,62 @@ namespace Zaltezo._7
                             }
                             if (mpre == 0.5)
                             {
-                                loss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2.Replace("'", "")), DateTime.Parse(ret3.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                loss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schInText.Replace("'", "")), DateTime.Parse(schOutText.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                 loss /= 2;
                             }
                             if (mpre == 0)
                             {
-                                loss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(ret2.Replace("'", "")), DateTime.Parse(ret3.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                loss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schInText.Replace("'", "")), DateTime.Parse(schOutText.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
                             }
                         }
 
                         ds.Tables["Tran"].Rows[I]["LEAVECODE"] = leave_Code;
-                        ds.Tables["Tran"].Rows[I]["allpunchs"] = n;
+                        ds.Tables["Tran"].Rows[I]["allpunchs"] = allPunches;
                         ds.Tables["Tran"].Rows[I]["OutWorkDuration"] = outworkmin;
                         ds.Tables["Tran"].Rows[I]["Wo_Value"] = wk_off;
                         ds.Tables["Tran"].Rows[I]["Holiday_Value"] = holiday;
                         ds.Tables["Tran"].Rows[I]["AbsentValue"] = mabs;
                         ds.Tables["Tran"].Rows[I]["PresentValue"] = mpre;
-                        ds.Tables["Tran"].Rows[I]["Remark"] = _dupdata;
+                        ds.Tables["Tran"].Rows[I]["Remark"] = remark;
                         ds.Tables["Tran"].Rows[I]["LeaveValue"] = leavetype;
                         ds.Tables["Tran"].Rows[I]["leaveamount"] = leavetype;
                         ds.Tables["Tran"].Rows[I]["Out2Mannual"] = mlunchhrout;
                         ds.Tables["Tran"].Rows[I]["Out1Mannual"] = moverstay;
-                        iii = iii.Replace("'", "");
-                        if (iii == "null")
+                        sShiftStart = sShiftStart.Replace("'", "");
+                        if (sShiftStart == "null")
                         {
-                            iii = suball.ToString("yyyy-MM-dd");
+                            sShiftStart = attDate.ToString("yyyy-MM-dd");
                         }
-                        if (iii.Length > 2)
+                        if (sShiftStart.Length > 2)
                         {
-                            ds.Tables["Tran"].Rows[I]["ShiftStartTime"] = iii;
+                            ds.Tables["Tran"].Rows[I]["ShiftStartTime"] = sShiftStart;
                         }
-                        jjj = jjj.Replace("'", "");
-                        if (jjj == "null")
+                        sShiftEnd = sShiftEnd.Replace("'", "");
+                        if (sShiftEnd == "null")
                         {
-                            jjj = suball.ToString("yyyy-MM-dd");
+                            sShiftEnd = attDate.ToString("yyyy-MM-dd");
                         }
-                        if (jjj.Length > 2)
+                        if (sShiftEnd.Length > 2)
                         {
-                            ds.Tables["Tran"].Rows[I]["ShiftEndTime"] = jjj;
+                            ds.Tables["Tran"].Rows[I]["ShiftEndTime"] = sShiftEnd;
                         }
-                        ret = ret.Replace("'", "");
-                        if (ret == "null")
+                        lunchStartText = lunchStartText.Replace("'", "");
+                        if (lunchStartText == "null")
                         {
-                            ret = suball.ToString(Database.dateformatwithtime);
+                            lunchStartText = attDate.ToString(Database.dateformatwithtime);
                         }
-                        if (ret.Length > 2)
+                        if (lunchStartText.Length > 2)
                         {
-                            ds.Tables["Tran"].Rows[I]["LunchStartTime"] = ret;
+                            ds.Tables["Tran"].Rows[I]["LunchStartTime"] = lunchStartText;
                         }
-                        lll = lll.Replace("'", "");
-                        if (lll == "null")
+                        sLunchEnd = sLunchEnd.Replace("'", "");
+                        if (sLunchEnd == "null")
                         {
-                            lll = suball.ToString(Database.dateformatwithtime);
+                            sLunchEnd = attDate.ToString(Database.dateformatwithtime);
                         }
-                        if (lll.Length > 2)
+                        if (sLunchEnd.Length > 2)
                         {
-                            ds.Tables["Tran"].Rows[I]["LunchEndTime"] = lll;
+                            ds.Tables["Tran"].Rows[I]["LunchEndTime"] = sLunchEnd;
                         }
                         ds.Tables["Tran"].Rows[I]["HoursWorked"] = hWrk;
                         ds.Tables["Tran"].Rows[I]["ExcLunchHours"] = exc_lunch;
@@ -1855,7 +1855,7 @@ namespace Zaltezo._7
                         ds.Tables["Tran"].Rows[0]["LunchLateArrival"] = lunch_late;
                         ds.Tables["Tran"].Rows[I]["TotalLossHrs"] = loss;
                         ds.Tables["Tran"].Rows[I]["Status"] = Status;
-                        ds.Tables["Tran"].Rows[I]["ShiftAttended"] = _dupdata1;
+                        ds.Tables["Tran"].Rows[I]["ShiftAttended"] = shiftAttended;
                         in1_temp = in1_temp.Replace("'", "");
                         try
                         {
@@ -1928,14 +1928,14 @@ namespace Zaltezo._7
                         {
                             Database.wocount++;
                         }
-                        ret = ret.Replace("'", "");
-                        qq1 = DateTime.Parse(ret);
-                        ret = qq1.ToString(Database.dateformatwithtimesqlinsert);
-                        if (lll != "null")
+                        lunchStartText = lunchStartText.Replace("'", "");
+                        parsedTime = DateTime.Parse(lunchStartText);
+                        lunchStartText = parsedTime.ToString(Database.dateformatwithtimesqlinsert);
+                        if (sLunchEnd != "null")
                         {
-                            lll = lll.Replace("'", "");
-                            qq1 = DateTime.Parse(lll);
-                            lll = qq1.ToString(Database.dateformatwithtimesqlinsert);
+                            sLunchEnd = sLunchEnd.Replace("'", "");
+                            parsedTime = DateTime.Parse(sLunchEnd);
+                            sLunchEnd = parsedTime.ToString(Database.dateformatwithtimesqlinsert);
                         }
 
                         try
@@ -1963,12 +1963,12 @@ namespace Zaltezo._7
                                 chkActiveEralygoing = 0;
                             }
                             int chk_late = 0;
-                            if (late_arr > 0 && _dupdata1 != "OFF")
+                            if (late_arr > 0 && shiftAttended != "OFF")
                             {
                                 chk_late = 1;
                                 lateBase = 1;
                             }
-                            else if (chkativelate == 1 && _dupdata1 == "OFF")
+                            else if (chkativelate == 1 && shiftAttended == "OFF")
                             {
                                 chk_late = 1;
                                 lateBase = 1;
@@ -1978,11 +1978,11 @@ namespace Zaltezo._7
                                 chk_late = 0;
                                 lateBase = mpre;
                             }
-                            if (early_dept > 0 && _dupdata1 != "OFF")
+                            if (early_dept > 0 && shiftAttended != "OFF")
                             {
                                 earlyBase = 1;
                             }
-                            else if (chkActiveEralygoing == 1 && _dupdata1 == "OFF")
+                            else if (chkActiveEralygoing == 1 && shiftAttended == "OFF")
                             {
                                 earlyBase = 1;
                             }
@@ -2016,7 +2016,7 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
-                                            _dupdata = "Due to late Arrival";
+                                            remark = "Due to late Arrival";
                                         }
                                     }
                                     if (late_arr > liDeduct2 && lateBase == 1)
@@ -2028,7 +2028,7 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
-                                            _dupdata = "Due to late Arrival";
+                                            remark = "Due to late Arrival";
                                         }
                                     }
                                     if (late_arr > liDeduct3 && lateBase == 1)
@@ -2040,19 +2040,19 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
-                                            _dupdata = "Due to late Arrival";
+                                            remark = "Due to late Arrival";
                                         }
                                     }
                                     if (late_arr > liDeduct4 && lateBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && _dupdata1 != "OFF" && !isHoliday)
+                                        if (int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && !isHoliday)
                                         {
                                             int perce = 100;
                                             perce = perce - int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim());
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
-                                            _dupdata = "Due to late Arrival";
+                                            remark = "Due to late Arrival";
                                         }
                                     }
                                 }
@@ -2086,7 +2086,7 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
-                                            _dupdata = "Due to Early Going";
+                                            remark = "Due to Early Going";
                                         }
                                     }
                                     if (early_dept > eldeduct2 && earlyBase == 1)
@@ -2098,7 +2098,7 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
-                                            _dupdata = "Due to Early Going";
+                                            remark = "Due to Early Going";
                                         }
                                     }
                                     if (early_dept > eldeduct3 && earlyBase == 1)
@@ -2110,7 +2110,7 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
-                                            _dupdata = "Due to Early Going";
+                                            remark = "Due to Early Going";
                                         }
                                     }
                                     if (early_dept > eldeduct4 && earlyBase == 1)
@@ -2122,7 +2122,7 @@ namespace Zaltezo._7
                                             mpre = double.Parse("." + perce.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
-                                            _dupdata = "Due to Early Going";
+                                            remark = "Due to Early Going";
                                         }
                                     }
                                 }
@@ -2133,7 +2133,7 @@ namespace Zaltezo._7
                             ds.Tables["Tran"].Rows[I]["Status"] = Status;
                             ds.Tables["Tran"].Rows[I]["AbsentValue"] = mabs;
                             ds.Tables["Tran"].Rows[I]["PresentValue"] = mpre;
-                            ds.Tables["Tran"].Rows[I]["Remark"] = _dupdata;
+                            ds.Tables["Tran"].Rows[I]["Remark"] = remark;
                         }
                         catch (Exception)
                         {
@@ -2143,15 +2143,15 @@ namespace Zaltezo._7
                             mpre = 0;
                         }
 
-                        string upp1 = "   Update Tran_Attendance Set  LeaveCode= '" + leave_Code + "', in_temp ='" + _m1 + "',out_temp ='" + pyq + "' , ShiftStartTime = '" + iii + "', ShiftEndTime='" + jjj + "',LunchStartTime='" + ret + "', LunchEndTime='" + lll + "', HoursWorked=" + ds.Tables["Tran"].Rows[I]["HoursWorked"] + ",ExcLunchHours=" + ds.Tables["Tran"].Rows[I]["ExcLunchHours"] + ",OtDuration=" + ds.Tables["Tran"].Rows[I]["OtDuration"] + ", OsDuration=" + ds.Tables["Tran"].Rows[I]["OsDuration"] + ",OtAmount=" + ds.Tables["Tran"].Rows[I]["OtAmount"] + ", EarlyArrival=" + ds.Tables["Tran"].Rows[I]["EarlyArrival"] + ",EarlyDeparture=" + ds.Tables["Tran"].Rows[I]["EarlyDeparture"] + ",LateArrival=" + ds.Tables["Tran"].Rows[I]["LateArrival"] + ", LunchEarlyDeparture=" + ds.Tables["Tran"].Rows[I]["LunchEarlyDeparture"] + ", LunchLateArrival=" + lunch_late + ",TotalLossHrs=" + ds.Tables["Tran"].Rows[I]["TotalLossHrs"] + ",Status='" + ds.Tables["Tran"].Rows[I]["Status"] + "',ShiftAttended='" + ds.Tables["Tran"].Rows[I]["ShiftAttended"] + "',In1=" + in1_temp + ",In2=" + up_In2 + ",out1=" + up_Out1 + ",Out2=" + out2_temp + ",In1Mannual='" + ds.Tables["Tran"].Rows[I]["In1Mannual"] + "',In2Mannual='" + ds.Tables["Tran"].Rows[I]["In2Mannual"] + "',Out1Mannual='" + ds.Tables["Tran"].Rows[I]["Out1Mannual"] + "',Out2Mannual='" + ds.Tables["Tran"].Rows[I]["Out2Mannual"] + "', leaveamount=" + ds.Tables["Tran"].Rows[I]["leaveamount"] + ", LeaveValue=" + ds.Tables["Tran"].Rows[I]["LeaveValue"] + ",PresentValue=" + ds.Tables["Tran"].Rows[I]["PresentValue"] + ",AbsentValue=" + ds.Tables["Tran"].Rows[I]["AbsentValue"] + ",Holiday_Value=" + ds.Tables["Tran"].Rows[I]["Holiday_Value"] + ",Wo_Value=" + ds.Tables["Tran"].Rows[I]["Wo_Value"] + ",OutWorkDuration=" + ds.Tables["Tran"].Rows[I]["OutWorkDuration"] + ",Remark='" + ds.Tables["Tran"].Rows[I]["Remark"] + "',allpunchs='" + n + "' where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
-                        dtShift = dttttt;
-                        xquery = xquery + "  " + upp1;
+                        string upp1 = "   Update Tran_Attendance Set  LeaveCode= '" + leave_Code + "', in_temp ='" + _m1 + "',out_temp ='" + pyq + "' , ShiftStartTime = '" + sShiftStart + "', ShiftEndTime='" + sShiftEnd + "',LunchStartTime='" + lunchStartText + "', LunchEndTime='" + sLunchEnd + "', HoursWorked=" + ds.Tables["Tran"].Rows[I]["HoursWorked"] + ",ExcLunchHours=" + ds.Tables["Tran"].Rows[I]["ExcLunchHours"] + ",OtDuration=" + ds.Tables["Tran"].Rows[I]["OtDuration"] + ", OsDuration=" + ds.Tables["Tran"].Rows[I]["OsDuration"] + ",OtAmount=" + ds.Tables["Tran"].Rows[I]["OtAmount"] + ", EarlyArrival=" + ds.Tables["Tran"].Rows[I]["EarlyArrival"] + ",EarlyDeparture=" + ds.Tables["Tran"].Rows[I]["EarlyDeparture"] + ",LateArrival=" + ds.Tables["Tran"].Rows[I]["LateArrival"] + ", LunchEarlyDeparture=" + ds.Tables["Tran"].Rows[I]["LunchEarlyDeparture"] + ", LunchLateArrival=" + lunch_late + ",TotalLossHrs=" + ds.Tables["Tran"].Rows[I]["TotalLossHrs"] + ",Status='" + ds.Tables["Tran"].Rows[I]["Status"] + "',ShiftAttended='" + ds.Tables["Tran"].Rows[I]["ShiftAttended"] + "',In1=" + in1_temp + ",In2=" + up_In2 + ",out1=" + up_Out1 + ",Out2=" + out2_temp + ",In1Mannual='" + ds.Tables["Tran"].Rows[I]["In1Mannual"] + "',In2Mannual='" + ds.Tables["Tran"].Rows[I]["In2Mannual"] + "',Out1Mannual='" + ds.Tables["Tran"].Rows[I]["Out1Mannual"] + "',Out2Mannual='" + ds.Tables["Tran"].Rows[I]["Out2Mannual"] + "', leaveamount=" + ds.Tables["Tran"].Rows[I]["leaveamount"] + ", LeaveValue=" + ds.Tables["Tran"].Rows[I]["LeaveValue"] + ",PresentValue=" + ds.Tables["Tran"].Rows[I]["PresentValue"] + ",AbsentValue=" + ds.Tables["Tran"].Rows[I]["AbsentValue"] + ",Holiday_Value=" + ds.Tables["Tran"].Rows[I]["Holiday_Value"] + ",Wo_Value=" + ds.Tables["Tran"].Rows[I]["Wo_Value"] + ",OutWorkDuration=" + ds.Tables["Tran"].Rows[I]["OutWorkDuration"] + ",Remark='" + ds.Tables["Tran"].Rows[I]["Remark"] + "',allpunchs='" + allPunches + "' where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
+                        dtShift = originalShifts;
+                        updateBatch = updateBatch + "  " + upp1;
                     }
-                    if (xquery.Length > 4)
+                    if (updateBatch.Length > 4)
                     {
-                        Database.ExecuteText(Database._WF_APPLICATION, xquery);
+                        Database.ExecuteText(Database._WF_APPLICATION, updateBatch);
                     }
-                    xquery = "";
+                    updateBatch = "";
                 }
             }
             catch (Exception)
