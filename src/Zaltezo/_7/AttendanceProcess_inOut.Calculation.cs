@@ -93,16 +93,16 @@ namespace Zaltezo._7
                 dt = Database.ExecuteTextDataTable(con, query);
                 using (SqlConnection cn = new SqlConnection(con))
                 {
-                    string qq = "";
+                    string tranQuery = "";
                     if (Program.devicemodel == 4)
                     {
-                        qq = @"select distinct ShiftType,Sms1,Sms2,latesms1,Sms3,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =@empid   and    convert(varchar, dateoffice,112)  between   @fromdate   and   @todate   and  year(dateoffice)=@year    order by dateoffice";
+                        tranQuery = @"select distinct ShiftType,Sms1,Sms2,latesms1,Sms3,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =@empid   and    convert(varchar, dateoffice,112)  between   @fromdate   and   @todate   and  year(dateoffice)=@year    order by dateoffice";
                     }
                     else
                     {
-                        qq = @"select distinct ShiftType,Sms1,Sms2,latesms1,Sms3,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =@empid   and    convert(varchar, dateoffice,112)  between   @fromdate   and   @todate   and  year(dateoffice)=@year    order by dateoffice";
+                        tranQuery = @"select distinct ShiftType,Sms1,Sms2,latesms1,Sms3,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =@empid   and    convert(varchar, dateoffice,112)  between   @fromdate   and   @todate   and  year(dateoffice)=@year    order by dateoffice";
                     }
-                    SqlDataAdapter ad = new SqlDataAdapter(qq, cn);
+                    SqlDataAdapter ad = new SqlDataAdapter(tranQuery, cn);
                     ad.SelectCommand.Parameters.AddWithValue("@empid", dt.Rows[0]["EmpId"].ToString());
                     ad.SelectCommand.Parameters.AddWithValue("@fromdate", mNDate.ToString("yyyyMMdd"));
                     ad.SelectCommand.Parameters.AddWithValue("@todate", MxDate.ToString("yyyyMMdd"));
@@ -119,8 +119,8 @@ namespace Zaltezo._7
                         up_Out2 = "null";
                         schInText = "null";
                         earlyIgnore = "";
-                        string _m1 = "";
-                        string pyq = "";
+                        string inTemp = "";
+                        string outTemp = "";
                         schOutText = "null";
                         lunchStartText = "null";
                         mloss = "N";
@@ -177,25 +177,25 @@ namespace Zaltezo._7
                         {
                             if (dtShift.Rows.Count > 0)
                             {
-                                int pockk1 = 0;
-                                DataTable mstdt = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + attDate.ToString("yyyyMMdd") + "'  " + afterPrevOutFilter + "   order by  punchdatetime  ");
-                                if (mstdt.Rows.Count > 0)
+                                int punchMinutes = 0;
+                                DataTable dtFirstPunch = Database.ExecuteTextDataTable(con, "select convert(char(5), punchdatetime,108)   as intime from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and   convert(varchar(10), punchdatetime,112)  =  '" + attDate.ToString("yyyyMMdd") + "'  " + afterPrevOutFilter + "   order by  punchdatetime  ");
+                                if (dtFirstPunch.Rows.Count > 0)
                                 {
-                                    ts = TimeSpan.Parse(mstdt.Rows[0]["intime"].ToString());
-                                    pockk1 = ts.Hours * 60 + ts.Minutes;
+                                    ts = TimeSpan.Parse(dtFirstPunch.Rows[0]["intime"].ToString());
+                                    punchMinutes = ts.Hours * 60 + ts.Minutes;
                                 }
-                                DataTable OShift = Database.ExecuteTextDataTable(con, "Select * from  Mst_shift ");
-                                int[] indexs = new int[OShift.Rows.Count];
-                                for (int doo = 0; !(doo > (OShift.Rows.Count - 1)); doo += 1)
+                                DataTable dtShifts = Database.ExecuteTextDataTable(con, "Select * from  Mst_shift ");
+                                int[] shiftStarts = new int[dtShifts.Rows.Count];
+                                for (int doo = 0; !(doo > (dtShifts.Rows.Count - 1)); doo += 1)
                                 {
-                                    string yyy = TelreVo.CommonFunctions.FmtTime(OShift.Rows[doo]["StartTime"].ToString());
-                                    indexs[doo] = (TimeSpan.Parse(yyy).Hours * 60 + TimeSpan.Parse(yyy).Minutes);
+                                    string startTime = TelreVo.CommonFunctions.FmtTime(dtShifts.Rows[doo]["StartTime"].ToString());
+                                    shiftStarts[doo] = (TimeSpan.Parse(startTime).Hours * 60 + TimeSpan.Parse(startTime).Minutes);
                                 }
-                                int closest = ClosestTo(indexs, pockk1);
-                                int intindex = Array.IndexOf(indexs, closest);
-                                string yyy1 = OShift.Rows[intindex]["ShiftCode"].ToString();
-                                dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyy1.Trim() + "'");
-                                shiftRows = dtShift.Select("Shiftcode='" + yyy1.Trim() + "'");
+                                int closest = ClosestTo(shiftStarts, punchMinutes);
+                                int nearestIndex = Array.IndexOf(shiftStarts, closest);
+                                string nearestShift = dtShifts.Rows[nearestIndex]["ShiftCode"].ToString();
+                                dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + nearestShift.Trim() + "'");
+                                shiftRows = dtShift.Select("Shiftcode='" + nearestShift.Trim() + "'");
                             }
                         }
                         else
@@ -214,23 +214,23 @@ namespace Zaltezo._7
                             }
                         }
 
-                        int closest1 = 0;
+                        int firstPunchMinutes = 0;
 
-                        DateTime dateeofffff = attDate;
-                        dateeofffff = dateeofffff.AddDays(-1);
-                        string edot = "";
+                        DateTime prevDay = attDate;
+                        prevDay = prevDay.AddDays(-1);
+                        string prevOut2 = "";
                         try
                         {
-                            DataTable dy = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select out2 from Tran_Attendance where empid = " + dt.Rows[0]["empid"].ToString() + " and convert(char(10), DateOFFICE, 112) = '" + dateeofffff.ToString("yyyyMMdd") + "'");
-                            if (dy.Rows.Count > 0)
+                            DataTable dtPrevDay = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select out2 from Tran_Attendance where empid = " + dt.Rows[0]["empid"].ToString() + " and convert(char(10), DateOFFICE, 112) = '" + prevDay.ToString("yyyyMMdd") + "'");
+                            if (dtPrevDay.Rows.Count > 0)
                             {
-                                edot = dy.Rows[0]["Out2"].ToString();
-                                if (edot.Length > 5)
+                                prevOut2 = dtPrevDay.Rows[0]["Out2"].ToString();
+                                if (prevOut2.Length > 5)
                                 {
-                                    DateTime t2 = DateTime.Parse(edot);
-                                    string dddffffffe = t2.ToString("MMM dd yyyy HH:mm:59");
-                                    afterPrevOutFilter = "and  punchdatetime > '" + dddffffffe + "'";
-                                    edot = afterPrevOutFilter;
+                                    DateTime prevOutTime = DateTime.Parse(prevOut2);
+                                    string prevOutCutoff = prevOutTime.ToString("MMM dd yyyy HH:mm:59");
+                                    afterPrevOutFilter = "and  punchdatetime > '" + prevOutCutoff + "'";
+                                    prevOut2 = afterPrevOutFilter;
                                 }
                             }
                         }
@@ -244,14 +244,14 @@ namespace Zaltezo._7
                             if (dttp.Rows.Count > 0)
                             {
                                 ts = TimeSpan.Parse(dttp.Rows[0]["intime"].ToString());
-                                closest1 = ts.Hours * 60 + ts.Minutes;
+                                firstPunchMinutes = ts.Hours * 60 + ts.Minutes;
                             }
-                            DataTable OShift = Database.ExecuteTextDataTable(con, "Select * from  Mst_shift Where ShiftId in(" + dt.Rows[0]["Auto_Shifts"].ToString() + ")");
-                            int[] indexs = new int[OShift.Rows.Count];
-                            for (int doo = 0; !(doo > (OShift.Rows.Count - 1)); doo += 1)
+                            DataTable dtShifts = Database.ExecuteTextDataTable(con, "Select * from  Mst_shift Where ShiftId in(" + dt.Rows[0]["Auto_Shifts"].ToString() + ")");
+                            int[] shiftStarts = new int[dtShifts.Rows.Count];
+                            for (int doo = 0; !(doo > (dtShifts.Rows.Count - 1)); doo += 1)
                             {
-                                string yyy = TelreVo.CommonFunctions.FmtTime(OShift.Rows[doo]["StartTime"].ToString());
-                                indexs[doo] = (TimeSpan.Parse(yyy).Hours * 60 + TimeSpan.Parse(yyy).Minutes);
+                                string startTime = TelreVo.CommonFunctions.FmtTime(dtShifts.Rows[doo]["StartTime"].ToString());
+                                shiftStarts[doo] = (TimeSpan.Parse(startTime).Hours * 60 + TimeSpan.Parse(startTime).Minutes);
                             }
 
                             up_In1 = "null";
@@ -261,25 +261,25 @@ namespace Zaltezo._7
                             {
                                 if (shiftAttended.Trim() == "OFF")
                                 {
-                                    int processes1 = ClosestTo(indexs, closest1);
-                                    int intindex = Array.IndexOf(indexs, processes1);
-                                    string yyyy = OShift.Rows[intindex]["ShiftCode"].ToString();
+                                    int closestStart = ClosestTo(shiftStarts, firstPunchMinutes);
+                                    int nearestIndex = Array.IndexOf(shiftStarts, closestStart);
+                                    string nearestShift = dtShifts.Rows[nearestIndex]["ShiftCode"].ToString();
 
-                                    dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyyy.Trim() + "'");
-                                    shiftRows = dtShift.Select("Shiftcode='" + yyyy + "'");
+                                    dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + nearestShift.Trim() + "'");
+                                    shiftRows = dtShift.Select("Shiftcode='" + nearestShift + "'");
                                 }
                                 else
                                 {
                                     try
                                     {
-                                        int processes1 = 0;
-                                        processes1 = ClosestTo(indexs, closest1);
-                                        int intindex = Array.IndexOf(indexs, processes1);
-                                        string yyyy = OShift.Rows[intindex]["ShiftCode"].ToString();
+                                        int closestStart = 0;
+                                        closestStart = ClosestTo(shiftStarts, firstPunchMinutes);
+                                        int nearestIndex = Array.IndexOf(shiftStarts, closestStart);
+                                        string nearestShift = dtShifts.Rows[nearestIndex]["ShiftCode"].ToString();
 
-                                        dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + yyyy + "'");
-                                        shiftAttended = yyyy.Trim();
-                                        shiftRows = dtShift.Select("Shiftcode='" + yyyy + "'");
+                                        dtShift = Database.ExecuteTextDataTable(con, "select * from mst_shift where Shiftcode ='" + nearestShift + "'");
+                                        shiftAttended = nearestShift.Trim();
+                                        shiftRows = dtShift.Select("Shiftcode='" + nearestShift + "'");
                                     }
                                     catch (Exception)
                                     {
@@ -425,21 +425,21 @@ namespace Zaltezo._7
                         {
                             if (I > 0)
                             {
-                                edot = ds.Tables["Tran"].Rows[I - 1]["Out2"].ToString();
-                                if (edot.Length > 5)
+                                prevOut2 = ds.Tables["Tran"].Rows[I - 1]["Out2"].ToString();
+                                if (prevOut2.Length > 5)
                                 {
-                                    parsedTime = DateTime.Parse(edot);
-                                    string ddddeee = parsedTime.ToString("MMM dd yyyy HH:mm:59");
-                                    afterPrevOutFilter = "and  punchdatetime > '" + ddddeee + "'";
+                                    parsedTime = DateTime.Parse(prevOut2);
+                                    string prevOutCutoff = parsedTime.ToString("MMM dd yyyy HH:mm:59");
+                                    afterPrevOutFilter = "and  punchdatetime > '" + prevOutCutoff + "'";
                                 }
                             }
                         }
                         catch (Exception)
                         {
                         }
-                        DataTable ddddt = null;
+                        DataTable dtTemps = null;
                         string outFrom = "";
-                        DataTable dttt = null;
+                        DataTable dtOut = null;
                         if (dt.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
                             dtIn = Database.ExecuteTextDataTable(con, "select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,isnull(max(remark ),'') as remark1 from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where   in_Out1 in('In','In/Out') )");
@@ -449,8 +449,8 @@ namespace Zaltezo._7
                                     DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("MMM dd yyyy HH:mm:59") + "'";
                             }
 
-                            dttt = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + outFrom + "    and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
-                            ddddt = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'    and len(temp)>0 order by punchdatetime  ");
+                            dtOut = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + outFrom + "    and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
+                            dtTemps = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'    and len(temp)>0 order by punchdatetime  ");
                         }
                         else
                         {
@@ -462,71 +462,71 @@ namespace Zaltezo._7
                                     DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("MMM dd yyyy HH:mm:59") + "'";
                             }
 
-                            dttt = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'      and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
-                            ddddt = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime  ");
+                            dtOut = Database.ExecuteTextDataTable(con, "select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'      and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ");
+                            dtTemps = Database.ExecuteTextDataTable(con, "select  temp from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and  punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + "  and len(temp)>0 order by punchdatetime  ");
                         }
 
-                        if (dtIn.Rows[0]["intime"] != DBNull.Value && dttt.Rows[0]["outtime"] != DBNull.Value)
+                        if (dtIn.Rows[0]["intime"] != DBNull.Value && dtOut.Rows[0]["outtime"] != DBNull.Value)
                         {
-                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) > DateTime.Parse(dttt.Rows[0]["outtime"].ToString()))
+                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) > DateTime.Parse(dtOut.Rows[0]["outtime"].ToString()))
                             {
                                 string swap = dtIn.Rows[0]["intime"].ToString();
-                                dtIn.Rows[0]["intime"] = dttt.Rows[0]["outtime"].ToString();
-                                dttt.Rows[0]["outtime"] = swap;
+                                dtIn.Rows[0]["intime"] = dtOut.Rows[0]["outtime"].ToString();
+                                dtOut.Rows[0]["outtime"] = swap;
                             }
                         }
 
-                        if (ddddt.Rows.Count > 0)
+                        if (dtTemps.Rows.Count > 0)
                         {
-                            if (ddddt.Rows.Count == 1)
+                            if (dtTemps.Rows.Count == 1)
                             {
-                                _m1 = ddddt.Rows[0]["temp"].ToString();
-                                pyq = "";
-                                if (_m1.Length >= 2)
+                                inTemp = dtTemps.Rows[0]["temp"].ToString();
+                                outTemp = "";
+                                if (inTemp.Length >= 2)
                                 {
-                                    string _dn = _m1.Trim().Substring(0, 4);
-                                    double mac = double.Parse(_dn);
+                                    string reading = inTemp.Trim().Substring(0, 4);
+                                    double celsius = double.Parse(reading);
                                     if (Program.calcius == 1)
                                     {
-                                        _m1 = mac.ToString() + " C";
+                                        inTemp = celsius.ToString() + " C";
                                     }
                                     else
                                     {
-                                        string dd1 = ((mac * 9 / 5) + 32).ToString();
-                                        _m1 = dd1 + " F";
+                                        string fahrenheit = ((celsius * 9 / 5) + 32).ToString();
+                                        inTemp = fahrenheit + " F";
                                     }
                                 }
                             }
-                            if (ddddt.Rows.Count > 1)
+                            if (dtTemps.Rows.Count > 1)
                             {
-                                _m1 = ddddt.Rows[0]["temp"].ToString();
-                                if (_m1.Length > 2)
+                                inTemp = dtTemps.Rows[0]["temp"].ToString();
+                                if (inTemp.Length > 2)
                                 {
-                                    string _dn = _m1.Trim().Substring(0, 4);
-                                    double mac = double.Parse(_dn);
+                                    string reading = inTemp.Trim().Substring(0, 4);
+                                    double celsius = double.Parse(reading);
                                     if (Program.calcius == 1)
                                     {
-                                        _m1 = mac.ToString() + " C";
+                                        inTemp = celsius.ToString() + " C";
                                     }
                                     else
                                     {
-                                        string dd1 = ((mac * 9 / 5) + 32).ToString();
-                                        _m1 = dd1 + " F";
+                                        string fahrenheit = ((celsius * 9 / 5) + 32).ToString();
+                                        inTemp = fahrenheit + " F";
                                     }
                                 }
-                                pyq = ddddt.Rows[ddddt.Rows.Count - 1]["temp"].ToString();
-                                if (pyq.Length > 2)
+                                outTemp = dtTemps.Rows[dtTemps.Rows.Count - 1]["temp"].ToString();
+                                if (outTemp.Length > 2)
                                 {
-                                    string _dn = pyq.Trim().Substring(0, 4);
-                                    double mac = double.Parse(_dn);
+                                    string reading = outTemp.Trim().Substring(0, 4);
+                                    double celsius = double.Parse(reading);
                                     if (Program.calcius == 1)
                                     {
-                                        pyq = mac.ToString() + " C";
+                                        outTemp = celsius.ToString() + " C";
                                     }
                                     else
                                     {
-                                        string dd1 = ((mac * 9 / 5) + 32).ToString();
-                                        pyq = dd1 + " F";
+                                        string fahrenheit = ((celsius * 9 / 5) + 32).ToString();
+                                        outTemp = fahrenheit + " F";
                                     }
                                 }
                             }
@@ -537,36 +537,36 @@ namespace Zaltezo._7
                         {
                             if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
-                                DataTable fg = Database.ExecuteTextDataTable(con, "select  Distinct  dbo.FORMAT1(punchdatetime,'HH:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + " order by  dbo.FORMAT1(punchdatetime,'HH:mm')");
-                                String dd2 = "";
-                                if (fg.Rows.Count > 0)
+                                DataTable dtPunches = Database.ExecuteTextDataTable(con, "select  Distinct  dbo.FORMAT1(punchdatetime,'HH:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + dt.Rows[0]["CardNo"].ToString() + "' and punchdatetime between '" + transtdt.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + tranedt.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterPrevOutFilter + " order by  dbo.FORMAT1(punchdatetime,'HH:mm')");
+                                String punchColumns = "";
+                                if (dtPunches.Rows.Count > 0)
                                 {
-                                    dd2 = "Update Tran_Attendance Set ";
-                                    for (int dd = 0; !(dd > (fg.Rows.Count - 1)); dd += 1)
+                                    punchColumns = "Update Tran_Attendance Set ";
+                                    for (int dd = 0; !(dd > (dtPunches.Rows.Count - 1)); dd += 1)
                                     {
-                                        allPunches = allPunches + fg.Rows[dd]["punchdatetime1"].ToString() + " ";
-                                        if (fg.Rows.Count > 16)
+                                        allPunches = allPunches + dtPunches.Rows[dd]["punchdatetime1"].ToString() + " ";
+                                        if (dtPunches.Rows.Count > 16)
                                         {
                                             if (dd < 15)
                                             {
-                                                dd2 = dd2 + " punch" + (dd + 1) + "='" + fg.Rows[dd]["punchdatetime1"].ToString() + "',";
+                                                punchColumns = punchColumns + " punch" + (dd + 1) + "='" + dtPunches.Rows[dd]["punchdatetime1"].ToString() + "',";
                                             }
                                             else if (dd == 15)
                                             {
-                                                dd2 = dd2 + " punch" + (dd + 1) + "='" + fg.Rows[fg.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
+                                                punchColumns = punchColumns + " punch" + (dd + 1) + "='" + dtPunches.Rows[dtPunches.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
                                             }
                                         }
                                         else
                                         {
                                             if (dd < 16)
                                             {
-                                                dd2 = dd2 + " punch" + (dd + 1) + "='" + fg.Rows[dd]["punchdatetime1"].ToString() + "',";
+                                                punchColumns = punchColumns + " punch" + (dd + 1) + "='" + dtPunches.Rows[dd]["punchdatetime1"].ToString() + "',";
                                             }
                                         }
                                     }
                                 }
-                                string upco = dd2.Remove(dd2.Length - 1, 1) + "  where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
-                                Database.ExecuteText(con, upco);
+                                string punchColumnsUpdate = punchColumns.Remove(punchColumns.Length - 1, 1) + "  where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
+                                Database.ExecuteText(con, punchColumnsUpdate);
                             }
                         }
                         catch
@@ -576,25 +576,25 @@ namespace Zaltezo._7
                         if (dtIn.Rows[0]["intime"] != DBNull.Value)
                         {
                             up_In1 = DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
-                            if (dttt.Rows[0]["outtime"].ToString().Trim() == "")
+                            if (dtOut.Rows[0]["outtime"].ToString().Trim() == "")
                             {
-                                dttt.Rows[0]["outtime"] = dtIn.Rows[0]["intime"].ToString();
+                                dtOut.Rows[0]["outtime"] = dtIn.Rows[0]["intime"].ToString();
                             }
-                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) != DateTime.Parse(dttt.Rows[0]["outtime"].ToString()))
+                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) != DateTime.Parse(dtOut.Rows[0]["outtime"].ToString()))
                             {
-                                up_Out1 = DateTime.Parse(dttt.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
-                                TimeSpan ts1 = TimeSpan.Parse(up_In1.Substring(11, 5));
-                                TimeSpan ts2 = TimeSpan.Parse(up_Out1.Substring(11, 5));
-                                if (ts2 >= ts1)
+                                up_Out1 = DateTime.Parse(dtOut.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss");
+                                TimeSpan inTimeOfDay = TimeSpan.Parse(up_In1.Substring(11, 5));
+                                TimeSpan outTimeOfDay = TimeSpan.Parse(up_Out1.Substring(11, 5));
+                                if (outTimeOfDay >= inTimeOfDay)
                                 {
-                                    int dao;
-                                    int min1, min3;
-                                    String t1 = dt.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
-                                    TimeSpan time = TimeSpan.Parse(t1);
-                                    dao = time.Hours * 60 + time.Minutes;
-                                    min1 = ts1.Hours * 60 + ts1.Minutes;
-                                    min3 = ts2.Hours * 60 + ts2.Minutes;
-                                    if (!(min3 - min1 > dao))
+                                    int dupMin;
+                                    int inMin, outMin;
+                                    String dupText = dt.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                    TimeSpan dup = TimeSpan.Parse(dupText);
+                                    dupMin = dup.Hours * 60 + dup.Minutes;
+                                    inMin = inTimeOfDay.Hours * 60 + inTimeOfDay.Minutes;
+                                    outMin = outTimeOfDay.Hours * 60 + outTimeOfDay.Minutes;
+                                    if (!(outMin - inMin > dupMin))
                                     {
                                         up_Out1 = "null";
                                         remark = "Mis Punch";
@@ -999,22 +999,22 @@ namespace Zaltezo._7
 
                             if (up_Out2 != "null" && up_In1 != "null")
                             {
-                                long m = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(schInText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
-                                long erl = 0;
+                                long inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_In1), DateTime.Parse(schInText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long outBeforeEnd = 0;
                                 try
                                 {
-                                    erl = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(schOutText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    outBeforeEnd = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(up_Out2), DateTime.Parse(schOutText), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 }
                                 catch
                                 {
                                 }
-                                if (m > 0)
+                                if (inBeforeStart > 0)
                                 {
-                                    early_arr = m;
+                                    early_arr = inBeforeStart;
                                 }
-                                if (erl > 0)
+                                if (outBeforeEnd > 0)
                                 {
-                                    early_dept = erl;
+                                    early_dept = outBeforeEnd;
                                 }
                                 if (up_In2 != "null")
                                 {
@@ -1942,11 +1942,11 @@ namespace Zaltezo._7
                         {
                             double lateBase = 0;
                             double earlyBase = 0;
-                            DataTable helo = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + dt.Rows[0]["OTimePoliceID"].ToString());
+                            DataTable dtSlabs = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + dt.Rows[0]["OTimePoliceID"].ToString());
                             int chkativelate = 0;
                             try
                             {
-                                chkativelate = int.Parse(helo.Rows[0]["chkativelate"].ToString());
+                                chkativelate = int.Parse(dtSlabs.Rows[0]["chkativelate"].ToString());
                             }
                             catch (Exception)
                             {
@@ -1956,7 +1956,7 @@ namespace Zaltezo._7
                             int chkActiveEralygoing = 0;
                             try
                             {
-                                chkActiveEralygoing = int.Parse(helo.Rows[0]["chkActiveEralygoing"].ToString());
+                                chkActiveEralygoing = int.Parse(dtSlabs.Rows[0]["chkActiveEralygoing"].ToString());
                             }
                             catch (Exception)
                             {
@@ -1999,21 +1999,21 @@ namespace Zaltezo._7
                                     long liDeduct2 = 0;
                                     long liDeduct3 = 0;
                                     long liDeduct4 = 0;
-                                    TimeSpan lsetting1 = TimeSpan.Parse(helo.Rows[0]["txtLate1"].ToString());
-                                    TimeSpan lsetting2 = TimeSpan.Parse(helo.Rows[0]["txtLate2"].ToString());
-                                    TimeSpan lsetting3 = TimeSpan.Parse(helo.Rows[0]["txtLate3"].ToString());
-                                    TimeSpan lsetting4 = TimeSpan.Parse(helo.Rows[0]["txtLate4"].ToString());
+                                    TimeSpan lsetting1 = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate1"].ToString());
+                                    TimeSpan lsetting2 = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate2"].ToString());
+                                    TimeSpan lsetting3 = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate3"].ToString());
+                                    TimeSpan lsetting4 = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate4"].ToString());
                                     liDeduct1 = (long)lsetting1.Hours * 60 + (long)lsetting1.Minutes;
                                     liDeduct2 = (long)lsetting2.Hours * 60 + (long)lsetting2.Minutes;
                                     liDeduct3 = (long)lsetting3.Hours * 60 + (long)lsetting3.Minutes;
                                     liDeduct4 = (long)lsetting4.Hours * 60 + (long)lsetting4.Minutes;
                                     if (late_arr > liDeduct1 && lateBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded1"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboLateded1"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
                                             remark = "Due to late Arrival";
@@ -2021,11 +2021,11 @@ namespace Zaltezo._7
                                     }
                                     if (late_arr > liDeduct2 && lateBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded2"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboLateded2"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
                                             remark = "Due to late Arrival";
@@ -2033,11 +2033,11 @@ namespace Zaltezo._7
                                     }
                                     if (late_arr > liDeduct3 && lateBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded3"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboLateded3"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
                                             remark = "Due to late Arrival";
@@ -2045,11 +2045,11 @@ namespace Zaltezo._7
                                     }
                                     if (late_arr > liDeduct4 && lateBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboLateded4"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboLateded4"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/LT";
                                             remark = "Due to late Arrival";
@@ -2069,21 +2069,21 @@ namespace Zaltezo._7
                                     long eldeduct2 = 0;
                                     long eldeduct3 = 0;
                                     long eldeduct4 = 0;
-                                    TimeSpan elsetting1 = TimeSpan.Parse(helo.Rows[0]["txtEalry1"].ToString());
-                                    TimeSpan elsetting2 = TimeSpan.Parse(helo.Rows[0]["txtEalry2"].ToString());
-                                    TimeSpan elsetting3 = TimeSpan.Parse(helo.Rows[0]["txtEalry3"].ToString());
-                                    TimeSpan elsetting4 = TimeSpan.Parse(helo.Rows[0]["txtEalry4"].ToString());
+                                    TimeSpan elsetting1 = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry1"].ToString());
+                                    TimeSpan elsetting2 = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry2"].ToString());
+                                    TimeSpan elsetting3 = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry3"].ToString());
+                                    TimeSpan elsetting4 = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry4"].ToString());
                                     eldeduct1 = (long)elsetting1.Hours * 60 + (long)elsetting1.Minutes;
                                     eldeduct2 = (long)elsetting2.Hours * 60 + (long)elsetting2.Minutes;
                                     eldeduct3 = (long)elsetting3.Hours * 60 + (long)elsetting3.Minutes;
                                     eldeduct4 = (long)elsetting4.Hours * 60 + (long)elsetting4.Minutes;
                                     if (early_dept > eldeduct1 && earlyBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded1"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboEarlyded1"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
                                             remark = "Due to Early Going";
@@ -2091,11 +2091,11 @@ namespace Zaltezo._7
                                     }
                                     if (early_dept > eldeduct2 && earlyBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded2"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboEarlyded2"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
                                             remark = "Due to Early Going";
@@ -2103,11 +2103,11 @@ namespace Zaltezo._7
                                     }
                                     if (early_dept > eldeduct3 && earlyBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded3"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboEarlyded3"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
                                             remark = "Due to Early Going";
@@ -2115,11 +2115,11 @@ namespace Zaltezo._7
                                     }
                                     if (early_dept > eldeduct4 && earlyBase == 1)
                                     {
-                                        if (int.Parse(helo.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int perce = 100;
-                                            perce = perce - int.Parse(helo.Rows[0]["cboEarlyded4"].ToString().Trim());
-                                            mpre = double.Parse("." + perce.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - int.Parse(dtSlabs.Rows[0]["cboEarlyded4"].ToString().Trim());
+                                            mpre = double.Parse("." + presentPercent.ToString());
                                             mabs = 1 - mpre;
                                             Status = "P/EG";
                                             remark = "Due to Early Going";
@@ -2143,9 +2143,9 @@ namespace Zaltezo._7
                             mpre = 0;
                         }
 
-                        string upp1 = "   Update Tran_Attendance Set  LeaveCode= '" + leave_Code + "', in_temp ='" + _m1 + "',out_temp ='" + pyq + "' , ShiftStartTime = '" + sShiftStart + "', ShiftEndTime='" + sShiftEnd + "',LunchStartTime='" + lunchStartText + "', LunchEndTime='" + sLunchEnd + "', HoursWorked=" + ds.Tables["Tran"].Rows[I]["HoursWorked"] + ",ExcLunchHours=" + ds.Tables["Tran"].Rows[I]["ExcLunchHours"] + ",OtDuration=" + ds.Tables["Tran"].Rows[I]["OtDuration"] + ", OsDuration=" + ds.Tables["Tran"].Rows[I]["OsDuration"] + ",OtAmount=" + ds.Tables["Tran"].Rows[I]["OtAmount"] + ", EarlyArrival=" + ds.Tables["Tran"].Rows[I]["EarlyArrival"] + ",EarlyDeparture=" + ds.Tables["Tran"].Rows[I]["EarlyDeparture"] + ",LateArrival=" + ds.Tables["Tran"].Rows[I]["LateArrival"] + ", LunchEarlyDeparture=" + ds.Tables["Tran"].Rows[I]["LunchEarlyDeparture"] + ", LunchLateArrival=" + lunch_late + ",TotalLossHrs=" + ds.Tables["Tran"].Rows[I]["TotalLossHrs"] + ",Status='" + ds.Tables["Tran"].Rows[I]["Status"] + "',ShiftAttended='" + ds.Tables["Tran"].Rows[I]["ShiftAttended"] + "',In1=" + in1_temp + ",In2=" + up_In2 + ",out1=" + up_Out1 + ",Out2=" + out2_temp + ",In1Mannual='" + ds.Tables["Tran"].Rows[I]["In1Mannual"] + "',In2Mannual='" + ds.Tables["Tran"].Rows[I]["In2Mannual"] + "',Out1Mannual='" + ds.Tables["Tran"].Rows[I]["Out1Mannual"] + "',Out2Mannual='" + ds.Tables["Tran"].Rows[I]["Out2Mannual"] + "', leaveamount=" + ds.Tables["Tran"].Rows[I]["leaveamount"] + ", LeaveValue=" + ds.Tables["Tran"].Rows[I]["LeaveValue"] + ",PresentValue=" + ds.Tables["Tran"].Rows[I]["PresentValue"] + ",AbsentValue=" + ds.Tables["Tran"].Rows[I]["AbsentValue"] + ",Holiday_Value=" + ds.Tables["Tran"].Rows[I]["Holiday_Value"] + ",Wo_Value=" + ds.Tables["Tran"].Rows[I]["Wo_Value"] + ",OutWorkDuration=" + ds.Tables["Tran"].Rows[I]["OutWorkDuration"] + ",Remark='" + ds.Tables["Tran"].Rows[I]["Remark"] + "',allpunchs='" + allPunches + "' where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
+                        string dayUpdate = "   Update Tran_Attendance Set  LeaveCode= '" + leave_Code + "', in_temp ='" + inTemp + "',out_temp ='" + outTemp + "' , ShiftStartTime = '" + sShiftStart + "', ShiftEndTime='" + sShiftEnd + "',LunchStartTime='" + lunchStartText + "', LunchEndTime='" + sLunchEnd + "', HoursWorked=" + ds.Tables["Tran"].Rows[I]["HoursWorked"] + ",ExcLunchHours=" + ds.Tables["Tran"].Rows[I]["ExcLunchHours"] + ",OtDuration=" + ds.Tables["Tran"].Rows[I]["OtDuration"] + ", OsDuration=" + ds.Tables["Tran"].Rows[I]["OsDuration"] + ",OtAmount=" + ds.Tables["Tran"].Rows[I]["OtAmount"] + ", EarlyArrival=" + ds.Tables["Tran"].Rows[I]["EarlyArrival"] + ",EarlyDeparture=" + ds.Tables["Tran"].Rows[I]["EarlyDeparture"] + ",LateArrival=" + ds.Tables["Tran"].Rows[I]["LateArrival"] + ", LunchEarlyDeparture=" + ds.Tables["Tran"].Rows[I]["LunchEarlyDeparture"] + ", LunchLateArrival=" + lunch_late + ",TotalLossHrs=" + ds.Tables["Tran"].Rows[I]["TotalLossHrs"] + ",Status='" + ds.Tables["Tran"].Rows[I]["Status"] + "',ShiftAttended='" + ds.Tables["Tran"].Rows[I]["ShiftAttended"] + "',In1=" + in1_temp + ",In2=" + up_In2 + ",out1=" + up_Out1 + ",Out2=" + out2_temp + ",In1Mannual='" + ds.Tables["Tran"].Rows[I]["In1Mannual"] + "',In2Mannual='" + ds.Tables["Tran"].Rows[I]["In2Mannual"] + "',Out1Mannual='" + ds.Tables["Tran"].Rows[I]["Out1Mannual"] + "',Out2Mannual='" + ds.Tables["Tran"].Rows[I]["Out2Mannual"] + "', leaveamount=" + ds.Tables["Tran"].Rows[I]["leaveamount"] + ", LeaveValue=" + ds.Tables["Tran"].Rows[I]["LeaveValue"] + ",PresentValue=" + ds.Tables["Tran"].Rows[I]["PresentValue"] + ",AbsentValue=" + ds.Tables["Tran"].Rows[I]["AbsentValue"] + ",Holiday_Value=" + ds.Tables["Tran"].Rows[I]["Holiday_Value"] + ",Wo_Value=" + ds.Tables["Tran"].Rows[I]["Wo_Value"] + ",OutWorkDuration=" + ds.Tables["Tran"].Rows[I]["OutWorkDuration"] + ",Remark='" + ds.Tables["Tran"].Rows[I]["Remark"] + "',allpunchs='" + allPunches + "' where RowId=" + ds.Tables["Tran"].Rows[I]["RowId"];
                         dtShift = originalShifts;
-                        updateBatch = updateBatch + "  " + upp1;
+                        updateBatch = updateBatch + "  " + dayUpdate;
                     }
                     if (updateBatch.Length > 4)
                     {
