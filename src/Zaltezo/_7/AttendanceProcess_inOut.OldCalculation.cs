@@ -14,7 +14,7 @@ namespace Zaltezo._7
     {
         public static void CalculateAttendanceFastold(double eEmpId, DateTime mNDate, DateTime MxDate, string con, DataTable dtShift, DataTable dtcheckapi)
         {
-            DataTable shifttest = dtShift;
+            DataTable originalShifts = dtShift;
 
             DataTable tran;
             DateTime today = mNDate;
@@ -120,7 +120,7 @@ namespace Zaltezo._7
                             {
                                 try
                                 {
-                                    dtShift = shifttest;
+                                    dtShift = originalShifts;
                                     arrResults = dtShift.Select("Shiftcode='" + shiftCode.Replace("'", "''") + "'");
                                     shiftCode = arrResults[0]["Shiftcode"].ToString();
                                 }
@@ -327,13 +327,13 @@ namespace Zaltezo._7
 
                         try
                         {
-                            DataTable punchesstring = ExecuteAttendanceQuery(con, "select  Distinct  convert(char(5),punchdatetime,108) as  punchdatetime1   from Tran_MachineRawPunch where cardno =@cardNo  and punchdatetime between '" + windowStart.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + windowEnd.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterLastOut + " order by  convert(char(5),punchdatetime,108)", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
+                            DataTable punchTimes = ExecuteAttendanceQuery(con, "select  Distinct  convert(char(5),punchdatetime,108) as  punchdatetime1   from Tran_MachineRawPunch where cardno =@cardNo  and punchdatetime between '" + windowStart.ToString("MMM dd yyyy HH:mm:ss") + "' and '" + windowEnd.ToString("MMM dd yyyy HH:mm:ss") + "'  " + afterLastOut + " order by  convert(char(5),punchdatetime,108)", new SqlParameter("@cardNo", employee.Rows[0]["CardNo"].ToString()));
                             string Allpunches = "";
-                            if (punchesstring.Rows.Count > 0)
+                            if (punchTimes.Rows.Count > 0)
                             {
-                                for (int afg = 0; afg <= (punchesstring.Rows.Count - 1); afg += 1)
+                                for (int afg = 0; afg <= (punchTimes.Rows.Count - 1); afg += 1)
                                 {
-                                    Allpunches += punchesstring.Rows[afg]["punchdatetime1"].ToString() + " ";
+                                    Allpunches += punchTimes.Rows[afg]["punchdatetime1"].ToString() + " ";
                                 }
 
                                 ExecuteAttendanceCommand(con, " Update Tran_Attendance Set  allpunchs =@allPunches  where  RowId=" + tran.Rows[i]["RowId"], new SqlParameter("@allPunches", Allpunches));
@@ -647,12 +647,12 @@ namespace Zaltezo._7
 
                                 try
                                 {
-                                    string tim = employee.Rows[0]["PresentDuration"].ToString();
+                                    string presentText = employee.Rows[0]["PresentDuration"].ToString();
                                     string halfDayText = employee.Rows[0]["HalfDayWorkHour"].ToString();
                                     string halfAbsentText = employee.Rows[0]["HalfDayAbsentHour"].ToString();
                                     halfDayText = halfDayText.Replace(".", ":");
                                     halfAbsentText = halfAbsentText.Replace(".", ":");
-                                    tim = tim.Replace(".", ":");
+                                    presentText = presentText.Replace(".", ":");
                                     TimeSpan halfDaySpan = TimeSpan.Parse(halfDayText);
 
                                     int halfAbsentMinutes = 0;
@@ -660,7 +660,7 @@ namespace Zaltezo._7
 
                                     halfAbsentMinutes = (halfAbsentSpan.Hours * 60) + halfAbsentSpan.Minutes;
                                     int halfDayMinutes = (halfDaySpan.Hours * 60) + halfDaySpan.Minutes;
-                                    TimeSpan presentSpan = TimeSpan.Parse(tim);
+                                    TimeSpan presentSpan = TimeSpan.Parse(presentText);
 
                                     int presentMinutes = (presentSpan.Hours * 60) + presentSpan.Minutes;
 
@@ -1363,7 +1363,7 @@ namespace Zaltezo._7
                         string updateQuery = "   Update Tran_Attendance Set ShiftStartTime=" + shiftStartValue + ", ShiftEndTime=" + shiftEndValue + ",LunchStartTime=" + lunchStartValue + ", LunchEndTime=" + lunchEndValue + ", HoursWorked=" + hoursWorked + ",ExcLunchHours=" + excLunchHours + ",OtDuration=" + otDuration + ", OsDuration=" + osDuration + ",OtAmount=" + otAmount + ", EarlyArrival=" + earlyArrival + ",EarlyDeparture=" + earlyDeparture + ",LateArrival=" + lateArrival + ", LunchEarlyDeparture=" + lunchEarlyDeparture + ", LunchLateArrival=" + lunchLateArrival + ",TotalLossHrs=" + totalLossHrs + ",Status=@status,ShiftAttended=@shiftAttended,In1=" + in1Value + ",In2=" + in2Time + ",out1=" + out1Time + ",Out2=" + out2Value + ",In1Mannual='" + in1Manual + "',In2Mannual='" + in2Manual + "',Out1Mannual='" + out1Manual + "',Out2Mannual='" + out2Manual + "', leaveamount=" + leaveValue + ", LeaveValue=" + leaveValue + ",PresentValue=" + presentValue + ",AbsentValue=" + absentValue + ",Holiday_Value=" + holidayValue + ",Wo_Value=" + woValue + ",OutWorkDuration=" + outWorkDuration + ",Remark=@remark where RowId=" + tran.Rows[i]["RowId"];
                         ExecuteAttendanceCommand(con, updateQuery, new SqlParameter("@status", status), new SqlParameter("@shiftAttended", shiftCode), new SqlParameter("@remark", remark));
                         afterLastOut = "";
-                        dtShift = shifttest;
+                        dtShift = originalShifts;
                     }
                 }
             }
