@@ -130,18 +130,18 @@ namespace RaltaTor
             Database.shifts[29] = "";
             Database.shifts[30] = "";
             Database.shifts[31] = "";
-            string status = "";
-            string shiftstring = "";
+            string dayShift = "";
+            string dayStatus = "";
             int starShift = 0;
-            int WO_Value = 0;
-            int cnt = 0;
+            int absentValue = 0;
+            int woValue = 0;
             int secondOffCount = 0;
             string strHoliday = "";
 
             // Stops at once if any attendance row already exists for this employee in the month of
             // mNDate, so a month is generated only once and later edits are never overwritten.
-            DataTable DtTran = AccessDataBase.GetDataTable("select empid from Tran_Attendance where year(dateoffice) =" + mNDate.Year.ToString() + " and empid=" + eEmpId + " and month(dateoffice) =" + mNDate.Month.ToString() ?? "");
-            if (DtTran.Rows.Count > 0)
+            DataTable dtExisting = AccessDataBase.GetDataTable("select empid from Tran_Attendance where year(dateoffice) =" + mNDate.Year.ToString() + " and empid=" + eEmpId + " and month(dateoffice) =" + mNDate.Month.ToString() ?? "");
+            if (dtExisting.Rows.Count > 0)
             {
                 return;
             }
@@ -186,8 +186,8 @@ namespace RaltaTor
 
             #region variable 
 
-           status = "";
-           shiftstring = "";
+           dayShift = "";
+           dayStatus = "";
             DataTable DataTable_Employee = new DataTable();
             DataTable DataTable_Transaction = new DataTable();
 
@@ -199,9 +199,9 @@ namespace RaltaTor
             int days = 7;
             string Work_Shift = "";
             string Shift_Pat = "";
-            int PatSup = 0;
+            int patternPos = 0;
             string dayName = "";
-            string Tshift = "";
+            string shiftType = "";
             string isAutoShift = "N";
             #endregion
 
@@ -211,7 +211,7 @@ namespace RaltaTor
             starShift = diff.Days;
             strDate = mNDate;
             var holiday = new List<String>();
-            var PH_DATE = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
+            var startDate = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
             query = "select a.GPSACTIVE,a.empid,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,a.ShiftCode,a.HalfDayShiftCode from mst_employee a,mst_shift s1,Mst_EmpOfficeTime b " +
                     "where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=" + ("1") + " and a.shiftid=s1.shiftid and " +
                     "a.Empid =" + eEmpId;
@@ -221,20 +221,20 @@ namespace RaltaTor
                 DataTable_Employee = AccessDataBase.GetDataTable(query);
                 if ((DataTable_Employee.Rows.Count > 0))
                 {
-                    var d = new DateTime(PH_DATE.Year, PH_DATE.Month, 1);
+                    var d = new DateTime(startDate.Year, startDate.Month, 1);
                     var nextMonth = d.AddMonths(1);
                     var lastDayOfMonth = nextMonth.AddDays(-1);
 
-                    var cQuery = "";
+                    var leaveTypeCode = "";
                     var pad = "";
                     var deptstr = "";
 
-                    var cmd = new OleDbDataAdapter("select paycode,FIRSTHALFLEAVECODE,ShiftType, Remark,EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,LEAVETYPE,LEAVEAMOUNT,LeaveValue,LeaveCode,Holiday_value,ABSENTVALUE,presentvalue from Tran_Attendance where 1=0", Database.con1);
-                    DataSet dac1 = new DataSet();
+                    var adapter = new OleDbDataAdapter("select paycode,FIRSTHALFLEAVECODE,ShiftType, Remark,EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,LEAVETYPE,LEAVEAMOUNT,LeaveValue,LeaveCode,Holiday_value,ABSENTVALUE,presentvalue from Tran_Attendance where 1=0", Database.con1);
+                    DataSet dataSet = new DataSet();
 
-                    cmd.Fill(dac1, "Transhift");
+                    adapter.Fill(dataSet, "Transhift");
 
-                    DataTable_Transaction = dac1.Tables["Transhift"];
+                    DataTable_Transaction = dataSet.Tables["Transhift"];
 
                     for (int i = 0; i < DataTable_Employee.Rows.Count; i++)
                     {
@@ -242,9 +242,9 @@ namespace RaltaTor
                         // If the shift start date falls later than the first of the month,
                         // generation starts on that date. The loop still ends with the same month,
                         // so earlier days get no rows.
-                        if (PH_DATE < DateTime.Parse(DataTable_Employee.Rows[i]["ShiftStartDate"].ToString()))
+                        if (startDate < DateTime.Parse(DataTable_Employee.Rows[i]["ShiftStartDate"].ToString()))
                         {
-                            PH_DATE = DateTime.Parse(DataTable_Employee.Rows[i]["ShiftStartDate"].ToString());
+                            startDate = DateTime.Parse(DataTable_Employee.Rows[i]["ShiftStartDate"].ToString());
                         }
                         days = 7;
                         Work_Shift = DataTable_Employee.Rows[i]["ShiftCode"].ToString();
@@ -263,15 +263,15 @@ namespace RaltaTor
                             // read from the rows around the end of the previous month. If there
                             // are any, they continue the rotation. If not, ShiftRemaindays from
                             // the employee record starts it.
-                            var cqtr = " where  Empid =" + eEmpId + " and   dateoffice Between  DateSerial(" + mNDate.Year + ", " + (mNDate.Month - 1) + ", " + (numdays) + ") + TimeSerial(0,0, 0)  and DateSerial(" + MxDate.Year + ", " + MxDate.Month + ", " + (numdays) + ") +TimeSerial(0,0, 0)";
-                            var TrLtmp = AccessDataBase.GetDataTable("select  paycode,FIRSTHALFLEAVECODE  from   Tran_Attendance  " + cqtr ?? "");
-                            if (TrLtmp.Rows.Count > 0)
+                            var lastDayFilter = " where  Empid =" + eEmpId + " and   dateoffice Between  DateSerial(" + mNDate.Year + ", " + (mNDate.Month - 1) + ", " + (numdays) + ") + TimeSerial(0,0, 0)  and DateSerial(" + MxDate.Year + ", " + MxDate.Month + ", " + (numdays) + ") +TimeSerial(0,0, 0)";
+                            var dtLastDay = AccessDataBase.GetDataTable("select  paycode,FIRSTHALFLEAVECODE  from   Tran_Attendance  " + lastDayFilter ?? "");
+                            if (dtLastDay.Rows.Count > 0)
                             {
                                 // Here the paycode column holds the remaining day count and
                                 // FIRSTHALFLEAVECODE holds the shift code carried over between
                                 // months.
-                                days = int.Parse(TrLtmp.Rows[0]["paycode"].ToString());
-                                Work_Shift = TrLtmp.Rows[0]["FIRSTHALFLEAVECODE"].ToString();
+                                days = int.Parse(dtLastDay.Rows[0]["paycode"].ToString());
+                                Work_Shift = dtLastDay.Rows[0]["FIRSTHALFLEAVECODE"].ToString();
                                 Shift_Pat = DataTable_Employee.Rows[i]["ShiftPatternId"].ToString();
                             }
                             else
@@ -289,25 +289,25 @@ namespace RaltaTor
                         // Finds where the current shift code sits in the pattern, so the month
                         // carries on the rotation from that code. If the code is not found, the
                         // month starts at the first code.
-                        PatSup = Microsoft.VisualBasic.Strings.InStr(Shift_Pat, Work_Shift, Microsoft.VisualBasic.CompareMethod.Text);
-                        if (!(PatSup > 0))
+                        patternPos = Microsoft.VisualBasic.Strings.InStr(Shift_Pat, Work_Shift, Microsoft.VisualBasic.CompareMethod.Text);
+                        if (!(patternPos > 0))
                         {
-                            PatSup = 1;
+                            patternPos = 1;
                         }
 
 
-                        strDate = PH_DATE;
-                        shiftstring = "";
-                        WO_Value = 1;
-                        cnt = 0;
+                        strDate = startDate;
+                        dayStatus = "";
+                        absentValue = 1;
+                        woValue = 0;
                         secondOffCount = 0;
                         #region pay period
-                        while (strDate.Date.Month == PH_DATE.Month && strDate.Date.Year == PH_DATE.Year)
+                        while (strDate.Date.Month == startDate.Month && strDate.Date.Year == startDate.Year)
                         {
                             // The inner loop covers one block of the pattern: it runs until "days"
                             // reaches zero or the month ends, and each written day takes one off
                             // "days".
-                            while (days > 0 && strDate.Date.Month == PH_DATE.Month && strDate.Date.Year == PH_DATE.Year)
+                            while (days > 0 && strDate.Date.Month == startDate.Month && strDate.Date.Year == startDate.Year)
                             {
                                 #region if
 
@@ -322,7 +322,7 @@ namespace RaltaTor
 
                                 if (dayName == DataTable_Employee.Rows[i]["FirstOffDay"].ToString().Trim())
                                 {
-                                    status = "OFF";
+                                    dayShift = "OFF";
 
                                     if (isAutoShift != "Y")
                                     {
@@ -349,17 +349,17 @@ namespace RaltaTor
                                         {
                                             if (DataTable_Employee.Rows[i]["HalfDayShiftCode"].ToString().Trim() == "None")
                                             {
-                                                status = DataTable_Employee.Rows[0]["ShiftCode"].ToString();
+                                                dayShift = DataTable_Employee.Rows[0]["ShiftCode"].ToString();
                                             }
                                             else
                                             {
-                                                status = DataTable_Employee.Rows[i]["HalfDayShiftCode"].ToString().Trim();
+                                                dayShift = DataTable_Employee.Rows[i]["HalfDayShiftCode"].ToString().Trim();
                                             }
-                                            Tshift = "Half";
+                                            shiftType = "Half";
                                         }
                                         else
                                         {
-                                            status = "OFF";
+                                            dayShift = "OFF";
                                         }
 
                                         if (isAutoShift != "Y")
@@ -376,11 +376,11 @@ namespace RaltaTor
                                             // as OFF.
                                             if (DataTable_Employee.Rows[i]["GPSACTIVE"].ToString().Trim() == "1")
                                             {
-                                                status = "OFF";
+                                                dayShift = "OFF";
                                             }
                                             else
                                             {
-                                                status = Shift_Pat.Substring(PatSup - 1, 3);
+                                                dayShift = Shift_Pat.Substring(patternPos - 1, 3);
                                             }
                                         }
                                         catch (Exception)
@@ -390,43 +390,43 @@ namespace RaltaTor
                                 }
                                 else
                                 {
-                                    // PatSup is 1-based because it comes from InStr, so one is
+                                    // patternPos is 1-based because it comes from InStr, so one is
                                     // taken off for Substring, and every code in Shift_Pat is read
                                     // as exactly three characters.
-                                    status = Shift_Pat.Substring(PatSup - 1, 3);
+                                    dayShift = Shift_Pat.Substring(patternPos - 1, 3);
                                 }
 
 
-                                WO_Value = 1;
+                                absentValue = 1;
                                 // The row's values follow from whether the day is off. An off day
-                                // gives Status "WO", writes cnt = 1 into the WO_Value column and
-                                // writes the local WO_Value = 0 into AbsentValue. A working day
+                                // gives Status "WO", writes woValue = 1 into the WO_Value column and
+                                // writes the local absentValue = 0 into AbsentValue. A working day
                                 // gives Status "A", WO_Value column 0 and AbsentValue 1.
-                                if (status == "OFF")
+                                if (dayShift == "OFF")
                                 {
-                                    shiftstring = "WO";
-                                    WO_Value = 0;
-                                    cnt = 0;
-                                    cnt = 1;
+                                    dayStatus = "WO";
+                                    absentValue = 0;
+                                    woValue = 0;
+                                    woValue = 1;
                                 }
                                 else
                                 {
-                                    shiftstring = "A";
-                                    WO_Value = 1;
-                                    cnt = 0;
+                                    dayStatus = "A";
+                                    absentValue = 1;
+                                    woValue = 0;
                                 }
 
                                 // A code read from the pattern that still holds a comma has that
                                 // last character removed. The shift table is then searched for a
                                 // code ending in what remains, and the first match is used.
-                                if (status.Contains(","))
+                                if (dayShift.Contains(","))
                                 {
-                                    string sstatus = status;
-                                    sstatus = sstatus.Remove(sstatus.Length - 1);
-                                    DataTable stat = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + SqlText(sstatus.Trim()) + "'");
-                                    if (stat.Rows.Count > 0)
+                                    string shortCode = dayShift;
+                                    shortCode = shortCode.Remove(shortCode.Length - 1);
+                                    DataTable dtShiftMatch = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + SqlText(shortCode.Trim()) + "'");
+                                    if (dtShiftMatch.Rows.Count > 0)
                                     {
-                                        status = stat.Rows[0]["ShiftCode"].ToString();
+                                        dayShift = dtShiftMatch.Rows[0]["ShiftCode"].ToString();
                                     }
                                 }
                                 #endregion
@@ -437,7 +437,7 @@ namespace RaltaTor
                                 Double PresentValue = 0;
 
                                 string LeaveCode = "";
-                                string ss = "";
+                                string remark = "";
                                 string LeaveTshift = "";
                                 DataTable DataTable_Leave = null;
                                 #region Leave Status 
@@ -460,40 +460,40 @@ namespace RaltaTor
                                             Pvalue = 0.25;
                                             PresentValue = 0;
                                             LeaveValue = 0.25;
-                                            WO_Value = 0;
-                                            ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            cQuery = shiftstring;
+                                            absentValue = 0;
+                                            remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            leaveTypeCode = dayStatus;
                                         }
                                         if (DataTable_Leave.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                         {
                                             Pvalue = 0.5;
                                             PresentValue = 0;
                                             LeaveValue = 0.5;
-                                            WO_Value = 0;
-                                            ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            cQuery = shiftstring;
+                                            absentValue = 0;
+                                            remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            leaveTypeCode = dayStatus;
                                         }
                                         if (DataTable_Leave.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                         {
                                             Pvalue = 0.75;
                                             PresentValue = 0;
                                             LeaveValue = 0.75;
-                                            WO_Value = 0;
-                                            ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            cQuery = shiftstring;
+                                            absentValue = 0;
+                                            remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            leaveTypeCode = dayStatus;
                                         }
                                         if (DataTable_Leave.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                         {
                                             Pvalue = 1;
                                             PresentValue = 0;
                                             LeaveValue = 1;
-                                            ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
                                             LeaveTshift = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                            cQuery = shiftstring;
+                                            dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                            leaveTypeCode = dayStatus;
                                         }
                                     }
 
@@ -526,16 +526,16 @@ namespace RaltaTor
                                         strHoliday = DataTable_Holiday.Rows[0]["empid"].ToString();
 
                                         // A holiday applies only when the holiday's empid field
-                                        // contains the day's status code as text.
-                                        if (strHoliday.Contains(status))
+                                        // contains the day's shift code as text.
+                                        if (strHoliday.Contains(dayShift))
                                         {
                                             Pvalue = 0;
                                             PresentValue = 0;
                                             strHoli = "HLD";
                                             HolidayValue = 1;
-                                            shiftstring = "HLD";
-                                            WO_Value = 0;
-                                            ss = DataTable_Holiday.Rows[0]["HolidayName"].ToString();
+                                            dayStatus = "HLD";
+                                            absentValue = 0;
+                                            remark = DataTable_Holiday.Rows[0]["HolidayName"].ToString();
                                         }
                                     }
                                 }
@@ -544,16 +544,16 @@ namespace RaltaTor
 
                                 // The day's code is stored in Database.shifts at the index of the
                                 // day of the month, 1 to 31.
-                                Database.shifts[strDate.Day] = status;
+                                Database.shifts[strDate.Day] = dayShift;
                                 days -= 1;
 
                                 // The values for leave, holiday and status are cleared before the
-                                // row is written. Only status, cnt and WO_Value reach the database
+                                // row is written. Only dayShift, woValue and absentValue reach the database
                                 // for each day, with the shift type and, for the next month, the days
                                 // left in the block and its code.
-                                cQuery = "";
-                                ss = "";
-                                shiftstring = "";
+                                leaveTypeCode = "";
+                                remark = "";
+                                dayStatus = "";
                                 LeaveValue = 0;
                                 Pvalue = 0;
                                 HolidayValue = 0;
@@ -565,18 +565,18 @@ namespace RaltaTor
                                 DataTable existing = AccessDataBase.GetDataTable("select EmpId from Tran_Attendance where empid=" + DataTable_Employee.Rows[i]["EmpId"].ToString() + "   and  " + dateRange);
                                 if (existing.Rows.Count > 0)
                                 {
-                                    query = "update  Tran_Attendance  set Shift='" + SqlText(status) + "',ShiftAttended='" + SqlText(status) + "',Status='" + SqlText(shiftstring) + "',WO_Value=" + cnt + ",AbsentValue=" + WO_Value + "  where empid=" + DataTable_Employee.Rows[i]["EmpId"].ToString() + "   and  " + dateRange;
+                                    query = "update  Tran_Attendance  set Shift='" + SqlText(dayShift) + "',ShiftAttended='" + SqlText(dayShift) + "',Status='" + SqlText(dayStatus) + "',WO_Value=" + woValue + ",AbsentValue=" + absentValue + "  where empid=" + DataTable_Employee.Rows[i]["EmpId"].ToString() + "   and  " + dateRange;
                                     AccessDataBase.InsertData(query);
                                 }
                                 else
                                 {
                                     // The date is written as yyyy-MM-dd so it does not depend on
                                     // the culture's date format.
-                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue,ShiftType,paycode,FIRSTHALFLEAVECODE) Values(" + DataTable_Employee.Rows[i]["EmpId"].ToString() + ",'" + strDate.ToString("yyyy-MM-dd") + "','" + SqlText(status) + "','" + SqlText(status) + " ','" + SqlText(shiftstring) + "'," + cnt + "," + WO_Value + ",'" + Tshift + "','" + days + "','" + SqlText(Shift_Pat.Substring(PatSup - 1, 3)) + "')";
+                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue,ShiftType,paycode,FIRSTHALFLEAVECODE) Values(" + DataTable_Employee.Rows[i]["EmpId"].ToString() + ",'" + strDate.ToString("yyyy-MM-dd") + "','" + SqlText(dayShift) + "','" + SqlText(dayShift) + " ','" + SqlText(dayStatus) + "'," + woValue + "," + absentValue + ",'" + shiftType + "','" + days + "','" + SqlText(Shift_Pat.Substring(patternPos - 1, 3)) + "')";
                                     AccessDataBase.InsertData(query);
                                 }
 
-                                Tshift = "";
+                                shiftType = "";
                                 strDate = strDate.AddDays(1);
                             }
 
@@ -592,23 +592,23 @@ namespace RaltaTor
                             // Moves to the next three-letter code in the pattern, stepping over
                             // the code and its comma. For "GEN,NGT,MOR" the code starts go 1, 5,
                             // 9, then 13, which is past length 11, so it wraps back to 1.
-                            PatSup = PatSup + 4;
-                            if (PatSup > Shift_Pat.Length)
+                            patternPos = patternPos + 4;
+                            if (patternPos > Shift_Pat.Length)
                             {
-                                PatSup = 1;
+                                patternPos = 1;
                             }
                             // If the trimmed pattern has blanks at the new position, the cycle
                             // starts again from its first code.
-                            if (Shift_Pat.ToString().Trim().Substring(PatSup - 1, 3) == "   ")
+                            if (Shift_Pat.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
                             {
-                                PatSup = 1;
+                                patternPos = 1;
                             }
                         }
                         #endregion
 
                     }
 
-                    cmd.Dispose();
+                    adapter.Dispose();
 
                 }
 
@@ -634,24 +634,24 @@ namespace RaltaTor
             Database.shifts[29] = "";
             Database.shifts[30] = "";
             Database.shifts[31] = "";
-            string status = "";
-            string shiftstring = "";
+            string dayShift = "";
+            string dayStatus = "";
             int starShift = 0;
-            int WO_Value = 0;
-            int cnt = 0;
+            int absentValue = 0;
+            int woValue = 0;
             int secondOffCount = 0;
             string strHoliday = "";
 
-            DataTable DtTran = AccessDataBase.GetDataTable("select empid from Tran_Attendance where year(dateoffice) =" + mNDate.Year.ToString() + " and empid=" + eEmpId + " and month(dateoffice) =" + mNDate.Month.ToString() ?? "");
-            if (DtTran.Rows.Count > 0)
+            DataTable dtExisting = AccessDataBase.GetDataTable("select empid from Tran_Attendance where year(dateoffice) =" + mNDate.Year.ToString() + " and empid=" + eEmpId + " and month(dateoffice) =" + mNDate.Month.ToString() ?? "");
+            if (dtExisting.Rows.Count > 0)
             {
                 return;
             }
 
             #region variable 
 
-            status = "";
-            shiftstring = "";
+            dayShift = "";
+            dayStatus = "";
             DataTable DataTable_Transaction = new DataTable();
 
             DateTime strDate = DateTime.Today;
@@ -662,9 +662,9 @@ namespace RaltaTor
             int days = 7;
             string Work_Shift = "";
             string Shift_Pat = "";
-            int PatSup = 0;
+            int patternPos = 0;
             string dayName = "";
-            string Tshift = "";
+            string shiftType = "";
             string isAutoShift = "N";
             #endregion
 
@@ -674,7 +674,7 @@ namespace RaltaTor
             starShift = diff.Days;
             strDate = mNDate;
             var holiday = new List<String>();
-            var PH_DATE = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
+            var startDate = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
             query = "select a.GPSACTIVE,a.empid,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,s1.ShiftCode,a.HalfDayShiftCode from mst_employee a,mst_shift s1,Mst_EmpOfficeTime b " +
                     "where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=" + ("1") + " and a.shiftid=s1.shiftid and " +
                     "a.Empid =" + eEmpId;
@@ -686,31 +686,31 @@ namespace RaltaTor
                 {
                     // The connection is disposed when this block ends, after the adapter's Update
                     // has written the rows.
-                    using (OleDbConnection OraConn = new OleDbConnection(con))
+                    using (OleDbConnection connection = new OleDbConnection(con))
                     {
-                        var d = new DateTime(PH_DATE.Year, PH_DATE.Month, 1);
+                        var d = new DateTime(startDate.Year, startDate.Month, 1);
                         var nextMonth = d.AddMonths(1);
                         var lastDayOfMonth = nextMonth.AddDays(-1);
 
                         var pad = "";
                         var deptstr = "";
-                        var cQuery = "";
+                        var leaveTypeCode = "";
                         var doj = "";
                         var dol = "";
 
-                        var cmd = new OleDbDataAdapter("select Remark,EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,LEAVETYPE,LEAVEAMOUNT,LeaveValue,LeaveCode,Holiday_value,ABSENTVALUE,presentvalue from Tran_Attendance where 1=0", OraConn);
-                        DataSet dac1 = new DataSet();
+                        var adapter = new OleDbDataAdapter("select Remark,EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,LEAVETYPE,LEAVEAMOUNT,LeaveValue,LeaveCode,Holiday_value,ABSENTVALUE,presentvalue from Tran_Attendance where 1=0", connection);
+                        DataSet dataSet = new DataSet();
 
-                        cmd.Fill(dac1, "Transhift");
+                        adapter.Fill(dataSet, "Transhift");
 
-                        DataTable_Transaction = dac1.Tables["Transhift"];
+                        DataTable_Transaction = dataSet.Tables["Transhift"];
 
                         for (int i = 0; i < DataTable_Employee1.Rows.Count; i++)
                         {
 
-                            if (PH_DATE < DateTime.Parse(DataTable_Employee1.Rows[i]["ShiftStartDate"].ToString()))
+                            if (startDate < DateTime.Parse(DataTable_Employee1.Rows[i]["ShiftStartDate"].ToString()))
                             {
-                                PH_DATE = DateTime.Parse(DataTable_Employee1.Rows[i]["ShiftStartDate"].ToString());
+                                startDate = DateTime.Parse(DataTable_Employee1.Rows[i]["ShiftStartDate"].ToString());
                             }
                             days = 7;
                             Work_Shift = DataTable_Employee1.Rows[i]["ShiftCode"].ToString();
@@ -730,26 +730,26 @@ namespace RaltaTor
                                 Shift_Pat = Work_Shift + "," + Work_Shift + "," + Work_Shift;
                             }
 
-                            PatSup = Microsoft.VisualBasic.Strings.InStr(Shift_Pat, Work_Shift, Microsoft.VisualBasic.CompareMethod.Text);
-                            if (!(PatSup > 0))
+                            patternPos = Microsoft.VisualBasic.Strings.InStr(Shift_Pat, Work_Shift, Microsoft.VisualBasic.CompareMethod.Text);
+                            if (!(patternPos > 0))
                             {
-                                PatSup = 1;
+                                patternPos = 1;
                             }
 
 
-                            strDate = PH_DATE;
-                            shiftstring = "";
-                            WO_Value = 1;
-                            cnt = 0;
+                            strDate = startDate;
+                            dayStatus = "";
+                            absentValue = 1;
+                            woValue = 0;
                             secondOffCount = 0;
 
                             #region pay period
 
-                            // Runs until the date leaves the month of PH_DATE, one pattern block
+                            // Runs until the date leaves the month of startDate, one pattern block
                             // at a time.
-                            while (strDate.Date.Month == PH_DATE.Month && strDate.Date.Year == PH_DATE.Year)
+                            while (strDate.Date.Month == startDate.Month && strDate.Date.Year == startDate.Year)
                             {
-                                while (days > 0 && strDate.Date.Month == PH_DATE.Month && strDate.Date.Year == PH_DATE.Year)
+                                while (days > 0 && strDate.Date.Month == startDate.Month && strDate.Date.Year == startDate.Year)
                                 {
                                     #region if
 
@@ -762,7 +762,7 @@ namespace RaltaTor
 
                                     if (dayName == DataTable_Employee1.Rows[i]["FirstOffDay"].ToString().Trim())
                                     {
-                                        status = "OFF";
+                                        dayShift = "OFF";
 
                                         if (isAutoShift != "Y")
                                         {
@@ -781,19 +781,19 @@ namespace RaltaTor
                                             {
                                                 if (DataTable_Employee1.Rows[i]["HalfDayShiftCode"].ToString().Trim() == "None")
                                                 {
-                                                    status = DataTable_Employee1.Rows[i]["ShiftCode"].ToString().Trim();
-                                                    Tshift = "";
+                                                    dayShift = DataTable_Employee1.Rows[i]["ShiftCode"].ToString().Trim();
+                                                    shiftType = "";
                                                 }
                                                 else
                                                 {
-                                                    status =
+                                                    dayShift =
                                                         DataTable_Employee1.Rows[i]["HalfDayShiftCode"].ToString().Trim();
-                                                    Tshift = "Half";
+                                                    shiftType = "Half";
                                                 }
                                             }
                                             else
                                             {
-                                                status = "OFF";
+                                                dayShift = "OFF";
                                             }
 
                                             if (isAutoShift != "Y")
@@ -807,11 +807,11 @@ namespace RaltaTor
                                             {
                                                 if (DataTable_Employee1.Rows[i]["GPSACTIVE"].ToString().Trim() == "1")
                                                 {
-                                                    status = "OFF";
+                                                    dayShift = "OFF";
                                                 }
                                                 else
                                                 {
-                                                    status = Shift_Pat.Substring(PatSup - 1, 3);
+                                                    dayShift = Shift_Pat.Substring(patternPos - 1, 3);
                                                 }
                                             }
                                             catch (Exception)
@@ -821,39 +821,39 @@ namespace RaltaTor
                                     }
                                     else
                                     {
-                                        status = Shift_Pat.Substring(PatSup - 1, 3);
+                                        dayShift = Shift_Pat.Substring(patternPos - 1, 3);
                                     }
 
-                                    WO_Value = 1;
-                                    if (status == "OFF")
+                                    absentValue = 1;
+                                    if (dayShift == "OFF")
                                     {
-                                        shiftstring = "WO";
-                                        WO_Value = 0;
-                                        cnt = 0;
-                                        cnt = 1;
+                                        dayStatus = "WO";
+                                        absentValue = 0;
+                                        woValue = 0;
+                                        woValue = 1;
                                     }
                                     else
                                     {
-                                        shiftstring = "A";
-                                        WO_Value = 1;
-                                        cnt = 0;
+                                        dayStatus = "A";
+                                        absentValue = 1;
+                                        woValue = 0;
                                     }
 
-                                    if (status.Contains(","))
+                                    if (dayShift.Contains(","))
                                     {
-                                        string sstatus = status;
-                                        sstatus = sstatus.Remove(sstatus.Length - 1);
-                                        DataTable stat = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + SqlText(sstatus.Trim()) + "'");
-                                        if (stat.Rows.Count > 0)
+                                        string shortCode = dayShift;
+                                        shortCode = shortCode.Remove(shortCode.Length - 1);
+                                        DataTable dtShiftMatch = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + SqlText(shortCode.Trim()) + "'");
+                                        if (dtShiftMatch.Rows.Count > 0)
                                         {
-                                            status = stat.Rows[0]["ShiftCode"].ToString();
+                                            dayShift = dtShiftMatch.Rows[0]["ShiftCode"].ToString();
                                         }
                                     }
 
                                     double Pvalue = 0;
                                     double LeaveValue = 0;
                                     double PresentValue = 0;
-                                    string ss = "";
+                                    string remark = "";
                                     string LeaveTshift = "";
                                     DataTable DataTable_Leave = null;
                                     #region Leave Status 
@@ -877,40 +877,40 @@ namespace RaltaTor
                                                 Pvalue = 0.25;
                                                 PresentValue = 0;
                                                 LeaveValue = 0.25;
-                                                WO_Value = 0;
-                                                ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                cQuery = shiftstring;
+                                                absentValue = 0;
+                                                remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                leaveTypeCode = dayStatus;
                                             }
                                             if (DataTable_Leave.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                             {
                                                 Pvalue = 0.5;
                                                 PresentValue = 0;
                                                 LeaveValue = 0.5;
-                                                WO_Value = 0;
-                                                ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                cQuery = shiftstring;
+                                                absentValue = 0;
+                                                remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                leaveTypeCode = dayStatus;
                                             }
                                             if (DataTable_Leave.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                             {
                                                 Pvalue = 0.75;
                                                 PresentValue = 0;
                                                 LeaveValue = 0.75;
-                                                WO_Value = 0;
-                                                ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                cQuery = shiftstring;
+                                                absentValue = 0;
+                                                remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                leaveTypeCode = dayStatus;
                                             }
                                             if (DataTable_Leave.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                             {
                                                 Pvalue = 1;
                                                 PresentValue = 0;
                                                 LeaveValue = 1;
-                                                ss = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                remark = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
                                                 LeaveTshift = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                shiftstring = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
-                                                cQuery = shiftstring;
+                                                dayStatus = DataTable_Leave.Rows[0]["LTypeCode"].ToString();
+                                                leaveTypeCode = dayStatus;
                                             }
                                         }
 
@@ -938,15 +938,15 @@ namespace RaltaTor
 
                                         strHoliday = DataTable_Holiday.Rows[0]["empid"].ToString();
 
-                                        if (strHoliday.Contains(status))
+                                        if (strHoliday.Contains(dayShift))
                                         {
                                             Pvalue = 0;
                                             PresentValue = 0;
                                             strHoli = "HLD";
                                             HolidayValue = 1;
-                                            shiftstring = "HLD";
-                                            WO_Value = 0;
-                                            ss = DataTable_Holiday.Rows[0]["HolidayName"].ToString();
+                                            dayStatus = "HLD";
+                                            absentValue = 0;
+                                            remark = DataTable_Holiday.Rows[0]["HolidayName"].ToString();
                                         }
                                     }
 
@@ -957,29 +957,29 @@ namespace RaltaTor
                                     // Each new row holds the values for leave, holiday and
                                     // presence, which are cleared after it is added to the table.
                                     rw["DateOffice"] = strDate.ToShortDateString();
-                                    Database.shifts[strDate.Day] = status;
-                                    rw["Shift"] = status;
-                                    rw["ShiftAttended"] = status;
-                                    rw["Status"] = shiftstring;
-                                    rw["WO_Value"] = cnt;
-                                    rw["LEAVETYPE"] = cQuery;
+                                    Database.shifts[strDate.Day] = dayShift;
+                                    rw["Shift"] = dayShift;
+                                    rw["ShiftAttended"] = dayShift;
+                                    rw["Status"] = dayStatus;
+                                    rw["WO_Value"] = woValue;
+                                    rw["LEAVETYPE"] = leaveTypeCode;
                                     rw["LEAVEAMOUNT"] = LeaveValue;
                                     rw["LeaveValue"] = Pvalue;
-                                    rw["LeaveCode"] = cQuery;
+                                    rw["LeaveCode"] = leaveTypeCode;
                                     rw["Holiday_value"] = HolidayValue;
-                                    rw["absentvalue"] = WO_Value;
+                                    rw["absentvalue"] = absentValue;
                                     rw["presentvalue"] = PresentValue;
-                                    rw["Remark"] = ss;
+                                    rw["Remark"] = remark;
 
                                     DataTable_Transaction.Rows.Add(rw);
 
-                                    cQuery = "";
-                                    ss = "";
-                                    shiftstring = "";
+                                    leaveTypeCode = "";
+                                    remark = "";
+                                    dayStatus = "";
                                     LeaveValue = 0;
                                     Pvalue = 0;
                                     HolidayValue = 0;
-                                    Tshift = "";
+                                    shiftType = "";
                                     #endregion
 
                                     days = days - 1;
@@ -996,14 +996,14 @@ namespace RaltaTor
 
                                 // The same stepping through three-letter codes with commas,
                                 // wrapping back to the first code.
-                                PatSup = PatSup + 4;
-                                if (PatSup > Shift_Pat.Length)
+                                patternPos = patternPos + 4;
+                                if (patternPos > Shift_Pat.Length)
                                 {
-                                    PatSup = 1;
+                                    patternPos = 1;
                                 }
-                                if (Shift_Pat.ToString().Trim().Substring(PatSup - 1, 3) == "   ")
+                                if (Shift_Pat.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
                                 {
-                                    PatSup = 1;
+                                    patternPos = 1;
                                 }
                             }
 
@@ -1012,9 +1012,9 @@ namespace RaltaTor
 
                         // The command builder produces the INSERT from the adapter's select. The
                         // select uses "where 1=0" so the table gets the schema and no data.
-                        OleDbCommandBuilder cmd1 = new OleDbCommandBuilder(cmd);
-                        cmd.InsertCommand = cmd1.GetInsertCommand();
-                        cmd.Update(DataTable_Transaction);
+                        OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
+                        adapter.InsertCommand = builder.GetInsertCommand();
+                        adapter.Update(DataTable_Transaction);
                     }
                 }
             }
