@@ -13,10 +13,10 @@ namespace RaltaTor
     {
         public static void CalculateAttendance(double eEmpId, DateTime mNDate, DateTime MxDate, string con, DataTable dtShift)
         {
-            DataTable dtshift2 = dtShift;
+            DataTable originalShifts = dtShift;
             DataTable Tab;
             DateTime rDate = DateTime.Today;
-            DataTable pay;
+            DataTable dtTran;
             DateTime sTime = default(DateTime);
             DateTime eTime = default(DateTime);
             DateTime b1sTime = default(DateTime);
@@ -26,38 +26,38 @@ namespace RaltaTor
             string intime1 = "null";
             string outtime1 = "null";
             string finalOutTime = "null";
-            string eSArr = "null";
-            string eSDept = "null";
-            string S1 = "null";
-            string S2 = "null";
-            string inManuala = "N";
-            string inManual = "N";
-            string outManuala = "N";
-            string outManual = "N";
+            string schInTime = "null";
+            string schOutTime = "null";
+            string lunchStart = "null";
+            string lunchEnd = "null";
+            string in1Manual = "N";
+            string in2Manual = "N";
+            string out1Manual = "N";
+            string out2Manual = "N";
             string Status = "A";
             long presentTime = 0;
             string punchRemark = "";
             long excLunchHours = 0;
-            long isOTNew = 0;
-            long isOTFormulaOverStay = 0;
-            double isRateperminut = 0;
+            long otDuration = 0;
+            long osDuration = 0;
+            double otAmount = 0;
             long earlyarrivalTime = 0;
             long earlyDeptTime = 0;
-            long isLateShow = 0;
+            long lateArrival = 0;
             int singlePunchFlag = 0;
             long lunchEarlyDeparture = 0;
             long lunchLateArrival = 0;
             double totalLoss = 0;
             double calcPresentTime = 0;
-            double tleave = 0;
+            double leaveValue = 0;
             double thresholdMinutes = 0;
             double PresentValue = 0;
             double AbsentValue = 0;
-            double Holiday = 0;
-            int WOvaludy = 0;
+            double holidayValue = 0;
+            int woValue = 0;
             int outWorkDuration = 0;
-            string ishift = "";
-            bool IsHoliday1 = false;
+            string shiftAttended = "";
+            bool isHoliday = false;
             long shiftDuration = 0;
             long outDiff = 0;
             string leaveRemark = "";
@@ -101,42 +101,42 @@ namespace RaltaTor
                     OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(strdateoffice, Conn);
                     DataSet myDataSet = new DataSet();
                     myDataAdapter.Fill(myDataSet, "Tran");
-                    pay = myDataSet.Tables["Tran"];
+                    dtTran = myDataSet.Tables["Tran"];
 
-                    for (int i = 0; i <= pay.Rows.Count - 1; i++)
+                    for (int i = 0; i <= dtTran.Rows.Count - 1; i++)
                     {
                         intime1 = "null";
                         outtime1 = "null";
                         finalOutTime = "null";
-                        eSArr = "null";
-                        eSDept = "null";
-                        S1 = "null";
-                        S2 = "null";
+                        schInTime = "null";
+                        schOutTime = "null";
+                        lunchStart = "null";
+                        lunchEnd = "null";
                         inTemp = "";
                         outTemp = "";
-                        inManuala = "N";
-                        inManual = "N";
-                        outManuala = "N";
-                        outManual = "N";
+                        in1Manual = "N";
+                        in2Manual = "N";
+                        out1Manual = "N";
+                        out2Manual = "N";
                         allpunchs = "";
                         Status = "A";
                         excLunchHours = 0;
-                        isOTNew = 0;
-                        isOTFormulaOverStay = 0;
+                        otDuration = 0;
+                        osDuration = 0;
                         earlyIgnore = "";
-                        isRateperminut = 0;
+                        otAmount = 0;
                         calcPresentTime = 0;
                         earlyarrivalTime = 0;
                         earlyDeptTime = 0;
-                        isLateShow = 0;
+                        lateArrival = 0;
                         lunchEarlyDeparture = 0;
                         lunchLateArrival = 0;
                         totalLoss = 0;
-                        tleave = 0;
+                        leaveValue = 0;
                         PresentValue = 0;
                         AbsentValue = 0;
-                        Holiday = 0;
-                        WOvaludy = 0;
+                        holidayValue = 0;
+                        woValue = 0;
                         outWorkDuration = 0;
                         shiftDuration = 0;
                         outDiff = 0;
@@ -145,22 +145,22 @@ namespace RaltaTor
                         latel = "";
                         remark = "";
                         string tie = "";
-                        if (pay.Rows.Count > 0)
+                        if (dtTran.Rows.Count > 0)
                         {
-                            ishift = pay.Rows[i]["ShiftAttended"].ToString();
-                            if (pay.Rows[i]["ShiftAttended"] != DBNull.Value)
+                            shiftAttended = dtTran.Rows[i]["ShiftAttended"].ToString();
+                            if (dtTran.Rows[i]["ShiftAttended"] != DBNull.Value)
                             {
-                                if (pay.Rows[i]["ShiftAttended"].ToString().Trim().Equals(""))
+                                if (dtTran.Rows[i]["ShiftAttended"].ToString().Trim().Equals(""))
                                 {
-                                    ishift = pay.Rows[i]["Shift"].ToString();
+                                    shiftAttended = dtTran.Rows[i]["Shift"].ToString();
                                 }
                             }
-                            ishift = ishift.Trim();
+                            shiftAttended = shiftAttended.Trim();
                         }
 
-                        rDate = DateTime.Parse(pay.Rows[i]["DateOffice"].ToString());
+                        rDate = DateTime.Parse(dtTran.Rows[i]["DateOffice"].ToString());
 
-                        if (ishift == "OFF" || ishift == "IGN" || ishift == "WO")
+                        if (shiftAttended == "OFF" || shiftAttended == "IGN" || shiftAttended == "WO")
                         {
                             if (dtShift.Rows.Count > 0)
                             {
@@ -173,9 +173,9 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    dtShift = dtshift2;
-                                    drr = dtShift.Select("Shiftcode='" + ishift + "'");
-                                    ishift = drr[0]["Shiftcode"].ToString();
+                                    dtShift = originalShifts;
+                                    drr = dtShift.Select("Shiftcode='" + shiftAttended + "'");
+                                    shiftAttended = drr[0]["Shiftcode"].ToString();
                                 }
                                 catch (Exception)
                                 {
@@ -194,7 +194,7 @@ namespace RaltaTor
                         {
                             if (i > 1)
                             {
-                                finalout = pay.Rows[i - 1]["out2"].ToString();
+                                finalout = dtTran.Rows[i - 1]["out2"].ToString();
                             }
                             else
                             {
@@ -219,7 +219,7 @@ namespace RaltaTor
                         }
                         //Get the Out of Previous Day End 
 
-                        if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True" || ishift.Trim() == "OFF")
+                        if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True" || shiftAttended.Trim() == "OFF")
                         {
                             DataTable rfd = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
 
@@ -260,7 +260,7 @@ namespace RaltaTor
                             outtime1 = "null";
                             try
                             {
-                                if (ishift.Trim() == "OFF")
+                                if (shiftAttended.Trim() == "OFF")
                                 {
                                     int closest = 0;
                                     closest = ClosestTo(ruleArray, cm);
@@ -290,14 +290,14 @@ namespace RaltaTor
 
                                         dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + iShift + "'", con);
 
-                                        ishift = iShift.Trim();
+                                        shiftAttended = iShift.Trim();
                                         drr = dtShift.Select("Shiftcode='" + iShift + "'");
                                     }
                                     catch (Exception)
                                     {
-                                        dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + ishift + "'", con);
+                                        dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + shiftAttended + "'", con);
 
-                                        drr = dtShift.Select("Shiftcode='" + ishift + "'");
+                                        drr = dtShift.Select("Shiftcode='" + shiftAttended + "'");
                                     }
                                 }
                             }
@@ -339,7 +339,7 @@ namespace RaltaTor
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["StartTime"].ToString());
                             latel = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
                             sTime = DateTime.Parse(latel);
-                            eSArr = latel;
+                            schInTime = latel;
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming"].ToString());
                             sTime = sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
                             sTime = sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
@@ -350,7 +350,7 @@ namespace RaltaTor
                             {
                                 eTime = eTime.AddDays(1.0);
                             }
-                            eSDept = eTime.ToString(Database.dateformatwithtime);
+                            schOutTime = eTime.ToString(Database.dateformatwithtime);
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing"].ToString());
                             eTime = eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
                             eTime = eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
@@ -360,20 +360,20 @@ namespace RaltaTor
                             }
 
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
-                            S1 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
-                            S2 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            lunchEnd = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
 
                             if (decimal.Parse(drr[0]["Break1End"].ToString()) < decimal.Parse(drr[0]["Break1Begun"].ToString()))
                             {
-                                S2 = DateTime.Parse(S2).AddDays(1.0).ToString(Database.dateformatwithtime);
+                                lunchEnd = DateTime.Parse(lunchEnd).AddDays(1.0).ToString(Database.dateformatwithtime);
                             }
 
-                            shiftDuration = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(eSArr), DateTime.Parse(eSDept), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                            shiftDuration = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(schInTime), DateTime.Parse(schOutTime), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
-                            S1 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
 
-                            b1sTime = DateTime.Parse(S1);
+                            b1sTime = DateTime.Parse(lunchStart);
                             try
                             {
                                 sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
@@ -385,8 +385,8 @@ namespace RaltaTor
                             b1sTime = b1sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
                             b1sTime = b1sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
-                            S2 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
-                            b1eTime = DateTime.Parse(S2);
+                            lunchEnd = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            b1eTime = DateTime.Parse(lunchEnd);
                             try
                             {
                                 sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
@@ -399,8 +399,8 @@ namespace RaltaTor
                             b1eTime = b1eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
 
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2Begun"].ToString());
-                            S1 = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
-                            b2sTime = DateTime.Parse(S1);
+                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            b2sTime = DateTime.Parse(lunchStart);
                             try
                             {
                                 sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
@@ -409,13 +409,13 @@ namespace RaltaTor
                             {
                                 sin = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            S1 = b1sTime.ToString(Database.dateformatwithtime);
-                            S2 = b1eTime.ToString(Database.dateformatwithtime);
+                            lunchStart = b1sTime.ToString(Database.dateformatwithtime);
+                            lunchEnd = b1eTime.ToString(Database.dateformatwithtime);
                             b2sTime = b2sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
                             b2sTime = b2sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
                             sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2End"].ToString());
 
-                            b2eTime = DateTime.Parse(S2);
+                            b2eTime = DateTime.Parse(lunchEnd);
 
                             try
                             {
@@ -523,7 +523,7 @@ namespace RaltaTor
                                 {
                                     string nullValue = "NULL";
 
-                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1=" + nullValue + ",Punch2=" + nullValue + " ,Punch3=" + nullValue + " ,Punch4=" + nullValue + ",Punch5=" + nullValue + " ,Punch6=" + nullValue + ",Punch7=" + nullValue + ",Punch8=" + nullValue + "  ,Punch9=" + nullValue + ",Punch10=" + nullValue + " ,Punch11=" + nullValue + " ,Punch12=" + nullValue + " ,Punch13=" + nullValue + ",Punch14=" + nullValue + " ,Punch15=" + nullValue + " ,Punch16=" + nullValue + "        where RowId=" + pay.Rows[i]["RowId"]);
+                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1=" + nullValue + ",Punch2=" + nullValue + " ,Punch3=" + nullValue + " ,Punch4=" + nullValue + ",Punch5=" + nullValue + " ,Punch6=" + nullValue + ",Punch7=" + nullValue + ",Punch8=" + nullValue + "  ,Punch9=" + nullValue + ",Punch10=" + nullValue + " ,Punch11=" + nullValue + " ,Punch12=" + nullValue + " ,Punch13=" + nullValue + ",Punch14=" + nullValue + " ,Punch15=" + nullValue + " ,Punch16=" + nullValue + "        where RowId=" + dtTran.Rows[i]["RowId"]);
                                 }
                                 catch (Exception)
                                 {
@@ -605,7 +605,7 @@ namespace RaltaTor
                                         }
                                     }
 
-                                    string y = filter.Remove(filter.Length - 1, 1) + "  where RowId=" + pay.Rows[i]["RowId"];
+                                    string y = filter.Remove(filter.Length - 1, 1) + "  where RowId=" + dtTran.Rows[i]["RowId"];
                                     filter = y;
                                     Zaltezo._7.AccessDataBase.InsertData(filter);
                                 }
@@ -657,7 +657,7 @@ namespace RaltaTor
                             if (Execcurw1.Rows[0]["remark"].ToString().Length > 0)
                             {
                                 punchRemark = Execcurw1.Rows[0]["remark"].ToString();
-                                pay.Rows[i]["Remark"] = punchRemark;
+                                dtTran.Rows[i]["Remark"] = punchRemark;
                                 remark = punchRemark;
                             }
                             else
@@ -670,9 +670,9 @@ namespace RaltaTor
                         {
                             if (earlyIgnore == "1" && Execcurw1.Rows[0]["intime"] != DBNull.Value)
                             {
-                                if (DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()) < DateTime.Parse(eSArr))
+                                if (DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()) < DateTime.Parse(schInTime))
                                 {
-                                    intime1 = eSArr;
+                                    intime1 = schInTime;
                                 }
                             }
                         }
@@ -685,19 +685,19 @@ namespace RaltaTor
                         {
                             if (intime1 == "null")
                             {
-                                intime1 = eSArr;
-                                finalOutTime = eSDept;
+                                intime1 = schInTime;
+                                finalOutTime = schOutTime;
                             }
                             if (intime1 != "null" && finalOutTime == "null")
                             {
-                                if (DateTime.Parse(intime1) > DateTime.Parse(eSDept))
+                                if (DateTime.Parse(intime1) > DateTime.Parse(schOutTime))
                                 {
                                     finalOutTime = intime1;
-                                    intime1 = eSArr;
+                                    intime1 = schInTime;
                                 }
                                 else
                                 {
-                                    finalOutTime = eSDept;
+                                    finalOutTime = schOutTime;
                                 }
                             }
                         }
@@ -712,12 +712,12 @@ namespace RaltaTor
                         {
                             if (finalOutTime != "null")
                             {
-                                if (DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()) > DateTime.Parse(eSDept))
+                                if (DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()) > DateTime.Parse(schOutTime))
                                 {
                                     Random rnd = new Random();
                                     int s1 = rnd.Next(-7, 7);
 
-                                    DateTime adjustedOut = DateTime.Parse(eSDept).AddMinutes((double)s1);
+                                    DateTime adjustedOut = DateTime.Parse(schOutTime).AddMinutes((double)s1);
                                     finalOutTime = adjustedOut.ToString("yyyy-MM-dd HH:mm:ss");
                                 }
                             }
@@ -775,9 +775,9 @@ namespace RaltaTor
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
@@ -798,8 +798,8 @@ namespace RaltaTor
                                 stt2 = (breakEnd.Hours * 60) + breakEnd.Minutes;
                                 stt3 = stt2 - stt1;
 
-                                DateTime FirstTime1 = DateTime.Parse(S1);
-                                DateTime secondTime2 = DateTime.Parse(S2);
+                                DateTime FirstTime1 = DateTime.Parse(lunchStart);
+                                DateTime secondTime2 = DateTime.Parse(lunchEnd);
 
                                 string query123123 = "and  punchdatetime  Between  DateSerial(" + FirstTime1.Year + ", " + FirstTime1.Month + ", " + FirstTime1.Day + ") + TimeSerial(" + FirstTime1.Hour + "," + FirstTime1.Minute + "," + FirstTime1.Second + ")  and  DateSerial(" + secondTime2.Year + ", " + secondTime2.Month + ", " + secondTime2.Day + ") + TimeSerial(" + secondTime2.Hour + "," + secondTime2.Minute + "," + secondTime2.Second + ") ";
 
@@ -814,9 +814,9 @@ namespace RaltaTor
                                     {
                                         outt1to1 = DateTime.Parse(Execcurw1214.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
 
-                                        S1 = outt1to;
+                                        lunchStart = outt1to;
 
-                                        S2 = outt1to1;
+                                        lunchEnd = outt1to1;
 
                                         TimeSpan checkinfromtime = TimeSpan.Parse(outt1to.Substring(11, 5));
 
@@ -885,9 +885,9 @@ namespace RaltaTor
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
@@ -975,42 +975,42 @@ namespace RaltaTor
                                                 bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 j++;
@@ -1021,42 +1021,42 @@ namespace RaltaTor
 
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -1069,7 +1069,7 @@ namespace RaltaTor
 
                                 if (imt.Rows.Count == 1)
                                 {
-                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
@@ -1133,14 +1133,14 @@ namespace RaltaTor
 
                                         if (timeIntime1.Trim() == tmeOuttime1.Trim())
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                         else
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
-                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + tmeOuttime1 + "#,Break1Out='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + stt3 + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + tmeOuttime1 + "#,Break1Out='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                     }
@@ -1174,8 +1174,8 @@ namespace RaltaTor
                             }
                             else
                             {
-                                TimeSpan check1a = TimeSpan.Parse(DateTime.Parse(S1).ToString("HH:mm"));
-                                TimeSpan check2b = TimeSpan.Parse(DateTime.Parse(S2).ToString("HH:mm"));
+                                TimeSpan check1a = TimeSpan.Parse(DateTime.Parse(lunchStart).ToString("HH:mm"));
+                                TimeSpan check2b = TimeSpan.Parse(DateTime.Parse(lunchEnd).ToString("HH:mm"));
                                 TimeSpan ts = (check2b.Subtract(check1a));
                                 int hms = (ts.Hours * 60);
                                 ts = (check2b.Subtract(check1a));
@@ -1219,12 +1219,12 @@ namespace RaltaTor
                                 long gyt = 0;
                                 long gyt1 = 0;
 
-                                if (ishift != "IGN" || ishift != "OFF")
+                                if (shiftAttended != "IGN" || shiftAttended != "OFF")
                                 {
-                                    gyt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    gyt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     try
                                     {
-                                        gyt1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(eSDept), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                        gyt1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(schOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     }
                                     catch
                                     {
@@ -1236,7 +1236,7 @@ namespace RaltaTor
                                     }
                                     else if (Math.Abs(gyt) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
                                     {
-                                        isLateShow = Math.Abs(gyt);
+                                        lateArrival = Math.Abs(gyt);
                                     }
 
                                     if (gyt1 > 0)
@@ -1248,11 +1248,11 @@ namespace RaltaTor
 
                             if (finalOutTime != "null" && intime1 != "null")
                             {
-                                long yt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long yt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 long t1a1 = 0;
                                 try
                                 {
-                                    t1a1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(eSDept), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    t1a1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(schOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 }
                                 catch
                                 {
@@ -1284,7 +1284,7 @@ namespace RaltaTor
                                 int fullday = (timess1.Hours * 60) + timess1.Minutes;
                                 try
                                 {
-                                    if (pay.Rows[i]["ShiftType"].ToString().Trim() == "Half")
+                                    if (dtTran.Rows[i]["ShiftType"].ToString().Trim() == "Half")
                                     {
                                         fullday = fullday / 2;
 
@@ -1304,19 +1304,19 @@ namespace RaltaTor
                                 catch (Exception)
                                 {
                                 }
-                                if (presentTime >= fullday && ishift != "OFF")
+                                if (presentTime >= fullday && shiftAttended != "OFF")
                                 {
                                     Status = "P";
                                     PresentValue = 1;
                                     AbsentValue = 0;
                                 }
-                                else if (presentTime < fullday && presentTime >= halfday && ishift != "OFF")
+                                else if (presentTime < fullday && presentTime >= halfday && shiftAttended != "OFF")
                                 {
                                     Status = "P/2";
                                     PresentValue = .5;
                                     AbsentValue = .5;
                                 }
-                                else if (presentTime < fullday && ishift != "OFF")
+                                else if (presentTime < fullday && shiftAttended != "OFF")
                                 {
                                     Status = "A";
                                     PresentValue = 0;
@@ -1342,7 +1342,7 @@ namespace RaltaTor
 
                                     remark = "Absent Due to Single Punch";
                                     singlePunchFlag = 1;
-                                    isLateShow = 0;
+                                    lateArrival = 0;
                                 }
                                 else if (Tab.Rows[0]["absentonsinglePunch"].ToString() == "2")
                                 {
@@ -1351,7 +1351,7 @@ namespace RaltaTor
                                     AbsentValue = 0.5;
 
                                     Status = "P/2";
-                                    isLateShow = 0;
+                                    lateArrival = 0;
 
                                     remark = "Halfday Due to Single Punch";
                                 }
@@ -1366,26 +1366,26 @@ namespace RaltaTor
                                     AbsentValue = 0;
                                 }
                                 long gyt2 = 0;
-                                if (ishift != "IGN")
+                                if (shiftAttended != "IGN")
                                 {
-                                    gyt2 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    gyt2 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     if (gyt2 > 0)
                                     {
                                         earlyarrivalTime = (gyt2);
                                     }
                                     else if (Math.Abs(gyt2) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
                                     {
-                                        isLateShow = Math.Abs(gyt2);
+                                        lateArrival = Math.Abs(gyt2);
                                     }
                                 }
                             }
                             else
                             {
-                                if (ishift != "IGN")
+                                if (shiftAttended != "IGN")
                                 {
                                     if (presentTime >= TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["PresentDuration"].ToString()))
                                     {
-                                        long inDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(eSArr), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        long inDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                                         if (inDiff > 0)
                                         {
@@ -1393,21 +1393,21 @@ namespace RaltaTor
                                         }
                                         else if (Math.Abs(inDiff) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["latehour"].ToString()))
                                         {
-                                            isLateShow = Math.Abs(inDiff);
+                                            lateArrival = Math.Abs(inDiff);
                                         }
 
-                                        outDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(eSDept), DateTime.Parse(finalOutTime), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        outDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schOutTime), DateTime.Parse(finalOutTime), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                                         if (outDiff < 0 && Math.Abs(outDiff) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["EarlyHour"].ToString()))
                                         {
                                             earlyDeptTime = Math.Abs(outDiff);
                                         }
 
-                                        long shortfall = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(eSArr), DateTime.Parse(eSDept), FirstDayOfWeek.System, FirstWeekOfYear.System) - presentTime;
+                                        long shortfall = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(schInTime), DateTime.Parse(schOutTime), FirstDayOfWeek.System, FirstWeekOfYear.System) - presentTime;
 
-                                        if (S1 != "null")
+                                        if (lunchStart != "null")
                                         {
-                                            shortfall = shortfall - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(S1), DateTime.Parse(S2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            shortfall = shortfall - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(lunchStart), DateTime.Parse(lunchEnd), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         }
                                         if (shortfall > 0)
                                         {
@@ -1429,28 +1429,28 @@ namespace RaltaTor
                                         {
                                             if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
                                             {
-                                                isOTNew = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSDept)), (DateTime.Parse(finalOutTime)), (FirstDayOfWeek.System), (FirstWeekOfYear.System));
+                                                otDuration = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(schOutTime)), (DateTime.Parse(finalOutTime)), (FirstDayOfWeek.System), (FirstWeekOfYear.System));
                                             }
                                             else if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("2"))
                                             {
-                                                isOTNew = presentTime - shiftDuration;
+                                                otDuration = presentTime - shiftDuration;
 
-                                                if (isOTNew < 0)
+                                                if (otDuration < 0)
                                                 {
-                                                    isOTNew = 0;
+                                                    otDuration = 0;
                                                 }
                                             }
                                             else if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("3"))
                                             {
-                                                isOTNew = earlyarrivalTime + DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSDept)), (DateTime.Parse(finalOutTime)), (FirstDayOfWeek.System), (FirstWeekOfYear.System)) - excLunchHours;
+                                                otDuration = earlyarrivalTime + DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(schOutTime)), (DateTime.Parse(finalOutTime)), (FirstDayOfWeek.System), (FirstWeekOfYear.System)) - excLunchHours;
                                             }
 
-                                            if (isOTNew < 0)
+                                            if (otDuration < 0)
                                             {
-                                                isOTNew = 0;
+                                                otDuration = 0;
                                             }
 
-                                            isRateperminut = double.Parse(isOTNew.ToString()) * (double.Parse(Tab.Rows[0]["otrate"].ToString()) / 60);
+                                            otAmount = double.Parse(otDuration.ToString()) * (double.Parse(Tab.Rows[0]["otrate"].ToString()) / 60);
                                         }
                                     }
                                 }
@@ -1461,12 +1461,12 @@ namespace RaltaTor
                         string shiftEndText = "";
                         string lunchStartText = "";
                         string lunchEndText = "";
-                        if (ishift.Trim() != "OFF")
+                        if (shiftAttended.Trim() != "OFF")
                         {
-                            shiftStartText = DateTime.Parse(eSArr).ToString(hod);
-                            shiftEndText = DateTime.Parse(eSDept).ToString(hod);
-                            lunchStartText = DateTime.Parse(S1).ToString(hod);
-                            lunchEndText = S2;
+                            shiftStartText = DateTime.Parse(schInTime).ToString(hod);
+                            shiftEndText = DateTime.Parse(schOutTime).ToString(hod);
+                            lunchStartText = DateTime.Parse(lunchStart).ToString(hod);
+                            lunchEndText = lunchEnd;
                             shiftStartText = "'" + shiftStartText + "'";
                             shiftEndText = "'" + shiftEndText + "'";
                             lunchStartText = "'" + lunchStartText + "'";
@@ -1511,28 +1511,28 @@ namespace RaltaTor
                         {
                             outtime1 = "null";
                         }
-                        if (tleave == 0 && PresentValue == 0 && Holiday == 0 && WOvaludy == 0)
+                        if (leaveValue == 0 && PresentValue == 0 && holidayValue == 0 && woValue == 0)
                         {
                             AbsentValue = 1;
                         }
 
-                        totalLoss = isLateShow + earlyDeptTime + lunchLateArrival + lunchEarlyDeparture;
+                        totalLoss = lateArrival + earlyDeptTime + lunchLateArrival + lunchEarlyDeparture;
 
-                        if (eSArr != "null")
+                        if (schInTime != "null")
                         {
-                            eSArr = "'" + eSArr + "'";
+                            schInTime = "'" + schInTime + "'";
                         }
-                        if (eSDept != "null")
+                        if (schOutTime != "null")
                         {
-                            eSDept = "'" + eSDept + "'";
+                            schOutTime = "'" + schOutTime + "'";
                         }
-                        if (S1 != "null")
+                        if (lunchStart != "null")
                         {
-                            S1 = "'" + S1 + "'";
+                            lunchStart = "'" + lunchStart + "'";
                         }
-                        if (S2 != "null")
+                        if (lunchEnd != "null")
                         {
-                            S2 = "'" + S2 + "'";
+                            lunchEnd = "'" + lunchEnd + "'";
                         }
                         if (intime1 != "null")
                         {
@@ -1551,7 +1551,7 @@ namespace RaltaTor
                         {
                             try
                             {
-                                latel = DateTime.Parse(eSArr.Replace("'", "")).ToString("HH:mm");
+                                latel = DateTime.Parse(schInTime.Replace("'", "")).ToString("HH:mm");
                                 string latem = DateTime.Parse(intime1.Replace("'", "")).ToString("HH:mm");
 
                                 string lateh = Tab.Rows[0]["LateHour"].ToString().Replace(".", ":");
@@ -1569,10 +1569,10 @@ namespace RaltaTor
                                     TimeSpan result0 = (origin3.Subtract(origin4));
                                     int h = (result0.Hours * 60);
                                     TimeSpan result01 = (origin3.Subtract(origin4));
-                                    isLateShow = (h + (result01.Minutes));
+                                    lateArrival = (h + (result01.Minutes));
                                 }
 
-                                int finallate = System.Convert.ToInt32(isLateShow);
+                                int finallate = System.Convert.ToInt32(lateArrival);
 
                                 TimeSpan qwert = TimeSpan.Parse(lateh);
                                 int qwert1 = System.Convert.ToInt32(qwert.Minutes);
@@ -1586,11 +1586,11 @@ namespace RaltaTor
                                     TimeSpan result0 = (origin3.Subtract(origin4));
                                     int h = (result0.Hours * 60);
                                     TimeSpan result01 = (origin3.Subtract(origin4));
-                                    isLateShow = (h + (result01.Minutes));
+                                    lateArrival = (h + (result01.Minutes));
                                 }
                                 else
                                 {
-                                    isLateShow = 0;
+                                    lateArrival = 0;
                                 }
                             }
                             catch (Exception)
@@ -1598,15 +1598,15 @@ namespace RaltaTor
                             }
                         }
 
-                        if (ishift.Trim() == "OFF")
+                        if (shiftAttended.Trim() == "OFF")
                         {
-                            isLateShow = 0;
+                            lateArrival = 0;
                             earlyDeptTime = 0;
                             AbsentValue = 1;
                             PresentValue = 0;
-                            WOvaludy = 1;
-                            isOTNew = (presentTime);
-                            isOTFormulaOverStay = (presentTime);
+                            woValue = 1;
+                            otDuration = (presentTime);
+                            osDuration = (presentTime);
                             Status = "WO";
                             remark = "Week OFF";
 
@@ -1619,27 +1619,27 @@ namespace RaltaTor
 
                         if (holidayTable.Rows.Count > 0)
                         {
-                            if (holidayTable.Rows[0]["empid"].ToString().Contains(ishift))
+                            if (holidayTable.Rows[0]["empid"].ToString().Contains(shiftAttended))
                             {
-                                IsHoliday1 = true;
+                                isHoliday = true;
                             }
                         }
                         else
                         {
-                            IsHoliday1 = false;
+                            isHoliday = false;
                         }
 
-                        if (IsHoliday1 == true)
+                        if (isHoliday == true)
                         {
-                            Holiday = 1;
+                            holidayValue = 1;
                             AbsentValue = 0;
                             Status = "HLD";
 
-                            remark = pay.Rows[i]["remark"].ToString();
+                            remark = dtTran.Rows[i]["remark"].ToString();
 
                             if (intime1 != "null")
                             {
-                                Holiday = 1;
+                                holidayValue = 1;
                                 PresentValue = 0;
                                 AbsentValue = 0;
                                 Status = "POH";
@@ -1661,15 +1661,15 @@ namespace RaltaTor
                         {
                             try
                             {
-                                tleave = double.Parse(pay.Rows[i]["LEAVEVALUE"].ToString());
+                                leaveValue = double.Parse(dtTran.Rows[i]["LEAVEVALUE"].ToString());
                             }
                             catch (Exception)
                             {
-                                tleave = 0;
+                                leaveValue = 0;
                             }
                             string s = "  Fromdate  <=  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") and todate>=DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ")   ";
                             DataTable reder2 = Zaltezo._7.AccessDataBase.GetDataTable("select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where  " + s + "       and empid=" + eEmpId + "");
-                            tleave = 0;
+                            leaveValue = 0;
                             leaveRemark = "";
                             if (reder2.Rows.Count > 0)
                             {
@@ -1677,52 +1677,52 @@ namespace RaltaTor
                                 if (reder2.Rows.Count > 0)
                                 {
                                     remark = reder2.Rows[0]["Reason"].ToString();
-                                    pay.Rows[i]["Reason"] = remark;
+                                    dtTran.Rows[i]["Reason"] = remark;
 
                                     punchRemark = "";
 
                                     remark = reder2.Rows[0]["LTypeCode"].ToString();
 
-                                    pay.Rows[i]["LEAVECODE"] = reder2.Rows[0]["LTypeCode"];
+                                    dtTran.Rows[i]["LEAVECODE"] = reder2.Rows[0]["LTypeCode"];
                                     if (reder2.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
                                     {
-                                        tleave = .25;
+                                        leaveValue = .25;
 
                                         remark = reder2.Rows[0]["LTypeCode"].ToString();
                                     }
                                     if (reder2.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                     {
-                                        tleave = .5;
+                                        leaveValue = .5;
                                         remark = reder2.Rows[0]["LTypeCode"].ToString();
                                     }
                                     if (reder2.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                     {
-                                        tleave = .75;
+                                        leaveValue = .75;
                                         remark = reder2.Rows[0]["LTypeCode"].ToString();
                                     }
                                     if (reder2.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                     {
-                                        tleave = 1;
+                                        leaveValue = 1;
                                         remark = reder2.Rows[0]["LTypeCode"].ToString();
                                     }
                                 }
                             }
-                            if (tleave > 0)
+                            if (leaveValue > 0)
                             {
-                                if (tleave == .25)
+                                if (leaveValue == .25)
                                 {
-                                    tleave = .25;
+                                    leaveValue = .25;
                                     AbsentValue = .75;
                                     PresentValue = 0;
                                     if (presentTime > 0)
                                     {
-                                        tleave = .25;
+                                        leaveValue = .25;
                                         AbsentValue = .25;
                                         PresentValue = .75;
                                     }
                                     else
                                     {
-                                        tleave = .25;
+                                        leaveValue = .25;
                                         AbsentValue = .75;
                                         PresentValue = 0;
                                     }
@@ -1735,11 +1735,11 @@ namespace RaltaTor
                                     {
                                         y = "Absent";
                                     }
-                                    remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
                                 }
-                                else if (tleave == .5)
+                                else if (leaveValue == .5)
                                 {
-                                    tleave = .5;
+                                    leaveValue = .5;
                                     if (presentTime > 0)
                                     {
                                         AbsentValue = 0;
@@ -1761,22 +1761,22 @@ namespace RaltaTor
                                         y = "Absent";
                                     }
 
-                                    remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
                                 }
-                                else if (tleave == .75)
+                                else if (leaveValue == .75)
                                 {
-                                    tleave = .75;
+                                    leaveValue = .75;
                                     AbsentValue = .25;
                                     PresentValue = 0;
                                     if (presentTime > 0)
                                     {
-                                        tleave = .75;
+                                        leaveValue = .75;
                                         AbsentValue = 0;
                                         PresentValue = .25;
                                     }
                                     else
                                     {
-                                        tleave = .75;
+                                        leaveValue = .75;
                                         AbsentValue = .25;
                                         PresentValue = 0;
                                     }
@@ -1791,17 +1791,17 @@ namespace RaltaTor
                                         y = "Absent";
                                     }
 
-                                    remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
                                 }
                                 else
                                 {
                                     if (intime1 == "null")
                                     {
-                                        tleave = 1;
+                                        leaveValue = 1;
                                         AbsentValue = 0;
                                         PresentValue = 0;
-                                        remark = pay.Rows[i]["LEAVECODE"].ToString();
-                                        Status = pay.Rows[i]["LEAVECODE"].ToString();
+                                        remark = dtTran.Rows[i]["LEAVECODE"].ToString();
+                                        Status = dtTran.Rows[i]["LEAVECODE"].ToString();
                                         string y = "Absent";
                                         if (PresentValue > 0)
                                         {
@@ -1812,13 +1812,13 @@ namespace RaltaTor
                                             y = "Absent";
                                         }
 
-                                        remark = tleave + " " + pay.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                        remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
                                     }
                                 }
                             }
                         }
 
-                        if (ishift.Trim() == "OFF")
+                        if (shiftAttended.Trim() == "OFF")
                         {
                             try
                             {
@@ -1830,7 +1830,7 @@ namespace RaltaTor
                                     remark = "";
                                     AbsentValue = 0;
                                     PresentValue = 0;
-                                    WOvaludy = 1;
+                                    woValue = 1;
                                     Status = "WO";
 
                                     if (intime1 != "null")
@@ -1843,7 +1843,7 @@ namespace RaltaTor
                                     remark = "Due to Max Absent in this Week";
                                     AbsentValue = 1;
                                     PresentValue = 0;
-                                    WOvaludy = 0;
+                                    woValue = 0;
                                     Status = "A";
                                 }
                                 Database.wocount = 0;
@@ -1857,7 +1857,7 @@ namespace RaltaTor
                         {
                             try
                             {
-                                if (ishift == "OFF")
+                                if (shiftAttended == "OFF")
                                 {
                                     DateTime doquery6 = rDate;
                                     DateTime doquery7 = rDate;
@@ -1899,7 +1899,7 @@ namespace RaltaTor
                                             remark = "Due to Absent Before and after WO";
                                             AbsentValue = 1;
                                             PresentValue = 0;
-                                            WOvaludy = 0;
+                                            woValue = 0;
                                             Status = "A";
                                         }
                                         else
@@ -1907,10 +1907,10 @@ namespace RaltaTor
                                             remark = "";
                                             AbsentValue = 0;
                                             PresentValue = 0;
-                                            WOvaludy = 1;
+                                            woValue = 1;
                                             Status = "WO";
 
-                                            if (isOTNew > 0)
+                                            if (otDuration > 0)
                                             {
                                                 Status = "POW";
                                             }
@@ -1921,7 +1921,7 @@ namespace RaltaTor
                                         remark = "Due to Absent Before and after WO";
                                         AbsentValue = 1;
                                         PresentValue = 0;
-                                        WOvaludy = 0;
+                                        woValue = 0;
                                         Status = "A";
                                     }
                                 }
@@ -1931,7 +1931,7 @@ namespace RaltaTor
                             }
                         }
 
-                        if (Tab.Rows[0]["HLAasAAA"].ToString() == "True" && ishift == "OFF")
+                        if (Tab.Rows[0]["HLAasAAA"].ToString() == "True" && shiftAttended == "OFF")
                         {
                             try
                             {
@@ -1955,7 +1955,7 @@ namespace RaltaTor
                                         remark = "Due to Leave Before After WO";
                                         AbsentValue = 1;
                                         PresentValue = 0;
-                                        WOvaludy = 0;
+                                        woValue = 0;
                                         Status = "A";
                                     }
                                     else
@@ -1963,10 +1963,10 @@ namespace RaltaTor
                                         remark = "";
                                         AbsentValue = 0;
                                         PresentValue = 0;
-                                        WOvaludy = 1;
+                                        woValue = 1;
                                         Status = "WO";
 
-                                        if (isOTNew > 0)
+                                        if (otDuration > 0)
                                         {
                                             Status = "POW";
                                         }
@@ -1977,7 +1977,7 @@ namespace RaltaTor
                                     remark = "Due to Leave Before After Leave";
                                     AbsentValue = 1;
                                     PresentValue = 0;
-                                    WOvaludy = 0;
+                                    woValue = 0;
                                     Status = "A";
                                 }
                             }
@@ -1986,7 +1986,7 @@ namespace RaltaTor
                             }
                         }
 
-                        if (presentTime > 0 && WOvaludy == 0 && Holiday < 1 && Status != "HLD")
+                        if (presentTime > 0 && woValue == 0 && holidayValue < 1 && Status != "HLD")
                         {
                             if (Tab.Rows[0]["EnableShowLunchAsOt"].ToString().Trim() == "True")
                             {
@@ -1996,11 +1996,11 @@ namespace RaltaTor
                                     oduration = TimeSpan.Parse(Tab.Rows[0]["IgnoreOTSetting"].ToString());
                                     int ss = (oduration.Hours * 60) + oduration.Minutes;
 
-                                    if (!(isOTNew > ss))
+                                    if (!(otDuration > ss))
                                     {
-                                        isOTNew = 0;
+                                        otDuration = 0;
 
-                                        isOTFormulaOverStay = 0;
+                                        osDuration = 0;
                                     }
                                 }
                                 catch (Exception)
@@ -2013,13 +2013,13 @@ namespace RaltaTor
                         {
                             if (presentTime > 0)
                             {
-                                isOTNew = (presentTime);
+                                otDuration = (presentTime);
 
-                                isOTFormulaOverStay = (presentTime);
+                                osDuration = (presentTime);
                             }
                         }
 
-                        if (Tab.Rows.Count > 0 && ishift != "OFF" && Holiday == 0 && Status != "HLD")
+                        if (Tab.Rows.Count > 0 && shiftAttended != "OFF" && holidayValue == 0 && Status != "HLD")
                         {
                             try
                             {
@@ -2030,9 +2030,9 @@ namespace RaltaTor
                                 lat1 = (n1.Hours * 60) + (n1.Minutes);
                                 ert1 = (n3.Hours * 60) + (n3.Minutes);
 
-                                if (isLateShow > lat1)
+                                if (lateArrival > lat1)
                                 {
-                                    if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "1" && ishift != "OFF" && IsHoliday1 == false)
+                                    if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "1" && shiftAttended != "OFF" && isHoliday == false)
                                     {
                                         PresentValue = .5;
 
@@ -2041,7 +2041,7 @@ namespace RaltaTor
 
                                         remark = "Due to late Arrival";
                                     }
-                                    else if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "2" && ishift != "OFF" && IsHoliday1 == false)
+                                    else if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "2" && shiftAttended != "OFF" && isHoliday == false)
                                     {
                                         PresentValue = 0;
 
@@ -2055,7 +2055,7 @@ namespace RaltaTor
                                 {
                                     if (earlyDeptTime > ert1)
                                     {
-                                        if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "1" && ishift != "OFF" && IsHoliday1 == false)
+                                        if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "1" && shiftAttended != "OFF" && isHoliday == false)
                                         {
                                             PresentValue = .5;
 
@@ -2064,7 +2064,7 @@ namespace RaltaTor
 
                                             remark = "Due to Ealry Dept";
                                         }
-                                        else if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "2" && ishift != "OFF" && IsHoliday1 == false)
+                                        else if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "2" && shiftAttended != "OFF" && isHoliday == false)
                                         {
                                             PresentValue = 0;
 
@@ -2081,7 +2081,7 @@ namespace RaltaTor
                             }
                         }
 
-                        if (isOTNew > 0 && ishift != "OFF")
+                        if (otDuration > 0 && shiftAttended != "OFF")
                         {
                             if (Tab.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
                             {
@@ -2092,9 +2092,9 @@ namespace RaltaTor
                             }
                         }
 
-                        if (isLateShow < 0)
+                        if (lateArrival < 0)
                         {
-                            isLateShow = 0;
+                            lateArrival = 0;
                         }
                         string errormessage = "";
 
@@ -2110,12 +2110,12 @@ namespace RaltaTor
                             }
                         }
 
-                        if (isOTNew < 0)
+                        if (otDuration < 0)
                         {
-                            isOTNew = 0;
+                            otDuration = 0;
                         }
 
-                        if (Zaltezo._7.Program.devicemodel == 4 && WOvaludy != 1 && Holiday != 1)
+                        if (Zaltezo._7.Program.devicemodel == 4 && woValue != 1 && holidayValue != 1)
                         {
                             if (PresentValue == 1)
                             {
@@ -2124,12 +2124,12 @@ namespace RaltaTor
 
                             if (PresentValue == 0.5)
                             {
-                                totalLoss = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSArr.Replace("'", ""))), (DateTime.Parse(eSDept.Replace("'", ""))), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                totalLoss = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(schInTime.Replace("'", ""))), (DateTime.Parse(schOutTime.Replace("'", ""))), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                 totalLoss = totalLoss / 2;
                             }
                             if (PresentValue == 0)
                             {
-                                totalLoss = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(eSArr.Replace("'", ""))), (DateTime.Parse(eSDept.Replace("'", ""))), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                totalLoss = DateAndTime.DateDiff(DateInterval.Minute, (DateTime.Parse(schInTime.Replace("'", ""))), (DateTime.Parse(schOutTime.Replace("'", ""))), FirstDayOfWeek.System, FirstWeekOfYear.System);
                             }
                         }
 
@@ -2166,42 +2166,42 @@ namespace RaltaTor
                                             {
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -2209,42 +2209,42 @@ namespace RaltaTor
                                             {
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -2256,7 +2256,7 @@ namespace RaltaTor
                                 }
                                 if (rfdf.Rows.Count == 1)
                                 {
-                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + pay.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
@@ -2265,24 +2265,24 @@ namespace RaltaTor
                         {
                             if (singlePunchFlag == 1)
                             {
-                                isLateShow = 0;
+                                lateArrival = 0;
                             }
-                            if (Holiday > 0)
+                            if (holidayValue > 0)
                             {
                                 shiftStartText = rDate.ToString(Database.dateformatwithtime);
-                                pay.Rows[i]["ShiftStartTime"] = shiftStartText;
+                                dtTran.Rows[i]["ShiftStartTime"] = shiftStartText;
                                 shiftEndText = rDate.ToString(Database.dateformatwithtime);
-                                pay.Rows[i]["ShiftEndTime"] = shiftEndText;
+                                dtTran.Rows[i]["ShiftEndTime"] = shiftEndText;
                             }
                         }
                         singlePunchFlag = 0;
-                        pay.Rows[i]["LEAVECODE"] = pay.Rows[i]["LEAVECODE"];
-                        pay.Rows[i]["allpunchs"] = allpunchs;
-                        pay.Rows[i]["OutWorkDuration"] = outWorkDuration;
-                        pay.Rows[i]["Wo_Value"] = WOvaludy;
-                        pay.Rows[i]["Holiday_Value"] = Holiday;
-                        pay.Rows[i]["AbsentValue"] = AbsentValue;
-                        pay.Rows[i]["PresentValue"] = PresentValue;
+                        dtTran.Rows[i]["LEAVECODE"] = dtTran.Rows[i]["LEAVECODE"];
+                        dtTran.Rows[i]["allpunchs"] = allpunchs;
+                        dtTran.Rows[i]["OutWorkDuration"] = outWorkDuration;
+                        dtTran.Rows[i]["Wo_Value"] = woValue;
+                        dtTran.Rows[i]["Holiday_Value"] = holidayValue;
+                        dtTran.Rows[i]["AbsentValue"] = AbsentValue;
+                        dtTran.Rows[i]["PresentValue"] = PresentValue;
 
                         shiftStartText = shiftStartText.Replace("'", "");
                         if (shiftStartText == "null")
@@ -2292,7 +2292,7 @@ namespace RaltaTor
 
                         if (shiftStartText.Length > 2)
                         {
-                            pay.Rows[i]["ShiftStartTime"] = shiftStartText;
+                            dtTran.Rows[i]["ShiftStartTime"] = shiftStartText;
                         }
 
                         shiftEndText = shiftEndText.Replace("'", "");
@@ -2302,7 +2302,7 @@ namespace RaltaTor
                         }
                         if (shiftEndText.Length > 2)
                         {
-                            pay.Rows[i]["ShiftEndTime"] = shiftEndText;
+                            dtTran.Rows[i]["ShiftEndTime"] = shiftEndText;
                         }
 
                         lunchEndText = lunchEndText.Replace("'", "");
@@ -2319,48 +2319,48 @@ namespace RaltaTor
 
                         if (lunchStartText.Length > 2)
                         {
-                            pay.Rows[i]["LUNCHSTARTTIME"] = lunchStartText;
+                            dtTran.Rows[i]["LUNCHSTARTTIME"] = lunchStartText;
                         }
 
                         if (lunchEndText.Length > 2)
                         {
-                            pay.Rows[i]["LunchEndTime"] = lunchEndText;
+                            dtTran.Rows[i]["LunchEndTime"] = lunchEndText;
                         }
 
-                        pay.Rows[i]["HoursWorked"] = presentTime;
+                        dtTran.Rows[i]["HoursWorked"] = presentTime;
 
-                        pay.Rows[i]["ExcLunchHours"] = excLunchHours;
-                        pay.Rows[i]["OtDuration"] = isOTNew;
+                        dtTran.Rows[i]["ExcLunchHours"] = excLunchHours;
+                        dtTran.Rows[i]["OtDuration"] = otDuration;
 
-                        pay.Rows[i]["OsDuration"] = isOTFormulaOverStay;
-                        pay.Rows[i]["OtAmount"] = isRateperminut;
+                        dtTran.Rows[i]["OsDuration"] = osDuration;
+                        dtTran.Rows[i]["OtAmount"] = otAmount;
 
-                        pay.Rows[i]["EarlyArrival"] = earlyarrivalTime;
-                        pay.Rows[i]["LateArrival"] = isLateShow;
+                        dtTran.Rows[i]["EarlyArrival"] = earlyarrivalTime;
+                        dtTran.Rows[i]["LateArrival"] = lateArrival;
 
-                        pay.Rows[i]["LunchEarlyDeparture"] = lunchEarlyDeparture;
-                        pay.Rows[i]["LunchLateArrival"] = lunchLateArrival;
+                        dtTran.Rows[i]["LunchEarlyDeparture"] = lunchEarlyDeparture;
+                        dtTran.Rows[i]["LunchLateArrival"] = lunchLateArrival;
 
-                        pay.Rows[i]["Status"] = Status;
+                        dtTran.Rows[i]["Status"] = Status;
 
-                        pay.Rows[i]["ShiftAttended"] = ishift;
+                        dtTran.Rows[i]["ShiftAttended"] = shiftAttended;
 
                         inText = inText.Replace("'", "");
                         try
                         {
-                            pay.Rows[i]["In1"] = DBNull.Value;
+                            dtTran.Rows[i]["In1"] = DBNull.Value;
                         }
                         catch (Exception)
                         {
                         }
                         if (inText.Length > 5)
                         {
-                            pay.Rows[i]["In1"] = inText;
+                            dtTran.Rows[i]["In1"] = inText;
                         }
 
                         try
                         {
-                            pay.Rows[i]["out1"] = DBNull.Value;
+                            dtTran.Rows[i]["out1"] = DBNull.Value;
                         }
                         catch (Exception)
                         {
@@ -2369,12 +2369,12 @@ namespace RaltaTor
                         outtime1 = outtime1.Replace("'", "");
                         if (outtime1.Length > 5)
                         {
-                            pay.Rows[i]["out1"] = outtime1;
+                            dtTran.Rows[i]["out1"] = outtime1;
                         }
 
                         try
                         {
-                            pay.Rows[i]["Out2"] = DBNull.Value;
+                            dtTran.Rows[i]["Out2"] = DBNull.Value;
                         }
                         catch (Exception)
                         {
@@ -2383,12 +2383,12 @@ namespace RaltaTor
                         outText = outText.Replace("'", "");
                         if (outText.Length > 5)
                         {
-                            pay.Rows[i]["Out2"] = outText;
+                            dtTran.Rows[i]["Out2"] = outText;
                         }
 
-                        pay.Rows[i]["In1Mannual"] = inManuala;
+                        dtTran.Rows[i]["In1Mannual"] = in1Manual;
 
-                        pay.Rows[i]["In2Mannual"] = inManual;
+                        dtTran.Rows[i]["In2Mannual"] = in2Manual;
                         if (inText.Length > 6)
                         {
                             Database.wocount = Database.wocount + 1;
@@ -2403,7 +2403,7 @@ namespace RaltaTor
                             TimeSpan ts = f.Subtract(DateTime.Parse(lunchStartText));
                             newminfrom = ts.TotalMinutes;
 
-                            pay.Rows[i]["mGatePass"] = newminfrom.ToString();
+                            dtTran.Rows[i]["mGatePass"] = newminfrom.ToString();
                         }
                         catch (Exception)
                         {
@@ -2419,7 +2419,7 @@ namespace RaltaTor
                             {
                                 newmin = 0;
                             }
-                            pay.Rows[i]["VOUCHER_NO"] = newmin.ToString();
+                            dtTran.Rows[i]["VOUCHER_NO"] = newmin.ToString();
                         }
                         catch (Exception)
                         {
@@ -2461,7 +2461,7 @@ namespace RaltaTor
                             {
                                 newmin1 = 0;
                             }
-                            pay.Rows[i]["OTHalfProcess"] = newmin1.ToString();
+                            dtTran.Rows[i]["OTHalfProcess"] = newmin1.ToString();
 
                             ts = DateTime.Parse(outText).Subtract(DateTime.Parse(inText));
                             double testtime1 = ts.TotalMinutes;
@@ -2481,22 +2481,22 @@ namespace RaltaTor
                             {
                                 totalLoss = 0;
                             }
-                            pay.Rows[i]["TotalLossHrs"] = totalLoss;
-                            pay.Rows[i]["MOtDuration"] = isOTNew;
+                            dtTran.Rows[i]["TotalLossHrs"] = totalLoss;
+                            dtTran.Rows[i]["MOtDuration"] = otDuration;
 
-                            pay.Rows[i]["ReasonCode"] = testtime1.ToString();
+                            dtTran.Rows[i]["ReasonCode"] = testtime1.ToString();
                             try
                             {
-                                if (double.Parse(pay.Rows[i]["LEAVEAMOUNT"].ToString()) == .5)
+                                if (double.Parse(dtTran.Rows[i]["LEAVEAMOUNT"].ToString()) == .5)
                                 {
-                                    pay.Rows[i]["flag"] = (newmin / 2);
+                                    dtTran.Rows[i]["flag"] = (newmin / 2);
 
-                                    pay.Rows[i]["TotalLossHrs"] = 0;
-                                    tleave = .5;
+                                    dtTran.Rows[i]["TotalLossHrs"] = 0;
+                                    leaveValue = .5;
 
                                     earlyDeptTime = 0;
 
-                                    remark = Status + " With " + tleave + " Leave";
+                                    remark = Status + " With " + leaveValue + " Leave";
                                 }
                             }
                             catch (Exception)
@@ -2505,39 +2505,39 @@ namespace RaltaTor
                         }
                         else
                         {
-                            pay.Rows[i]["OTHalfProcess"] = 0;
+                            dtTran.Rows[i]["OTHalfProcess"] = 0;
                         }
 
-                        if (tleave == 1 && inText == "null")
+                        if (leaveValue == 1 && inText == "null")
                         {
-                            pay.Rows[i]["flag"] = newmin;
-                            pay.Rows[i]["TotalLossHrs"] = 0;
+                            dtTran.Rows[i]["flag"] = newmin;
+                            dtTran.Rows[i]["TotalLossHrs"] = 0;
                         }
 
-                        if (tleave == .5 && inText == "null")
+                        if (leaveValue == .5 && inText == "null")
                         {
-                            pay.Rows[i]["flag"] = (newmin / 2);
-                            pay.Rows[i]["TotalLossHrs"] = (newmin / 2);
+                            dtTran.Rows[i]["flag"] = (newmin / 2);
+                            dtTran.Rows[i]["TotalLossHrs"] = (newmin / 2);
                         }
 
-                        pay.Rows[i]["Remark"] = remark;
-                        pay.Rows[i]["EarlyDeparture"] = earlyDeptTime;
-                        pay.Rows[i]["LeaveValue"] = tleave;
+                        dtTran.Rows[i]["Remark"] = remark;
+                        dtTran.Rows[i]["EarlyDeparture"] = earlyDeptTime;
+                        dtTran.Rows[i]["LeaveValue"] = leaveValue;
 
-                        pay.Rows[i]["leaveamount"] = tleave;
+                        dtTran.Rows[i]["leaveamount"] = leaveValue;
 
-                        pay.Rows[i]["Out2Mannual"] = outManual;
-                        pay.Rows[i]["Out1Mannual"] = outManuala;
+                        dtTran.Rows[i]["Out2Mannual"] = out2Manual;
+                        dtTran.Rows[i]["Out1Mannual"] = out1Manual;
 
-                        pay.Rows[i]["in_temp"] = inTemp;
+                        dtTran.Rows[i]["in_temp"] = inTemp;
 
-                        pay.Rows[i]["out_temp"] = outTemp;
+                        dtTran.Rows[i]["out_temp"] = outTemp;
 
                         newminfrom = 0;
                         totalLoss = 0;
                         inTemp = "";
                         outTemp = "";
-                        dtShift = dtshift2;
+                        dtShift = originalShifts;
 
                         try
                         {
@@ -2569,7 +2569,7 @@ namespace RaltaTor
                             }
 
                             int lateshow = 0;
-                            if (isLateShow > 0 && ishift != "OFF")
+                            if (lateArrival > 0 && shiftAttended != "OFF")
                             {
                                 lateshow = 1;
 
@@ -2577,7 +2577,7 @@ namespace RaltaTor
                             }
                             else
                             {
-                                if (Lateactive == 1 && ishift == "OFF")
+                                if (Lateactive == 1 && shiftAttended == "OFF")
                                 {
                                     lateshow = 1;
                                     lateFactor = 1;
@@ -2589,13 +2589,13 @@ namespace RaltaTor
                                 }
                             }
 
-                            if (earlyDeptTime > 0 && ishift != "OFF")
+                            if (earlyDeptTime > 0 && shiftAttended != "OFF")
                             {
                                 earlyFactor = 1;
                             }
                             else
                             {
-                                if (EarlyActive == 1 && ishift == "OFF")
+                                if (EarlyActive == 1 && shiftAttended == "OFF")
                                 {
                                     earlyFactor = 1;
                                 }
@@ -2605,7 +2605,7 @@ namespace RaltaTor
                                 }
                             }
 
-                            if (isLateShow > 0 && PresentValue > .5)
+                            if (lateArrival > 0 && PresentValue > .5)
                             {
                                 if (Tab.Rows.Count > 0 && lateshow == 1)
                                 {
@@ -2626,9 +2626,9 @@ namespace RaltaTor
                                         result3gt2 = (n2l11.Hours * 60) + (n2l11.Minutes);
                                         result3gt3 = (n1a11.Hours * 60) + (n1a11.Minutes);
 
-                                        if (isLateShow > result3gt && lateFactor == 1)
+                                        if (lateArrival > result3gt && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()));
@@ -2653,9 +2653,9 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (isLateShow > result3gt1 && lateFactor == 1)
+                                        if (lateArrival > result3gt1 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()));
@@ -2680,9 +2680,9 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (isLateShow > result3gt2 && lateFactor == 1)
+                                        if (lateArrival > result3gt2 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()));
@@ -2707,9 +2707,9 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (isLateShow > result3gt3 && lateFactor == 1)
+                                        if (lateArrival > result3gt3 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && ishift != "OFF" && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && isHoliday == false)
                                             {
                                                 int qwe1g1 = 100;
                                                 qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()));
@@ -2763,7 +2763,7 @@ namespace RaltaTor
 
                                         if (earlyDeptTime > result3gt && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()));
@@ -2790,7 +2790,7 @@ namespace RaltaTor
 
                                         if (earlyDeptTime > result3gt1 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()));
@@ -2817,7 +2817,7 @@ namespace RaltaTor
 
                                         if (earlyDeptTime > result3gt2 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()));
@@ -2844,7 +2844,7 @@ namespace RaltaTor
 
                                         if (earlyDeptTime > result3gt3 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && IsHoliday1 == false)
+                                            if (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
                                                 int qwe1g111 = 100;
                                                 qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()));
@@ -2878,27 +2878,27 @@ namespace RaltaTor
                             if (punchRemark.Length > 0)
                             {
                                 remark = punchRemark;
-                                pay.Rows[i]["Remark"] = remark;
+                                dtTran.Rows[i]["Remark"] = remark;
                                 punchRemark = "";
                             }
 
-                            if (tleave > 0)
+                            if (leaveValue > 0)
                             {
-                                pay.Rows[i]["Status"] = Status + "-" + leaveRemark;
+                                dtTran.Rows[i]["Status"] = Status + "-" + leaveRemark;
                                 Status = Status + "-" + leaveRemark;
                             }
 
-                            pay.Rows[i]["Status"] = Status;
-                            pay.Rows[i]["AbsentValue"] = AbsentValue;
-                            pay.Rows[i]["PresentValue"] = PresentValue;
-                            pay.Rows[i]["Remark"] = remark;
-                            pay.Rows[i]["LEAVETYPE2"] = calcPresentTime;
+                            dtTran.Rows[i]["Status"] = Status;
+                            dtTran.Rows[i]["AbsentValue"] = AbsentValue;
+                            dtTran.Rows[i]["PresentValue"] = PresentValue;
+                            dtTran.Rows[i]["Remark"] = remark;
+                            dtTran.Rows[i]["LEAVETYPE2"] = calcPresentTime;
                         }
                         catch (Exception)
                         {
                         }
 
-                        if (PresentValue > 0 && WOvaludy > 0)
+                        if (PresentValue > 0 && woValue > 0)
                         {
                             PresentValue = 0;
                         }
@@ -2907,25 +2907,25 @@ namespace RaltaTor
                         double othrim2 = 0;
                         double othrim3 = 0;
 
-                        if (Holiday == 0 && WOvaludy == 0)
+                        if (holidayValue == 0 && woValue == 0)
                         {
-                            if (isOTNew > 0)
+                            if (otDuration > 0)
                             {
-                                othrim1 = (int)isOTNew;
+                                othrim1 = (int)otDuration;
                             }
                         }
-                        if (WOvaludy == 1)
+                        if (woValue == 1)
                         {
-                            if (isOTNew > 0)
+                            if (otDuration > 0)
                             {
-                                othrim2 = (int)isOTNew;
+                                othrim2 = (int)otDuration;
                             }
                         }
-                        if (Holiday == 1)
+                        if (holidayValue == 1)
                         {
-                            if (isOTNew > 0)
+                            if (otDuration > 0)
                             {
-                                othrim3 = (int)isOTNew;
+                                othrim3 = (int)otDuration;
                             }
                         }
 
@@ -2937,44 +2937,44 @@ namespace RaltaTor
                             }
                         }
 
-                        pay.Rows[i]["OT1"] = othrim1;
-                        pay.Rows[i]["OT2"] = othrim2;
-                        pay.Rows[i]["OT3"] = othrim3;
+                        dtTran.Rows[i]["OT1"] = othrim1;
+                        dtTran.Rows[i]["OT2"] = othrim2;
+                        dtTran.Rows[i]["OT3"] = othrim3;
 
                         thresholdMinutes = 0;
                         if (Zaltezo._7.Program.devicemodel == 1)
                         {
-                            if (pay.Rows[i]["TotalLossHrs"].ToString().Trim() == "")
+                            if (dtTran.Rows[i]["TotalLossHrs"].ToString().Trim() == "")
                             {
-                                pay.Rows[i]["TotalLossHrs"] = "0";
+                                dtTran.Rows[i]["TotalLossHrs"] = "0";
                             }
-                            if (pay.Rows[i]["IN1"].ToString().Trim() == "")
+                            if (dtTran.Rows[i]["IN1"].ToString().Trim() == "")
                             {
-                                pay.Rows[i]["IN1"] = "1990-01-01";
+                                dtTran.Rows[i]["IN1"] = "1990-01-01";
                             }
-                            if (pay.Rows[i]["IN2"].ToString().Trim() == "")
+                            if (dtTran.Rows[i]["IN2"].ToString().Trim() == "")
                             {
-                                pay.Rows[i]["IN2"] = "1990-01-01";
+                                dtTran.Rows[i]["IN2"] = "1990-01-01";
                             }
-                            if (pay.Rows[i]["OUT1"].ToString().Trim() == "")
+                            if (dtTran.Rows[i]["OUT1"].ToString().Trim() == "")
                             {
-                                pay.Rows[i]["OUT1"] = "1990-01-01";
+                                dtTran.Rows[i]["OUT1"] = "1990-01-01";
                             }
-                            if (pay.Rows[i]["OUT2"].ToString().Trim() == "")
+                            if (dtTran.Rows[i]["OUT2"].ToString().Trim() == "")
                             {
-                                pay.Rows[i]["OUT2"] = "1990-01-01";
+                                dtTran.Rows[i]["OUT2"] = "1990-01-01";
                             }
 
-                            tie = "   Update Tran_Attendance Set  Ot1=" + othrim1 + ",Ot2=" + othrim2 + ",Ot3=" + othrim3 + ", LeaveCode = ?, in_temp = ?,out_temp = ? , ShiftStartTime = '" + ((DateTime)pay.Rows[i]["ShiftStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', ShiftEndTime='" + ((DateTime)pay.Rows[i]["ShiftEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',LunchStartTime='" + ((DateTime)pay.Rows[i]["LunchStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', LunchEndTime='" + ((DateTime)pay.Rows[i]["LunchEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', HoursWorked=" + pay.Rows[i]["HoursWorked"] + ",ExcLunchHours=" + pay.Rows[i]["ExcLunchHours"] + ",OtDuration=" + pay.Rows[i]["OtDuration"] + ", OsDuration=" + pay.Rows[i]["OsDuration"] + ",OtAmount=" + pay.Rows[i]["OtAmount"] + ", EarlyArrival=" + pay.Rows[i]["EarlyArrival"] + ",EarlyDeparture=" + pay.Rows[i]["EarlyDeparture"] + ",LateArrival=" + pay.Rows[i]["LateArrival"] + ", LunchEarlyDeparture=" + pay.Rows[i]["LunchEarlyDeparture"] + ", LunchLateArrival=" + pay.Rows[i]["LunchLateArrival"] + ",TotalLossHrs=" + pay.Rows[i]["TotalLossHrs"] + ",Status=?,ShiftAttended=?,In1='" + ((DateTime)pay.Rows[i]["In1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In2='" + ((DateTime)pay.Rows[i]["In2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',out1='" + ((DateTime)pay.Rows[i]["Out1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',Out2='" + ((DateTime)pay.Rows[i]["Out2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In1Mannual='" + pay.Rows[i]["In1Mannual"] + "',In2Mannual='" + pay.Rows[i]["In2Mannual"] + "',Out1Mannual='" + pay.Rows[i]["Out1Mannual"] + "',Out2Mannual='" + pay.Rows[i]["Out2Mannual"] + "', leaveamount=" + pay.Rows[i]["leaveamount"] + ", LeaveValue=" + pay.Rows[i]["LeaveValue"] + ",PresentValue=" + pay.Rows[i]["PresentValue"] + ",AbsentValue=" + pay.Rows[i]["AbsentValue"] + ",Holiday_Value=" + pay.Rows[i]["Holiday_Value"] + ",Wo_Value=" + pay.Rows[i]["Wo_Value"] + ",OutWorkDuration=" + pay.Rows[i]["OutWorkDuration"] + ",Remark=?,allpunchs=? ,LEAVETYPE2='" + pay.Rows[i]["LEAVETYPE2"] + "' where RowId=" + pay.Rows[i]["RowId"];
+                            tie = "   Update Tran_Attendance Set  Ot1=" + othrim1 + ",Ot2=" + othrim2 + ",Ot3=" + othrim3 + ", LeaveCode = ?, in_temp = ?,out_temp = ? , ShiftStartTime = '" + ((DateTime)dtTran.Rows[i]["ShiftStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', ShiftEndTime='" + ((DateTime)dtTran.Rows[i]["ShiftEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',LunchStartTime='" + ((DateTime)dtTran.Rows[i]["LunchStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', LunchEndTime='" + ((DateTime)dtTran.Rows[i]["LunchEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', HoursWorked=" + dtTran.Rows[i]["HoursWorked"] + ",ExcLunchHours=" + dtTran.Rows[i]["ExcLunchHours"] + ",OtDuration=" + dtTran.Rows[i]["OtDuration"] + ", OsDuration=" + dtTran.Rows[i]["OsDuration"] + ",OtAmount=" + dtTran.Rows[i]["OtAmount"] + ", EarlyArrival=" + dtTran.Rows[i]["EarlyArrival"] + ",EarlyDeparture=" + dtTran.Rows[i]["EarlyDeparture"] + ",LateArrival=" + dtTran.Rows[i]["LateArrival"] + ", LunchEarlyDeparture=" + dtTran.Rows[i]["LunchEarlyDeparture"] + ", LunchLateArrival=" + dtTran.Rows[i]["LunchLateArrival"] + ",TotalLossHrs=" + dtTran.Rows[i]["TotalLossHrs"] + ",Status=?,ShiftAttended=?,In1='" + ((DateTime)dtTran.Rows[i]["In1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In2='" + ((DateTime)dtTran.Rows[i]["In2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',out1='" + ((DateTime)dtTran.Rows[i]["Out1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',Out2='" + ((DateTime)dtTran.Rows[i]["Out2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In1Mannual='" + dtTran.Rows[i]["In1Mannual"] + "',In2Mannual='" + dtTran.Rows[i]["In2Mannual"] + "',Out1Mannual='" + dtTran.Rows[i]["Out1Mannual"] + "',Out2Mannual='" + dtTran.Rows[i]["Out2Mannual"] + "', leaveamount=" + dtTran.Rows[i]["leaveamount"] + ", LeaveValue=" + dtTran.Rows[i]["LeaveValue"] + ",PresentValue=" + dtTran.Rows[i]["PresentValue"] + ",AbsentValue=" + dtTran.Rows[i]["AbsentValue"] + ",Holiday_Value=" + dtTran.Rows[i]["Holiday_Value"] + ",Wo_Value=" + dtTran.Rows[i]["Wo_Value"] + ",OutWorkDuration=" + dtTran.Rows[i]["OutWorkDuration"] + ",Remark=?,allpunchs=? ,LEAVETYPE2='" + dtTran.Rows[i]["LEAVETYPE2"] + "' where RowId=" + dtTran.Rows[i]["RowId"];
                             using (OleDbCommand updateCommand = new OleDbCommand(tie, Conn))
                             {
-                                updateCommand.Parameters.AddWithValue("@LeaveCode", pay.Rows[i]["LeaveCode"].ToString());
-                                updateCommand.Parameters.AddWithValue("@in_temp", pay.Rows[i]["in_temp"].ToString());
-                                updateCommand.Parameters.AddWithValue("@out_temp", pay.Rows[i]["out_temp"].ToString());
-                                updateCommand.Parameters.AddWithValue("@Status", pay.Rows[i]["Status"].ToString());
-                                updateCommand.Parameters.AddWithValue("@ShiftAttended", pay.Rows[i]["ShiftAttended"].ToString());
-                                updateCommand.Parameters.AddWithValue("@Remark", pay.Rows[i]["Remark"].ToString());
-                                updateCommand.Parameters.AddWithValue("@allpunchs", pay.Rows[i]["allpunchs"].ToString());
+                                updateCommand.Parameters.AddWithValue("@LeaveCode", dtTran.Rows[i]["LeaveCode"].ToString());
+                                updateCommand.Parameters.AddWithValue("@in_temp", dtTran.Rows[i]["in_temp"].ToString());
+                                updateCommand.Parameters.AddWithValue("@out_temp", dtTran.Rows[i]["out_temp"].ToString());
+                                updateCommand.Parameters.AddWithValue("@Status", dtTran.Rows[i]["Status"].ToString());
+                                updateCommand.Parameters.AddWithValue("@ShiftAttended", dtTran.Rows[i]["ShiftAttended"].ToString());
+                                updateCommand.Parameters.AddWithValue("@Remark", dtTran.Rows[i]["Remark"].ToString());
+                                updateCommand.Parameters.AddWithValue("@allpunchs", dtTran.Rows[i]["allpunchs"].ToString());
                                 bool openedHere = false;
                                 if (Conn.State != ConnectionState.Open)
                                 {
@@ -2996,7 +2996,7 @@ namespace RaltaTor
                         }
                     }
 
-                    if (pay.Rows.Count > 0)
+                    if (dtTran.Rows.Count > 0)
                     {
                         if (Zaltezo._7.Program.devicemodel != 1)
                         {
@@ -3007,7 +3007,7 @@ namespace RaltaTor
                         }
                     }
 
-                    pay.Clear();
+                    dtTran.Clear();
                     myDataSet.Clear();
                 }
                 finally
