@@ -61,8 +61,8 @@ namespace RaltaTor
             long shiftDuration = 0;
             long outDiff = 0;
             string leaveRemark = "";
-            string sin = "";
-            string latel = "";
+            string timeText = "";
+            string shiftTimeText = "";
             string remark = "";
             string allpunchs = "";
             string earlyIgnore = "";
@@ -74,31 +74,31 @@ namespace RaltaTor
             query = "select b.LateArrival,b.EarlyDept,b.Showforlate,b.Showforealry , EnableShowLunchAsOt, a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
             try
             {
-                string frdate = "yyyy-MM-dd";
-                string frhod = "yyyy-MM-dd";
-                string hod = frhod + " HH:mm";
+                string dateFormat = "yyyy-MM-dd";
+                string dateFormat2 = "yyyy-MM-dd";
+                string dateTimeFormat = dateFormat2 + " HH:mm";
                 Tab = GetDataTable(query, con);
 
                 OleDbConnection Conn = new OleDbConnection(con);
                 try
                 {
-                    string strdateoffice = "";
+                    string tranQuery = "";
                     if (Zaltezo._7.Program.devicemodel == 4)
                     {
-                        strdateoffice = "select distinct Ot1,OT2,OT3,LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Reason from  Tran_Attendance where empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and    (format(dateoffice,'" + Database.dateformat + "'))  between   (Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  (Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "     and      month(dateoffice)=" + mNDate.Month + "     and month( dateoffice)=" + MxDate.Month + "      order by dateoffice";
+                        tranQuery = "select distinct Ot1,OT2,OT3,LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Reason from  Tran_Attendance where empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and    (format(dateoffice,'" + Database.dateformat + "'))  between   (Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  (Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "     and      month(dateoffice)=" + mNDate.Month + "     and month( dateoffice)=" + MxDate.Month + "      order by dateoffice";
                     }
                     else if (Zaltezo._7.Program.devicemodel == 2)
                     {
-                        strdateoffice = "select distinct Ot1,OT2,OT3, LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO, mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,a.Remark,Reason from Tran_Attendance a  left join  tran_machinerawpunch b  on  (format(a.dateoffice,'" + Database.dateformat + "'))=(format(b.punchdatetime,'" + Database.dateformat + "'))  where a.empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and    cdate(format(dateoffice,'" + Database.dateformat + "'))  between   cdate(Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  cdate(Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "    and  (b.cardno = '" + Tab.Rows[0]["cardno"].ToString() + "' or (shift='OFF'    or HOLIDAY_VALUE>0   or  WO_VALUE>0    or  LeaveValue>0))  and      month(a.dateoffice)=" + mNDate.Month + "     and month( a.dateoffice)=" + MxDate.Month + "   order by dateoffice";
+                        tranQuery = "select distinct Ot1,OT2,OT3, LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO, mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,a.Remark,Reason from Tran_Attendance a  left join  tran_machinerawpunch b  on  (format(a.dateoffice,'" + Database.dateformat + "'))=(format(b.punchdatetime,'" + Database.dateformat + "'))  where a.empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and    cdate(format(dateoffice,'" + Database.dateformat + "'))  between   cdate(Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  cdate(Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "    and  (b.cardno = '" + Tab.Rows[0]["cardno"].ToString() + "' or (shift='OFF'    or HOLIDAY_VALUE>0   or  WO_VALUE>0    or  LeaveValue>0))  and      month(a.dateoffice)=" + mNDate.Month + "     and month( a.dateoffice)=" + MxDate.Month + "   order by dateoffice";
                     }
                     else
                     {
                         string dateRange = "   dateoffice Between  DateSerial(" + mNDate.Year + ", " + mNDate.Month + ", " + mNDate.Day + ") + TimeSerial(0,0, 0)  and DateSerial(" + MxDate.Year + ", " + MxDate.Month + ", " + MxDate.Day + ") +TimeSerial(0,0, 0)";
 
-                        strdateoffice = "select distinct  Ot1,OT2,OT3, LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Reason from  Tran_Attendance where empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and  " + dateRange + "         order by dateoffice";
+                        tranQuery = "select distinct  Ot1,OT2,OT3, LEAVETYPE2,ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark,Reason from  Tran_Attendance where empid =" + Tab.Rows[0]["EmpId"].ToString() + "  and  " + dateRange + "         order by dateoffice";
                     }
 
-                    OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(strdateoffice, Conn);
+                    OleDbDataAdapter myDataAdapter = new OleDbDataAdapter(tranQuery, Conn);
                     DataSet myDataSet = new DataSet();
                     myDataAdapter.Fill(myDataSet, "Tran");
                     dtTran = myDataSet.Tables["Tran"];
@@ -141,8 +141,8 @@ namespace RaltaTor
                         shiftDuration = 0;
                         outDiff = 0;
                         presentTime = 0;
-                        sin = "";
-                        latel = "";
+                        timeText = "";
+                        shiftTimeText = "";
                         remark = "";
                         string tie = "";
                         if (dtTran.Rows.Count > 0)
@@ -305,7 +305,7 @@ namespace RaltaTor
                             {
                             }
                         }
-                        DataTable myDataReader2 = null;
+                        DataTable dtShiftSettings = null;
                         if (dtShift.Rows.Count > 0)
                         {
                             try
@@ -319,7 +319,7 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    myDataReader2 = Zaltezo._7.AccessDataBase.GetDataTable("select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  order by  Shiftid");
+                                    dtShiftSettings = Zaltezo._7.AccessDataBase.GetDataTable("select  top 1 WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  order by  Shiftid");
                                 }
                                 catch (Exception)
                                 {
@@ -329,40 +329,40 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    myDataReader2 = Zaltezo._7.AccessDataBase.GetDataTable("select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + drr[0]["shiftcode"].ToString() + "'");
+                                    dtShiftSettings = Zaltezo._7.AccessDataBase.GetDataTable("select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode='" + drr[0]["shiftcode"].ToString() + "'");
                                 }
                                 catch (Exception)
                                 {
                                 }
                             }
 
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["StartTime"].ToString());
-                            latel = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
-                            sTime = DateTime.Parse(latel);
-                            schInTime = latel;
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming"].ToString());
-                            sTime = sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
-                            sTime = sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["EndTime"].ToString());
-                            latel = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
-                            eTime = DateTime.Parse(latel);
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["StartTime"].ToString());
+                            shiftTimeText = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
+                            sTime = DateTime.Parse(shiftTimeText);
+                            schInTime = shiftTimeText;
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming"].ToString());
+                            sTime = sTime.AddHours(0.0 - double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            sTime = sTime.AddMinutes(0.0 - double.Parse(timeText.ToString().Trim().Substring(3, 2)));
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["EndTime"].ToString());
+                            shiftTimeText = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
+                            eTime = DateTime.Parse(shiftTimeText);
                             if (decimal.Parse(drr[0]["EndTime"].ToString()) < decimal.Parse(drr[0]["StartTime"].ToString()))
                             {
                                 eTime = eTime.AddDays(1.0);
                             }
                             schOutTime = eTime.ToString(Database.dateformatwithtime);
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing"].ToString());
-                            eTime = eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
-                            eTime = eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing"].ToString());
+                            eTime = eTime.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            eTime = eTime.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
                             if (eTime < sTime)
                             {
                                 eTime = eTime.AddDays(1.0);
                             }
 
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
-                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
-                            lunchEnd = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
+                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
+                            lunchEnd = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
 
                             if (decimal.Parse(drr[0]["Break1End"].ToString()) < decimal.Parse(drr[0]["Break1Begun"].ToString()))
                             {
@@ -370,64 +370,64 @@ namespace RaltaTor
                             }
 
                             shiftDuration = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(schInTime), DateTime.Parse(schOutTime), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
-                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1Begun"].ToString());
+                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
 
                             b1sTime = DateTime.Parse(lunchStart);
                             try
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception)
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            b1sTime = b1sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
-                            b1sTime = b1sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
-                            lunchEnd = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            b1sTime = b1sTime.AddHours(0.0 - double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            b1sTime = b1sTime.AddMinutes(0.0 - double.Parse(timeText.ToString().Trim().Substring(3, 2)));
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["Break1End"].ToString());
+                            lunchEnd = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
                             b1eTime = DateTime.Parse(lunchEnd);
                             try
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception)
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            b1eTime = b1eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
-                            b1eTime = b1eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            b1eTime = b1eTime.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            b1eTime = b1eTime.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2Begun"].ToString());
-                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + sin.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2Begun"].ToString());
+                            lunchStart = rDate.Date.ToString(Database.dateformat) + " " + timeText.ToString();
                             b2sTime = DateTime.Parse(lunchStart);
                             try
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception)
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
                             lunchStart = b1sTime.ToString(Database.dateformatwithtime);
                             lunchEnd = b1eTime.ToString(Database.dateformatwithtime);
-                            b2sTime = b2sTime.AddHours(0.0 - double.Parse(sin.ToString().Trim().Substring(0, 2)));
-                            b2sTime = b2sTime.AddMinutes(0.0 - double.Parse(sin.ToString().Trim().Substring(3, 2)));
-                            sin = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2End"].ToString());
+                            b2sTime = b2sTime.AddHours(0.0 - double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            b2sTime = b2sTime.AddMinutes(0.0 - double.Parse(timeText.ToString().Trim().Substring(3, 2)));
+                            timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["Break2End"].ToString());
 
                             b2eTime = DateTime.Parse(lunchEnd);
 
                             try
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(drr[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception)
                             {
-                                sin = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
 
-                            b2eTime = b2eTime.AddHours(double.Parse(sin.ToString().Trim().Substring(0, 2)));
-                            b2eTime = b2eTime.AddMinutes(double.Parse(sin.ToString().Trim().Substring(3, 2)));
+                            b2eTime = b2eTime.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            b2eTime = b2eTime.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
                         }
 
                         DataTable Execcurw1 = null;
@@ -723,61 +723,61 @@ namespace RaltaTor
                             }
                         }
 
-                        int stt1 = 0;
-                        int stt2 = 0;
-                        int stt3 = 0;
-                        int catchminus = 0;
-                        string sly = "";
-                        string s11 = "";
+                        int breakBeginMinutes = 0;
+                        int breakEndMinutes = 0;
+                        int breakMinutes = 0;
+                        int lunchWindowMinutes = 0;
+                        string workHrCalc = "";
+                        string duplicatePunch = "";
                         if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            if (myDataReader2.Rows.Count > 0)
+                            if (dtShiftSettings.Rows.Count > 0)
                             {
-                                sly = myDataReader2.Rows[0]["WorkHrCalc"].ToString();
+                                workHrCalc = dtShiftSettings.Rows[0]["WorkHrCalc"].ToString();
 
                                 try
                                 {
-                                    Tab.Rows[0]["lunchdeduct"] = myDataReader2.Rows[0]["lunchdeduct"].ToString();
+                                    Tab.Rows[0]["lunchdeduct"] = dtShiftSettings.Rows[0]["lunchdeduct"].ToString();
                                 }
                                 catch (Exception)
                                 {
                                 }
-                                s11 = myDataReader2.Rows[0]["DuplidatePunchMin"].ToString();
+                                duplicatePunch = dtShiftSettings.Rows[0]["DuplidatePunchMin"].ToString();
 
-                                duplicateMin = myDataReader2.Rows[0]["DuplidatePunchMin"].ToString();
+                                duplicateMin = dtShiftSettings.Rows[0]["DuplidatePunchMin"].ToString();
                             }
                         }
                         else
                         {
                             try
                             {
-                                Tab.Rows[0]["lunchdeduct"] = myDataReader2.Rows[0]["lunchdeduct"].ToString();
+                                Tab.Rows[0]["lunchdeduct"] = dtShiftSettings.Rows[0]["lunchdeduct"].ToString();
                             }
                             catch (Exception)
                             {
                             }
-                            sly = Tab.Rows[0]["WorkHrCalc"].ToString();
+                            workHrCalc = Tab.Rows[0]["WorkHrCalc"].ToString();
 
-                            s11 = Tab.Rows[0]["DuplidatePunchMin"].ToString();
+                            duplicatePunch = Tab.Rows[0]["DuplidatePunchMin"].ToString();
 
                             duplicateMin = Tab.Rows[0]["DuplidatePunchMin"].ToString();
                         }
 
                         try
                         {
-                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && sly == "3")
+                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
                                 TimeSpan breakBegin = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
                                 TimeSpan breakEnd = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
-                                stt1 = (breakBegin.Hours * 60) + breakBegin.Minutes;
-                                stt2 = (breakEnd.Hours * 60) + breakEnd.Minutes;
-                                stt3 = stt2 - stt1;
+                                breakBeginMinutes = (breakBegin.Hours * 60) + breakBegin.Minutes;
+                                breakEndMinutes = (breakEnd.Hours * 60) + breakEnd.Minutes;
+                                breakMinutes = breakEndMinutes - breakBeginMinutes;
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + rDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
@@ -790,13 +790,13 @@ namespace RaltaTor
                         }
                         try
                         {
-                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && sly == "3")
+                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
                                 TimeSpan breakBegin = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1Begun"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
                                 TimeSpan breakEnd = TimeSpan.Parse(DateTime.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")).ToString("HH:mm:ss"));
-                                stt1 = (breakBegin.Hours * 60) + breakBegin.Minutes;
-                                stt2 = (breakEnd.Hours * 60) + breakEnd.Minutes;
-                                stt3 = stt2 - stt1;
+                                breakBeginMinutes = (breakBegin.Hours * 60) + breakBegin.Minutes;
+                                breakEndMinutes = (breakEnd.Hours * 60) + breakEnd.Minutes;
+                                breakMinutes = breakEndMinutes - breakBeginMinutes;
 
                                 DateTime FirstTime1 = DateTime.Parse(lunchStart);
                                 DateTime secondTime2 = DateTime.Parse(lunchEnd);
@@ -885,9 +885,9 @@ namespace RaltaTor
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
@@ -899,12 +899,12 @@ namespace RaltaTor
                         {
                         }
 
-                        if (sly == "1")
+                        if (workHrCalc == "1")
                         {
                             long bb = 0;
 
                             string y1 = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
-                            DataTable imt = GetDataTable("select  Distinct   format(punchdatetime,'" + hod + "') as  punchdatetime   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + y1 + "  " + prevOutFilter + "  order by  format(punchdatetime,'" + hod + "') ", con);
+                            DataTable imt = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + y1 + "  " + prevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con);
 
                             if (imt.Rows.Count > 0)
                             {
@@ -959,7 +959,7 @@ namespace RaltaTor
                                         for (int j = 0; j < imt.Rows.Count - 1; j += 2)
                                         {
                                             int x, y0, y;
-                                            string testmin = s11.ToString().Replace(".", ":");
+                                            string testmin = duplicatePunch.ToString().Replace(".", ":");
 
                                             TimeSpan duration;
                                             TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
@@ -975,88 +975,88 @@ namespace RaltaTor
                                                 bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 j++;
                                             }
                                             else
                                             {
-                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod)), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat)), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
 
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -1069,12 +1069,12 @@ namespace RaltaTor
 
                                 if (imt.Rows.Count == 1)
                                 {
-                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
                             presentTime = bb;
-                            presentTime += catchminus;
+                            presentTime += lunchWindowMinutes;
 
                             if (presentTime > 0)
                             {
@@ -1097,7 +1097,7 @@ namespace RaltaTor
                             }
                         }
 
-                        if (sly == "3")
+                        if (workHrCalc == "3")
                         {
                             if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
                             {
@@ -1128,19 +1128,19 @@ namespace RaltaTor
                                         else
                                         {
                                             intTimeStext1 = outTime1.Subtract(intTime1);
-                                            stt3 = intTimeStext1.Minutes;
+                                            breakMinutes = intTimeStext1.Minutes;
                                         }
 
                                         if (timeIntime1.Trim() == tmeOuttime1.Trim())
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                         else
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
-                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + tmeOuttime1 + "#,Break1Out='" + (rDate.Date.ToString(frdate)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + stt3 + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + tmeOuttime1 + "#,Break1Out='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                     }
@@ -1164,11 +1164,11 @@ namespace RaltaTor
 
                             if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
                             {
-                                if (presentTime > stt3)
+                                if (presentTime > breakMinutes)
                                 {
-                                    if (stt3 > 0)
+                                    if (breakMinutes > 0)
                                     {
-                                        presentTime = presentTime - stt3;
+                                        presentTime = presentTime - breakMinutes;
                                     }
                                 }
                             }
@@ -1179,21 +1179,21 @@ namespace RaltaTor
                                 TimeSpan ts = (check2b.Subtract(check1a));
                                 int hms = (ts.Hours * 60);
                                 ts = (check2b.Subtract(check1a));
-                                catchminus = (hms + ts.Minutes);
-                                if (presentTime > catchminus)
+                                lunchWindowMinutes = (hms + ts.Minutes);
+                                if (presentTime > lunchWindowMinutes)
                                 {
-                                    if (catchminus > 0)
+                                    if (lunchWindowMinutes > 0)
                                     {
                                         if (presentTime > 300)
                                         {
-                                            presentTime = presentTime - catchminus;
+                                            presentTime = presentTime - lunchWindowMinutes;
                                         }
                                     }
                                 }
                             }
                         }
 
-                        if (sly == "2")
+                        if (workHrCalc == "2")
                         {
                             if (finalOutTime != "null")
                             {
@@ -1463,9 +1463,9 @@ namespace RaltaTor
                         string lunchEndText = "";
                         if (shiftAttended.Trim() != "OFF")
                         {
-                            shiftStartText = DateTime.Parse(schInTime).ToString(hod);
-                            shiftEndText = DateTime.Parse(schOutTime).ToString(hod);
-                            lunchStartText = DateTime.Parse(lunchStart).ToString(hod);
+                            shiftStartText = DateTime.Parse(schInTime).ToString(dateTimeFormat);
+                            shiftEndText = DateTime.Parse(schOutTime).ToString(dateTimeFormat);
+                            lunchStartText = DateTime.Parse(lunchStart).ToString(dateTimeFormat);
                             lunchEndText = lunchEnd;
                             shiftStartText = "'" + shiftStartText + "'";
                             shiftEndText = "'" + shiftEndText + "'";
@@ -1485,7 +1485,7 @@ namespace RaltaTor
 
                         if (intime1 != "null")
                         {
-                            inText = DateTime.Parse(intime1).ToString(hod);
+                            inText = DateTime.Parse(intime1).ToString(dateTimeFormat);
                             inText = "'" + inText + "'";
                         }
                         else
@@ -1495,7 +1495,7 @@ namespace RaltaTor
 
                         if (finalOutTime != "null")
                         {
-                            outText = DateTime.Parse(finalOutTime).ToString(hod);
+                            outText = DateTime.Parse(finalOutTime).ToString(dateTimeFormat);
                             outText = "'" + outText + "'";
                         }
                         else
@@ -1551,7 +1551,7 @@ namespace RaltaTor
                         {
                             try
                             {
-                                latel = DateTime.Parse(schInTime.Replace("'", "")).ToString("HH:mm");
+                                shiftTimeText = DateTime.Parse(schInTime.Replace("'", "")).ToString("HH:mm");
                                 string latem = DateTime.Parse(intime1.Replace("'", "")).ToString("HH:mm");
 
                                 string lateh = Tab.Rows[0]["LateHour"].ToString().Replace(".", ":");
@@ -1561,10 +1561,10 @@ namespace RaltaTor
                                 TimeSpan sd1 = TimeSpan.Parse(earlyh);
                                 int h4 = sd1.Minutes;
 
-                                if (TimeSpan.Parse(latem) > TimeSpan.Parse(latel))
+                                if (TimeSpan.Parse(latem) > TimeSpan.Parse(shiftTimeText))
                                 {
                                     TimeSpan origin3 = TimeSpan.Parse(latem);
-                                    TimeSpan origin4 = TimeSpan.Parse(latel);
+                                    TimeSpan origin4 = TimeSpan.Parse(shiftTimeText);
 
                                     TimeSpan result0 = (origin3.Subtract(origin4));
                                     int h = (result0.Hours * 60);
@@ -1581,7 +1581,7 @@ namespace RaltaTor
                                 if (finallate > qwert1 + (qwert.Hours * 60))
                                 {
                                     TimeSpan origin3 = TimeSpan.Parse(latem);
-                                    TimeSpan origin4 = TimeSpan.Parse(latel);
+                                    TimeSpan origin4 = TimeSpan.Parse(shiftTimeText);
 
                                     TimeSpan result0 = (origin3.Subtract(origin4));
                                     int h = (result0.Hours * 60);
@@ -2141,7 +2141,7 @@ namespace RaltaTor
 
                         if (Zaltezo._7.Program.devicemodel == 4 && Tab.Rows[0]["WorkHrCalc"].ToString() != "1")
                         {
-                            DataTable rfdf = GetDataTable("select  format(punchdatetime,'" + hod + "') as  punchdatetime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(format(punchdatetime,'" + hod + "')) Between  cdate('" + sTime.ToString(hod) + "') and cdate('" + eTime.ToString(hod) + "')  Order by  punchdatetime  ", con);
+                            DataTable rfdf = GetDataTable("select  format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(format(punchdatetime,'" + dateTimeFormat + "')) Between  cdate('" + sTime.ToString(dateTimeFormat) + "') and cdate('" + eTime.ToString(dateTimeFormat) + "')  Order by  punchdatetime  ", con);
                             if (rfdf.Rows.Count > 0)
                             {
                                 try
@@ -2166,42 +2166,42 @@ namespace RaltaTor
                                             {
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -2209,42 +2209,42 @@ namespace RaltaTor
                                             {
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(hod) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -2256,7 +2256,7 @@ namespace RaltaTor
                                 }
                                 if (rfdf.Rows.Count == 1)
                                 {
-                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[0]["punchdatetime"].ToString()).ToString(hod) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
@@ -3000,9 +3000,9 @@ namespace RaltaTor
                     {
                         if (Zaltezo._7.Program.devicemodel != 1)
                         {
-                            OleDbCommandBuilder xyt = new OleDbCommandBuilder(myDataAdapter);
-                            xyt.ConflictOption = ConflictOption.CompareRowVersion;
-                            myDataAdapter.UpdateCommand = xyt.GetUpdateCommand();
+                            OleDbCommandBuilder builder = new OleDbCommandBuilder(myDataAdapter);
+                            builder.ConflictOption = ConflictOption.CompareRowVersion;
+                            myDataAdapter.UpdateCommand = builder.GetUpdateCommand();
                             myDataAdapter.Update(myDataSet, "Tran");
                         }
                     }
