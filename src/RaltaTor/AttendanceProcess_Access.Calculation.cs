@@ -183,35 +183,35 @@ namespace RaltaTor
                             }
                         }
 
-                        int cm = 0;
-                        DateTime nextday;
-                        nextday = rDate;
-                        nextday = nextday.AddDays(-1.0);
-                        string finalout = "";
+                        int firstPunchMinutes = 0;
+                        DateTime prevDay;
+                        prevDay = rDate;
+                        prevDay = prevDay.AddDays(-1.0);
+                        string prevOut2 = "";
                         string prevOutFilter = "";
                         //Get the Out of Previous Day Start 
                         try
                         {
                             if (i > 1)
                             {
-                                finalout = dtTran.Rows[i - 1]["out2"].ToString();
+                                prevOut2 = dtTran.Rows[i - 1]["out2"].ToString();
                             }
                             else
                             {
-                                string fromdates = " DateSerial(" + nextday.Year + ", " + nextday.Month + ", " + nextday.Day + ") ";
+                                string prevDayDate = " DateSerial(" + prevDay.Year + ", " + prevDay.Month + ", " + prevDay.Day + ") ";
 
-                                string sada = "select out2 from Tran_Attendance where empid = " + Tab.Rows[0]["empid"].ToString() + " and  DateOFFICE = " + fromdates;
-                                DataTable asdas = Zaltezo._7.AccessDataBase.GetDataTable(sada);
-                                if (asdas.Rows.Count > 0)
+                                string prevOutQuery = "select out2 from Tran_Attendance where empid = " + Tab.Rows[0]["empid"].ToString() + " and  DateOFFICE = " + prevDayDate;
+                                DataTable dtPrevOut = Zaltezo._7.AccessDataBase.GetDataTable(prevOutQuery);
+                                if (dtPrevOut.Rows.Count > 0)
                                 {
-                                    finalout = asdas.Rows[0]["Out2"].ToString();
+                                    prevOut2 = dtPrevOut.Rows[0]["Out2"].ToString();
                                 }
                             }
-                            if (finalout.Length > 5)
+                            if (prevOut2.Length > 5)
                             {
-                                string y1 = "and  punchdatetime  >  DateSerial(" + DateTime.Parse(finalout).Year + ", " + DateTime.Parse(finalout).Month + ", " + DateTime.Parse(finalout).Day + ") + TimeSerial(" + DateTime.Parse(finalout).Hour + "," + DateTime.Parse(finalout).Minute + "," + 59 + ") ";
-                                finalout = y1;
-                                prevOutFilter = finalout;
+                                string afterPrevOut = "and  punchdatetime  >  DateSerial(" + DateTime.Parse(prevOut2).Year + ", " + DateTime.Parse(prevOut2).Month + ", " + DateTime.Parse(prevOut2).Day + ") + TimeSerial(" + DateTime.Parse(prevOut2).Hour + "," + DateTime.Parse(prevOut2).Minute + "," + 59 + ") ";
+                                prevOut2 = afterPrevOut;
+                                prevOutFilter = prevOut2;
                             }
                         }
                         catch (Exception)
@@ -221,20 +221,20 @@ namespace RaltaTor
 
                         if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True" || shiftAttended.Trim() == "OFF")
                         {
-                            DataTable rfd = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
+                            DataTable dtFirstPunch = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
 
-                            if (rfd.Rows.Count == 0)
+                            if (dtFirstPunch.Rows.Count == 0)
                             {
-                                rfd = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
+                                dtFirstPunch = GetDataTable("select   format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and   punchdatetime Between  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") + TimeSerial(1, 1, 0)  and DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") +TimeSerial(23, 59, 59)   " + prevOutFilter + "  order by punchdatetime ", con);
                             }
 
-                            if (rfd.Rows.Count > 0)
+                            if (dtFirstPunch.Rows.Count > 0)
                             {
-                                TimeSpan timeer = TimeSpan.Parse(rfd.Rows[0]["intime"].ToString());
-                                int noon = (timeer.Hours * 60);
-                                timeer = TimeSpan.Parse(rfd.Rows[0]["intime"].ToString());
+                                TimeSpan punchTime = TimeSpan.Parse(dtFirstPunch.Rows[0]["intime"].ToString());
+                                int hourMinutes = (punchTime.Hours * 60);
+                                punchTime = TimeSpan.Parse(dtFirstPunch.Rows[0]["intime"].ToString());
 
-                                cm = noon + (timeer.Minutes);
+                                firstPunchMinutes = hourMinutes + (punchTime.Minutes);
                             }
 
                             DataTable shiftList;
@@ -251,9 +251,9 @@ namespace RaltaTor
 
                             for (int u = 0; u <= shiftList.Rows.Count - 1; u++)
                             {
-                                string ssd = TelreVo.CommonFunctions.FmtTime(shiftList.Rows[u]["StartTime"].ToString());
+                                string startTime = TelreVo.CommonFunctions.FmtTime(shiftList.Rows[u]["StartTime"].ToString());
 
-                                ruleArray[u] = ((TimeSpan.Parse(ssd).Hours * 60) + (TimeSpan.Parse(ssd).Minutes));
+                                ruleArray[u] = ((TimeSpan.Parse(startTime).Hours * 60) + (TimeSpan.Parse(startTime).Minutes));
                             }
 
                             intime1 = "null";
@@ -263,35 +263,35 @@ namespace RaltaTor
                                 if (shiftAttended.Trim() == "OFF")
                                 {
                                     int closest = 0;
-                                    closest = ClosestTo(ruleArray, cm);
+                                    closest = ClosestTo(ruleArray, firstPunchMinutes);
 
-                                    if ((closest - cm) > 240)
+                                    if ((closest - firstPunchMinutes) > 240)
                                     {
                                         closest = ClosestTo(ruleArray, (1440 - 50));
                                     }
 
-                                    int iIndex = Array.IndexOf(ruleArray, closest);
-                                    string iShift = shiftList.Rows[iIndex]["ShiftCode"].ToString();
-                                    dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + iShift.Trim() + "'", con);
-                                    drr = dtShift.Select("Shiftcode='" + iShift + "'");
+                                    int nearestIndex = Array.IndexOf(ruleArray, closest);
+                                    string nearestShift = shiftList.Rows[nearestIndex]["ShiftCode"].ToString();
+                                    dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + nearestShift.Trim() + "'", con);
+                                    drr = dtShift.Select("Shiftcode='" + nearestShift + "'");
                                 }
                                 else
                                 {
                                     try
                                     {
                                         int closest = 0;
-                                        closest = ClosestTo(ruleArray, cm);
-                                        if ((closest - cm) > 240)
+                                        closest = ClosestTo(ruleArray, firstPunchMinutes);
+                                        if ((closest - firstPunchMinutes) > 240)
                                         {
                                             closest = ClosestTo(ruleArray, (1440 - 50));
                                         }
-                                        int iIndex = Array.IndexOf(ruleArray, closest);
-                                        string iShift = shiftList.Rows[iIndex]["ShiftCode"].ToString();
+                                        int nearestIndex = Array.IndexOf(ruleArray, closest);
+                                        string nearestShift = shiftList.Rows[nearestIndex]["ShiftCode"].ToString();
 
-                                        dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + iShift + "'", con);
+                                        dtShift = GetDataTable("select * from mst_shift where Shiftcode ='" + nearestShift + "'", con);
 
-                                        shiftAttended = iShift.Trim();
-                                        drr = dtShift.Select("Shiftcode='" + iShift + "'");
+                                        shiftAttended = nearestShift.Trim();
+                                        drr = dtShift.Select("Shiftcode='" + nearestShift + "'");
                                     }
                                     catch (Exception)
                                     {
@@ -430,82 +430,82 @@ namespace RaltaTor
                             b2eTime = b2eTime.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
                         }
 
-                        DataTable Execcurw1 = null;
-                        DataTable Execcurw2 = null;
+                        DataTable dtInOut = null;
+                        DataTable dtTemps = null;
 
                         if (Tab.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            string premi = "and  punchdatetime  Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + "," + sTime.Minute + "," + sTime.Second + ")  and  DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") + TimeSerial(" + eTime.Hour + "," + eTime.Minute + "," + eTime.Second + ") " + finalout;
-                            Execcurw1 = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + premi, con);
+                            string punchWindow = "and  punchdatetime  Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + "," + sTime.Minute + "," + sTime.Second + ")  and  DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") + TimeSerial(" + eTime.Hour + "," + eTime.Minute + "," + eTime.Second + ") " + prevOut2;
+                            dtInOut = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + punchWindow, con);
 
-                            Execcurw2 = GetDataTable("select temp   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + premi + "  and len(temp)>0 order by punchdatetime ", con);
+                            dtTemps = GetDataTable("select temp   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + punchWindow + "  and len(temp)>0 order by punchdatetime ", con);
                         }
                         else
                         {
-                            string premi = "and  punchdatetime  Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + "," + sTime.Minute + "," + sTime.Second + ")  and  DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") + TimeSerial(" + eTime.Hour + "," + eTime.Minute + "," + eTime.Second + ") " + finalout;
-                            Execcurw1 = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + premi, con);
-                            Execcurw2 = GetDataTable("select temp  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + premi + "  and len(temp)>0 order by punchdatetime ", con);
+                            string punchWindow = "and  punchdatetime  Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + "," + sTime.Minute + "," + sTime.Second + ")  and  DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") + TimeSerial(" + eTime.Hour + "," + eTime.Minute + "," + eTime.Second + ") " + prevOut2;
+                            dtInOut = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + punchWindow, con);
+                            dtTemps = GetDataTable("select temp  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + punchWindow + "  and len(temp)>0 order by punchdatetime ", con);
                         }
 
                         allpunchs = "";
 
-                        if (Execcurw2.Rows.Count > 0)
+                        if (dtTemps.Rows.Count > 0)
                         {
                             try
                             {
-                                if (Execcurw2.Rows.Count == 1)
+                                if (dtTemps.Rows.Count == 1)
                                 {
-                                    inTemp = Execcurw2.Rows[0]["temp"].ToString();
+                                    inTemp = dtTemps.Rows[0]["temp"].ToString();
                                     outTemp = "";
                                     if (inTemp.Length >= 2)
                                     {
-                                        string hemmp1 = inTemp.Trim().Substring(0, 4);
-                                        double duogree = double.Parse(hemmp1);
+                                        string reading = inTemp.Trim().Substring(0, 4);
+                                        double celsius = double.Parse(reading);
                                         if (Zaltezo._7.Program.calcius == 1)
                                         {
-                                            inTemp = duogree.ToString() + " C";
+                                            inTemp = celsius.ToString() + " C";
                                         }
                                         else
                                         {
-                                            double times = (duogree * 9 / 5) + 32;
-                                            string values = times.ToString();
-                                            inTemp = values + " F";
+                                            double fahrenheit = (celsius * 9 / 5) + 32;
+                                            string fahrenheitText = fahrenheit.ToString();
+                                            inTemp = fahrenheitText + " F";
                                         }
                                     }
                                 }
 
-                                if (Execcurw2.Rows.Count > 1)
+                                if (dtTemps.Rows.Count > 1)
                                 {
-                                    inTemp = Execcurw2.Rows[0]["temp"].ToString();
+                                    inTemp = dtTemps.Rows[0]["temp"].ToString();
                                     if (inTemp.Length > 2)
                                     {
-                                        string hemmp1 = inTemp.Trim().Substring(0, 4);
-                                        double duogree = double.Parse(hemmp1);
+                                        string reading = inTemp.Trim().Substring(0, 4);
+                                        double celsius = double.Parse(reading);
                                         if (Zaltezo._7.Program.calcius == 1)
                                         {
-                                            inTemp = duogree.ToString() + " C";
+                                            inTemp = celsius.ToString() + " C";
                                         }
                                         else
                                         {
-                                            double times = (duogree * 9 / 5) + 32;
-                                            string values = times.ToString();
-                                            inTemp = values + " F";
+                                            double fahrenheit = (celsius * 9 / 5) + 32;
+                                            string fahrenheitText = fahrenheit.ToString();
+                                            inTemp = fahrenheitText + " F";
                                         }
                                     }
-                                    outTemp = Execcurw2.Rows[Execcurw2.Rows.Count - 1]["temp"].ToString();
+                                    outTemp = dtTemps.Rows[dtTemps.Rows.Count - 1]["temp"].ToString();
                                     if (outTemp.Length > 2)
                                     {
-                                        string hemmp1 = outTemp.Trim().Substring(0, 4);
-                                        double duogree = double.Parse(hemmp1);
+                                        string reading = outTemp.Trim().Substring(0, 4);
+                                        double celsius = double.Parse(reading);
                                         if (Zaltezo._7.Program.calcius == 1)
                                         {
-                                            outTemp = duogree.ToString() + " C";
+                                            outTemp = celsius.ToString() + " C";
                                         }
                                         else
                                         {
-                                            double times = (duogree * 9 / 5) + 32;
-                                            string values = times.ToString();
-                                            outTemp = values + " F";
+                                            double fahrenheit = (celsius * 9 / 5) + 32;
+                                            string fahrenheitText = fahrenheit.ToString();
+                                            outTemp = fahrenheitText + " F";
                                         }
                                     }
                                 }
@@ -517,7 +517,7 @@ namespace RaltaTor
 
                         try
                         {
-                            if (Execcurw1.Rows[0]["intime"] != DBNull.Value)
+                            if (dtInOut.Rows[0]["intime"] != DBNull.Value)
                             {
                                 try
                                 {
@@ -529,47 +529,47 @@ namespace RaltaTor
                                 {
                                 }
 
-                                string y1 = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
-                                DataTable imt = GetDataTable("select  Distinct  Format(punchdatetime,'hh:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + y1 + "  " + prevOutFilter + " order by  Format(punchdatetime,'hh:mm')  ", con);
+                                string punchWindow = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
+                                DataTable dtPunches = GetDataTable("select  Distinct  Format(punchdatetime,'hh:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + punchWindow + "  " + prevOutFilter + " order by  Format(punchdatetime,'hh:mm')  ", con);
 
-                                if (imt.Rows.Count > 0)
+                                if (dtPunches.Rows.Count > 0)
                                 {
-                                    for (int ij = 0; ij < imt.Rows.Count - 1; ij++)
+                                    for (int ij = 0; ij < dtPunches.Rows.Count - 1; ij++)
                                     {
                                         try
                                         {
-                                            int in1, cmm;
-                                            string testmin = "";
+                                            int firstMinutes, nextMinutes;
+                                            string duplicateText = "";
                                             try
                                             {
-                                                testmin = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                                duplicateText = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
                                             }
                                             catch (Exception)
                                             {
-                                                testmin = "00:01";
+                                                duplicateText = "00:01";
                                             }
-                                            TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij]["punchdatetime1"].ToString()).ToString("HH:mm:ss"));
-                                            TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij + 1]["punchdatetime1"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan firstTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[ij]["punchdatetime1"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[ij + 1]["punchdatetime1"].ToString()).ToString("HH:mm:ss"));
 
-                                            TimeSpan oduration = TimeSpan.Parse(testmin);
-                                            int i1 = (oduration.Hours * 60) + oduration.Minutes;
-                                            in1 = (cd.Hours * 60) + cd.Minutes;
-                                            cmm = (cd1.Hours * 60) + cd1.Minutes;
+                                            TimeSpan duplicateGap = TimeSpan.Parse(duplicateText);
+                                            int gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
+                                            firstMinutes = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            nextMinutes = (nextTime.Hours * 60) + nextTime.Minutes;
 
-                                            if ((cmm) - (in1) < (i1) && (cmm) - (in1) > 0)
+                                            if ((nextMinutes) - (firstMinutes) < (gapMinutes) && (nextMinutes) - (firstMinutes) > 0)
                                             {
-                                                if (ij > 0 && DateTime.Parse(imt.Rows[ij - 1]["punchdatetime1"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(imt.Rows[ij]["punchdatetime1"].ToString()).ToString("yyyyMMdd"))
+                                                if (ij > 0 && DateTime.Parse(dtPunches.Rows[ij - 1]["punchdatetime1"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(dtPunches.Rows[ij]["punchdatetime1"].ToString()).ToString("yyyyMMdd"))
                                                 {
-                                                    DataRow rowToDelete = imt.Rows[ij];
-                                                    imt.Rows.Remove(rowToDelete);
-                                                    imt.AcceptChanges();
+                                                    DataRow rowToDelete = dtPunches.Rows[ij];
+                                                    dtPunches.Rows.Remove(rowToDelete);
+                                                    dtPunches.AcceptChanges();
                                                     ij = 0;
                                                 }
                                                 else
                                                 {
-                                                    DataRow rowToDelete = imt.Rows[ij + 1];
-                                                    imt.Rows.Remove(rowToDelete);
-                                                    imt.AcceptChanges();
+                                                    DataRow rowToDelete = dtPunches.Rows[ij + 1];
+                                                    dtPunches.Rows.Remove(rowToDelete);
+                                                    dtPunches.AcceptChanges();
                                                     ij = 0;
                                                 }
                                             }
@@ -580,34 +580,34 @@ namespace RaltaTor
                                     }
 
                                     Zaltezo._7.AccessDataBase.InsertData("update Tran_Attendance set  ");
-                                    string filter = "Update Tran_Attendance Set ";
+                                    string punchColumnsUpdate = "Update Tran_Attendance Set ";
 
-                                    for (int i1 = 0; i1 <= imt.Rows.Count - 1; i1++)
+                                    for (int i1 = 0; i1 <= dtPunches.Rows.Count - 1; i1++)
                                     {
-                                        allpunchs = allpunchs + imt.Rows[i1]["punchdatetime1"].ToString() + " ";
-                                        if (imt.Rows.Count > 16)
+                                        allpunchs = allpunchs + dtPunches.Rows[i1]["punchdatetime1"].ToString() + " ";
+                                        if (dtPunches.Rows.Count > 16)
                                         {
                                             if (i1 < 15)
                                             {
-                                                filter = filter + " punch" + (i1 + 1) + "='" + imt.Rows[i1]["punchdatetime1"].ToString() + "',";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (i1 + 1) + "='" + dtPunches.Rows[i1]["punchdatetime1"].ToString() + "',";
                                             }
                                             else if (i1 == 15)
                                             {
-                                                filter = filter + " punch" + (i1 + 1) + "='" + imt.Rows[imt.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (i1 + 1) + "='" + dtPunches.Rows[dtPunches.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
                                             }
                                         }
                                         else
                                         {
                                             if (i1 < 16)
                                             {
-                                                filter = filter + " punch" + (i1 + 1) + "='" + imt.Rows[i1]["punchdatetime1"].ToString() + "',";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (i1 + 1) + "='" + dtPunches.Rows[i1]["punchdatetime1"].ToString() + "',";
                                             }
                                         }
                                     }
 
-                                    string y = filter.Remove(filter.Length - 1, 1) + "  where RowId=" + dtTran.Rows[i]["RowId"];
-                                    filter = y;
-                                    Zaltezo._7.AccessDataBase.InsertData(filter);
+                                    string punchUpdate = punchColumnsUpdate.Remove(punchColumnsUpdate.Length - 1, 1) + "  where RowId=" + dtTran.Rows[i]["RowId"];
+                                    punchColumnsUpdate = punchUpdate;
+                                    Zaltezo._7.AccessDataBase.InsertData(punchColumnsUpdate);
                                 }
                             }
                         }
@@ -615,33 +615,33 @@ namespace RaltaTor
                         {
                         }
 
-                        if (Execcurw1.Rows[0]["intime"] != DBNull.Value)
+                        if (dtInOut.Rows[0]["intime"] != DBNull.Value)
                         {
-                            intime1 = DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()).ToString(Database.dateformatwithtime);
-                            if (DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()) != DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()))
+                            intime1 = DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()).ToString(Database.dateformatwithtime);
+                            if (DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()) != DateTime.Parse(dtInOut.Rows[0]["outtime"].ToString()))
                             {
-                                outtime1 = DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()).ToString(Database.dateformatwithtime);
+                                outtime1 = DateTime.Parse(dtInOut.Rows[0]["outtime"].ToString()).ToString(Database.dateformatwithtime);
 
-                                TimeSpan checkinfromtime = TimeSpan.Parse(DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()).ToString("HH:mm"));
+                                TimeSpan inTimeOfDay = TimeSpan.Parse(DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()).ToString("HH:mm"));
 
-                                TimeSpan checkintime = TimeSpan.Parse(DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()).ToString("HH:mm"));
+                                TimeSpan outTimeOfDay = TimeSpan.Parse(DateTime.Parse(dtInOut.Rows[0]["outtime"].ToString()).ToString("HH:mm"));
 
-                                if ((checkintime < checkinfromtime))
+                                if ((outTimeOfDay < inTimeOfDay))
                                 {
                                 }
                                 else
                                 {
-                                    TimeSpan oduration;
-                                    int min, min1, ststt1;
+                                    TimeSpan duplicateGap;
+                                    int inMin, outMin, gapMinutes;
 
-                                    string testmin1 = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(";", ":").Replace(".", ":");
+                                    string duplicateText = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(";", ":").Replace(".", ":");
 
-                                    oduration = TimeSpan.Parse(testmin1);
-                                    ststt1 = (oduration.Hours * 60) + oduration.Minutes;
+                                    duplicateGap = TimeSpan.Parse(duplicateText);
+                                    gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
 
-                                    min = (checkinfromtime.Hours * 60) + checkinfromtime.Minutes;
-                                    min1 = (checkintime.Hours * 60) + checkintime.Minutes;
-                                    if ((min1 - min) <= ststt1)
+                                    inMin = (inTimeOfDay.Hours * 60) + inTimeOfDay.Minutes;
+                                    outMin = (outTimeOfDay.Hours * 60) + outTimeOfDay.Minutes;
+                                    if ((outMin - inMin) <= gapMinutes)
                                     {
                                         outtime1 = "null";
                                         remark = "Mis Punch";
@@ -654,9 +654,9 @@ namespace RaltaTor
                                 remark = "Mis Punch";
                             }
 
-                            if (Execcurw1.Rows[0]["remark"].ToString().Length > 0)
+                            if (dtInOut.Rows[0]["remark"].ToString().Length > 0)
                             {
-                                punchRemark = Execcurw1.Rows[0]["remark"].ToString();
+                                punchRemark = dtInOut.Rows[0]["remark"].ToString();
                                 dtTran.Rows[i]["Remark"] = punchRemark;
                                 remark = punchRemark;
                             }
@@ -668,9 +668,9 @@ namespace RaltaTor
 
                         try
                         {
-                            if (earlyIgnore == "1" && Execcurw1.Rows[0]["intime"] != DBNull.Value)
+                            if (earlyIgnore == "1" && dtInOut.Rows[0]["intime"] != DBNull.Value)
                             {
-                                if (DateTime.Parse(Execcurw1.Rows[0]["intime"].ToString()) < DateTime.Parse(schInTime))
+                                if (DateTime.Parse(dtInOut.Rows[0]["intime"].ToString()) < DateTime.Parse(schInTime))
                                 {
                                     intime1 = schInTime;
                                 }
@@ -712,7 +712,7 @@ namespace RaltaTor
                         {
                             if (finalOutTime != "null")
                             {
-                                if (DateTime.Parse(Execcurw1.Rows[0]["outtime"].ToString()) > DateTime.Parse(schOutTime))
+                                if (DateTime.Parse(dtInOut.Rows[0]["outtime"].ToString()) > DateTime.Parse(schOutTime))
                                 {
                                     Random rnd = new Random();
                                     int s1 = rnd.Next(-7, 7);
@@ -818,26 +818,26 @@ namespace RaltaTor
 
                                         lunchEnd = outt1to1;
 
-                                        TimeSpan checkinfromtime = TimeSpan.Parse(outt1to.Substring(11, 5));
+                                        TimeSpan inTimeOfDay = TimeSpan.Parse(outt1to.Substring(11, 5));
 
-                                        TimeSpan checkintime = TimeSpan.Parse(outt1to1.Substring(11, 5));
+                                        TimeSpan outTimeOfDay = TimeSpan.Parse(outt1to1.Substring(11, 5));
 
-                                        if ((checkintime < checkinfromtime))
+                                        if ((outTimeOfDay < inTimeOfDay))
                                         {
                                         }
                                         else
                                         {
-                                            TimeSpan oduration;
-                                            int min, min1, ststt1;
+                                            TimeSpan duplicateGap;
+                                            int inMin, outMin, gapMinutes;
 
-                                            string testmin1 = "00:01";
+                                            string duplicateText = "00:01";
 
-                                            oduration = TimeSpan.Parse(testmin1);
-                                            ststt1 = (oduration.Hours * 60) + oduration.Minutes;
+                                            duplicateGap = TimeSpan.Parse(duplicateText);
+                                            gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
 
-                                            min = (checkinfromtime.Hours * 60) + checkinfromtime.Minutes;
-                                            min1 = (checkintime.Hours * 60) + checkintime.Minutes;
-                                            if ((min1 - min) <= ststt1)
+                                            inMin = (inTimeOfDay.Hours * 60) + inTimeOfDay.Minutes;
+                                            outMin = (outTimeOfDay.Hours * 60) + outTimeOfDay.Minutes;
+                                            if ((outMin - inMin) <= gapMinutes)
                                             {
                                                 outt1to1 = "null";
                                             }
@@ -903,51 +903,51 @@ namespace RaltaTor
                         {
                             long bb = 0;
 
-                            string y1 = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
-                            DataTable imt = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + y1 + "  " + prevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con);
+                            string punchWindow = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
+                            DataTable dtPunches = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + punchWindow + "  " + prevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con);
 
-                            if (imt.Rows.Count > 0)
+                            if (dtPunches.Rows.Count > 0)
                             {
                                 try
                                 {
-                                    if (imt.Rows.Count >= 2)
+                                    if (dtPunches.Rows.Count >= 2)
                                     {
-                                        for (int ij = 0; ij < imt.Rows.Count - 1; ij++)
+                                        for (int ij = 0; ij < dtPunches.Rows.Count - 1; ij++)
                                         {
                                             try
                                             {
-                                                int in1, cmm;
-                                                string testmin = "";
+                                                int firstMinutes, nextMinutes;
+                                                string duplicateText = "";
                                                 try
                                                 {
-                                                    testmin = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                                    duplicateText = Tab.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    testmin = "00:01";
+                                                    duplicateText = "00:01";
                                                 }
-                                                TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
-                                                TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(imt.Rows[ij + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                                TimeSpan firstTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[ij]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                                TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[ij + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
 
-                                                TimeSpan oduration = TimeSpan.Parse(testmin);
-                                                int i1 = (oduration.Hours * 60) + oduration.Minutes;
-                                                in1 = (cd.Hours * 60) + cd.Minutes;
-                                                cmm = (cd1.Hours * 60) + cd1.Minutes;
+                                                TimeSpan duplicateGap = TimeSpan.Parse(duplicateText);
+                                                int gapMinutes = (duplicateGap.Hours * 60) + duplicateGap.Minutes;
+                                                firstMinutes = (firstTime.Hours * 60) + firstTime.Minutes;
+                                                nextMinutes = (nextTime.Hours * 60) + nextTime.Minutes;
 
-                                                if ((cmm) - (in1) < (i1) && (cmm) - (in1) > 0)
+                                                if ((nextMinutes) - (firstMinutes) < (gapMinutes) && (nextMinutes) - (firstMinutes) > 0)
                                                 {
-                                                    if (ij > 0 && DateTime.Parse(imt.Rows[ij - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(imt.Rows[ij]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
+                                                    if (ij > 0 && DateTime.Parse(dtPunches.Rows[ij - 1]["punchdatetime"].ToString()).ToString("yyyyMMdd") == DateTime.Parse(dtPunches.Rows[ij]["punchdatetime"].ToString()).ToString("yyyyMMdd"))
                                                     {
-                                                        DataRow rowToDelete = imt.Rows[ij];
-                                                        imt.Rows.Remove(rowToDelete);
-                                                        imt.AcceptChanges();
+                                                        DataRow rowToDelete = dtPunches.Rows[ij];
+                                                        dtPunches.Rows.Remove(rowToDelete);
+                                                        dtPunches.AcceptChanges();
                                                         ij = 0;
                                                     }
                                                     else
                                                     {
-                                                        DataRow rowToDelete = imt.Rows[ij + 1];
-                                                        imt.Rows.Remove(rowToDelete);
-                                                        imt.AcceptChanges();
+                                                        DataRow rowToDelete = dtPunches.Rows[ij + 1];
+                                                        dtPunches.Rows.Remove(rowToDelete);
+                                                        dtPunches.AcceptChanges();
                                                         ij = 0;
                                                     }
                                                 }
@@ -956,107 +956,107 @@ namespace RaltaTor
                                             {
                                             }
                                         }
-                                        for (int j = 0; j < imt.Rows.Count - 1; j += 2)
+                                        for (int j = 0; j < dtPunches.Rows.Count - 1; j += 2)
                                         {
                                             int x, y0, y;
-                                            string testmin = duplicatePunch.ToString().Replace(".", ":");
+                                            string duplicateText = duplicatePunch.ToString().Replace(".", ":");
 
                                             TimeSpan duration;
-                                            TimeSpan cd = TimeSpan.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
-                                            TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan firstTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
 
-                                            duration = TimeSpan.Parse(testmin);
+                                            duration = TimeSpan.Parse(duplicateText);
                                             x = (duration.Hours * 60) + duration.Minutes;
-                                            y0 = (cd.Hours * 60) + cd.Minutes;
-                                            y = (cd1.Hours * 60) + cd1.Minutes;
+                                            y0 = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            y = (nextTime.Hours * 60) + nextTime.Minutes;
 
                                             if ((y) - (y0) < (x) && (y) - (y0) > 0)
                                             {
-                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(dtPunches.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(dtPunches.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 j++;
                                             }
                                             else
                                             {
-                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat)), DateTime.Parse(DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat)), DateTime.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
 
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(imt.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(imt.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -1067,9 +1067,9 @@ namespace RaltaTor
                                 {
                                 }
 
-                                if (imt.Rows.Count == 1)
+                                if (dtPunches.Rows.Count == 1)
                                 {
-                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(imt.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
@@ -1992,9 +1992,9 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    TimeSpan oduration;
-                                    oduration = TimeSpan.Parse(Tab.Rows[0]["IgnoreOTSetting"].ToString());
-                                    int ss = (oduration.Hours * 60) + oduration.Minutes;
+                                    TimeSpan ignoreOtSpan;
+                                    ignoreOtSpan = TimeSpan.Parse(Tab.Rows[0]["IgnoreOTSetting"].ToString());
+                                    int ss = (ignoreOtSpan.Hours * 60) + ignoreOtSpan.Minutes;
 
                                     if (!(otDuration > ss))
                                     {
@@ -2151,16 +2151,16 @@ namespace RaltaTor
                                         for (int j = 0; j < rfdf.Rows.Count - 1; j += 2)
                                         {
                                             int x, y0, y;
-                                            string testmin = duplicateMin.ToString().Replace(".", ":");
+                                            string duplicateText = duplicateMin.ToString().Replace(".", ":");
 
                                             TimeSpan duration;
-                                            TimeSpan cd = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
-                                            TimeSpan cd1 = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan firstTime = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
 
-                                            duration = TimeSpan.Parse(testmin);
+                                            duration = TimeSpan.Parse(duplicateText);
                                             x = (duration.Hours * 60) + duration.Minutes;
-                                            y0 = (cd.Hours * 60) + cd.Minutes;
-                                            y = (cd1.Hours * 60) + cd1.Minutes;
+                                            y0 = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            y = (nextTime.Hours * 60) + nextTime.Minutes;
 
                                             if ((y) - (y0) < (x) && (y) - (y0) > 0)
                                             {
