@@ -798,29 +798,29 @@ namespace RaltaTor
                                 breakEndMinutes = (breakEnd.Hours * 60) + breakEnd.Minutes;
                                 breakMinutes = breakEndMinutes - breakBeginMinutes;
 
-                                DateTime FirstTime1 = DateTime.Parse(lunchStart);
-                                DateTime secondTime2 = DateTime.Parse(lunchEnd);
+                                DateTime lunchFrom = DateTime.Parse(lunchStart);
+                                DateTime lunchTo = DateTime.Parse(lunchEnd);
 
-                                string query123123 = "and  punchdatetime  Between  DateSerial(" + FirstTime1.Year + ", " + FirstTime1.Month + ", " + FirstTime1.Day + ") + TimeSerial(" + FirstTime1.Hour + "," + FirstTime1.Minute + "," + FirstTime1.Second + ")  and  DateSerial(" + secondTime2.Year + ", " + secondTime2.Month + ", " + secondTime2.Day + ") + TimeSerial(" + secondTime2.Hour + "," + secondTime2.Minute + "," + secondTime2.Second + ") ";
+                                string lunchWindow = "and  punchdatetime  Between  DateSerial(" + lunchFrom.Year + ", " + lunchFrom.Month + ", " + lunchFrom.Day + ") + TimeSerial(" + lunchFrom.Hour + "," + lunchFrom.Minute + "," + lunchFrom.Second + ")  and  DateSerial(" + lunchTo.Year + ", " + lunchTo.Month + ", " + lunchTo.Day + ") + TimeSerial(" + lunchTo.Hour + "," + lunchTo.Minute + "," + lunchTo.Second + ") ";
 
-                                DataTable Execcurw1214 = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + query123123, con);
+                                DataTable dtLunchPunches = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(remark) as remark  from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'  " + lunchWindow, con);
 
-                                string outt1to = "null";
-                                string outt1to1 = "null";
-                                if (Execcurw1214.Rows[0]["intime"] != DBNull.Value)
+                                string lunchIn = "null";
+                                string lunchOut = "null";
+                                if (dtLunchPunches.Rows[0]["intime"] != DBNull.Value)
                                 {
-                                    outt1to = DateTime.Parse(Execcurw1214.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
-                                    if (DateTime.Parse(Execcurw1214.Rows[0]["intime"].ToString()) != DateTime.Parse(Execcurw1214.Rows[0]["outtime"].ToString()))
+                                    lunchIn = DateTime.Parse(dtLunchPunches.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                                    if (DateTime.Parse(dtLunchPunches.Rows[0]["intime"].ToString()) != DateTime.Parse(dtLunchPunches.Rows[0]["outtime"].ToString()))
                                     {
-                                        outt1to1 = DateTime.Parse(Execcurw1214.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
+                                        lunchOut = DateTime.Parse(dtLunchPunches.Rows[0]["outtime"].ToString()).ToString("yyyy-MM-dd HH:mm");
 
-                                        lunchStart = outt1to;
+                                        lunchStart = lunchIn;
 
-                                        lunchEnd = outt1to1;
+                                        lunchEnd = lunchOut;
 
-                                        TimeSpan inTimeOfDay = TimeSpan.Parse(outt1to.Substring(11, 5));
+                                        TimeSpan inTimeOfDay = TimeSpan.Parse(lunchIn.Substring(11, 5));
 
-                                        TimeSpan outTimeOfDay = TimeSpan.Parse(outt1to1.Substring(11, 5));
+                                        TimeSpan outTimeOfDay = TimeSpan.Parse(lunchOut.Substring(11, 5));
 
                                         if ((outTimeOfDay < inTimeOfDay))
                                         {
@@ -839,42 +839,42 @@ namespace RaltaTor
                                             outMin = (outTimeOfDay.Hours * 60) + outTimeOfDay.Minutes;
                                             if ((outMin - inMin) <= gapMinutes)
                                             {
-                                                outt1to1 = "null";
+                                                lunchOut = "null";
                                             }
                                         }
                                     }
                                     else
                                     {
-                                        outt1to1 = "null";
+                                        lunchOut = "null";
                                     }
                                 }
 
-                                int min123 = 0;
+                                int lateLunchMinutes = 0;
 
-                                if (outt1to1.Length > 7)
+                                if (lunchOut.Length > 7)
                                 {
-                                    min123 = 0;
+                                    lateLunchMinutes = 0;
                                     try
                                     {
-                                        DateTime inactivityStart2 = DateTime.Parse(outt1to1);
+                                        DateTime lunchOutTime = DateTime.Parse(lunchOut);
 
-                                        TimeSpan start5 = TimeSpan.Parse(inactivityStart2.ToString("HH:mm"));
-                                        start5 = start5.Subtract(TimeSpan.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")));
-                                        int ohours = (start5.Hours * 60);
+                                        TimeSpan lateBy = TimeSpan.Parse(lunchOutTime.ToString("HH:mm"));
+                                        lateBy = lateBy.Subtract(TimeSpan.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")));
+                                        int hourMinutes = (lateBy.Hours * 60);
 
-                                        inactivityStart2 = DateTime.Parse(outt1to1);
+                                        lunchOutTime = DateTime.Parse(lunchOut);
 
-                                        start5 = TimeSpan.Parse(inactivityStart2.ToString("HH:mm"));
-                                        start5 = start5.Subtract(TimeSpan.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")));
+                                        lateBy = TimeSpan.Parse(lunchOutTime.ToString("HH:mm"));
+                                        lateBy = lateBy.Subtract(TimeSpan.Parse(drr[0]["Break1End"].ToString().Replace(".", ":")));
 
-                                        min123 = (ohours + start5.Minutes);
-                                        if (min123 > 0)
+                                        lateLunchMinutes = (hourMinutes + lateBy.Minutes);
+                                        if (lateLunchMinutes > 0)
                                         {
-                                            excLunchHours = min123;
+                                            excLunchHours = lateLunchMinutes;
                                         }
                                         else
                                         {
-                                            min123 = 0;
+                                            lateLunchMinutes = 0;
                                             excLunchHours = 0;
                                         }
                                     }
@@ -885,9 +885,9 @@ namespace RaltaTor
 
                                 try
                                 {
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(outt1to).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lateLunchMinutes + ", Break1Shiftin=#" + drr[0]["Break1Begun"].ToString() + "#,Break1in=#" + DateTime.Parse(lunchIn).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
-                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + min123 + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(outt1to1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set EXCLUNCHHOURS=" + lateLunchMinutes + " ,Break1Shiftout=#" + drr[0]["Break1End"].ToString() + "#,Break1Out=#" + DateTime.Parse(lunchOut).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                                 catch
@@ -901,7 +901,7 @@ namespace RaltaTor
 
                         if (workHrCalc == "1")
                         {
-                            long bb = 0;
+                            long pairedMinutes = 0;
 
                             string punchWindow = "   punchdatetime Between  DateSerial(" + sTime.Year + ", " + sTime.Month + ", " + sTime.Day + ") + TimeSerial(" + sTime.Hour + ", " + sTime.Minute + ", 0)  and DateSerial(" + eTime.Year + ", " + eTime.Month + ", " + eTime.Day + ") +TimeSerial(" + eTime.Hour + ", " + eTime.Minute + ", 0)";
                             DataTable dtPunches = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and  " + punchWindow + "  " + prevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con);
@@ -958,7 +958,7 @@ namespace RaltaTor
                                         }
                                         for (int j = 0; j < dtPunches.Rows.Count - 1; j += 2)
                                         {
-                                            int x, y0, y;
+                                            int gapMinutes, firstMinutes, nextMinutes;
                                             string duplicateText = duplicatePunch.ToString().Replace(".", ":");
 
                                             TimeSpan duration;
@@ -966,13 +966,13 @@ namespace RaltaTor
                                             TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
 
                                             duration = TimeSpan.Parse(duplicateText);
-                                            x = (duration.Hours * 60) + duration.Minutes;
-                                            y0 = (firstTime.Hours * 60) + firstTime.Minutes;
-                                            y = (nextTime.Hours * 60) + nextTime.Minutes;
+                                            gapMinutes = (duration.Hours * 60) + duration.Minutes;
+                                            firstMinutes = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            nextMinutes = (nextTime.Hours * 60) + nextTime.Minutes;
 
-                                            if ((y) - (y0) < (x) && (y) - (y0) > 0)
+                                            if ((nextMinutes) - (firstMinutes) < (gapMinutes) && (nextMinutes) - (firstMinutes) > 0)
                                             {
-                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                pairedMinutes += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), DateTime.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString("yyyy-MM-dd HH:mm:ss")), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                                 if (j == 0)
                                                 {
                                                     tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
@@ -1017,7 +1017,7 @@ namespace RaltaTor
                                             }
                                             else
                                             {
-                                                bb += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat)), DateTime.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                pairedMinutes += Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, DateTime.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat)), DateTime.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat)), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
 
                                                 if (j == 0)
                                                 {
@@ -1073,7 +1073,7 @@ namespace RaltaTor
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
-                            presentTime = bb;
+                            presentTime = pairedMinutes;
                             presentTime += lunchWindowMinutes;
 
                             if (presentTime > 0)
@@ -1103,44 +1103,44 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    DataTable dsf1s = null;
+                                    DataTable dtLunchPunches = null;
 
-                                    string timeIntime1 = "";
-                                    string tmeOuttime1 = "";
-                                    TimeSpan intTimeStext1 = default(TimeSpan);
+                                    string lunchInText = "";
+                                    string lunchOutText = "";
+                                    TimeSpan lunchSpan = default(TimeSpan);
 
                                     if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
                                     {
                                         string breakQuery = "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(punchdatetime) Between  cdate('" + b1sTime.ToString(Database.dateformatwithtimenew) + "') and  cdate('" + b1eTime.ToString(Database.dateformatwithtimenew) + "')  " + prevOutFilter;
 
-                                        dsf1s = GetDataTable(breakQuery, con);
+                                        dtLunchPunches = GetDataTable(breakQuery, con);
                                     }
 
-                                    if (dsf1s.Rows[0]["intime"] != DBNull.Value)
+                                    if (dtLunchPunches.Rows[0]["intime"] != DBNull.Value)
                                     {
-                                        TimeSpan intTime1 = TimeSpan.Parse(DateTime.Parse(dsf1s.Rows[0]["intime"].ToString()).ToString("HH:mm:ss"));
-                                        TimeSpan outTime1 = TimeSpan.Parse(DateTime.Parse(dsf1s.Rows[0]["outtime"].ToString()).ToString("HH:mm:ss"));
-                                        timeIntime1 = Convert.ToDateTime(dsf1s.Rows[0]["intime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-                                        tmeOuttime1 = Convert.ToDateTime(dsf1s.Rows[0]["outtime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
-                                        if (timeIntime1.Trim() == tmeOuttime1.Trim())
+                                        TimeSpan lunchInTime = TimeSpan.Parse(DateTime.Parse(dtLunchPunches.Rows[0]["intime"].ToString()).ToString("HH:mm:ss"));
+                                        TimeSpan lunchOutTime = TimeSpan.Parse(DateTime.Parse(dtLunchPunches.Rows[0]["outtime"].ToString()).ToString("HH:mm:ss"));
+                                        lunchInText = Convert.ToDateTime(dtLunchPunches.Rows[0]["intime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                                        lunchOutText = Convert.ToDateTime(dtLunchPunches.Rows[0]["outtime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                                        if (lunchInText.Trim() == lunchOutText.Trim())
                                         {
                                         }
                                         else
                                         {
-                                            intTimeStext1 = outTime1.Subtract(intTime1);
-                                            breakMinutes = intTimeStext1.Minutes;
+                                            lunchSpan = lunchOutTime.Subtract(lunchInTime);
+                                            breakMinutes = lunchSpan.Minutes;
                                         }
 
-                                        if (timeIntime1.Trim() == tmeOuttime1.Trim())
+                                        if (lunchInText.Trim() == lunchOutText.Trim())
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + lunchInText + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                         else
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + timeIntime1 + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + lunchInText + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
-                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + tmeOuttime1 + "#,Break1Out='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftout=#" + lunchOutText + "#,Break1Out='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                     }
@@ -1174,12 +1174,12 @@ namespace RaltaTor
                             }
                             else
                             {
-                                TimeSpan check1a = TimeSpan.Parse(DateTime.Parse(lunchStart).ToString("HH:mm"));
-                                TimeSpan check2b = TimeSpan.Parse(DateTime.Parse(lunchEnd).ToString("HH:mm"));
-                                TimeSpan ts = (check2b.Subtract(check1a));
-                                int hms = (ts.Hours * 60);
-                                ts = (check2b.Subtract(check1a));
-                                lunchWindowMinutes = (hms + ts.Minutes);
+                                TimeSpan lunchWindowStart = TimeSpan.Parse(DateTime.Parse(lunchStart).ToString("HH:mm"));
+                                TimeSpan lunchWindowEnd = TimeSpan.Parse(DateTime.Parse(lunchEnd).ToString("HH:mm"));
+                                TimeSpan ts = (lunchWindowEnd.Subtract(lunchWindowStart));
+                                int hourMinutes = (ts.Hours * 60);
+                                ts = (lunchWindowEnd.Subtract(lunchWindowStart));
+                                lunchWindowMinutes = (hourMinutes + ts.Minutes);
                                 if (presentTime > lunchWindowMinutes)
                                 {
                                     if (lunchWindowMinutes > 0)
@@ -1216,55 +1216,55 @@ namespace RaltaTor
                                 Status = "P";
                                 PresentValue = 1;
                                 AbsentValue = 0;
-                                long gyt = 0;
-                                long gyt1 = 0;
+                                long inBeforeStart = 0;
+                                long outBeforeEnd = 0;
 
                                 if (shiftAttended != "IGN" || shiftAttended != "OFF")
                                 {
-                                    gyt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     try
                                     {
-                                        gyt1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(schOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                        outBeforeEnd = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(schOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     }
                                     catch
                                     {
                                     }
 
-                                    if (gyt > 0)
+                                    if (inBeforeStart > 0)
                                     {
-                                        earlyarrivalTime = (gyt);
+                                        earlyarrivalTime = (inBeforeStart);
                                     }
-                                    else if (Math.Abs(gyt) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
+                                    else if (Math.Abs(inBeforeStart) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
                                     {
-                                        lateArrival = Math.Abs(gyt);
+                                        lateArrival = Math.Abs(inBeforeStart);
                                     }
 
-                                    if (gyt1 > 0)
+                                    if (outBeforeEnd > 0)
                                     {
-                                        earlyDeptTime = (gyt1);
+                                        earlyDeptTime = (outBeforeEnd);
                                     }
                                 }
                             }
 
                             if (finalOutTime != "null" && intime1 != "null")
                             {
-                                long yt = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
-                                long t1a1 = 0;
+                                long inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long outBeforeEnd = 0;
                                 try
                                 {
-                                    t1a1 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(schOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    outBeforeEnd = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(finalOutTime), DateTime.Parse(schOutTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 }
                                 catch
                                 {
                                 }
-                                if (yt > 0)
+                                if (inBeforeStart > 0)
                                 {
-                                    earlyarrivalTime = (yt);
+                                    earlyarrivalTime = (inBeforeStart);
                                 }
 
-                                if (t1a1 > 0)
+                                if (outBeforeEnd > 0)
                                 {
-                                    earlyDeptTime = (t1a1);
+                                    earlyDeptTime = (outBeforeEnd);
                                 }
                             }
 
@@ -1277,11 +1277,11 @@ namespace RaltaTor
                                 halfworday = halfworday.Replace(".", ":");
                                 halfAbsetnt = halfAbsetnt.Replace(".", ":");
                                 presentduration = presentduration.Replace(".", ":");
-                                TimeSpan timess2 = TimeSpan.Parse(halfworday);
-                                TimeSpan timess3 = TimeSpan.Parse(halfAbsetnt);
-                                int halfday = (timess2.Hours * 60) + timess2.Minutes;
-                                TimeSpan timess1 = TimeSpan.Parse(presentduration);
-                                int fullday = (timess1.Hours * 60) + timess1.Minutes;
+                                TimeSpan halfDaySpan = TimeSpan.Parse(halfworday);
+                                TimeSpan halfAbsentSpan = TimeSpan.Parse(halfAbsetnt);
+                                int halfday = (halfDaySpan.Hours * 60) + halfDaySpan.Minutes;
+                                TimeSpan presentSpan = TimeSpan.Parse(presentduration);
+                                int fullday = (presentSpan.Hours * 60) + presentSpan.Minutes;
                                 try
                                 {
                                     if (dtTran.Rows[i]["ShiftType"].ToString().Trim() == "Half")
@@ -1365,17 +1365,17 @@ namespace RaltaTor
 
                                     AbsentValue = 0;
                                 }
-                                long gyt2 = 0;
+                                long inBeforeStart = 0;
                                 if (shiftAttended != "IGN")
                                 {
-                                    gyt2 = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
-                                    if (gyt2 > 0)
+                                    inBeforeStart = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(intime1), DateTime.Parse(schInTime), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    if (inBeforeStart > 0)
                                     {
-                                        earlyarrivalTime = (gyt2);
+                                        earlyarrivalTime = (inBeforeStart);
                                     }
-                                    else if (Math.Abs(gyt2) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
+                                    else if (Math.Abs(inBeforeStart) > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["LateHour"].ToString()))
                                     {
-                                        lateArrival = Math.Abs(gyt2);
+                                        lateArrival = Math.Abs(inBeforeStart);
                                     }
                                 }
                             }
@@ -2150,7 +2150,7 @@ namespace RaltaTor
                                     {
                                         for (int j = 0; j < rfdf.Rows.Count - 1; j += 2)
                                         {
-                                            int x, y0, y;
+                                            int gapMinutes, firstMinutes, nextMinutes;
                                             string duplicateText = duplicateMin.ToString().Replace(".", ":");
 
                                             TimeSpan duration;
@@ -2158,11 +2158,11 @@ namespace RaltaTor
                                             TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
 
                                             duration = TimeSpan.Parse(duplicateText);
-                                            x = (duration.Hours * 60) + duration.Minutes;
-                                            y0 = (firstTime.Hours * 60) + firstTime.Minutes;
-                                            y = (nextTime.Hours * 60) + nextTime.Minutes;
+                                            gapMinutes = (duration.Hours * 60) + duration.Minutes;
+                                            firstMinutes = (firstTime.Hours * 60) + firstTime.Minutes;
+                                            nextMinutes = (nextTime.Hours * 60) + nextTime.Minutes;
 
-                                            if ((y) - (y0) < (x) && (y) - (y0) > 0)
+                                            if ((nextMinutes) - (firstMinutes) < (gapMinutes) && (nextMinutes) - (firstMinutes) > 0)
                                             {
                                                 if (j == 0)
                                                 {
