@@ -1552,40 +1552,40 @@ namespace RaltaTor
                             try
                             {
                                 shiftTimeText = DateTime.Parse(schInTime.Replace("'", "")).ToString("HH:mm");
-                                string latem = DateTime.Parse(intime1.Replace("'", "")).ToString("HH:mm");
+                                string inTimeText = DateTime.Parse(intime1.Replace("'", "")).ToString("HH:mm");
 
-                                string lateh = Tab.Rows[0]["LateHour"].ToString().Replace(".", ":");
-                                string earlyh = Tab.Rows[0]["EarlyHour"].ToString().Replace(".", ":");
-                                TimeSpan sd = TimeSpan.Parse(lateh);
-                                int h2 = sd.Minutes;
-                                TimeSpan sd1 = TimeSpan.Parse(earlyh);
-                                int h4 = sd1.Minutes;
+                                string lateHour = Tab.Rows[0]["LateHour"].ToString().Replace(".", ":");
+                                string earlyHour = Tab.Rows[0]["EarlyHour"].ToString().Replace(".", ":");
+                                TimeSpan lateHourSpan = TimeSpan.Parse(lateHour);
+                                int h2 = lateHourSpan.Minutes;
+                                TimeSpan earlyHourSpan = TimeSpan.Parse(earlyHour);
+                                int h4 = earlyHourSpan.Minutes;
 
-                                if (TimeSpan.Parse(latem) > TimeSpan.Parse(shiftTimeText))
+                                if (TimeSpan.Parse(inTimeText) > TimeSpan.Parse(shiftTimeText))
                                 {
-                                    TimeSpan origin3 = TimeSpan.Parse(latem);
-                                    TimeSpan origin4 = TimeSpan.Parse(shiftTimeText);
+                                    TimeSpan inClock = TimeSpan.Parse(inTimeText);
+                                    TimeSpan startClock = TimeSpan.Parse(shiftTimeText);
 
-                                    TimeSpan result0 = (origin3.Subtract(origin4));
+                                    TimeSpan result0 = (inClock.Subtract(startClock));
                                     int h = (result0.Hours * 60);
-                                    TimeSpan result01 = (origin3.Subtract(origin4));
+                                    TimeSpan result01 = (inClock.Subtract(startClock));
                                     lateArrival = (h + (result01.Minutes));
                                 }
 
-                                int finallate = System.Convert.ToInt32(lateArrival);
+                                int lateMinutes = System.Convert.ToInt32(lateArrival);
 
-                                TimeSpan qwert = TimeSpan.Parse(lateh);
-                                int qwert1 = System.Convert.ToInt32(qwert.Minutes);
+                                TimeSpan graceSpan = TimeSpan.Parse(lateHour);
+                                int graceMinutes = System.Convert.ToInt32(graceSpan.Minutes);
 
-                                qwert = TimeSpan.Parse(lateh);
-                                if (finallate > qwert1 + (qwert.Hours * 60))
+                                graceSpan = TimeSpan.Parse(lateHour);
+                                if (lateMinutes > graceMinutes + (graceSpan.Hours * 60))
                                 {
-                                    TimeSpan origin3 = TimeSpan.Parse(latem);
-                                    TimeSpan origin4 = TimeSpan.Parse(shiftTimeText);
+                                    TimeSpan inClock = TimeSpan.Parse(inTimeText);
+                                    TimeSpan startClock = TimeSpan.Parse(shiftTimeText);
 
-                                    TimeSpan result0 = (origin3.Subtract(origin4));
+                                    TimeSpan result0 = (inClock.Subtract(startClock));
                                     int h = (result0.Hours * 60);
-                                    TimeSpan result01 = (origin3.Subtract(origin4));
+                                    TimeSpan result01 = (inClock.Subtract(startClock));
                                     lateArrival = (h + (result01.Minutes));
                                 }
                                 else
@@ -1667,43 +1667,43 @@ namespace RaltaTor
                             {
                                 leaveValue = 0;
                             }
-                            string s = "  Fromdate  <=  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") and todate>=DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ")   ";
-                            DataTable reder2 = Zaltezo._7.AccessDataBase.GetDataTable("select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where  " + s + "       and empid=" + eEmpId + "");
+                            string leaveDateFilter = "  Fromdate  <=  DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ") and todate>=DateSerial(" + rDate.Year + ", " + rDate.Month + ", " + rDate.Day + ")   ";
+                            DataTable dtLeave = Zaltezo._7.AccessDataBase.GetDataTable("select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where  " + leaveDateFilter + "       and empid=" + eEmpId + "");
                             leaveValue = 0;
                             leaveRemark = "";
-                            if (reder2.Rows.Count > 0)
+                            if (dtLeave.Rows.Count > 0)
                             {
-                                leaveRemark = reder2.Rows[0]["LTypeCode"].ToString();
-                                if (reder2.Rows.Count > 0)
+                                leaveRemark = dtLeave.Rows[0]["LTypeCode"].ToString();
+                                if (dtLeave.Rows.Count > 0)
                                 {
-                                    remark = reder2.Rows[0]["Reason"].ToString();
+                                    remark = dtLeave.Rows[0]["Reason"].ToString();
                                     dtTran.Rows[i]["Reason"] = remark;
 
                                     punchRemark = "";
 
-                                    remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                    remark = dtLeave.Rows[0]["LTypeCode"].ToString();
 
-                                    dtTran.Rows[i]["LEAVECODE"] = reder2.Rows[0]["LTypeCode"];
-                                    if (reder2.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
+                                    dtTran.Rows[i]["LEAVECODE"] = dtLeave.Rows[0]["LTypeCode"];
+                                    if (dtLeave.Rows[0]["Dur1"].ToString().Trim() == "Quarter")
                                     {
                                         leaveValue = .25;
 
-                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                        remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                     }
-                                    if (reder2.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
+                                    if (dtLeave.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                     {
                                         leaveValue = .5;
-                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                        remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                     }
-                                    if (reder2.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
+                                    if (dtLeave.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                     {
                                         leaveValue = .75;
-                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                        remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                     }
-                                    if (reder2.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
+                                    if (dtLeave.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                     {
                                         leaveValue = 1;
-                                        remark = reder2.Rows[0]["LTypeCode"].ToString();
+                                        remark = dtLeave.Rows[0]["LTypeCode"].ToString();
                                     }
                                 }
                             }
@@ -1726,16 +1726,16 @@ namespace RaltaTor
                                         AbsentValue = .75;
                                         PresentValue = 0;
                                     }
-                                    string y = "Absent";
+                                    string presence = "Absent";
                                     if (PresentValue > 0)
                                     {
-                                        y = "Present";
+                                        presence = "Present";
                                     }
                                     else
                                     {
-                                        y = "Absent";
+                                        presence = "Absent";
                                     }
-                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + presence;
                                 }
                                 else if (leaveValue == .5)
                                 {
@@ -1751,17 +1751,17 @@ namespace RaltaTor
                                         PresentValue = 0;
                                     }
 
-                                    string y = "Absent";
+                                    string presence = "Absent";
                                     if (PresentValue > 0)
                                     {
-                                        y = "Present";
+                                        presence = "Present";
                                     }
                                     else
                                     {
-                                        y = "Absent";
+                                        presence = "Absent";
                                     }
 
-                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + presence;
                                 }
                                 else if (leaveValue == .75)
                                 {
@@ -1781,17 +1781,17 @@ namespace RaltaTor
                                         PresentValue = 0;
                                     }
 
-                                    string y = "Absent";
+                                    string presence = "Absent";
                                     if (PresentValue > 0)
                                     {
-                                        y = "Present";
+                                        presence = "Present";
                                     }
                                     else
                                     {
-                                        y = "Absent";
+                                        presence = "Absent";
                                     }
 
-                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                    remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + presence;
                                 }
                                 else
                                 {
@@ -1802,17 +1802,17 @@ namespace RaltaTor
                                         PresentValue = 0;
                                         remark = dtTran.Rows[i]["LEAVECODE"].ToString();
                                         Status = dtTran.Rows[i]["LEAVECODE"].ToString();
-                                        string y = "Absent";
+                                        string presence = "Absent";
                                         if (PresentValue > 0)
                                         {
-                                            y = "Present";
+                                            presence = "Present";
                                         }
                                         else
                                         {
-                                            y = "Absent";
+                                            presence = "Absent";
                                         }
 
-                                        remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + y;
+                                        remark = leaveValue + " " + dtTran.Rows[i]["LEAVECODE"].ToString() + " -" + presence;
                                     }
                                 }
                             }
@@ -1822,10 +1822,10 @@ namespace RaltaTor
                         {
                             try
                             {
-                                decimal ol1 = decimal.Parse(Tab.Rows[0]["MinPresentForWO"].ToString().Trim());
-                                int ol = System.Convert.ToInt32((ol1));
+                                decimal minPresent = decimal.Parse(Tab.Rows[0]["MinPresentForWO"].ToString().Trim());
+                                int ol = System.Convert.ToInt32((minPresent));
 
-                                if (Database.wocount >= (decimal)ol1)
+                                if (Database.wocount >= (decimal)minPresent)
                                 {
                                     remark = "";
                                     AbsentValue = 0;
@@ -1859,42 +1859,42 @@ namespace RaltaTor
                             {
                                 if (shiftAttended == "OFF")
                                 {
-                                    DateTime doquery6 = rDate;
-                                    DateTime doquery7 = rDate;
+                                    DateTime fromDate = rDate;
+                                    DateTime toDate = rDate;
 
-                                    string y1 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(-1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + rDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
+                                    string holidayBeforeQuery = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(-1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + rDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
 
-                                    DataTable tabkj = Zaltezo._7.AccessDataBase.GetDataTable(y1);
+                                    DataTable dtHolidayBefore = Zaltezo._7.AccessDataBase.GetDataTable(holidayBeforeQuery);
 
-                                    if (tabkj.Rows.Count > 0)
+                                    if (dtHolidayBefore.Rows.Count > 0)
                                     {
-                                        doquery6 = doquery6.AddDays(-2);
+                                        fromDate = fromDate.AddDays(-2);
                                     }
                                     else
                                     {
-                                        doquery6 = doquery6.AddDays(-1);
+                                        fromDate = fromDate.AddDays(-1);
                                     }
 
-                                    string y2 = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + rDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
+                                    string holidayAfterQuery = "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + rDate.AddDays(1).ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + rDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#";
 
-                                    DataTable abck = Zaltezo._7.AccessDataBase.GetDataTable(y2);
+                                    DataTable dtHolidayAfter = Zaltezo._7.AccessDataBase.GetDataTable(holidayAfterQuery);
 
-                                    if (abck.Rows.Count > 0)
+                                    if (dtHolidayAfter.Rows.Count > 0)
                                     {
-                                        doquery7 = doquery7.AddDays(2);
+                                        toDate = toDate.AddDays(2);
                                     }
                                     else
                                     {
-                                        doquery7 = doquery7.AddDays(1);
+                                        toDate = toDate.AddDays(1);
                                     }
 
-                                    string okpp = "  and  punchdatetime Between  DateSerial(" + sTime.Year + ", " + doquery6.Month + ", " + doquery6.Day + ") + TimeSerial(" + doquery6.Hour + ", " + doquery6.Minute + ", 1)  and DateSerial(" + doquery7.Year + ", " + doquery7.Month + ", " + doquery7.Day + ") +TimeSerial(23,59,59)";
+                                    string punchRange = "  and  punchdatetime Between  DateSerial(" + sTime.Year + ", " + fromDate.Month + ", " + fromDate.Day + ") + TimeSerial(" + fromDate.Hour + ", " + fromDate.Minute + ", 1)  and DateSerial(" + toDate.Year + ", " + toDate.Month + ", " + toDate.Day + ") +TimeSerial(23,59,59)";
 
-                                    DataTable selecprunchre = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + okpp + " ");
+                                    DataTable dtPunchCount = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + punchRange + " ");
 
-                                    if (selecprunchre.Rows.Count > 0)
+                                    if (dtPunchCount.Rows.Count > 0)
                                     {
-                                        if (selecprunchre.Rows[0]["empid"].ToString().Trim() == "0")
+                                        if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")
                                         {
                                             remark = "Due to Absent Before and after WO";
                                             AbsentValue = 1;
@@ -1935,22 +1935,22 @@ namespace RaltaTor
                         {
                             try
                             {
-                                DateTime doquery6;
+                                DateTime fromDate;
 
-                                DateTime doquery7;
+                                DateTime toDate;
 
-                                doquery6 = rDate;
+                                fromDate = rDate;
 
-                                doquery6 = doquery6.AddDays(-1);
+                                fromDate = fromDate.AddDays(-1);
 
-                                doquery7 = rDate;
+                                toDate = rDate;
 
-                                doquery7 = doquery7.AddDays(1);
+                                toDate = toDate.AddDays(1);
 
-                                DataTable selecprunchre = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + doquery6.ToString("MM/dd/yyyy HH:mm") + "' and '" + doquery7.ToString("MM/dd/yyyy 23:59") + "' ");
-                                if (selecprunchre.Rows.Count > 0)
+                                DataTable dtPunchCount = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + fromDate.ToString("MM/dd/yyyy HH:mm") + "' and '" + toDate.ToString("MM/dd/yyyy 23:59") + "' ");
+                                if (dtPunchCount.Rows.Count > 0)
                                 {
-                                    if (selecprunchre.Rows[0]["empid"].ToString().Trim() == "0")
+                                    if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")
                                     {
                                         remark = "Due to Leave Before After WO";
                                         AbsentValue = 1;
@@ -1994,9 +1994,9 @@ namespace RaltaTor
                                 {
                                     TimeSpan ignoreOtSpan;
                                     ignoreOtSpan = TimeSpan.Parse(Tab.Rows[0]["IgnoreOTSetting"].ToString());
-                                    int ss = (ignoreOtSpan.Hours * 60) + ignoreOtSpan.Minutes;
+                                    int ignoreOtMinutes = (ignoreOtSpan.Hours * 60) + ignoreOtSpan.Minutes;
 
-                                    if (!(otDuration > ss))
+                                    if (!(otDuration > ignoreOtMinutes))
                                     {
                                         otDuration = 0;
 
@@ -2023,14 +2023,14 @@ namespace RaltaTor
                         {
                             try
                             {
-                                long lat1 = 0;
-                                long ert1 = 0;
-                                TimeSpan n1 = TimeSpan.Parse(Tab.Rows[0]["LateArrival"].ToString());
-                                TimeSpan n3 = TimeSpan.Parse(Tab.Rows[0]["EarlyDept"].ToString());
-                                lat1 = (n1.Hours * 60) + (n1.Minutes);
-                                ert1 = (n3.Hours * 60) + (n3.Minutes);
+                                long lateLimit = 0;
+                                long earlyLimit = 0;
+                                TimeSpan lateLimitSpan = TimeSpan.Parse(Tab.Rows[0]["LateArrival"].ToString());
+                                TimeSpan earlyLimitSpan = TimeSpan.Parse(Tab.Rows[0]["EarlyDept"].ToString());
+                                lateLimit = (lateLimitSpan.Hours * 60) + (lateLimitSpan.Minutes);
+                                earlyLimit = (earlyLimitSpan.Hours * 60) + (earlyLimitSpan.Minutes);
 
-                                if (lateArrival > lat1)
+                                if (lateArrival > lateLimit)
                                 {
                                     if (Tab.Rows[0]["Showforlate"].ToString().Trim() == "1" && shiftAttended != "OFF" && isHoliday == false)
                                     {
@@ -2053,7 +2053,7 @@ namespace RaltaTor
                                 }
                                 else
                                 {
-                                    if (earlyDeptTime > ert1)
+                                    if (earlyDeptTime > earlyLimit)
                                     {
                                         if (Tab.Rows[0]["Showforealry"].ToString().Trim() == "1" && shiftAttended != "OFF" && isHoliday == false)
                                         {
@@ -2096,14 +2096,14 @@ namespace RaltaTor
                         {
                             lateArrival = 0;
                         }
-                        string errormessage = "";
+                        string departureText = "";
 
                         if (outDiff < 0)
                         {
                             try
                             {
-                                errormessage = outDiff.ToString().Replace("-", "");
-                                earlyDeptTime = int.Parse(errormessage);
+                                departureText = outDiff.ToString().Replace("-", "");
+                                earlyDeptTime = int.Parse(departureText);
                             }
                             catch (Exception)
                             {
@@ -2141,21 +2141,21 @@ namespace RaltaTor
 
                         if (Zaltezo._7.Program.devicemodel == 4 && Tab.Rows[0]["WorkHrCalc"].ToString() != "1")
                         {
-                            DataTable rfdf = GetDataTable("select  format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(format(punchdatetime,'" + dateTimeFormat + "')) Between  cdate('" + sTime.ToString(dateTimeFormat) + "') and cdate('" + eTime.ToString(dateTimeFormat) + "')  Order by  punchdatetime  ", con);
-                            if (rfdf.Rows.Count > 0)
+                            DataTable dtPunches = GetDataTable("select  format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and cdate(format(punchdatetime,'" + dateTimeFormat + "')) Between  cdate('" + sTime.ToString(dateTimeFormat) + "') and cdate('" + eTime.ToString(dateTimeFormat) + "')  Order by  punchdatetime  ", con);
+                            if (dtPunches.Rows.Count > 0)
                             {
                                 try
                                 {
-                                    if (rfdf.Rows.Count >= 2)
+                                    if (dtPunches.Rows.Count >= 2)
                                     {
-                                        for (int j = 0; j < rfdf.Rows.Count - 1; j += 2)
+                                        for (int j = 0; j < dtPunches.Rows.Count - 1; j += 2)
                                         {
                                             int gapMinutes, firstMinutes, nextMinutes;
                                             string duplicateText = duplicateMin.ToString().Replace(".", ":");
 
                                             TimeSpan duration;
-                                            TimeSpan firstTime = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
-                                            TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan firstTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
+                                            TimeSpan nextTime = TimeSpan.Parse(DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString("HH:mm:ss"));
 
                                             duration = TimeSpan.Parse(duplicateText);
                                             gapMinutes = (duration.Hours * 60) + duration.Minutes;
@@ -2166,42 +2166,42 @@ namespace RaltaTor
                                             {
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(dtPunches.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(dtPunches.Rows[j + 2]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -2209,42 +2209,42 @@ namespace RaltaTor
                                             {
                                                 if (j == 0)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch2='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 2)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch3='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch4='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 4)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch5='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch6='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 6)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch7='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch8='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 8)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch9='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch10='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 10)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch11='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch12='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 12)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch13='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch14='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                                 if (j == 14)
                                                 {
-                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(rfdf.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(rfdf.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                                    tie = "Update Tran_Attendance Set Punch15='" + DateTime.Parse(dtPunches.Rows[j]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "'" + ", Punch16='" + DateTime.Parse(dtPunches.Rows[j + 1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                                 }
                                             }
@@ -2254,9 +2254,9 @@ namespace RaltaTor
                                 catch (Exception)
                                 {
                                 }
-                                if (rfdf.Rows.Count == 1)
+                                if (dtPunches.Rows.Count == 1)
                                 {
-                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(rfdf.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                    tie = "Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                     Zaltezo._7.AccessDataBase.InsertData(tie);
                                 }
                             }
@@ -2394,37 +2394,37 @@ namespace RaltaTor
                             Database.wocount = Database.wocount + 1;
                         }
 
-                        double newminfrom = 0;
-                        double newmin = 0;
+                        double lunchMinutes = 0;
+                        double netShiftMinutes = 0;
                         try
                         {
-                            DateTime f = DateTime.Parse(lunchEndText);
+                            DateTime endTime = DateTime.Parse(lunchEndText);
 
-                            TimeSpan ts = f.Subtract(DateTime.Parse(lunchStartText));
-                            newminfrom = ts.TotalMinutes;
+                            TimeSpan ts = endTime.Subtract(DateTime.Parse(lunchStartText));
+                            lunchMinutes = ts.TotalMinutes;
 
-                            dtTran.Rows[i]["mGatePass"] = newminfrom.ToString();
+                            dtTran.Rows[i]["mGatePass"] = lunchMinutes.ToString();
                         }
                         catch (Exception)
                         {
                         }
                         try
                         {
-                            DateTime f = DateTime.Parse(shiftEndText);
+                            DateTime endTime = DateTime.Parse(shiftEndText);
 
-                            TimeSpan ts = f.Subtract(DateTime.Parse(shiftStartText));
-                            newmin = ts.TotalMinutes;
-                            newmin = newmin - newminfrom;
-                            if (newmin < 0)
+                            TimeSpan ts = endTime.Subtract(DateTime.Parse(shiftStartText));
+                            netShiftMinutes = ts.TotalMinutes;
+                            netShiftMinutes = netShiftMinutes - lunchMinutes;
+                            if (netShiftMinutes < 0)
                             {
-                                newmin = 0;
+                                netShiftMinutes = 0;
                             }
-                            dtTran.Rows[i]["VOUCHER_NO"] = newmin.ToString();
+                            dtTran.Rows[i]["VOUCHER_NO"] = netShiftMinutes.ToString();
                         }
                         catch (Exception)
                         {
                         }
-                        totalLoss = totalLoss - newminfrom;
+                        totalLoss = totalLoss - lunchMinutes;
 
                         if (totalLoss < 0)
                         {
@@ -2432,64 +2432,64 @@ namespace RaltaTor
                         }
                         if (inText.Length > 7 && outText.Length > 7)
                         {
-                            string yt = inText;
+                            string clampedIn = inText;
                             if (DateTime.Parse(inText) < DateTime.Parse(shiftStartText))
                             {
-                                yt = shiftStartText;
+                                clampedIn = shiftStartText;
                             }
 
-                            string yt1 = outText;
+                            string clampedOut = outText;
 
                             if (DateTime.Parse(outText) > DateTime.Parse(shiftEndText))
                             {
-                                yt1 = shiftEndText;
+                                clampedOut = shiftEndText;
                             }
 
-                            TimeSpan ts = DateTime.Parse(yt1).Subtract(DateTime.Parse(yt));
+                            TimeSpan ts = DateTime.Parse(clampedOut).Subtract(DateTime.Parse(clampedIn));
 
-                            double newmin1 = ts.TotalMinutes;
+                            double clampedMinutes = ts.TotalMinutes;
 
-                            if (newmin1 > thresholdMinutes)
+                            if (clampedMinutes > thresholdMinutes)
                             {
                                 if (Tab.Rows[0]["WorkHrCalc"].ToString() == "3")
                                 {
-                                    newmin1 = newmin1 - newminfrom;
+                                    clampedMinutes = clampedMinutes - lunchMinutes;
                                 }
                             }
 
-                            if (newmin1 < 0)
+                            if (clampedMinutes < 0)
                             {
-                                newmin1 = 0;
+                                clampedMinutes = 0;
                             }
-                            dtTran.Rows[i]["OTHalfProcess"] = newmin1.ToString();
+                            dtTran.Rows[i]["OTHalfProcess"] = clampedMinutes.ToString();
 
                             ts = DateTime.Parse(outText).Subtract(DateTime.Parse(inText));
-                            double testtime1 = ts.TotalMinutes;
+                            double workedMinutes = ts.TotalMinutes;
 
-                            if (testtime1 > 400)
+                            if (workedMinutes > 400)
                             {
-                                testtime1 -= newminfrom;
+                                workedMinutes -= lunchMinutes;
                             }
 
                             totalLoss = 0;
-                            if (testtime1 <= newmin)
+                            if (workedMinutes <= netShiftMinutes)
                             {
-                                totalLoss = newmin - testtime1;
+                                totalLoss = netShiftMinutes - workedMinutes;
                             }
 
-                            if (testtime1 >= thresholdMinutes)
+                            if (workedMinutes >= thresholdMinutes)
                             {
                                 totalLoss = 0;
                             }
                             dtTran.Rows[i]["TotalLossHrs"] = totalLoss;
                             dtTran.Rows[i]["MOtDuration"] = otDuration;
 
-                            dtTran.Rows[i]["ReasonCode"] = testtime1.ToString();
+                            dtTran.Rows[i]["ReasonCode"] = workedMinutes.ToString();
                             try
                             {
                                 if (double.Parse(dtTran.Rows[i]["LEAVEAMOUNT"].ToString()) == .5)
                                 {
-                                    dtTran.Rows[i]["flag"] = (newmin / 2);
+                                    dtTran.Rows[i]["flag"] = (netShiftMinutes / 2);
 
                                     dtTran.Rows[i]["TotalLossHrs"] = 0;
                                     leaveValue = .5;
@@ -2510,14 +2510,14 @@ namespace RaltaTor
 
                         if (leaveValue == 1 && inText == "null")
                         {
-                            dtTran.Rows[i]["flag"] = newmin;
+                            dtTran.Rows[i]["flag"] = netShiftMinutes;
                             dtTran.Rows[i]["TotalLossHrs"] = 0;
                         }
 
                         if (leaveValue == .5 && inText == "null")
                         {
-                            dtTran.Rows[i]["flag"] = (newmin / 2);
-                            dtTran.Rows[i]["TotalLossHrs"] = (newmin / 2);
+                            dtTran.Rows[i]["flag"] = (netShiftMinutes / 2);
+                            dtTran.Rows[i]["TotalLossHrs"] = (netShiftMinutes / 2);
                         }
 
                         dtTran.Rows[i]["Remark"] = remark;
@@ -2533,7 +2533,7 @@ namespace RaltaTor
 
                         dtTran.Rows[i]["out_temp"] = outTemp;
 
-                        newminfrom = 0;
+                        lunchMinutes = 0;
                         totalLoss = 0;
                         inTemp = "";
                         outTemp = "";
@@ -2543,14 +2543,14 @@ namespace RaltaTor
                         {
                             double lateFactor = 0;
                             double earlyFactor = 0;
-                            string selt = "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + Tab.Rows[0]["OTimePoliceID"].ToString();
+                            string slabQuery = "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + Tab.Rows[0]["OTimePoliceID"].ToString();
 
-                            DataTable selosa = Zaltezo._7.AccessDataBase.GetDataTable(selt);
+                            DataTable dtSlabs = Zaltezo._7.AccessDataBase.GetDataTable(slabQuery);
                             int Lateactive = 0;
 
                             try
                             {
-                                Lateactive = int.Parse(selosa.Rows[0]["chkativelate"].ToString());
+                                Lateactive = int.Parse(dtSlabs.Rows[0]["chkativelate"].ToString());
                             }
                             catch (Exception)
                             {
@@ -2561,7 +2561,7 @@ namespace RaltaTor
 
                             try
                             {
-                                EarlyActive = int.Parse(selosa.Rows[0]["chkActiveEralygoing"].ToString());
+                                EarlyActive = int.Parse(dtSlabs.Rows[0]["chkActiveEralygoing"].ToString());
                             }
                             catch (Exception)
                             {
@@ -2611,28 +2611,28 @@ namespace RaltaTor
                                 {
                                     try
                                     {
-                                        long result3gt = 0;
-                                        long result3gt1 = 0;
-                                        long result3gt2 = 0;
-                                        long result3gt3 = 0;
+                                        long limit1 = 0;
+                                        long limit2 = 0;
+                                        long limit3 = 0;
+                                        long limit4 = 0;
 
-                                        TimeSpan n211 = TimeSpan.Parse(selosa.Rows[0]["txtLate1"].ToString());
-                                        TimeSpan n2g11 = TimeSpan.Parse(selosa.Rows[0]["txtLate2"].ToString());
-                                        TimeSpan n2l11 = TimeSpan.Parse(selosa.Rows[0]["txtLate3"].ToString());
-                                        TimeSpan n1a11 = TimeSpan.Parse(selosa.Rows[0]["txtLate4"].ToString());
+                                        TimeSpan limit1Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate1"].ToString());
+                                        TimeSpan limit2Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate2"].ToString());
+                                        TimeSpan limit3Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate3"].ToString());
+                                        TimeSpan limit4Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate4"].ToString());
 
-                                        result3gt = (n211.Hours * 60) + (n211.Minutes);
-                                        result3gt1 = (n2g11.Hours * 60) + (n2g11.Minutes);
-                                        result3gt2 = (n2l11.Hours * 60) + (n2l11.Minutes);
-                                        result3gt3 = (n1a11.Hours * 60) + (n1a11.Minutes);
+                                        limit1 = (limit1Span.Hours * 60) + (limit1Span.Minutes);
+                                        limit2 = (limit2Span.Hours * 60) + (limit2Span.Minutes);
+                                        limit3 = (limit3Span.Hours * 60) + (limit3Span.Minutes);
+                                        limit4 = (limit4Span.Hours * 60) + (limit4Span.Minutes);
 
-                                        if (lateArrival > result3gt && lateFactor == 1)
+                                        if (lateArrival > limit1 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g1 = 100;
-                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded1"].ToString().Trim()));
-                                                PresentValue = qwe1g1 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded1"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2653,13 +2653,13 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (lateArrival > result3gt1 && lateFactor == 1)
+                                        if (lateArrival > limit2 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g1 = 100;
-                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded2"].ToString().Trim()));
-                                                PresentValue = qwe1g1 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded2"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2680,13 +2680,13 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (lateArrival > result3gt2 && lateFactor == 1)
+                                        if (lateArrival > limit3 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g1 = 100;
-                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded3"].ToString().Trim()));
-                                                PresentValue = qwe1g1 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded3"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2707,13 +2707,13 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (lateArrival > result3gt3 && lateFactor == 1)
+                                        if (lateArrival > limit4 && lateFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && isHoliday == false)
                                             {
-                                                int qwe1g1 = 100;
-                                                qwe1g1 = qwe1g1 - (int.Parse(selosa.Rows[0]["cboLateded4"].ToString().Trim()));
-                                                PresentValue = qwe1g1 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded4"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/LT";
 
@@ -2746,28 +2746,28 @@ namespace RaltaTor
                                 {
                                     try
                                     {
-                                        long result3gt = 0;
-                                        long result3gt1 = 0;
-                                        long result3gt2 = 0;
-                                        long result3gt3 = 0;
+                                        long limit1 = 0;
+                                        long limit2 = 0;
+                                        long limit3 = 0;
+                                        long limit4 = 0;
 
-                                        TimeSpan n211 = TimeSpan.Parse(selosa.Rows[0]["txtEalry1"].ToString());
-                                        TimeSpan n2g11 = TimeSpan.Parse(selosa.Rows[0]["txtEalry2"].ToString());
-                                        TimeSpan n2l11 = TimeSpan.Parse(selosa.Rows[0]["txtEalry3"].ToString());
-                                        TimeSpan n1a11 = TimeSpan.Parse(selosa.Rows[0]["txtEalry4"].ToString());
+                                        TimeSpan limit1Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry1"].ToString());
+                                        TimeSpan limit2Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry2"].ToString());
+                                        TimeSpan limit3Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry3"].ToString());
+                                        TimeSpan limit4Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry4"].ToString());
 
-                                        result3gt = (n211.Hours * 60) + (n211.Minutes);
-                                        result3gt1 = (n2g11.Hours * 60) + (n2g11.Minutes);
-                                        result3gt2 = (n2l11.Hours * 60) + (n2l11.Minutes);
-                                        result3gt3 = (n1a11.Hours * 60) + (n1a11.Minutes);
+                                        limit1 = (limit1Span.Hours * 60) + (limit1Span.Minutes);
+                                        limit2 = (limit2Span.Hours * 60) + (limit2Span.Minutes);
+                                        limit3 = (limit3Span.Hours * 60) + (limit3Span.Minutes);
+                                        limit4 = (limit4Span.Hours * 60) + (limit4Span.Minutes);
 
-                                        if (earlyDeptTime > result3gt && earlyFactor == 1)
+                                        if (earlyDeptTime > limit1 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g111 = 100;
-                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded1"].ToString().Trim()));
-                                                PresentValue = qwe1g111 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded1"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2788,13 +2788,13 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (earlyDeptTime > result3gt1 && earlyFactor == 1)
+                                        if (earlyDeptTime > limit2 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g111 = 100;
-                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded2"].ToString().Trim()));
-                                                PresentValue = qwe1g111 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded2"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2815,13 +2815,13 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (earlyDeptTime > result3gt2 && earlyFactor == 1)
+                                        if (earlyDeptTime > limit3 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g111 = 100;
-                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded3"].ToString().Trim()));
-                                                PresentValue = qwe1g111 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded3"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2842,13 +2842,13 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        if (earlyDeptTime > result3gt3 && earlyFactor == 1)
+                                        if (earlyDeptTime > limit4 && earlyFactor == 1)
                                         {
-                                            if (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && isHoliday == false)
+                                            if (int.Parse(dtSlabs.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && isHoliday == false)
                                             {
-                                                int qwe1g111 = 100;
-                                                qwe1g111 = qwe1g111 - (int.Parse(selosa.Rows[0]["cboEarlyded4"].ToString().Trim()));
-                                                PresentValue = qwe1g111 / 100.0;
+                                                int presentPercent = 100;
+                                                presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded4"].ToString().Trim()));
+                                                PresentValue = presentPercent / 100.0;
                                                 AbsentValue = 1 - PresentValue;
                                                 Status = "P/EG";
 
@@ -2903,29 +2903,29 @@ namespace RaltaTor
                             PresentValue = 0;
                         }
 
-                        double othrim1 = 0;
-                        double othrim2 = 0;
-                        double othrim3 = 0;
+                        double workdayOt = 0;
+                        double weekOffOt = 0;
+                        double holidayOt = 0;
 
                         if (holidayValue == 0 && woValue == 0)
                         {
                             if (otDuration > 0)
                             {
-                                othrim1 = (int)otDuration;
+                                workdayOt = (int)otDuration;
                             }
                         }
                         if (woValue == 1)
                         {
                             if (otDuration > 0)
                             {
-                                othrim2 = (int)otDuration;
+                                weekOffOt = (int)otDuration;
                             }
                         }
                         if (holidayValue == 1)
                         {
                             if (otDuration > 0)
                             {
-                                othrim3 = (int)otDuration;
+                                holidayOt = (int)otDuration;
                             }
                         }
 
@@ -2937,9 +2937,9 @@ namespace RaltaTor
                             }
                         }
 
-                        dtTran.Rows[i]["OT1"] = othrim1;
-                        dtTran.Rows[i]["OT2"] = othrim2;
-                        dtTran.Rows[i]["OT3"] = othrim3;
+                        dtTran.Rows[i]["OT1"] = workdayOt;
+                        dtTran.Rows[i]["OT2"] = weekOffOt;
+                        dtTran.Rows[i]["OT3"] = holidayOt;
 
                         thresholdMinutes = 0;
                         if (Zaltezo._7.Program.devicemodel == 1)
@@ -2965,7 +2965,7 @@ namespace RaltaTor
                                 dtTran.Rows[i]["OUT2"] = "1990-01-01";
                             }
 
-                            tie = "   Update Tran_Attendance Set  Ot1=" + othrim1 + ",Ot2=" + othrim2 + ",Ot3=" + othrim3 + ", LeaveCode = ?, in_temp = ?,out_temp = ? , ShiftStartTime = '" + ((DateTime)dtTran.Rows[i]["ShiftStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', ShiftEndTime='" + ((DateTime)dtTran.Rows[i]["ShiftEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',LunchStartTime='" + ((DateTime)dtTran.Rows[i]["LunchStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', LunchEndTime='" + ((DateTime)dtTran.Rows[i]["LunchEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', HoursWorked=" + dtTran.Rows[i]["HoursWorked"] + ",ExcLunchHours=" + dtTran.Rows[i]["ExcLunchHours"] + ",OtDuration=" + dtTran.Rows[i]["OtDuration"] + ", OsDuration=" + dtTran.Rows[i]["OsDuration"] + ",OtAmount=" + dtTran.Rows[i]["OtAmount"] + ", EarlyArrival=" + dtTran.Rows[i]["EarlyArrival"] + ",EarlyDeparture=" + dtTran.Rows[i]["EarlyDeparture"] + ",LateArrival=" + dtTran.Rows[i]["LateArrival"] + ", LunchEarlyDeparture=" + dtTran.Rows[i]["LunchEarlyDeparture"] + ", LunchLateArrival=" + dtTran.Rows[i]["LunchLateArrival"] + ",TotalLossHrs=" + dtTran.Rows[i]["TotalLossHrs"] + ",Status=?,ShiftAttended=?,In1='" + ((DateTime)dtTran.Rows[i]["In1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In2='" + ((DateTime)dtTran.Rows[i]["In2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',out1='" + ((DateTime)dtTran.Rows[i]["Out1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',Out2='" + ((DateTime)dtTran.Rows[i]["Out2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In1Mannual='" + dtTran.Rows[i]["In1Mannual"] + "',In2Mannual='" + dtTran.Rows[i]["In2Mannual"] + "',Out1Mannual='" + dtTran.Rows[i]["Out1Mannual"] + "',Out2Mannual='" + dtTran.Rows[i]["Out2Mannual"] + "', leaveamount=" + dtTran.Rows[i]["leaveamount"] + ", LeaveValue=" + dtTran.Rows[i]["LeaveValue"] + ",PresentValue=" + dtTran.Rows[i]["PresentValue"] + ",AbsentValue=" + dtTran.Rows[i]["AbsentValue"] + ",Holiday_Value=" + dtTran.Rows[i]["Holiday_Value"] + ",Wo_Value=" + dtTran.Rows[i]["Wo_Value"] + ",OutWorkDuration=" + dtTran.Rows[i]["OutWorkDuration"] + ",Remark=?,allpunchs=? ,LEAVETYPE2='" + dtTran.Rows[i]["LEAVETYPE2"] + "' where RowId=" + dtTran.Rows[i]["RowId"];
+                            tie = "   Update Tran_Attendance Set  Ot1=" + workdayOt + ",Ot2=" + weekOffOt + ",Ot3=" + holidayOt + ", LeaveCode = ?, in_temp = ?,out_temp = ? , ShiftStartTime = '" + ((DateTime)dtTran.Rows[i]["ShiftStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', ShiftEndTime='" + ((DateTime)dtTran.Rows[i]["ShiftEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',LunchStartTime='" + ((DateTime)dtTran.Rows[i]["LunchStartTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', LunchEndTime='" + ((DateTime)dtTran.Rows[i]["LunchEndTime"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "', HoursWorked=" + dtTran.Rows[i]["HoursWorked"] + ",ExcLunchHours=" + dtTran.Rows[i]["ExcLunchHours"] + ",OtDuration=" + dtTran.Rows[i]["OtDuration"] + ", OsDuration=" + dtTran.Rows[i]["OsDuration"] + ",OtAmount=" + dtTran.Rows[i]["OtAmount"] + ", EarlyArrival=" + dtTran.Rows[i]["EarlyArrival"] + ",EarlyDeparture=" + dtTran.Rows[i]["EarlyDeparture"] + ",LateArrival=" + dtTran.Rows[i]["LateArrival"] + ", LunchEarlyDeparture=" + dtTran.Rows[i]["LunchEarlyDeparture"] + ", LunchLateArrival=" + dtTran.Rows[i]["LunchLateArrival"] + ",TotalLossHrs=" + dtTran.Rows[i]["TotalLossHrs"] + ",Status=?,ShiftAttended=?,In1='" + ((DateTime)dtTran.Rows[i]["In1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In2='" + ((DateTime)dtTran.Rows[i]["In2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',out1='" + ((DateTime)dtTran.Rows[i]["Out1"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',Out2='" + ((DateTime)dtTran.Rows[i]["Out2"]).ToString(Database.dateformatwithtime, System.Globalization.CultureInfo.InvariantCulture) + "',In1Mannual='" + dtTran.Rows[i]["In1Mannual"] + "',In2Mannual='" + dtTran.Rows[i]["In2Mannual"] + "',Out1Mannual='" + dtTran.Rows[i]["Out1Mannual"] + "',Out2Mannual='" + dtTran.Rows[i]["Out2Mannual"] + "', leaveamount=" + dtTran.Rows[i]["leaveamount"] + ", LeaveValue=" + dtTran.Rows[i]["LeaveValue"] + ",PresentValue=" + dtTran.Rows[i]["PresentValue"] + ",AbsentValue=" + dtTran.Rows[i]["AbsentValue"] + ",Holiday_Value=" + dtTran.Rows[i]["Holiday_Value"] + ",Wo_Value=" + dtTran.Rows[i]["Wo_Value"] + ",OutWorkDuration=" + dtTran.Rows[i]["OutWorkDuration"] + ",Remark=?,allpunchs=? ,LEAVETYPE2='" + dtTran.Rows[i]["LEAVETYPE2"] + "' where RowId=" + dtTran.Rows[i]["RowId"];
                             using (OleDbCommand updateCommand = new OleDbCommand(tie, Conn))
                             {
                                 updateCommand.Parameters.AddWithValue("@LeaveCode", dtTran.Rows[i]["LeaveCode"].ToString());
