@@ -146,22 +146,22 @@ namespace RaltaTor
             {
                 var shift = "";
                 var absent = 0;
-                var WC = 0;
+                var woValue = 0;
                 DataTable InsTran = new DataTable();
-                int NoOfDayPresentinMonth = 0;
-                DateTime Dat1 = DateTime.Today;
+                int secondOffCount = 0;
+                DateTime attDate = DateTime.Today;
                 int nDays = 0;
-                int Ent_ShiftPatternLen = 7;
-                string Ent_ShiftPatternArray = "";
-                int Ent_Pos = 0;
-                string Ent_PreShiftArray = "";
+                int slotDaysLeft = 7;
+                string shiftPattern = "";
+                int patternPos = 0;
+                string shiftCode = "";
                 string ShiftType = "";
-                string EntKey = "";
-                String Out = "";
+                string dayName = "";
+                String dayStatus = "";
                 String OutUnknown = "N";
                 TimeSpan t1 = MxDate - mNDate;
                 nDays = t1.Days;
-                Dat1 = mNDate;
+                attDate = mNDate;
                 DateTime MonthStart = DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
 
                 query = "select a.GPSACTIVE,a.empid,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,a.ShiftCode,a.HalfDayShiftCode from mst_employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.Empid =" + eEmpId;
@@ -173,11 +173,11 @@ namespace RaltaTor
                     {
                         using (OleDbConnection conn = new OleDbConnection(con))
                         {
-                            string Last_Shift = "";
-                            OleDbDataAdapter myCommand = new OleDbDataAdapter(
+                            string leaveCode = "";
+                            OleDbDataAdapter adapter = new OleDbDataAdapter(
                              "select ShiftType, Remark,EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,LEAVETYPE,LEAVEAMOUNT,LeaveValue,LeaveCode,Holiday_value,ABSENTVALUE,presentvalue from Tran_Attendance where 1=0", conn);
                             DataSet dataSet = new DataSet();
-                            myCommand.Fill(dataSet, "Transhift");
+                            adapter.Fill(dataSet, "Transhift");
                             InsTran = dataSet.Tables["Transhift"];
 
                             for (int bf = 0; bf < dt.Rows.Count; bf++)
@@ -187,61 +187,61 @@ namespace RaltaTor
                                 {
                                     MonthStart = DateTime.Parse(dt.Rows[bf]["ShiftStartDate"].ToString());
                                 }
-                                Ent_ShiftPatternLen = 7;
-                                Ent_PreShiftArray = dt.Rows[bf]["ShiftCode"].ToString();
+                                slotDaysLeft = 7;
+                                shiftCode = dt.Rows[bf]["ShiftCode"].ToString();
 
                                 if (dt.Rows[bf]["ShiftType"].ToString() == "Fixed")
                                 {
-                                    Ent_ShiftPatternLen = 7;
+                                    slotDaysLeft = 7;
                                     // A fixed shift is written as the same code three times so
                                     // that the +4 step and the wrap-around check below always find
                                     // a valid three-letter code.
-                                    Ent_ShiftPatternArray = Ent_PreShiftArray + "," + Ent_PreShiftArray + "," + Ent_PreShiftArray;
+                                    shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
                                 else if (dt.Rows[bf]["ShiftType"].ToString() == "Rotational")
                                 {
-                                    Ent_ShiftPatternLen = int.Parse(dt.Rows[bf]["ShiftRemaindays"].ToString());
-                                    Ent_ShiftPatternArray = dt.Rows[bf]["ShiftPatternId"].ToString();
+                                    slotDaysLeft = int.Parse(dt.Rows[bf]["ShiftRemaindays"].ToString());
+                                    shiftPattern = dt.Rows[bf]["ShiftPatternId"].ToString();
                                 }
                                 else
                                 {
-                                    Ent_ShiftPatternLen = 7;
-                                    Ent_ShiftPatternArray = Ent_PreShiftArray + "," + Ent_PreShiftArray + "," + Ent_PreShiftArray;
+                                    slotDaysLeft = 7;
+                                    shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
 
                                 // InStr returns the 1-based position of the employee's own shift
                                 // code inside the pattern, or 0 when it is absent. The first
                                 // roster cycle therefore starts at that code, and a missing code
                                 // falls back to the first entry.
-                                Ent_Pos = Strings.InStr(Ent_ShiftPatternArray, Ent_PreShiftArray, Microsoft.VisualBasic.Constants.vbTextCompare);
-                                if (Ent_Pos <= 0)
+                                patternPos = Strings.InStr(shiftPattern, shiftCode, Microsoft.VisualBasic.Constants.vbTextCompare);
+                                if (patternPos <= 0)
                                 {
-                                    Ent_Pos = 1;
+                                    patternPos = 1;
                                 }
 
-                                Dat1 = MonthStart;
-                                Out = "";
+                                attDate = MonthStart;
+                                dayStatus = "";
                                 absent = 1;
-                                WC = 0;
-                                NoOfDayPresentinMonth = 0;
-                                while (Dat1.Date.Month == MonthStart.Month && Dat1.Date.Year == MonthStart.Year)
+                                woValue = 0;
+                                secondOffCount = 0;
+                                while (attDate.Date.Month == MonthStart.Month && attDate.Date.Year == MonthStart.Year)
                                 {
-                                    // Inner loop: one pattern cycle of Ent_ShiftPatternLen days.
+                                    // Inner loop: one pattern cycle of slotDaysLeft days.
                                     // The outer loop then moves to the next code in the pattern
                                     // until the month ends.
-                                    while (Ent_ShiftPatternLen > 0 && Dat1.Date.Month == MonthStart.Month && Dat1.Date.Year == MonthStart.Year)
+                                    while (slotDaysLeft > 0 && attDate.Date.Month == MonthStart.Month && attDate.Date.Year == MonthStart.Year)
                                     {
                                         // Reset the second off day counter at the start of the month
-                                        if (Dat1.Day == 1)
+                                        if (attDate.Day == 1)
                                         {
-                                            NoOfDayPresentinMonth = 0;
+                                            secondOffCount = 0;
                                         }
                                         // Assigning day names for checking weekoff day
-                                        EntKey = Dat1.ToString("dddd");
-                                        EntKey = Dat1.Date.DayOfWeek.ToString();
+                                        dayName = attDate.ToString("dddd");
+                                        dayName = attDate.Date.DayOfWeek.ToString();
 
                                         // Assign first and second off days
-                                        if (EntKey == dt.Rows[bf]["FirstOffDay"].ToString().Trim())
+                                        if (dayName == dt.Rows[bf]["FirstOffDay"].ToString().Trim())
                                         {
                                             shift = "OFF";
                                             if (OutUnknown != "Y")
@@ -249,20 +249,20 @@ namespace RaltaTor
                                                 // An off day does not use up a pattern slot. Raising
                                                 // the remaining length by one keeps the rotation
                                                 // cycle at its configured number of working days.
-                                                Ent_ShiftPatternLen++;
+                                                slotDaysLeft++;
                                             }
                                         }
-                                        else if (EntKey == dt.Rows[bf]["SecondOffDay"].ToString().Trim())
+                                        else if (dayName == dt.Rows[bf]["SecondOffDay"].ToString().Trim())
                                         {
                                             // Counts how many times the second off weekday has
                                             // occurred this month: the 1st Saturday is 1, the 2nd
                                             // is 2, and so on.
-                                            NoOfDayPresentinMonth++;
+                                            secondOffCount++;
                                             // SecondWeekOffDays is searched as text. A value of
                                             // "2,4" makes the 2nd and 4th occurrences of the
                                             // second off weekday into week-offs, and the other
                                             // occurrences keep the pattern shift.
-                                            if (Strings.InStr(dt.Rows[bf]["SecondWeekOffDays"].ToString().Trim(), NoOfDayPresentinMonth.ToString(), Microsoft.VisualBasic.Constants.vbTextCompare) > 0)
+                                            if (Strings.InStr(dt.Rows[bf]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.Constants.vbTextCompare) > 0)
                                             {
                                                 if (dt.Rows[bf]["SecondOffDayType"].ToString().Trim() == "Half")
                                                 {
@@ -282,7 +282,7 @@ namespace RaltaTor
                                                 }
                                                 if (OutUnknown != "Y")
                                                 {
-                                                    Ent_ShiftPatternLen++;
+                                                    slotDaysLeft++;
                                                 }
                                             }
                                             else
@@ -295,7 +295,7 @@ namespace RaltaTor
                                                     }
                                                     else
                                                     {
-                                                        shift = Ent_ShiftPatternArray.Substring(Ent_Pos - 1, 3);
+                                                        shift = shiftPattern.Substring(patternPos - 1, 3);
                                                     }
                                                 }
                                                 catch (Exception EX)
@@ -306,38 +306,38 @@ namespace RaltaTor
                                         }
                                         else
                                         {
-                                            // Ent_Pos comes from Strings.InStr and is 1-based, so
+                                            // patternPos comes from Strings.InStr and is 1-based, so
                                             // one is subtracted for the 0-based Substring. Every
                                             // code in the pattern string must be exactly three
                                             // characters, or the next step at +4 lands mid-code.
-                                            shift = Ent_ShiftPatternArray.Substring(Ent_Pos - 1, 3);
+                                            shift = shiftPattern.Substring(patternPos - 1, 3);
                                         }
 
                                         // Do the insert ..
                                         absent = 1;
                                         if (shift == "OFF")
                                         {
-                                            Out = "WO";
+                                            dayStatus = "WO";
                                             absent = 0;
-                                            WC = 0;
-                                            WC = 1;
+                                            woValue = 0;
+                                            woValue = 1;
                                         }
                                         else
                                         {
-                                            Out = "A";
+                                            dayStatus = "A";
                                             absent = 1;
-                                            WC = 0;
+                                            woValue = 0;
 
                                         }
                                         if (shift.Contains(","))
                                         {
-                                            string Shift2 = shift;
-                                            Shift2 = Shift2.Remove(Shift2.Length - 1);
+                                            string shortCode = shift;
+                                            shortCode = shortCode.Remove(shortCode.Length - 1);
                                             // Matches by suffix (LIKE '%code'), so any master
                                             // shift code ending in the trimmed text is accepted
                                             // and the first match wins. The value is passed as an
                                             // OLE DB positional parameter.
-                                            DataTable dtCombo = GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like ?", con, "%" + Shift2.Trim());
+                                            DataTable dtCombo = GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like ?", con, "%" + shortCode.Trim());
                                             if (dtCombo.Rows.Count > 0)
                                             {
                                                 shift = dtCombo.Rows[0]["ShiftCode"].ToString();
@@ -349,7 +349,7 @@ namespace RaltaTor
                                         double PresentValue = 0;
 
 
-                                        string PresentLeave = "";
+                                        string remark = "";
                                         string absentLeave = "";
 
 
@@ -358,7 +358,7 @@ namespace RaltaTor
                                         // database asked for approved leave covering the day.
                                         if (leavedate.Contains(int.Parse(eEmpId.ToString()).ToString()))
                                         {
-                                            dtLeave1 = GetDataTable("select LeaveID,Dur1,Dur2,Dur3,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  format(Fromdate,'MM/dd/yyyy') <='" + Dat1.ToString("MM/dd/yyyy") + "' and  format(Todate,'MM/dd/yyyy') >='" + Dat1.ToString("MM/dd/yyyy") + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + Dat1.Year + "  and  year(Todate)=" + Dat1.Year + "  ANd Empid=" + eEmpId + "", con);
+                                            dtLeave1 = GetDataTable("select LeaveID,Dur1,Dur2,Dur3,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  format(Fromdate,'MM/dd/yyyy') <='" + attDate.ToString("MM/dd/yyyy") + "' and  format(Todate,'MM/dd/yyyy') >='" + attDate.ToString("MM/dd/yyyy") + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + attDate.Year + "  and  year(Todate)=" + attDate.Year + "  ANd Empid=" + eEmpId + "", con);
 
                                             if (dtLeave1.Rows.Count > 0)
                                             {
@@ -372,9 +372,9 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     LeaveAmount = 0.25;
                                                     absent = 0;
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                                 if (dtLeave1.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                                 {
@@ -382,9 +382,9 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     LeaveAmount = 0.50;
                                                     absent = 0;
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                                 if (dtLeave1.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                                 {
@@ -393,9 +393,9 @@ namespace RaltaTor
                                                     LeaveAmount = 0.75;
                                                     absent = 0;
 
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                                 // Full-day leave leaves absent unchanged, so the row
                                                 // keeps the absent flag set by the shift status
@@ -406,10 +406,10 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     LeaveAmount = 1;
 
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
                                                     absentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                             }
                                         }
@@ -418,9 +418,9 @@ namespace RaltaTor
                                         string holidayname = "";
                                         // holidaydate is also a text list, matched against the
                                         // short date string of the current day.
-                                        if (holidaydate.Contains(Dat1.ToShortDateString()))
+                                        if (holidaydate.Contains(attDate.ToShortDateString()))
                                         {
-                                            DataTable DT = Zaltezo._7.AccessDataBase.GetDataTable("SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where  day(holidaydate)=" + Dat1.Day + " and      month(holidaydate)=" + Dat1.Month + "    and year(holidaydate)=" + Dat1.Year + "     ");
+                                            DataTable DT = Zaltezo._7.AccessDataBase.GetDataTable("SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where  day(holidaydate)=" + attDate.Day + " and      month(holidaydate)=" + attDate.Month + "    and year(holidaydate)=" + attDate.Year + "     ");
                                             if (DT.Rows.Count > 0)
                                             {
                                                 string EmpId = "";
@@ -435,79 +435,79 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     holidayname = "HLD";
                                                     HolidaysValue = 1;
-                                                    Out = "HLD";
+                                                    dayStatus = "HLD";
                                                     absent = 0;
-                                                    PresentLeave = DT.Rows[0]["HolidayName"].ToString();
+                                                    remark = DT.Rows[0]["HolidayName"].ToString();
                                                 }
                                             }
                                         }
 
-                                        // The status resets at the end of each day (Out, leave
+                                        // The status resets at the end of each day (dayStatus, leave
                                         // amounts, ShiftType) so one day's leave or holiday never
                                         // carries into the next row.
                                         DataRow myDataRow = InsTran.NewRow();
                                         myDataRow["EmpId"] = Convert.ToInt32(dt.Rows[bf]["EmpId"].ToString());
                                         // Database.shifts is indexed by day of month (1 to 31) and
                                         // mirrors the shift written to the roster.
-                                        Database.shifts[Dat1.Day] = shift;
+                                        Database.shifts[attDate.Day] = shift;
 
                                         myDataRow["ShiftType"] = ShiftType;
 
-                                        myDataRow["DateOffice"] = Dat1.ToShortDateString();
+                                        myDataRow["DateOffice"] = attDate.ToShortDateString();
                                         myDataRow["Shift"] = shift;
                                         myDataRow["ShiftAttended"] = shift;
-                                        myDataRow["Status"] = Out;
-                                        myDataRow["WO_Value"] = WC;
-                                        myDataRow["LEAVETYPE"] = Last_Shift;
+                                        myDataRow["Status"] = dayStatus;
+                                        myDataRow["WO_Value"] = woValue;
+                                        myDataRow["LEAVETYPE"] = leaveCode;
                                         myDataRow["LEAVEAMOUNT"] = LeaveAmount;
                                         myDataRow["LeaveValue"] = LeaveValue;
-                                        myDataRow["LeaveCode"] = Last_Shift;
+                                        myDataRow["LeaveCode"] = leaveCode;
                                         myDataRow["Holiday_value"] = HolidaysValue;
                                         myDataRow["absentvalue"] = absent;
                                         myDataRow["presentvalue"] = PresentValue;
-                                        myDataRow["Remark"] = PresentLeave;
+                                        myDataRow["Remark"] = remark;
 
                                         InsTran.Rows.Add(myDataRow);
-                                        Last_Shift = "";
-                                        PresentLeave = "";
-                                        Out = "";
+                                        leaveCode = "";
+                                        remark = "";
+                                        dayStatus = "";
                                         LeaveAmount = 0;
                                         LeaveValue = 0;
                                         HolidaysValue = 0;
                                         ShiftType = "";
-                                        Ent_ShiftPatternLen--;
-                                        Dat1 = Dat1.AddDays(1);
+                                        slotDaysLeft--;
+                                        attDate = attDate.AddDays(1);
                                     }
 
                                     // Next cycle of the shift pattern
-                                    Ent_ShiftPatternLen = int.Parse(dt.Rows[bf]["cdays"].ToString());
-                                    if (Ent_ShiftPatternLen <= 0)
+                                    slotDaysLeft = int.Parse(dt.Rows[bf]["cdays"].ToString());
+                                    if (slotDaysLeft <= 0)
                                     {
-                                        Ent_ShiftPatternLen = 7;
+                                        slotDaysLeft = 7;
                                     }
                                     // Each pattern entry is a three-letter shift code plus a
                                     // comma, so the next entry starts 4 characters later. For
                                     // "DAY,NGT,GEN" the 1-based positions are 1, 5 and 9; a fourth
                                     // step to 13 runs past the 11 characters and wraps to 1.
-                                    Ent_Pos = Ent_Pos + 4;
-                                    if (Ent_Pos > Ent_ShiftPatternArray.Length)
+                                    patternPos = patternPos + 4;
+                                    if (patternPos > shiftPattern.Length)
                                     {
-                                        Ent_Pos = 1;
+                                        patternPos = 1;
                                     }
                                     // A blank code at the new position also restarts the pattern
                                     // at its first entry.
-                                    if (Ent_ShiftPatternArray.ToString().Trim().Substring(Ent_Pos - 1, 3) == "   ")
+                                    if (shiftPattern.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
                                     {
-                                        Ent_Pos = 1;
+                                        patternPos = 1;
                                     }
                                 }
                             }
                             // Rows are only collected in InsTran inside the loop. A single Update
                             // call at the end inserts the whole month, using an insert command
                             // built from the "where 1=0" select.
-                            OleDbCommandBuilder builder = new OleDbCommandBuilder(myCommand);
-                            myCommand.InsertCommand = builder.GetInsertCommand();
-                            myCommand.Update(InsTran);
+                            OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
+                            adapter.InsertCommand = builder.GetInsertCommand();
+                            adapter.Update(InsTran);
                         }
                     }
                 }
@@ -542,22 +542,22 @@ namespace RaltaTor
             {
                 var shift = "";
                 var absent = 0;
-                var WC = 0;
+                var woValue = 0;
                 DataTable InsTran = new DataTable();
-                int NoOfDayPresentinMonth = 0;
-                DateTime Dat1 = DateTime.Today;
+                int secondOffCount = 0;
+                DateTime attDate = DateTime.Today;
                 int nDays = 0;
-                int Ent_ShiftPatternLen = 7;
-                string Ent_ShiftPatternArray = "";
-                int Ent_Pos = 0;
-                string Ent_PreShiftArray = "";
+                int slotDaysLeft = 7;
+                string shiftPattern = "";
+                int patternPos = 0;
+                string shiftCode = "";
                 string ShiftType = "";
-                string EntKey = "";
-                String Out = "";
+                string dayName = "";
+                String dayStatus = "";
                 String OutUnknown = "N";
                 TimeSpan t1 = MxDate - mNDate;
                 nDays = t1.Days;
-                Dat1 = mNDate;
+                attDate = mNDate;
                 DateTime MonthStart = DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
 
                 query = "select a.GPSACTIVE,a.empid,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,s1.ShiftCode,a.HalfDayShiftCode from mst_employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.Empid =" + eEmpId;
@@ -569,12 +569,12 @@ namespace RaltaTor
                     {
                         using (OleDbConnection conn = new OleDbConnection(con))
                         {
-                            string Last_Shift = "";
+                            string leaveCode = "";
                             string holidayname = "";
-                            OleDbDataAdapter myCommand = new OleDbDataAdapter(
+                            OleDbDataAdapter adapter = new OleDbDataAdapter(
                              "select Remark,EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,LEAVETYPE,LEAVEAMOUNT,LeaveValue,LeaveCode,Holiday_value,ABSENTVALUE,presentvalue from Tran_Attendance where 1=0", conn);
                             DataSet dataSet = new DataSet();
-                            myCommand.Fill(dataSet, "Transhift");
+                            adapter.Fill(dataSet, "Transhift");
                             InsTran = dataSet.Tables["Transhift"];
 
                             for (int bf = 0; bf < dt.Rows.Count; bf++)
@@ -584,62 +584,62 @@ namespace RaltaTor
                                 {
                                     MonthStart = DateTime.Parse(dt.Rows[bf]["ShiftStartDate"].ToString());
                                 }
-                                Ent_ShiftPatternLen = 7;
-                                Ent_PreShiftArray = dt.Rows[bf]["ShiftCode"].ToString();
+                                slotDaysLeft = 7;
+                                shiftCode = dt.Rows[bf]["ShiftCode"].ToString();
 
                                 if (dt.Rows[bf]["ShiftType"].ToString() == "Fixed")
                                 {
-                                    Ent_ShiftPatternLen = 7;
-                                    Ent_ShiftPatternArray = Ent_PreShiftArray + "," + Ent_PreShiftArray + "," + Ent_PreShiftArray;
+                                    slotDaysLeft = 7;
+                                    shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
                                 else if (dt.Rows[bf]["ShiftType"].ToString() == "Rotational")
                                 {
-                                    Ent_ShiftPatternLen = int.Parse(dt.Rows[bf]["ShiftRemaindays"].ToString());
-                                    Ent_ShiftPatternArray = dt.Rows[bf]["ShiftPatternId"].ToString();
+                                    slotDaysLeft = int.Parse(dt.Rows[bf]["ShiftRemaindays"].ToString());
+                                    shiftPattern = dt.Rows[bf]["ShiftPatternId"].ToString();
                                 }
                                 else
                                 {
-                                    Ent_ShiftPatternLen = 7;
-                                    Ent_ShiftPatternArray = Ent_PreShiftArray + "," + Ent_PreShiftArray + "," + Ent_PreShiftArray;
+                                    slotDaysLeft = 7;
+                                    shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
 
-                                Ent_Pos = Strings.InStr(Ent_ShiftPatternArray, Ent_PreShiftArray, Microsoft.VisualBasic.Constants.vbTextCompare);
-                                if (Ent_Pos <= 0)
+                                patternPos = Strings.InStr(shiftPattern, shiftCode, Microsoft.VisualBasic.Constants.vbTextCompare);
+                                if (patternPos <= 0)
                                 {
-                                    Ent_Pos = 1;
+                                    patternPos = 1;
                                 }
 
-                                Dat1 = MonthStart;
-                                Out = "";
+                                attDate = MonthStart;
+                                dayStatus = "";
                                 absent = 1;
-                                WC = 0;
-                                NoOfDayPresentinMonth = 0;
-                                while (Dat1.Date.Month == MonthStart.Month && Dat1.Date.Year == MonthStart.Year)
+                                woValue = 0;
+                                secondOffCount = 0;
+                                while (attDate.Date.Month == MonthStart.Month && attDate.Date.Year == MonthStart.Year)
                                 {
-                                    while (Ent_ShiftPatternLen > 0 && Dat1.Date.Month == MonthStart.Month && Dat1.Date.Year == MonthStart.Year)
+                                    while (slotDaysLeft > 0 && attDate.Date.Month == MonthStart.Month && attDate.Date.Year == MonthStart.Year)
                                     {
                                         // Reset the second off day counter at the start of the month
-                                        if (Dat1.Day == 1)
+                                        if (attDate.Day == 1)
                                         {
-                                            NoOfDayPresentinMonth = 0;
+                                            secondOffCount = 0;
                                         }
                                         // Assigning day names for checking weekoff day
-                                        EntKey = Dat1.ToString("dddd");
-                                        EntKey = Dat1.Date.DayOfWeek.ToString();
+                                        dayName = attDate.ToString("dddd");
+                                        dayName = attDate.Date.DayOfWeek.ToString();
 
                                         // Assign first and second off days
-                                        if (EntKey == dt.Rows[bf]["FirstOffDay"].ToString().Trim())
+                                        if (dayName == dt.Rows[bf]["FirstOffDay"].ToString().Trim())
                                         {
                                             shift = "OFF";
                                             if (OutUnknown != "Y")
                                             {
-                                                Ent_ShiftPatternLen++;
+                                                slotDaysLeft++;
                                             }
                                         }
-                                        else if (EntKey == dt.Rows[bf]["SecondOffDay"].ToString().Trim())
+                                        else if (dayName == dt.Rows[bf]["SecondOffDay"].ToString().Trim())
                                         {
-                                            NoOfDayPresentinMonth++;
-                                            if (Strings.InStr(dt.Rows[bf]["SecondWeekOffDays"].ToString().Trim(), NoOfDayPresentinMonth.ToString(), Microsoft.VisualBasic.Constants.vbTextCompare) > 0)
+                                            secondOffCount++;
+                                            if (Strings.InStr(dt.Rows[bf]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.Constants.vbTextCompare) > 0)
                                             {
                                                 if (dt.Rows[bf]["SecondOffDayType"].ToString().Trim() == "Half")
                                                 {
@@ -660,7 +660,7 @@ namespace RaltaTor
                                                 }
                                                 if (OutUnknown != "Y")
                                                 {
-                                                    Ent_ShiftPatternLen++;
+                                                    slotDaysLeft++;
                                                 }
                                             }
                                             else
@@ -673,7 +673,7 @@ namespace RaltaTor
                                                     }
                                                     else
                                                     {
-                                                        shift = Ent_ShiftPatternArray.Substring(Ent_Pos - 1, 3);
+                                                        shift = shiftPattern.Substring(patternPos - 1, 3);
                                                     }
                                                 }
                                                 catch (Exception EX)
@@ -684,30 +684,30 @@ namespace RaltaTor
                                         }
                                         else
                                         {
-                                            shift = Ent_ShiftPatternArray.Substring(Ent_Pos - 1, 3);
+                                            shift = shiftPattern.Substring(patternPos - 1, 3);
                                         }
 
                                         // Do the insert ..
                                         absent = 1;
                                         if (shift == "OFF")
                                         {
-                                            Out = "WO";
+                                            dayStatus = "WO";
                                             absent = 0;
-                                            WC = 0;
-                                            WC = 1;
+                                            woValue = 0;
+                                            woValue = 1;
                                         }
                                         else
                                         {
-                                            Out = "A";
+                                            dayStatus = "A";
                                             absent = 1;
-                                            WC = 0;
+                                            woValue = 0;
 
                                         }
                                         if (shift.Contains(","))
                                         {
-                                            string Shift2 = shift;
-                                            Shift2 = Shift2.Remove(Shift2.Length - 1);
-                                            DataTable dtCombo = GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like ?", con, "%" + Shift2.Trim());
+                                            string shortCode = shift;
+                                            shortCode = shortCode.Remove(shortCode.Length - 1);
+                                            DataTable dtCombo = GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like ?", con, "%" + shortCode.Trim());
                                             if (dtCombo.Rows.Count > 0)
                                             {
                                                 shift = dtCombo.Rows[0]["ShiftCode"].ToString();
@@ -719,7 +719,7 @@ namespace RaltaTor
                                         double PresentValue = 0;
 
 
-                                        string PresentLeave = "";
+                                        string remark = "";
                                         string absentLeave = "";
 
                                         // Unlike the faster variant, leave is looked up for every
@@ -727,7 +727,7 @@ namespace RaltaTor
                                         // employee list.
                                         if (Zaltezo._7.Program.devicemodel != 2)
                                         {
-                                            dtLeave1 = GetDataTable("select LeaveID,Dur1,Dur2,Dur3,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  format(Fromdate,'MM/dd/yyyy') <='" + Dat1.ToString("MM/dd/yyyy") + "' and  format(Todate,'MM/dd/yyyy') >='" + Dat1.ToString("MM/dd/yyyy") + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + Dat1.Year + "  and  year(Todate)=" + Dat1.Year + "  ANd Empid=" + eEmpId + "", con);
+                                            dtLeave1 = GetDataTable("select LeaveID,Dur1,Dur2,Dur3,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  format(Fromdate,'MM/dd/yyyy') <='" + attDate.ToString("MM/dd/yyyy") + "' and  format(Todate,'MM/dd/yyyy') >='" + attDate.ToString("MM/dd/yyyy") + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + attDate.Year + "  and  year(Todate)=" + attDate.Year + "  ANd Empid=" + eEmpId + "", con);
 
                                             if (dtLeave1.Rows.Count > 0)
                                             {
@@ -737,9 +737,9 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     LeaveAmount = 0.25;
                                                     absent = 0;
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                                 if (dtLeave1.Rows[0]["Dur2"].ToString().Trim() == "Half Day")
                                                 {
@@ -747,9 +747,9 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     LeaveAmount = 0.50;
                                                     absent = 0;
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                                 if (dtLeave1.Rows[0]["Dur3"].ToString().Trim() == "Three Fourth")
                                                 {
@@ -758,9 +758,9 @@ namespace RaltaTor
                                                     LeaveAmount = 0.75;
                                                     absent = 0;
 
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                                 if (dtLeave1.Rows[0]["Dur4"].ToString().Trim() == "Full Day")
                                                 {
@@ -768,10 +768,10 @@ namespace RaltaTor
                                                     PresentValue = 0;
                                                     LeaveAmount = 1;
 
-                                                    PresentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    remark = dtLeave1.Rows[0]["LTypeCode"].ToString();
                                                     absentLeave = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Out = dtLeave1.Rows[0]["LTypeCode"].ToString();
-                                                    Last_Shift = Out;
+                                                    dayStatus = dtLeave1.Rows[0]["LTypeCode"].ToString();
+                                                    leaveCode = dayStatus;
                                                 }
                                             }
                                         }
@@ -780,7 +780,7 @@ namespace RaltaTor
                                         // The range runs from midnight of the day to its current
                                         // time value, which for these roster dates is also
                                         // midnight, so only holidays stored on that date match.
-                                        DataTable DT = Zaltezo._7.AccessDataBase.GetDataTable("SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + Dat1.ToShortDateString() + "#  and #" + Dat1.ToString() + "#");
+                                        DataTable DT = Zaltezo._7.AccessDataBase.GetDataTable("SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + attDate.ToShortDateString() + "#  and #" + attDate.ToString() + "#");
                                         if (DT.Rows.Count > 0)
                                         {
                                             holidayname = "";
@@ -790,61 +790,61 @@ namespace RaltaTor
                                                 LeaveValue = 0;
                                                 PresentValue = 0;
                                                 HolidaysValue = 1;
-                                                Out = "HLD";
+                                                dayStatus = "HLD";
                                                 absent = 0;
-                                                PresentLeave = DT.Rows[0]["HolidayName"].ToString();
+                                                remark = DT.Rows[0]["HolidayName"].ToString();
                                             }
                                         }
                                         DataRow myDataRow = InsTran.NewRow();
                                         myDataRow["EmpId"] = Convert.ToInt32(dt.Rows[bf]["EmpId"].ToString());
-                                        myDataRow["DateOffice"] = Dat1.ToShortDateString();
-                                        Database.shifts[Dat1.Day] = shift;
+                                        myDataRow["DateOffice"] = attDate.ToShortDateString();
+                                        Database.shifts[attDate.Day] = shift;
                                         myDataRow["Shift"] = shift;
                                         myDataRow["ShiftAttended"] = shift;
-                                        myDataRow["Status"] = Out;
+                                        myDataRow["Status"] = dayStatus;
 
-                                        myDataRow["WO_Value"] = WC;
-                                        myDataRow["LEAVETYPE"] = Last_Shift;
+                                        myDataRow["WO_Value"] = woValue;
+                                        myDataRow["LEAVETYPE"] = leaveCode;
                                         myDataRow["LEAVEAMOUNT"] = LeaveAmount;
                                         myDataRow["LeaveValue"] = LeaveValue;
-                                        myDataRow["LeaveCode"] = Last_Shift;
+                                        myDataRow["LeaveCode"] = leaveCode;
                                         myDataRow["Holiday_value"] = HolidaysValue;
                                         myDataRow["absentvalue"] = absent;
                                         myDataRow["presentvalue"] = PresentValue;
 
-                                        myDataRow["Remark"] = PresentLeave;
+                                        myDataRow["Remark"] = remark;
                                         InsTran.Rows.Add(myDataRow);
-                                        Last_Shift = "";
-                                        PresentLeave = "";
-                                        Out = "";
+                                        leaveCode = "";
+                                        remark = "";
+                                        dayStatus = "";
                                         LeaveAmount = 0;
                                         LeaveValue = 0;
                                         HolidaysValue = 0;
                                         ShiftType = "";
-                                        Ent_ShiftPatternLen--;
-                                        Dat1 = Dat1.AddDays(1);
+                                        slotDaysLeft--;
+                                        attDate = attDate.AddDays(1);
                                     }
 
                                     // Next cycle of the shift pattern
-                                    Ent_ShiftPatternLen = int.Parse(dt.Rows[bf]["cdays"].ToString());
-                                    if (Ent_ShiftPatternLen <= 0)
+                                    slotDaysLeft = int.Parse(dt.Rows[bf]["cdays"].ToString());
+                                    if (slotDaysLeft <= 0)
                                     {
-                                        Ent_ShiftPatternLen = 7;
+                                        slotDaysLeft = 7;
                                     }
-                                    Ent_Pos = Ent_Pos + 4;
-                                    if (Ent_Pos > Ent_ShiftPatternArray.Length)
+                                    patternPos = patternPos + 4;
+                                    if (patternPos > shiftPattern.Length)
                                     {
-                                        Ent_Pos = 1;
+                                        patternPos = 1;
                                     }
-                                    if (Ent_ShiftPatternArray.ToString().Trim().Substring(Ent_Pos - 1, 3) == "   ")
+                                    if (shiftPattern.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
                                     {
-                                        Ent_Pos = 1;
+                                        patternPos = 1;
                                     }
                                 }
                             }
-                            OleDbCommandBuilder builder = new OleDbCommandBuilder(myCommand);
-                            myCommand.InsertCommand = builder.GetInsertCommand();
-                            myCommand.Update(InsTran);
+                            OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
+                            adapter.InsertCommand = builder.GetInsertCommand();
+                            adapter.Update(InsTran);
                         }
                     }
                 }
