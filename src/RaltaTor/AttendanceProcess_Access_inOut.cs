@@ -867,13 +867,13 @@ namespace RaltaTor
         /// </summary>
         public static void CalculateAttendance(double eEmpId, DateTime mNDate, DateTime MxDate, String con, DataTable dtShift)
         {
-            DataTable dtShift1 = dtShift;
+            DataTable originalShifts = dtShift;
             DateTime mdate = DateTime.Parse(mNDate.ToString("MM/01/yyyy"));
             DataTable dtEmpShift = null;
             TimeSpan t1;
-            DateTime Dat1 = DateTime.Today;
+            DateTime attDate = DateTime.Today;
             int nDays = 0;
-            DataTable dataTable = null;
+            DataTable dtTran = null;
             DateTime InShiftDateMin = default(DateTime);
             DateTime OutShiftDateMax = default(DateTime);
             DateTime LunchShiftDateMin = default(DateTime);
@@ -894,7 +894,7 @@ namespace RaltaTor
             String IN2PMannual = "N";
             String IN1OutMannual = "N";
             String IN2OutMannual = "N";
-            String Out = "A";
+            String dayStatus = "A";
             long Hoursworked = 0;
             string passRemark = "";
             long LocExcLunchworkDuration = 0;
@@ -904,7 +904,7 @@ namespace RaltaTor
             long EarlyComing = 0;
             long EarlyGoing = 0;
             long LateComing = 0;
-            int nMl = 0;
+            int singlePunchFlag = 0;
             long LocLevLateGoing = 0;
             long LocLevEarlyComing = 0;
             double LocLunchWorkDurationloss = 0;
@@ -915,8 +915,8 @@ namespace RaltaTor
             double HolidaysValue = 0;
             int Wo_Value = 0;
             int OutWorkDuration = 0;
-            string shifts = "";
-            bool pass = false;
+            string shiftAttended = "";
+            bool isHoliday = false;
             long Min_Work_Hour_list = 0;
             long LocLateGoing = 0;
             long LocEarlyComing = 0;
@@ -926,78 +926,78 @@ namespace RaltaTor
             long DefaultLunchdeduct = 0;
             long TotalLunchTime = 0;
             long ExcLunchworkDuration = 0;
-            string StrSP1 = "";
-            string StrSP2 = "";
+            string timeText = "";
+            string dateTimeText = "";
             string Remark = "";
             string allpunchdate = "";
-            string ExLog = "";
+            string earlyIgnore = "";
             string MINPUNCH = "";
             string in_temp = "";
             string out_temp = "";
             string PrevOutFilter = "";
             t1 = MxDate - mNDate;
             nDays = t1.Days + 1;
-            Dat1 = mNDate;
+            attDate = mNDate;
             string InTimeDefault = "";
             string OutTimeDefault = "";
             string LunchInDefault = "";
             string LunchOutDefault = "";
             string InPunchText = "";
             string OutPunchText = "";
-            DataRow[] drdefaut = null;
-            DateTime assignment1;
+            DataRow[] shiftRows = null;
+            DateTime parsedTime;
 
             query = "select b.LateArrival,b.EarlyDept,b.Showforlate , a.EmailAddress,a.empid,a.empname,b.LateSettingEnable,twoshiftinaday,s1.absentonsinglePunch,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.phoneno,a.CompanyId,a.DeptId, s1.shifttype as checkshift, a.DesigId,a.BranchId,a.OTimePoliceId, b.maxotsetting,b.Maxotintmonth,IgnoreOTSetting,WorkHrCalc, Maxotintmonth,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MaxEarlyComming2,s1.MaxLateGoing2,s1.MinPresentForWO,AWAasAAA,HLAasAAA,otformula,b.OfficeTimePolicyName,s1.lunchdeduct from Mst_Employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.EmpId =" + eEmpId;
             string query1 = "";
 
             try
             {
-                string homeDate = "yyyy-MM-dd";
-                string homeDate1 = "yyyy-MM-dd";
-                string homeDate2 = homeDate + " HH:mm";
+                string dateFormat = "yyyy-MM-dd";
+                string dateFormat2 = "yyyy-MM-dd";
+                string dateTimeFormat = dateFormat + " HH:mm";
 
                 dtEmpShift = GetDataTable(query, con);
 
                 OleDbConnection conn = new OleDbConnection(con);
                 try
                 {
-                    String nInlateInOutsS = "";
+                    String tranQuery = "";
 
                     // The device model decides how the month's rows are selected. Model 2 joins
                     // raw punches by date and keeps only days with a punch for this card, or days
                     // that are off, holiday, week-off or leave.
                     if (Zaltezo._7.Program.devicemodel == 4)
                     {
-                        nInlateInOutsS = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode," +
+                        tranQuery = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode," +
                              "allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours," +
                              "LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark " +
                              "from  Tran_Attendance where empid =" + dtEmpShift.Rows[0]["EmpId"] + "  and    (format(dateoffice,'" + Database.dateformat + "'))  between   (Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  (Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "     and      month(dateoffice)=" + mNDate.Month + "     and month( dateoffice)=" + MxDate.Month + "      order by dateoffice";
                     }
                     else if (Zaltezo._7.Program.devicemodel == 2)
                     {
-                        nInlateInOutsS = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO, mGatePass,DateOffice,LeaveCode," +
+                        tranQuery = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO, mGatePass,DateOffice,LeaveCode," +
                                 "allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours," +
                                 "LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival," +
                                 "EarlyDeparture,LateArrival,status,a.Remark from Tran_Attendance a  left join  tran_machinerawpunch b  on  (format(a.dateoffice,'" + Database.dateformat + "'))=(format(b.punchdatetime,'" + Database.dateformat + "'))  where a.empid =" + dtEmpShift.Rows[0]["EmpId"] + "  and    cdate(format(dateoffice,'" + Database.dateformat + "'))  between   cdate(Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  cdate(Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "    and  (b.cardno = ? or (shift='OFF'    or HOLIDAY_VALUE>0   or  WO_VALUE>0    or  LeaveValue>0))  and      month(a.dateoffice)=" + mNDate.Month + "     and month( a.dateoffice)=" + MxDate.Month + "   order by dateoffice";
                     }
                     else
                     {
-                        String currentm = "   dateoffice Between  DateSerial(" + mNDate.Year + ", " + mNDate.Month + ", " + mNDate.Day + ") + TimeSerial(0,0, 0)  and DateSerial(" + MxDate.Year + ", " + MxDate.Month + ", " + MxDate.Day + ") +TimeSerial(0,0, 0)";
-                        nInlateInOutsS = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =" + dtEmpShift.Rows[0]["EmpId"] + "  and  " + currentm + "         order by dateoffice";
+                        String dateRange = "   dateoffice Between  DateSerial(" + mNDate.Year + ", " + mNDate.Month + ", " + mNDate.Day + ") + TimeSerial(0,0, 0)  and DateSerial(" + MxDate.Year + ", " + MxDate.Month + ", " + MxDate.Day + ") +TimeSerial(0,0, 0)";
+                        tranQuery = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode,allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours,LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival,EarlyDeparture,LateArrival,status,Remark from  Tran_Attendance where empid =" + dtEmpShift.Rows[0]["EmpId"] + "  and  " + dateRange + "         order by dateoffice";
                     }
 
-                    OleDbDataAdapter myCommand = new OleDbDataAdapter(nInlateInOutsS, conn);
+                    OleDbDataAdapter adapter = new OleDbDataAdapter(tranQuery, conn);
                     if (Zaltezo._7.Program.devicemodel == 2)
                     {
                         // Supplies the single "?" in the model 2 query: the employee's card
                         // number.
-                        myCommand.SelectCommand.Parameters.AddWithValue("?", dtEmpShift.Rows[0]["cardno"].ToString());
+                        adapter.SelectCommand.Parameters.AddWithValue("?", dtEmpShift.Rows[0]["cardno"].ToString());
                     }
                     DataSet dataSet = new DataSet();
-                    myCommand.Fill(dataSet, "Tran");
-                    dataTable = dataSet.Tables["Tran"];
+                    adapter.Fill(dataSet, "Tran");
+                    dtTran = dataSet.Tables["Tran"];
 
-                    for (int a = 0; a <= dataTable.Rows.Count - 1; a++)
+                    for (int a = 0; a <= dtTran.Rows.Count - 1; a++)
                     {
                         temp = "0";
                         InShift1 = "null";
@@ -1014,11 +1014,11 @@ namespace RaltaTor
                         IN1OutMannual = "N";
                         IN2OutMannual = "N";
                         allpunchdate = "";
-                        Out = "A";
+                        dayStatus = "A";
                         LocExcLunchworkDuration = 0;
                         OT = 0;
                         OtOutface = 0;
-                        ExLog = "";
+                        earlyIgnore = "";
                         LocOtHours = 0;
                         EarlyComing = 0;
                         EarlyGoing = 0;
@@ -1042,31 +1042,31 @@ namespace RaltaTor
                         TotalLunchTime = 0;
                         ExcLunchworkDuration = 0;
                         Hoursworked = 0;
-                        StrSP1 = "";
-                        StrSP2 = "";
+                        timeText = "";
+                        dateTimeText = "";
                         Remark = "";
 
-                        if (dataTable.Rows.Count > 0)
+                        if (dtTran.Rows.Count > 0)
                         {
-                            shifts = dataTable.Rows[a]["ShiftAttended"].ToString();
-                            if (dataTable.Rows[a]["ShiftAttended"] != DBNull.Value)
+                            shiftAttended = dtTran.Rows[a]["ShiftAttended"].ToString();
+                            if (dtTran.Rows[a]["ShiftAttended"] != DBNull.Value)
                             {
-                                if (dataTable.Rows[a]["ShiftAttended"].ToString().Trim().Equals(""))
+                                if (dtTran.Rows[a]["ShiftAttended"].ToString().Trim().Equals(""))
                                 {
-                                    shifts = dataTable.Rows[a]["Shift"].ToString();
+                                    shiftAttended = dtTran.Rows[a]["Shift"].ToString();
                                 }
                             }
-                            shifts = shifts.Trim();
+                            shiftAttended = shiftAttended.Trim();
                         }
 
-                        Dat1 = DateTime.Parse(dataTable.Rows[a]["DateOffice"].ToString());
+                        attDate = DateTime.Parse(dtTran.Rows[a]["DateOffice"].ToString());
                         // Off, ignore and week-off days take their timing from the first shift
                         // row, so the shift window below still has times to work with.
-                        if (shifts == "OFF" || shifts == "IGN" || shifts == "WO")
+                        if (shiftAttended == "OFF" || shiftAttended == "IGN" || shiftAttended == "WO")
                         {
                             if (dtShift.Rows.Count > 0)
                             {
-                                drdefaut = dtShift.Select("Shiftcode='" + dtShift.Rows[0]["Shiftcode"].ToString() + "'");
+                                shiftRows = dtShift.Select("Shiftcode='" + dtShift.Rows[0]["Shiftcode"].ToString() + "'");
                             }
                         }
                         else
@@ -1078,11 +1078,11 @@ namespace RaltaTor
                                     // dtShift may have been replaced by a single-shift table on an
                                     // earlier auto-shift day. It is reset to the full master
                                     // before the lookup.
-                                    dtShift = dtShift1;
-                                    drdefaut = dtShift.Select("Shiftcode='" + shifts + "'");
-                                    // An unknown shift code leaves drdefaut from the previous day,
+                                    dtShift = originalShifts;
+                                    shiftRows = dtShift.Select("Shiftcode='" + shiftAttended + "'");
+                                    // An unknown shift code leaves shiftRows from the previous day,
                                     // because the index error is caught here.
-                                    shifts = drdefaut[0]["Shiftcode"].ToString();
+                                    shiftAttended = shiftRows[0]["Shiftcode"].ToString();
                                 }
                                 catch (Exception Ex)
                                 {
@@ -1092,31 +1092,31 @@ namespace RaltaTor
                             }
                         }
 
-                        int managershift = 0;
-                        DateTime dtrc = Dat1;
-                        dtrc = dtrc.AddDays(-1);
+                        int firstPunchMinutes = 0;
+                        DateTime prevDay = attDate;
+                        prevDay = prevDay.AddDays(-1);
 
-                        String nch = "";
+                        String prevOut2 = "";
                         PrevOutFilter = "";
                         try
                         {
                             // Looks up the previous day's final out punch. Later punch queries
                             // then skip anything up to that time, so an overnight out is not
                             // counted twice.
-                            String qc = " DateSerial(" + dtrc.Year + ", " + dtrc.Month + ", " + dtrc.Day + ") ";
-                            String bcc = "select out2 from Tran_Attendance where empid = " + dtEmpShift.Rows[0]["empid"].ToString() + " and  DateOFFICE = " + qc + "";
-                            if (bcc == null) bcc = "";
-                            DataTable dtt = Zaltezo._7.AccessDataBase.GetDataTable(bcc);
-                            if (dtt.Rows.Count > 0)
+                            String prevDayDate = " DateSerial(" + prevDay.Year + ", " + prevDay.Month + ", " + prevDay.Day + ") ";
+                            String prevOutQuery = "select out2 from Tran_Attendance where empid = " + dtEmpShift.Rows[0]["empid"].ToString() + " and  DateOFFICE = " + prevDayDate + "";
+                            if (prevOutQuery == null) prevOutQuery = "";
+                            DataTable dtPrevOut = Zaltezo._7.AccessDataBase.GetDataTable(prevOutQuery);
+                            if (dtPrevOut.Rows.Count > 0)
                             {
-                                nch = dtt.Rows[0]["Out2"].ToString();
-                                if (nch.Length > 5)
+                                prevOut2 = dtPrevOut.Rows[0]["Out2"].ToString();
+                                if (prevOut2.Length > 5)
                                 {
                                     // The seconds are set to 59, so punches within the same minute
                                     // as the previous out are excluded too.
-                                    String cStrSP3 = "and  punchdatetime  >  DateSerial(" + DateTime.Parse(nch).Year + ", " + DateTime.Parse(nch).Month + ", " + DateTime.Parse(nch).Day + ") + TimeSerial(" + DateTime.Parse(nch).Hour + "," + DateTime.Parse(nch).Minute + "," + 59 + ") ";
-                                    nch = cStrSP3;
-                                    PrevOutFilter = nch;
+                                    String afterPrevOut = "and  punchdatetime  >  DateSerial(" + DateTime.Parse(prevOut2).Year + ", " + DateTime.Parse(prevOut2).Month + ", " + DateTime.Parse(prevOut2).Day + ") + TimeSerial(" + DateTime.Parse(prevOut2).Hour + "," + DateTime.Parse(prevOut2).Minute + "," + 59 + ") ";
+                                    prevOut2 = afterPrevOut;
+                                    PrevOutFilter = prevOut2;
                                 }
                             }
                         }
@@ -1127,20 +1127,20 @@ namespace RaltaTor
 
                         // With auto shift, or on an off day, the shift is chosen whose start time
                         // is nearest the day's first punch, measured in minutes after midnight.
-                        if (dtEmpShift.Rows[0]["IsAutoShift"].ToString().Trim() == "True" || shifts.Trim() == "OFF")
+                        if (dtEmpShift.Rows[0]["IsAutoShift"].ToString().Trim() == "True" || shiftAttended.Trim() == "OFF")
                         {
 
-                            DataTable ts2 = GetDataTable("select  format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno =? and CDate(format(punchdatetime,'MM/dd/yyyy'))  =  cdate('" + Dat1.ToString("MM/dd/yyyy") + "')  " + PrevOutFilter + "  order by punchdatetime ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                            if (ts2.Rows.Count > 0)
+                            DataTable dtFirstPunch = GetDataTable("select  format(punchdatetime,'HH:mm')   as intime from Tran_MachineRawPunch where cardno =? and CDate(format(punchdatetime,'MM/dd/yyyy'))  =  cdate('" + attDate.ToString("MM/dd/yyyy") + "')  " + PrevOutFilter + "  order by punchdatetime ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            if (dtFirstPunch.Rows.Count > 0)
                             {
-                                TimeSpan firstPunch = TimeSpan.Parse(ts2.Rows[0]["intime"].ToString());
+                                TimeSpan firstPunch = TimeSpan.Parse(dtFirstPunch.Rows[0]["intime"].ToString());
                                 // Example: a first punch at 08:50 gives 530 minutes.
-                                managershift = (firstPunch.Hours * 60 + firstPunch.Minutes);
+                                firstPunchMinutes = (firstPunch.Hours * 60 + firstPunch.Minutes);
                             }
-                            DataTable shift;
-                            if (shifts.Trim() == "OFF")
+                            DataTable candidateShifts;
+                            if (shiftAttended.Trim() == "OFF")
                             {
-                                shift = GetDataTable("Select * from  Mst_shift  where    ShiftId =" + dtEmpShift.Rows[0]["ShiftId"].ToString(), con);
+                                candidateShifts = GetDataTable("Select * from  Mst_shift  where    ShiftId =" + dtEmpShift.Rows[0]["ShiftId"].ToString(), con);
                             }
                             else
                             {
@@ -1155,18 +1155,18 @@ namespace RaltaTor
                                     autoShiftValues[i] = int.Parse(autoShiftIds[i].Trim());
                                     autoShiftMarkers[i] = "?";
                                 }
-                                shift = GetDataTable("Select * from  Mst_shift Where ShiftId in(" + string.Join(",", autoShiftMarkers) + ")", con, autoShiftValues);
+                                candidateShifts = GetDataTable("Select * from  Mst_shift Where ShiftId in(" + string.Join(",", autoShiftMarkers) + ")", con, autoShiftValues);
                             }
-                            int[] close = new int[shift.Rows.Count];
-                            int[] close1 = new int[shift.Rows.Count];
+                            int[] shiftStarts = new int[candidateShifts.Rows.Count];
+                            int[] close1 = new int[candidateShifts.Rows.Count];
 
-                            for (int z = 0; z <= shift.Rows.Count - 1; z++)
+                            for (int z = 0; z <= candidateShifts.Rows.Count - 1; z++)
                             {
-                                String ssd1 = TelreVo.CommonFunctions.FmtTime(shift.Rows[z]["StartTime"].ToString());
-                                TimeSpan startSpan = TimeSpan.Parse(ssd1);
+                                String startTime = TelreVo.CommonFunctions.FmtTime(candidateShifts.Rows[z]["StartTime"].ToString());
+                                TimeSpan startSpan = TimeSpan.Parse(startTime);
                                 // Shift start times are converted to minutes after midnight so
                                 // they can be compared with the first punch.
-                                close[z] = (startSpan.Hours * 60 + startSpan.Minutes);
+                                shiftStarts[z] = (startSpan.Hours * 60 + startSpan.Minutes);
                                 close1[z] = (startSpan.Hours * 60 + startSpan.Minutes);
                             }
 
@@ -1175,18 +1175,18 @@ namespace RaltaTor
 
                             try
                             {
-                                if (shifts.Trim() == "OFF")
+                                if (shiftAttended.Trim() == "OFF")
                                 {
-                                    // With no punch, managershift stays 0 and the shift starting
+                                    // With no punch, firstPunchMinutes stays 0 and the shift starting
                                     // nearest midnight is chosen.
-                                    int closest1 = ClosestTo(close, managershift);
-                                    int index1 = Array.IndexOf(close, closest1);
+                                    int closest1 = ClosestTo(shiftStarts, firstPunchMinutes);
+                                    int index1 = Array.IndexOf(shiftStarts, closest1);
 
-                                    string shiftcode1 = shift.Rows[index1]["ShiftCode"].ToString();
+                                    string shiftcode1 = candidateShifts.Rows[index1]["ShiftCode"].ToString();
                                     DataTable dts1 = GetDataTable("select * from mst_shift where Shiftcode =?", con, shiftcode1.Trim());
                                     dtShift = dts1;
 
-                                    drdefaut = dtShift.Select("Shiftcode='" + shiftcode1 + "'");
+                                    shiftRows = dtShift.Select("Shiftcode='" + shiftcode1 + "'");
 
                                 }
                                 else
@@ -1194,23 +1194,23 @@ namespace RaltaTor
                                     try
                                     {
                                         int closest = 0;
-                                        closest = ClosestTo(close, managershift);
-                                        int index = Array.IndexOf(close, closest);
+                                        closest = ClosestTo(shiftStarts, firstPunchMinutes);
+                                        int index = Array.IndexOf(shiftStarts, closest);
 
-                                        string shiftcode = shift.Rows[index]["ShiftCode"].ToString();
+                                        string shiftcode = candidateShifts.Rows[index]["ShiftCode"].ToString();
                                         DataTable dts = GetDataTable("select * from mst_shift where Shiftcode =?", con, shiftcode);
                                         dtShift = dts;
 
-                                        shifts = shiftcode.Trim();
-                                        drdefaut = dtShift.Select("Shiftcode='" + shiftcode + "'");
+                                        shiftAttended = shiftcode.Trim();
+                                        shiftRows = dtShift.Select("Shiftcode='" + shiftcode + "'");
                                     }
                                     catch (Exception Ex)
                                     {
                                         // If auto selection fails, the roster's own shift code is
                                         // used instead.
-                                        DataTable dts = GetDataTable("select * from mst_shift where Shiftcode =?", con, shifts);
+                                        DataTable dts = GetDataTable("select * from mst_shift where Shiftcode =?", con, shiftAttended);
                                         dtShift = dts;
-                                        drdefaut = dtShift.Select("Shiftcode='" + shifts + "'");
+                                        shiftRows = dtShift.Select("Shiftcode='" + shiftAttended + "'");
                                     }
 
                                 }
@@ -1227,7 +1227,7 @@ namespace RaltaTor
                             {
                                 // Earlyignore "1" later clamps an early in-punch to the shift
                                 // start.
-                                ExLog = drdefaut[0]["Earlyignore"].ToString();
+                                earlyIgnore = shiftRows[0]["Earlyignore"].ToString();
 
                             }
                             catch (Exception Ex)
@@ -1235,7 +1235,7 @@ namespace RaltaTor
 
                             }
 
-                            if (drdefaut[0]["shiftcode"].ToString() == "OFF")
+                            if (shiftRows[0]["shiftcode"].ToString() == "OFF")
                             {
                                 try
                                 {
@@ -1253,7 +1253,7 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    dtShiftCalc = GetDataTable("select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode=?", con, drdefaut[0]["shiftcode"].ToString());
+                                    dtShiftCalc = GetDataTable("select  WorkHrCalc,DuplidatePunchMin,lunchdeduct  from    mst_shift  where  ShiftCode=?", con, shiftRows[0]["shiftcode"].ToString());
                                 }
                                 catch (Exception Ex)
                                 {
@@ -1262,38 +1262,38 @@ namespace RaltaTor
 
                             }
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["StartTime"].ToString());
-                            assignment1 = Dat1.Date;
-                            StrSP2 = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
-                            InShiftDateMin = DateTime.Parse(StrSP2);
-                            InShift = StrSP2;
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["MaxEarlyComming"].ToString());
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["StartTime"].ToString());
+                            parsedTime = attDate.Date;
+                            dateTimeText = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
+                            InShiftDateMin = DateTime.Parse(dateTimeText);
+                            InShift = dateTimeText;
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming"].ToString());
                             // FmtTime yields "HH:mm". Characters 0 to 1 are hours and 3 to 4 are
                             // minutes. The in window opens MaxEarlyComming before the start: a
                             // start of 09:00 with 02:00 opens at 07:00.
-                            InShiftDateMin = InShiftDateMin.AddHours(-double.Parse(StrSP1.ToString().Trim().Substring(0, 2)));
-                            InShiftDateMin = InShiftDateMin.AddMinutes(-double.Parse(StrSP1.ToString().Trim().Substring(3, 2)));
+                            InShiftDateMin = InShiftDateMin.AddHours(-double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            InShiftDateMin = InShiftDateMin.AddMinutes(-double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["EndTime"].ToString());
-                            assignment1 = Dat1.Date;
-                            StrSP2 = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
-                            OutShiftDateMax = DateTime.Parse(StrSP2);
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["EndTime"].ToString());
+                            parsedTime = attDate.Date;
+                            dateTimeText = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
+                            OutShiftDateMax = DateTime.Parse(dateTimeText);
 
                             // An end time earlier than the start marks an overnight shift, so the
                             // end moves to the next day: 22.00 to 06.00 ends at 06:00 the
                             // following morning.
-                            if (decimal.Parse(drdefaut[0]["EndTime"].ToString()) < decimal.Parse(drdefaut[0]["StartTime"].ToString()))
+                            if (decimal.Parse(shiftRows[0]["EndTime"].ToString()) < decimal.Parse(shiftRows[0]["StartTime"].ToString()))
                             {
                                 OutShiftDateMax = OutShiftDateMax.AddDays(1);
                             }
 
                             OutShift = OutShiftDateMax.ToString(Database.dateformatwithtime);
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["MaxLateGoing"].ToString());
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing"].ToString());
                             // The out window stays open for MaxLateGoing after the shift end: an
                             // end of 18:00 with 03:00 closes at 21:00.
-                            OutShiftDateMax = OutShiftDateMax.AddHours(double.Parse(StrSP1.ToString().Trim().Substring(0, 2)));
-                            OutShiftDateMax = OutShiftDateMax.AddMinutes(double.Parse(StrSP1.ToString().Trim().Substring(3, 2)));
+                            OutShiftDateMax = OutShiftDateMax.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            OutShiftDateMax = OutShiftDateMax.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
                             // If widening still leaves the window closing before it opens, the
                             // close moves forward one day.
@@ -1302,20 +1302,20 @@ namespace RaltaTor
                                 OutShiftDateMax = OutShiftDateMax.AddDays(1);
                             }
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["Break1Begun"].ToString());
-                            assignment1 = Dat1.Date;
-                            LunchInShift = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString());
+                            parsedTime = attDate.Date;
+                            LunchInShift = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["Break1End"].ToString());
-                            assignment1 = Dat1.Date;
-                            LunchOutShift = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString());
+                            parsedTime = attDate.Date;
+                            LunchOutShift = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
                             // A break whose end is earlier than its start crosses midnight and
                             // ends the next day.
-                            if (decimal.Parse(drdefaut[0]["Break1End"].ToString()) < decimal.Parse(drdefaut[0]["Break1Begun"].ToString()))
+                            if (decimal.Parse(shiftRows[0]["Break1End"].ToString()) < decimal.Parse(shiftRows[0]["Break1Begun"].ToString()))
                             {
-                                assignment1 = DateTime.Parse(LunchOutShift);
-                                assignment1 = assignment1.AddDays(1);
-                                LunchOutShift = assignment1.ToString(Database.dateformatwithtime);
+                                parsedTime = DateTime.Parse(LunchOutShift);
+                                parsedTime = parsedTime.AddDays(1);
+                                LunchOutShift = parsedTime.ToString(Database.dateformatwithtime);
                             }
 
                             // TotalLunchTime is the scheduled break length in minutes: 13:00 to
@@ -1324,8 +1324,8 @@ namespace RaltaTor
                             ExcLunchworkDuration = TotalLunchTime;
                             // DefaultLunchdeduct is the sum of both break durations and is the
                             // minimum deducted when a lunch out/in pair is present.
-                            DefaultLunchdeduct = TelreVo.CommonFunctions.GetTotMin(drdefaut[0]["Break1Duration"].ToString().Trim());
-                            DefaultLunchdeduct += TelreVo.CommonFunctions.GetTotMin(drdefaut[0]["Break2Duration"].ToString().Trim());
+                            DefaultLunchdeduct = TelreVo.CommonFunctions.GetTotMin(shiftRows[0]["Break1Duration"].ToString().Trim());
+                            DefaultLunchdeduct += TelreVo.CommonFunctions.GetTotMin(shiftRows[0]["Break2Duration"].ToString().Trim());
 
                             // Min_Work_Hour_list is the scheduled shift length in minutes. OT
                             // formula 2 subtracts it from the hours worked.
@@ -1333,70 +1333,70 @@ namespace RaltaTor
 
                             #region New
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["Break1Begun"].ToString());
-                            assignment1 = Dat1.Date;
-                            LunchInShift = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1Begun"].ToString());
+                            parsedTime = attDate.Date;
+                            LunchInShift = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
                             LunchShiftDateMin = DateTime.Parse(LunchInShift);
                             try
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception Ex)
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
                             // The lunch punch window is Break1Begun less MaxEarlyComming2 to
                             // Break1End plus MaxLateGoing2. A missing column falls back to 00:00.
-                            LunchShiftDateMin = LunchShiftDateMin.AddHours(-double.Parse(StrSP1.ToString().Trim().Substring(0, 2)));
-                            LunchShiftDateMin = LunchShiftDateMin.AddMinutes(-double.Parse(StrSP1.ToString().Trim().Substring(3, 2)));
+                            LunchShiftDateMin = LunchShiftDateMin.AddHours(-double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            LunchShiftDateMin = LunchShiftDateMin.AddMinutes(-double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["Break1End"].ToString());
-                            assignment1 = Dat1.Date;
-                            LunchOutShift = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break1End"].ToString());
+                            parsedTime = attDate.Date;
+                            LunchOutShift = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
                             LunchShiftDateMax = DateTime.Parse(LunchOutShift);
                             try
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception Ex)
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            LunchShiftDateMax = LunchShiftDateMax.AddHours(double.Parse(StrSP1.ToString().Trim().Substring(0, 2)));
-                            LunchShiftDateMax = LunchShiftDateMax.AddMinutes(double.Parse(StrSP1.ToString().Trim().Substring(3, 2)));
+                            LunchShiftDateMax = LunchShiftDateMax.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            LunchShiftDateMax = LunchShiftDateMax.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["Break2Begun"].ToString());
-                            assignment1 = Dat1.Date;
-                            LunchInShift = assignment1.ToString(Database.dateformat) + " " + StrSP1.ToString();
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString());
+                            parsedTime = attDate.Date;
+                            LunchInShift = parsedTime.ToString(Database.dateformat) + " " + timeText.ToString();
                             BhShiftDateMin = DateTime.Parse(LunchInShift);
                             try
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["MaxEarlyComming2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxEarlyComming2"].ToString());
                             }
                             catch (Exception Ex)
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
 
                             // From here on LunchInShift and LunchOutShift hold the widened lunch
                             // window instead of the plain break times.
                             LunchInShift = LunchShiftDateMin.ToString(Database.dateformatwithtime);
                             LunchOutShift = LunchShiftDateMax.ToString(Database.dateformatwithtime);
-                            BhShiftDateMin = BhShiftDateMin.AddHours(-double.Parse(StrSP1.ToString().Trim().Substring(0, 2)));
-                            BhShiftDateMin = BhShiftDateMin.AddMinutes(-double.Parse(StrSP1.ToString().Trim().Substring(3, 2)));
+                            BhShiftDateMin = BhShiftDateMin.AddHours(-double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            BhShiftDateMin = BhShiftDateMin.AddMinutes(-double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
-                            StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["Break2End"].ToString());
+                            timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString());
                             BhShiftDateMax = DateTime.Parse(LunchOutShift);
                             try
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime(drdefaut[0]["MaxLateGoing2"].ToString());
+                                timeText = TelreVo.CommonFunctions.FmtTime(shiftRows[0]["MaxLateGoing2"].ToString());
                             }
                             catch (Exception Ex)
                             {
-                                StrSP1 = TelreVo.CommonFunctions.FmtTime("0.00");
+                                timeText = TelreVo.CommonFunctions.FmtTime("0.00");
                             }
-                            BhShiftDateMax = BhShiftDateMax.AddHours(double.Parse(StrSP1.ToString().Trim().Substring(0, 2)));
-                            BhShiftDateMax = BhShiftDateMax.AddMinutes(double.Parse(StrSP1.ToString().Trim().Substring(3, 2)));
+                            BhShiftDateMax = BhShiftDateMax.AddHours(double.Parse(timeText.ToString().Trim().Substring(0, 2)));
+                            BhShiftDateMax = BhShiftDateMax.AddMinutes(double.Parse(timeText.ToString().Trim().Substring(3, 2)));
 
                             #endregion
                         }
@@ -1408,9 +1408,9 @@ namespace RaltaTor
                         DataTable dtData1 = null;
                         if (dtEmpShift.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            String cStrSP = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + nch + "";
+                            String cStrSP = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + prevOut2 + "";
                             // The earliest punch in the shift window on an In or In/Out machine
-                            // becomes the in time. nch adds the previous-day cutoff.
+                            // becomes the in time. prevOut2 adds the previous-day cutoff.
                             dtData = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,max(remark) as remark    from Tran_MachineRawPunch where cardno =?   " + cStrSP + "  and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where   in_Out1 in('In','In/Out') )", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                             if (dtData.Rows[0]["intime"] != DBNull.Value)
                             {
@@ -1426,7 +1426,7 @@ namespace RaltaTor
                         }
                         else
                         {
-                            String cStrSP = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + nch + "";
+                            String cStrSP = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + prevOut2 + "";
                             dtData = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,max(remark) as remark  from Tran_MachineRawPunch where cardno =?   " + cStrSP + "   and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where in_Out1 in('In','In/Out'))", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                             if (dtData.Rows[0]["intime"] != DBNull.Value)
                             {
@@ -1524,7 +1524,7 @@ namespace RaltaTor
                                     String nsa = "NULL";
                                     // All sixteen punch columns are cleared first, so punches from
                                     // an earlier run of this day cannot remain.
-                                    String poll = "Update Tran_Attendance Set Punch1=" + nsa + ",Punch2=" + nsa + " ,Punch3=" + nsa + " ,Punch4=" + nsa + ",Punch5=" + nsa + " ,Punch6=" + nsa + ",Punch7=" + nsa + ",Punch8=" + nsa + "  ,Punch9=" + nsa + ",Punch10=" + nsa + " ,Punch11=" + nsa + " ,Punch12=" + nsa + " ,Punch13=" + nsa + ",Punch14=" + nsa + " ,Punch15=" + nsa + " ,Punch16=" + nsa + "        where RowId=" + dataTable.Rows[a]["RowId"] + "";
+                                    String poll = "Update Tran_Attendance Set Punch1=" + nsa + ",Punch2=" + nsa + " ,Punch3=" + nsa + " ,Punch4=" + nsa + ",Punch5=" + nsa + " ,Punch6=" + nsa + ",Punch7=" + nsa + ",Punch8=" + nsa + "  ,Punch9=" + nsa + ",Punch10=" + nsa + " ,Punch11=" + nsa + " ,Punch12=" + nsa + " ,Punch13=" + nsa + ",Punch14=" + nsa + " ,Punch15=" + nsa + " ,Punch16=" + nsa + "        where RowId=" + dtTran.Rows[a]["RowId"] + "";
                                     if (poll == null) poll = "";
                                     Zaltezo._7.AccessDataBase.InsertData(poll);
                                 }
@@ -1573,7 +1573,7 @@ namespace RaltaTor
 
                                     // Drops the trailing comma left by the loop before the where
                                     // clause is added.
-                                    String poll = lls.Remove(lls.Length - 1, 1) + "  where RowId=" + dataTable.Rows[a]["RowId"] + "";
+                                    String poll = lls.Remove(lls.Length - 1, 1) + "  where RowId=" + dtTran.Rows[a]["RowId"] + "";
                                     if (poll == null) poll = "";
                                     lls = poll;
                                     Zaltezo._7.AccessDataBase.InsertData(lls);
@@ -1588,8 +1588,8 @@ namespace RaltaTor
 
                         if (dtData.Rows[0]["intime"] != DBNull.Value)
                         {
-                            assignment1 = DateTime.Parse(dtData.Rows[0]["intime"].ToString());
-                            InShift1 = assignment1.ToString("yyyy-MM-dd HH:mm:ss");
+                            parsedTime = DateTime.Parse(dtData.Rows[0]["intime"].ToString());
+                            InShift1 = parsedTime.ToString("yyyy-MM-dd HH:mm:ss");
 
                             // Without an out-machine punch, the out time is set to the in time, so
                             // the equality check below marks a mis punch.
@@ -1599,8 +1599,8 @@ namespace RaltaTor
                             }
                             if (DateTime.Parse(dtData.Rows[0]["intime"].ToString()) != DateTime.Parse(dtData1.Rows[0]["outtime"].ToString()))
                             {
-                                assignment1 = DateTime.Parse(dtData1.Rows[0]["outtime"].ToString());
-                                OutShift1 = assignment1.ToString("yyyy-MM-dd HH:mm:ss");
+                                parsedTime = DateTime.Parse(dtData1.Rows[0]["outtime"].ToString());
+                                OutShift1 = parsedTime.ToString("yyyy-MM-dd HH:mm:ss");
                                 TimeSpan InShiftTime = TimeSpan.Parse(InShift1.Substring(11, 5));
                                 TimeSpan OutShiftTime = TimeSpan.Parse(OutShift1.Substring(11, 5));
                                 // An out clock time earlier than the in clock time, as on an
@@ -1644,7 +1644,7 @@ namespace RaltaTor
                         try
                         {
 
-                            if (ExLog == "1" && dtData.Rows[0]["intime"] != DBNull.Value)
+                            if (earlyIgnore == "1" && dtData.Rows[0]["intime"] != DBNull.Value)
                             {
                                 if (DateTime.Parse(dtData.Rows[0]["intime"].ToString()) < DateTime.Parse(InShift))
                                 {
@@ -1661,7 +1661,7 @@ namespace RaltaTor
 
                         }
                         #endregion
-                        ExLog = "";
+                        earlyIgnore = "";
 
                         // With RequiredPunch 0 or 1, missing punches are filled from the schedule.
                         // No punch at all gives the scheduled in and out. A lone punch after the
@@ -1755,19 +1755,19 @@ namespace RaltaTor
                             // (13:00 to 14:00 gives 60), is stored in mGatePass.
                             if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && WHC == "3")
                             {
-                                assignment1 = DateTime.Parse(drdefaut[0]["Break1Begun"].ToString().Replace(".", ":"));
-                                StrStart = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
-                                assignment1 = DateTime.Parse(drdefaut[0]["Break1End"].ToString().Replace(".", ":"));
-                                StrEnd = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":"));
+                                StrStart = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":"));
+                                StrEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                 fsa = StrStart.Hours * 60 + StrStart.Minutes;
                                 fse = StrEnd.Hours * 60 + StrEnd.Minutes;
                                 fsdel = fse - fsa;
                                 try
                                 {
-                                    String pp = "Update Tran_Attendance Set Break1Shiftin=#" + drdefaut[0]["Break1Begun"].ToString() + "#,Break1in=#" + Dat1.Date.ToShortDateString() + " " + drdefaut[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                    String pp = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (pp == null) pp = "";
                                     Zaltezo._7.AccessDataBase.InsertData(pp);
-                                    pp = "Update Tran_Attendance Set Break1Shiftout=#" + drdefaut[0]["Break1End"].ToString() + "#,Break1Out=#" + Dat1.Date.ToShortDateString() + " " + drdefaut[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                    pp = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (pp == null) pp = "";
                                     Zaltezo._7.AccessDataBase.InsertData(pp);
                                 }
@@ -1786,19 +1786,19 @@ namespace RaltaTor
                         {
                             if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && WHC == "3")
                             {
-                                assignment1 = DateTime.Parse(drdefaut[0]["Break1Begun"].ToString().Replace(".", ":"));
-                                StrStart = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
-                                assignment1 = DateTime.Parse(drdefaut[0]["Break1End"].ToString().Replace(".", ":"));
-                                StrEnd = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":"));
+                                StrStart = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                parsedTime = DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":"));
+                                StrEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                 fsa = StrStart.Hours * 60 + StrStart.Minutes;
                                 fse = StrEnd.Hours * 60 + StrEnd.Minutes;
                                 fsdel = fse - fsa;
                                 try
                                 {
-                                    String pp = "Update Tran_Attendance Set Break1Shiftin=#" + drdefaut[0]["Break1Begun"].ToString() + "#,Break1in=#" + Dat1.Date.ToShortDateString() + " " + drdefaut[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                    String pp = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (pp == null) pp = "";
                                     Zaltezo._7.AccessDataBase.InsertData(pp);
-                                    pp = "Update Tran_Attendance Set Break1Shiftout=#" + drdefaut[0]["Break1End"].ToString() + "#,Break1Out=#" + Dat1.Date.ToShortDateString() + " " + drdefaut[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                    pp = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (pp == null) pp = "";
                                     Zaltezo._7.AccessDataBase.InsertData(pp);
                                 }
@@ -1823,7 +1823,7 @@ namespace RaltaTor
 
                             String st = "   punchdatetime Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + ", " + InShiftDateMin.Minute + ", 0)  and DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") +TimeSerial(" + OutShiftDateMax.Hour + ", " + OutShiftDateMax.Minute + ", 0)";
 
-                            DataTable dt = GetDataTable("select  Distinct   format(punchdatetime,'" + homeDate2 + "') as  punchdatetime   from Tran_MachineRawPunch where cardno =? and  " + st + "  " + PrevOutFilter + "  order by  format(punchdatetime,'" + homeDate2 + "') ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            DataTable dt = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno =? and  " + st + "  " + PrevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                             if (dt.Rows.Count > 0)
                             {
                                 try
@@ -1848,10 +1848,10 @@ namespace RaltaTor
                                                     valuedays = "00:01";
                                                 }
 
-                                                assignment1 = DateTime.Parse(dt.Rows[ss1]["punchdatetime"].ToString());
-                                                t16 = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
-                                                assignment1 = DateTime.Parse(dt.Rows[ss1 + 1]["punchdatetime"].ToString());
-                                                t17 = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
+                                                parsedTime = DateTime.Parse(dt.Rows[ss1]["punchdatetime"].ToString());
+                                                t16 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                                parsedTime = DateTime.Parse(dt.Rows[ss1 + 1]["punchdatetime"].ToString());
+                                                t17 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                                 t18 = TimeSpan.Parse(valuedays);
 
                                                 close = t18.Hours * 60 + t18.Minutes;
@@ -1878,23 +1878,23 @@ namespace RaltaTor
                                         {
                                             int close, close1, close2;
                                             String valuedays = WHCMt.ToString().Replace(".", ":");
-                                            assignment1 = DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString());
-                                            TimeSpan t16 = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
-                                            assignment1 = DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString());
-                                            TimeSpan t17 = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString());
+                                            TimeSpan t16 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString());
+                                            TimeSpan t17 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                             TimeSpan t18 = TimeSpan.Parse(valuedays);
                                             close = t18.Hours * 60 + t18.Minutes;
                                             close1 = t16.Hours * 60 + t16.Minutes;
                                             close2 = t17.Hours * 60 + t17.Minutes;
                                             bool shortPair = (close2 - close1) < close && (close2 - close1) > 0;
-                                            String pairFormat = shortPair ? "yyyy-MM-dd HH:mm:ss" : homeDate2;
+                                            String pairFormat = shortPair ? "yyyy-MM-dd HH:mm:ss" : dateTimeFormat;
                                             LWD2 = LWD2 + (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             // Only the first sixteen punch columns are written,
                                             // two per pair.
                                             if (z % 2 == 0 && z <= 14)
                                             {
                                                 int nextIndex = (shortPair && z >= 12) ? z + 2 : z + 1;
-                                                Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch" + (z + 1) + "='" + DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(homeDate2) + "', Punch" + (z + 2) + "='" + DateTime.Parse(dt.Rows[nextIndex]["punchdatetime"].ToString()).ToString(homeDate2) + "' where   RowId=" + dataTable.Rows[a]["RowId"]);
+                                                Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch" + (z + 1) + "='" + DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "', Punch" + (z + 2) + "='" + DateTime.Parse(dt.Rows[nextIndex]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
                                             }
                                             if (shortPair)
                                             {
@@ -1909,7 +1909,7 @@ namespace RaltaTor
                                 }
                                 if (dt.Rows.Count == 1)
                                 {
-                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dt.Rows[0]["punchdatetime"].ToString()).ToString(homeDate2) + "' where   RowId=" + dataTable.Rows[a]["RowId"]);
+                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dt.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
                                 }
                             }
                             Hoursworked = LWD2;
@@ -1937,16 +1937,16 @@ namespace RaltaTor
                                     }
                                     if (dtLunch.Rows[0]["intime"] != DBNull.Value)
                                     {
-                                        assignment1 = DateTime.Parse(dtLunch.Rows[0]["intime"].ToString());
-                                        TimeSpan LunchInTime = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
-                                        assignment1 = DateTime.Parse(dtLunch.Rows[0]["outtime"].ToString());
-                                        TimeSpan LunchOutTime = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
+                                        parsedTime = DateTime.Parse(dtLunch.Rows[0]["intime"].ToString());
+                                        TimeSpan LunchInTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                        parsedTime = DateTime.Parse(dtLunch.Rows[0]["outtime"].ToString());
+                                        TimeSpan LunchOutTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                         LunchIn = dtLunch.Rows[0]["intime"].ToString();
                                         LunchOut = dtLunch.Rows[0]["outtime"].ToString();
                                         // A single lunch punch records only the break-in.
                                         if (LunchIn.Trim() == LunchOut.Trim())
                                         {
-                                            String pp = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + Dat1.Date.ToString(homeDate) + " " + drdefaut[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                            String pp = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(pp);
                                         }
                                         else
@@ -1956,9 +1956,9 @@ namespace RaltaTor
                                             // gives 45.
                                             TimeSpan LunchSpan = LunchOutTime.Subtract(LunchInTime);
                                             fsdel = LunchSpan.Hours * 60 + LunchSpan.Minutes;
-                                            String pp = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + Dat1.Date.ToString(homeDate) + " " + drdefaut[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                            String pp = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(pp);
-                                            pp = "Update Tran_Attendance Set Break1Shiftout=#" + LunchOut + "#,Break1Out='" + Dat1.Date.ToString(homeDate) + " " + drdefaut[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + fsdel + "' where   RowId=" + dataTable.Rows[a]["RowId"];
+                                            pp = "Update Tran_Attendance Set Break1Shiftout=#" + LunchOut + "#,Break1Out='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(pp);
                                         }
                                     }
@@ -1995,10 +1995,10 @@ namespace RaltaTor
                             }
                             else
                             {
-                                assignment1 = DateTime.Parse(LunchInShift);
-                                StrStart = TimeSpan.Parse(assignment1.ToString("HH:mm"));
-                                assignment1 = DateTime.Parse(LunchOutShift);
-                                StrEnd = TimeSpan.Parse(assignment1.ToString("HH:mm"));
+                                parsedTime = DateTime.Parse(LunchInShift);
+                                StrStart = TimeSpan.Parse(parsedTime.ToString("HH:mm"));
+                                parsedTime = DateTime.Parse(LunchOutShift);
+                                StrEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm"));
                                 TimeSpan t16 = StrEnd.Subtract(StrStart);
                                 LunchMinutes = t16.Hours * 60 + t16.Minutes;
                                 if (Hoursworked > LunchMinutes)
@@ -2035,12 +2035,12 @@ namespace RaltaTor
                             {
                                 EarlyComing = 0;
                                 EarlyGoing = 0;
-                                Out = "P";
+                                dayStatus = "P";
                                 PresentValue = 1;
                                 AbsentValue = 0;
                                 long InDiff = 0;
                                 long OutDiff = 0;
-                                if (shifts != "IGN" || shifts != "OFF")
+                                if (shiftAttended != "IGN" || shiftAttended != "OFF")
                                 {
                                     // A positive InDiff means the punch came before the shift
                                     // start (early). A negative value counts as late only beyond
@@ -2119,7 +2119,7 @@ namespace RaltaTor
                                 half_Hours_work = PresentDurationMin;
                                 try
                                 {
-                                    if (dataTable.Rows[a]["ShiftType"].ToString().Trim() == "Half")
+                                    if (dtTran.Rows[a]["ShiftType"].ToString().Trim() == "Half")
                                     {
                                         // A half-day shift halves both the present and the
                                         // half-day thresholds: 08:00 becomes 240 minutes.
@@ -2144,31 +2144,31 @@ namespace RaltaTor
                                 // exactly PresentDuration also satisfy the P/2 test that follows,
                                 // so the status ends as P/2 there. Below the half-day figure, the
                                 // day is A.
-                                if (Hoursworked >= PresentDurationMin && shifts != "OFF")
+                                if (Hoursworked >= PresentDurationMin && shiftAttended != "OFF")
                                 {
-                                    Out = "P";
+                                    dayStatus = "P";
                                     PresentValue = 1;
                                     AbsentValue = 0;
                                 }
-                                if (Hoursworked <= PresentDurationMin && PresentDurationMin >= HalfDayWorkMin && HalfDayWorkMin >= 0 && shifts != "OFF")
+                                if (Hoursworked <= PresentDurationMin && PresentDurationMin >= HalfDayWorkMin && HalfDayWorkMin >= 0 && shiftAttended != "OFF")
                                 {
-                                    Out = "P/2";
+                                    dayStatus = "P/2";
                                     PresentValue = 0.5;
                                     AbsentValue = 0.5;
                                 }
-                                if (Hoursworked < HalfDayWorkMin && shifts != "OFF")
+                                if (Hoursworked < HalfDayWorkMin && shiftAttended != "OFF")
                                 {
-                                    Out = "A";
+                                    dayStatus = "A";
                                     PresentValue = 0;
                                     AbsentValue = 1;
                                 }
-                                if (Hoursworked < HalfDayAbsentMin && shifts != "OFF")
+                                if (Hoursworked < HalfDayAbsentMin && shiftAttended != "OFF")
                                 {
-                                    Out = "A";
+                                    dayStatus = "A";
                                     PresentValue = 0;
                                     AbsentValue = 1;
                                 }
-                                if (Out == "A")
+                                if (dayStatus == "A")
                                 {
                                     Remark = "";
                                 }
@@ -2186,30 +2186,30 @@ namespace RaltaTor
                                 {
                                     PresentValue = 0;
                                     AbsentValue = 1;
-                                    Out = "A";
+                                    dayStatus = "A";
                                     Remark = "Absent Due to Single Punch";
-                                    nMl = 1;
+                                    singlePunchFlag = 1;
                                     LateComing = 0;
                                 }
                                 else if (dtEmpShift.Rows[0]["absentonsinglePunch"].ToString() == "2")
                                 {
                                     PresentValue = 0.5;
-                                    nMl = 1;
+                                    singlePunchFlag = 1;
                                     AbsentValue = 0.5;
-                                    Out = "P/2";
+                                    dayStatus = "P/2";
                                     LateComing = 0;
                                     Remark = "Halfday Due to Single Punch";
                                 }
                                 else
                                 {
                                     EarlyComing = 0;
-                                    Out = "P";
+                                    dayStatus = "P";
                                     Remark = "MIS";
                                     PresentValue = 1;
                                     AbsentValue = 0;
                                 }
                                 long SingleDiff = 0;
-                                if (shifts != "IGN")
+                                if (shiftAttended != "IGN")
                                 {
                                     SingleDiff = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     if (SingleDiff > 0)
@@ -2235,7 +2235,7 @@ namespace RaltaTor
                                         }
                                     }
                                 }
-                                if (shifts != "IGN")
+                                if (shiftAttended != "IGN")
                                 {
                                     // Lunch, early and late minutes, overtime and half day are
                                     // worked out only when the hours reach PresentDuration.
@@ -2274,7 +2274,7 @@ namespace RaltaTor
                                         {
                                             EarlyGoing = Math.Abs(LocLateGoing);
                                         }
-                                        Out = "P";
+                                        dayStatus = "P";
                                         PresentValue = 1;
                                         // Shortfall is the scheduled shift minutes less hours
                                         // worked, less the lunch window. A large shortfall with
@@ -2288,7 +2288,7 @@ namespace RaltaTor
                                         {
                                             if (dtEmpShift.Rows[0]["HalfDay"].ToString().Trim().ToUpper().Equals("TRUE") && Hoursworked <= TelreVo.CommonFunctions.GetTotMin(dtEmpShift.Rows[0]["HalfDayWorkHour"].ToString()) && LocOutWorkDuration > TelreVo.CommonFunctions.GetTotMin(dtEmpShift.Rows[0]["HalfDayAbsentHour"].ToString()))
                                             {
-                                                Out = "HLF";
+                                                dayStatus = "HLF";
                                                 PresentValue = 0.5;
                                                 AbsentValue = 0.5;
                                                 EarlyGoing = 0;
@@ -2336,16 +2336,16 @@ namespace RaltaTor
                         OutTimeDefault = "";
                         LunchInDefault = "";
                         LunchOutDefault = "";
-                        if (shifts.Trim() != "OFF")
+                        if (shiftAttended.Trim() != "OFF")
                         {
-                            assignment1 = DateTime.Parse(InShift);
-                            InTimeDefault = assignment1.ToString(homeDate2);
+                            parsedTime = DateTime.Parse(InShift);
+                            InTimeDefault = parsedTime.ToString(dateTimeFormat);
 
-                            assignment1 = DateTime.Parse(OutShift);
-                            OutTimeDefault = assignment1.ToString(homeDate2);
+                            parsedTime = DateTime.Parse(OutShift);
+                            OutTimeDefault = parsedTime.ToString(dateTimeFormat);
 
-                            assignment1 = DateTime.Parse(LunchInShift);
-                            LunchInDefault = assignment1.ToString(homeDate2);
+                            parsedTime = DateTime.Parse(LunchInShift);
+                            LunchInDefault = parsedTime.ToString(dateTimeFormat);
 
                             LunchOutDefault = LunchOutShift;
                             InTimeDefault = "'" + InTimeDefault + "'";
@@ -2366,8 +2366,8 @@ namespace RaltaTor
 
                         if (InShift1 != "null")
                         {
-                            assignment1 = DateTime.Parse(InShift1);
-                            InPunchText = assignment1.ToString(homeDate2);
+                            parsedTime = DateTime.Parse(InShift1);
+                            InPunchText = parsedTime.ToString(dateTimeFormat);
 
                             InPunchText = "'" + InPunchText + "'";
                         }
@@ -2377,8 +2377,8 @@ namespace RaltaTor
                         }
                         if (OutShift2 != "null")
                         {
-                            assignment1 = DateTime.Parse(OutShift2);
-                            OutPunchText = assignment1.ToString(homeDate2);
+                            parsedTime = DateTime.Parse(OutShift2);
+                            OutPunchText = parsedTime.ToString(dateTimeFormat);
 
                             OutPunchText = "'" + OutPunchText + "'";
                         }
@@ -2442,10 +2442,10 @@ namespace RaltaTor
                         {
                             try
                             {
-                                assignment1 = DateTime.Parse(InShift.Replace("'", ""));
-                                string ShiftInTime = assignment1.ToString("HH:mm");
-                                assignment1 = DateTime.Parse(InShift1.Replace("'", ""));
-                                string PunchInTime = assignment1.ToString("HH:mm");
+                                parsedTime = DateTime.Parse(InShift.Replace("'", ""));
+                                string ShiftInTime = parsedTime.ToString("HH:mm");
+                                parsedTime = DateTime.Parse(InShift1.Replace("'", ""));
+                                string PunchInTime = parsedTime.ToString("HH:mm");
                                 string LateHourText = dtEmpShift.Rows[0]["LateHour"].ToString().Replace(".", ":");
                                 string EarlyHourText = dtEmpShift.Rows[0]["EarlyHour"].ToString().Replace(".", ":");
                                 TimeSpan LateHourSpan = TimeSpan.Parse(LateHourText);
@@ -2475,7 +2475,7 @@ namespace RaltaTor
 
                         // On an off day every worked minute counts as overtime, and any in punch
                         // turns WO into POW.
-                        if (shifts.Trim() == "OFF")
+                        if (shiftAttended.Trim() == "OFF")
                         {
                             LateComing = 0;
                             EarlyGoing = 0;
@@ -2485,33 +2485,33 @@ namespace RaltaTor
                             OT = Hoursworked;
                             OtOutface = Hoursworked;
 
-                            Out = "WO";
+                            dayStatus = "WO";
                             Remark = "Week OFF";
                             if (InShift1 != "null")
                             {
-                                Out = "POW";
+                                dayStatus = "POW";
                             }
                         }
 
 
                         // The holiday flag comes from the roster row, so holidays are only those
                         // already set when the roster was generated.
-                        if (dataTable.Rows[a]["Holiday_Value"].ToString() != "0")
+                        if (dtTran.Rows[a]["Holiday_Value"].ToString() != "0")
                         {
-                            Remark = dataTable.Rows[a]["Remark"].ToString();
-                            pass = true;
+                            Remark = dtTran.Rows[a]["Remark"].ToString();
+                            isHoliday = true;
                         }
                         else
                         {
-                            pass = false;
+                            isHoliday = false;
                         }
 
-                        if (pass)
+                        if (isHoliday)
                         {
                             HolidaysValue = 1;
                             AbsentValue = 0;
-                            Out = "HLD";
-                            Remark = dataTable.Rows[a]["remark"].ToString();
+                            dayStatus = "HLD";
+                            Remark = dtTran.Rows[a]["remark"].ToString();
                             // Working on a holiday gives POH. When both pairs exist, the hours
                             // less lunch become OT if overtime is enabled.
                             if (InShift1 != "null")
@@ -2519,7 +2519,7 @@ namespace RaltaTor
                                 HolidaysValue = 1;
                                 PresentValue = 0;
                                 AbsentValue = 0;
-                                Out = "POH";
+                                dayStatus = "POH";
                                 Remark = "POH";
                                 if (OutShift2 != "null")
                                 {
@@ -2558,7 +2558,7 @@ namespace RaltaTor
                         {
                             try
                             {
-                                LeaveValue = double.Parse(dataTable.Rows[a]["LEAVEVALUE"].ToString());
+                                LeaveValue = double.Parse(dtTran.Rows[a]["LEAVEVALUE"].ToString());
                             }
                             catch (Exception Ex)
                             {
@@ -2573,9 +2573,9 @@ namespace RaltaTor
                                     LeaveValue = 0.25;
                                     AbsentValue = 0.75;
                                     PresentValue = 0;
-                                    Remark = dataTable.Rows[a]["Remark"].ToString();
+                                    Remark = dtTran.Rows[a]["Remark"].ToString();
 
-                                    Out = dataTable.Rows[a]["LEAVECODE"].ToString();
+                                    dayStatus = dtTran.Rows[a]["LEAVECODE"].ToString();
 
                                 }
                                 else if (LeaveValue == 0.5)
@@ -2584,8 +2584,8 @@ namespace RaltaTor
 
                                     AbsentValue = 0.5;
                                     PresentValue = 0;
-                                    Remark = dataTable.Rows[a]["Remark"].ToString();
-                                    Out = dataTable.Rows[a]["LEAVECODE"].ToString();
+                                    Remark = dtTran.Rows[a]["Remark"].ToString();
+                                    dayStatus = dtTran.Rows[a]["LEAVECODE"].ToString();
 
                                 }
                                 else if (LeaveValue == 0.75)
@@ -2594,8 +2594,8 @@ namespace RaltaTor
 
                                     AbsentValue = 0.25;
                                     PresentValue = 0;
-                                    Remark = dataTable.Rows[a]["Remark"].ToString();
-                                    Out = dataTable.Rows[a]["LEAVECODE"].ToString();
+                                    Remark = dtTran.Rows[a]["Remark"].ToString();
+                                    dayStatus = dtTran.Rows[a]["LEAVECODE"].ToString();
 
                                 }
                                 else
@@ -2603,15 +2603,15 @@ namespace RaltaTor
                                     LeaveValue = 1;
                                     AbsentValue = 0;
                                     PresentValue = 0;
-                                    Remark = dataTable.Rows[a]["Remark"].ToString();
-                                    Out = dataTable.Rows[a]["LEAVECODE"].ToString();
+                                    Remark = dtTran.Rows[a]["Remark"].ToString();
+                                    dayStatus = dtTran.Rows[a]["LEAVECODE"].ToString();
                                 }
 
 
                             }
                         }
 
-                        if (shifts.Trim() == "OFF")
+                        if (shiftAttended.Trim() == "OFF")
                         {
                             try
                             {
@@ -2626,10 +2626,10 @@ namespace RaltaTor
                                     AbsentValue = 0;
                                     PresentValue = 0;
                                     Wo_Value = 1;
-                                    Out = "WO";
+                                    dayStatus = "WO";
                                     if (InShift1 != "null")
                                     {
-                                        Out = "POW";
+                                        dayStatus = "POW";
                                     }
                                 }
                                 else
@@ -2638,7 +2638,7 @@ namespace RaltaTor
                                     AbsentValue = 1;
                                     PresentValue = 0;
                                     Wo_Value = 0;
-                                    Out = "A";
+                                    dayStatus = "A";
                                 }
                                 Database.wocount = 0;
                             }
@@ -2654,12 +2654,12 @@ namespace RaltaTor
                         {
                             try
                             {
-                                String weekday = Dat1.ToString("dddd");
-                                if (shifts == "OFF")
+                                String weekday = attDate.ToString("dddd");
+                                if (shiftAttended == "OFF")
                                 {
-                                    DateTime date1 = Dat1;
+                                    DateTime date1 = attDate;
                                     date1 = date1.AddDays(-1);
-                                    DateTime date2 = Dat1;
+                                    DateTime date2 = attDate;
                                     date2 = date2.AddDays(1);
                                     DataTable prevdate1 = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                                     if (prevdate1.Rows.Count > 0)
@@ -2670,7 +2670,7 @@ namespace RaltaTor
                                             AbsentValue = 1;
                                             PresentValue = 0;
                                             Wo_Value = 0;
-                                            Out = "A";
+                                            dayStatus = "A";
                                         }
                                         else
                                         {
@@ -2678,10 +2678,10 @@ namespace RaltaTor
                                             AbsentValue = 0;
                                             PresentValue = 0;
                                             Wo_Value = 1;
-                                            Out = "WO";
+                                            dayStatus = "WO";
                                             if (OT > 0)
                                             {
-                                                Out = "POW";
+                                                dayStatus = "POW";
                                             }
                                         }
                                     }
@@ -2691,7 +2691,7 @@ namespace RaltaTor
                                         AbsentValue = 1;
                                         PresentValue = 0;
                                         Wo_Value = 0;
-                                        Out = "A";
+                                        dayStatus = "A";
                                     }
                                 }
                             }
@@ -2700,14 +2700,14 @@ namespace RaltaTor
 
                             }
                         }
-                        if (dtEmpShift.Rows[0]["HLAasAAA"].ToString() == "True" && shifts == "OFF")
+                        if (dtEmpShift.Rows[0]["HLAasAAA"].ToString() == "True" && shiftAttended == "OFF")
                         {
                             try
                             {
-                                String weekday = Dat1.ToString("dddd");
-                                DateTime date1 = Dat1;
+                                String weekday = attDate.ToString("dddd");
+                                DateTime date1 = attDate;
                                 date1 = date1.AddDays(-1);
-                                DateTime date2 = Dat1;
+                                DateTime date2 = attDate;
                                 date2 = date2.AddDays(1);
                                 DataTable prevdate1 = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                                 if (prevdate1.Rows.Count > 0)
@@ -2718,7 +2718,7 @@ namespace RaltaTor
                                         AbsentValue = 1;
                                         PresentValue = 0;
                                         Wo_Value = 0;
-                                        Out = "A";
+                                        dayStatus = "A";
                                     }
                                     else
                                     {
@@ -2726,10 +2726,10 @@ namespace RaltaTor
                                         AbsentValue = 0;
                                         PresentValue = 0;
                                         Wo_Value = 1;
-                                        Out = "WO";
+                                        dayStatus = "WO";
                                         if (OT > 0)
                                         {
-                                            Out = "POW";
+                                            dayStatus = "POW";
                                         }
                                     }
                                 }
@@ -2739,7 +2739,7 @@ namespace RaltaTor
                                     AbsentValue = 1;
                                     PresentValue = 0;
                                     Wo_Value = 0;
-                                    Out = "A";
+                                    dayStatus = "A";
                                 }
                             }
                             catch (Exception Ex)
@@ -2748,7 +2748,7 @@ namespace RaltaTor
                             }
                         }
 
-                        if (Hoursworked > 0 && Wo_Value == 0 && HolidaysValue < 1 && Out != "HLD")
+                        if (Hoursworked > 0 && Wo_Value == 0 && HolidaysValue < 1 && dayStatus != "HLD")
                         {
                             try
                             {
@@ -2767,7 +2767,7 @@ namespace RaltaTor
 
                             }
                         }
-                        if (Out == "POH")
+                        if (dayStatus == "POH")
                         {
                             if (Hoursworked > 0)
                             {
@@ -2776,7 +2776,7 @@ namespace RaltaTor
                             }
                         }
 
-                        if (dtEmpShift.Rows.Count > 0 && shifts != "OFF" && HolidaysValue == 0 && Out != "HLD")
+                        if (dtEmpShift.Rows.Count > 0 && shiftAttended != "OFF" && HolidaysValue == 0 && dayStatus != "HLD")
                         {
                             try
                             {
@@ -2792,35 +2792,35 @@ namespace RaltaTor
                                 // is not late.
                                 if (LateComing > close)
                                 {
-                                    if (dtEmpShift.Rows[0]["Showforlate"].ToString().Trim() == "1" && shifts != "OFF" && !pass)
+                                    if (dtEmpShift.Rows[0]["Showforlate"].ToString().Trim() == "1" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         PresentValue = 0.5;
                                         AbsentValue = 0.5;
-                                        Out = "P/2";
+                                        dayStatus = "P/2";
                                         Remark = "Due to late Arrival";
                                     }
-                                    else if (dtEmpShift.Rows[0]["Showforlate"].ToString().Trim() == "2" && shifts != "OFF" && !pass)
+                                    else if (dtEmpShift.Rows[0]["Showforlate"].ToString().Trim() == "2" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         PresentValue = 0;
                                         AbsentValue = 1;
-                                        Out = "A";
+                                        dayStatus = "A";
                                         Remark = "Due to late Arrival";
                                     }
                                 }
                                 else if (EarlyGoing > close1)
                                 {
-                                    if (dtEmpShift.Rows[0]["Showforealry"].ToString().Trim() == "1" && shifts != "OFF" && !pass)
+                                    if (dtEmpShift.Rows[0]["Showforealry"].ToString().Trim() == "1" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         PresentValue = 0.5;
                                         AbsentValue = 0.5;
-                                        Out = "P/2";
+                                        dayStatus = "P/2";
                                         Remark = "Due to Ealry Dept";
                                     }
-                                    else if (dtEmpShift.Rows[0]["Showforealry"].ToString().Trim() == "2" && shifts != "OFF" && !pass)
+                                    else if (dtEmpShift.Rows[0]["Showforealry"].ToString().Trim() == "2" && shiftAttended != "OFF" && !isHoliday)
                                     {
                                         PresentValue = 0;
                                         AbsentValue = 1;
-                                        Out = "A";
+                                        dayStatus = "A";
                                         Remark = "Due to Ealry Dept";
                                     }
                                 }
@@ -2830,7 +2830,7 @@ namespace RaltaTor
 
                             }
                         }
-                        if (OT > 0 && shifts != "OFF")
+                        if (OT > 0 && shiftAttended != "OFF")
                         {
                             if (dtEmpShift.Rows[0]["otFormula"].ToString().Trim().Equals("1"))
                             {
@@ -2897,7 +2897,7 @@ namespace RaltaTor
 
                         if (Zaltezo._7.Program.devicemodel == 4 && dtEmpShift.Rows[0]["WorkHrCalc"].ToString() != "1")
                         {
-                            DataTable dtttt = GetDataTable("select  format(punchdatetime,'" + homeDate2 + "') as  punchdatetime from Tran_MachineRawPunch where cardno =? and cdate(format(punchdatetime,'" + homeDate2 + "')) Between  cdate('" + InShiftDateMin.ToString(homeDate2) + "') and cdate('" + OutShiftDateMax.ToString(homeDate2) + "')  Order by  punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            DataTable dtttt = GetDataTable("select  format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime from Tran_MachineRawPunch where cardno =? and cdate(format(punchdatetime,'" + dateTimeFormat + "')) Between  cdate('" + InShiftDateMin.ToString(dateTimeFormat) + "') and cdate('" + OutShiftDateMax.ToString(dateTimeFormat) + "')  Order by  punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
 
                             if (dtttt.Rows.Count > 0)
                             {
@@ -2909,10 +2909,10 @@ namespace RaltaTor
                                         {
                                             int close, close1, close2;
                                             String valuedays = MINPUNCH.ToString().Replace(".", ":");
-                                            assignment1 = DateTime.Parse(dtttt.Rows[ss1]["punchdatetime"].ToString());
-                                            TimeSpan t16 = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
-                                            assignment1 = DateTime.Parse(dtttt.Rows[ss1 + 1]["punchdatetime"].ToString());
-                                            TimeSpan t17 = TimeSpan.Parse(assignment1.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dtttt.Rows[ss1]["punchdatetime"].ToString());
+                                            TimeSpan t16 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dtttt.Rows[ss1 + 1]["punchdatetime"].ToString());
+                                            TimeSpan t17 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                             TimeSpan t18 = TimeSpan.Parse(valuedays);
                                             close = t18.Hours * 60 + t18.Minutes;
                                             close1 = t16.Hours * 60 + t16.Minutes;
@@ -2923,7 +2923,7 @@ namespace RaltaTor
                                                 // Near the Punch16 limit, a short pair takes its
                                                 // second value from one row further on.
                                                 int nextIndex = (shortPair && ss1 >= 12) ? ss1 + 2 : ss1 + 1;
-                                                Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch" + (ss1 + 1) + "='" + DateTime.Parse(dtttt.Rows[ss1]["punchdatetime"].ToString()).ToString(homeDate2) + "', Punch" + (ss1 + 2) + "='" + DateTime.Parse(dtttt.Rows[nextIndex]["punchdatetime"].ToString()).ToString(homeDate2) + "' where   RowId=" + dataTable.Rows[a]["RowId"]);
+                                                Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch" + (ss1 + 1) + "='" + DateTime.Parse(dtttt.Rows[ss1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "', Punch" + (ss1 + 2) + "='" + DateTime.Parse(dtttt.Rows[nextIndex]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
                                             }
                                         }
                                     }
@@ -2934,7 +2934,7 @@ namespace RaltaTor
                                 }
                                 if (dtttt.Rows.Count == 1)
                                 {
-                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtttt.Rows[0]["punchdatetime"].ToString()).ToString(homeDate2) + "' where   RowId=" + dataTable.Rows[a]["RowId"]);
+                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtttt.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
 
                                 }
                             }
@@ -2943,90 +2943,90 @@ namespace RaltaTor
 
                         if (Zaltezo._7.Program.devicemodel == 4)
                         {
-                            if (nMl == 1)
+                            if (singlePunchFlag == 1)
                             {
                                 LateComing = 0;
                             }
 
                             if (HolidaysValue > 0)
                             {
-                                InTimeDefault = Dat1.ToString(Database.dateformatwithtime);
-                                dataTable.Rows[a]["ShiftStartTime"] = InTimeDefault;
-                                OutTimeDefault = Dat1.ToString(Database.dateformatwithtime);
-                                dataTable.Rows[a]["ShiftEndTime"] = OutTimeDefault;
+                                InTimeDefault = attDate.ToString(Database.dateformatwithtime);
+                                dtTran.Rows[a]["ShiftStartTime"] = InTimeDefault;
+                                OutTimeDefault = attDate.ToString(Database.dateformatwithtime);
+                                dtTran.Rows[a]["ShiftEndTime"] = OutTimeDefault;
                             }
 
                         }
-                        // nMl flags a single-punch day only for the late reset above, and is
+                        // singlePunchFlag flags a single-punch day only for the late reset above, and is
                         // cleared for the next row.
-                        nMl = 0;
+                        singlePunchFlag = 0;
                         // Output of the calculated day
-                        dataTable.Rows[a]["LEAVECODE"] = dataTable.Rows[a]["LEAVECODE"];
+                        dtTran.Rows[a]["LEAVECODE"] = dtTran.Rows[a]["LEAVECODE"];
 
-                        dataTable.Rows[a]["allpunchs"] = allpunchdate;
+                        dtTran.Rows[a]["allpunchs"] = allpunchdate;
 
-                        dataTable.Rows[a]["OutWorkDuration"] = OutWorkDuration;
-                        dataTable.Rows[a]["Wo_Value"] = Wo_Value;
-                        dataTable.Rows[a]["Holiday_Value"] = HolidaysValue;
-                        dataTable.Rows[a]["AbsentValue"] = AbsentValue;
-                        dataTable.Rows[a]["PresentValue"] = PresentValue;
+                        dtTran.Rows[a]["OutWorkDuration"] = OutWorkDuration;
+                        dtTran.Rows[a]["Wo_Value"] = Wo_Value;
+                        dtTran.Rows[a]["Holiday_Value"] = HolidaysValue;
+                        dtTran.Rows[a]["AbsentValue"] = AbsentValue;
+                        dtTran.Rows[a]["PresentValue"] = PresentValue;
 
                         InTimeDefault = InTimeDefault.Replace("'", "");
                         if (InTimeDefault == "null")
                         {
-                            InTimeDefault = Dat1.ToString(Database.dateformat);
+                            InTimeDefault = attDate.ToString(Database.dateformat);
                         }
                         if (InTimeDefault.Length > 2)
                         {
-                            dataTable.Rows[a]["ShiftStartTime"] = InTimeDefault;
+                            dtTran.Rows[a]["ShiftStartTime"] = InTimeDefault;
                         }
 
                         OutTimeDefault = OutTimeDefault.Replace("'", "");
                         if (OutTimeDefault == "null")
                         {
-                            OutTimeDefault = Dat1.ToString(Database.dateformat);
+                            OutTimeDefault = attDate.ToString(Database.dateformat);
                         }
                         if (OutTimeDefault.Length > 2)
                         {
-                            dataTable.Rows[a]["ShiftEndTime"] = OutTimeDefault;
+                            dtTran.Rows[a]["ShiftEndTime"] = OutTimeDefault;
                         }
 
                         LunchOutDefault = LunchOutDefault.Replace("'", "");
                         if (LunchOutDefault == "null")
                         {
-                            LunchOutDefault = Dat1.ToString(Database.dateformatwithtime);
+                            LunchOutDefault = attDate.ToString(Database.dateformatwithtime);
                         }
                         LunchInDefault = LunchInDefault.Replace("'", "");
                         if (LunchInDefault == "null")
                         {
-                            LunchInDefault = Dat1.ToString(Database.dateformat);
+                            LunchInDefault = attDate.ToString(Database.dateformat);
                         }
                         if (LunchInDefault.Length > 2)
                         {
-                            dataTable.Rows[a]["LUNCHSTARTTIME"] = LunchInDefault;
+                            dtTran.Rows[a]["LUNCHSTARTTIME"] = LunchInDefault;
                         }
                         if (LunchOutDefault.Length > 2)
                         {
-                            dataTable.Rows[a]["LunchEndTime"] = LunchOutDefault;
+                            dtTran.Rows[a]["LunchEndTime"] = LunchOutDefault;
                         }
 
 
-                        dataTable.Rows[a]["HoursWorked"] = Hoursworked;
-                        dataTable.Rows[a]["ExcLunchHours"] = LocExcLunchworkDuration;
-                        dataTable.Rows[a]["OtDuration"] = OT;
-                        dataTable.Rows[a]["OsDuration"] = OtOutface;
-                        dataTable.Rows[a]["OtAmount"] = LocOtHours;
-                        dataTable.Rows[a]["EarlyArrival"] = EarlyComing;
-                        dataTable.Rows[a]["LateArrival"] = LateComing;
-                        dataTable.Rows[a]["LunchEarlyDeparture"] = LocLevLateGoing;
-                        dataTable.Rows[a]["LunchLateArrival"] = LocLevEarlyComing;
-                        dataTable.Rows[a]["Status"] = Out;
-                        dataTable.Rows[a]["ShiftAttended"] = shifts;
+                        dtTran.Rows[a]["HoursWorked"] = Hoursworked;
+                        dtTran.Rows[a]["ExcLunchHours"] = LocExcLunchworkDuration;
+                        dtTran.Rows[a]["OtDuration"] = OT;
+                        dtTran.Rows[a]["OsDuration"] = OtOutface;
+                        dtTran.Rows[a]["OtAmount"] = LocOtHours;
+                        dtTran.Rows[a]["EarlyArrival"] = EarlyComing;
+                        dtTran.Rows[a]["LateArrival"] = LateComing;
+                        dtTran.Rows[a]["LunchEarlyDeparture"] = LocLevLateGoing;
+                        dtTran.Rows[a]["LunchLateArrival"] = LocLevEarlyComing;
+                        dtTran.Rows[a]["Status"] = dayStatus;
+                        dtTran.Rows[a]["ShiftAttended"] = shiftAttended;
 
                         InPunchText = InPunchText.Replace("'", "");
                         try
                         {
-                            dataTable.Rows[a]["In1"] = System.DBNull.Value;
+                            dtTran.Rows[a]["In1"] = System.DBNull.Value;
                         }
                         catch (Exception Ex)
                         {
@@ -3034,12 +3034,12 @@ namespace RaltaTor
                         }
                         if (InPunchText.Length > 5)
                         {
-                            dataTable.Rows[a]["In1"] = InPunchText;
+                            dtTran.Rows[a]["In1"] = InPunchText;
 
                         }
                         try
                         {
-                            dataTable.Rows[a]["out1"] = System.DBNull.Value;
+                            dtTran.Rows[a]["out1"] = System.DBNull.Value;
                         }
                         catch (Exception Ex)
                         {
@@ -3048,13 +3048,13 @@ namespace RaltaTor
                         OutShift1 = OutShift1.Replace("'", "");
                         if (OutShift1.Length > 5)
                         {
-                            dataTable.Rows[a]["out1"] = OutShift1;
+                            dtTran.Rows[a]["out1"] = OutShift1;
                         }
 
 
                         try
                         {
-                            dataTable.Rows[a]["Out2"] = System.DBNull.Value;
+                            dtTran.Rows[a]["Out2"] = System.DBNull.Value;
                         }
                         catch (Exception Ex)
                         {
@@ -3064,11 +3064,11 @@ namespace RaltaTor
                         OutPunchText = OutPunchText.Replace("'", "");
                         if (OutPunchText.Length > 5)
                         {
-                            dataTable.Rows[a]["Out2"] = OutPunchText;
+                            dtTran.Rows[a]["Out2"] = OutPunchText;
                         }
 
-                        dataTable.Rows[a]["In1Mannual"] = IN1PMannual;
-                        dataTable.Rows[a]["In2Mannual"] = IN2PMannual;
+                        dtTran.Rows[a]["In1Mannual"] = IN1PMannual;
+                        dtTran.Rows[a]["In2Mannual"] = IN2PMannual;
                         // Any stored in punch counts this day toward the week-off minimum.
                         if (InPunchText.Length > 6)
                         {
@@ -3080,10 +3080,10 @@ namespace RaltaTor
                         {
                             // flagdefault is the scheduled lunch window in minutes and is stored
                             // in mGatePass.
-                            assignment1 = DateTime.Parse(LunchOutDefault);
-                            TimeSpan t16 = assignment1.Subtract(DateTime.Parse(LunchInDefault));
+                            parsedTime = DateTime.Parse(LunchOutDefault);
+                            TimeSpan t16 = parsedTime.Subtract(DateTime.Parse(LunchInDefault));
                             flagdefault = t16.TotalMinutes;
-                            dataTable.Rows[a]["mGatePass"] = flagdefault.ToString();
+                            dtTran.Rows[a]["mGatePass"] = flagdefault.ToString();
                         }
                         catch (Exception Ex)
                         {
@@ -3092,8 +3092,8 @@ namespace RaltaTor
 
                         try
                         {
-                            assignment1 = DateTime.Parse(OutTimeDefault);
-                            TimeSpan t16 = assignment1.Subtract(DateTime.Parse(InTimeDefault));
+                            parsedTime = DateTime.Parse(OutTimeDefault);
+                            TimeSpan t16 = parsedTime.Subtract(DateTime.Parse(InTimeDefault));
                             flagdefault1 = t16.TotalMinutes;
                             // VOUCHER_NO gets the scheduled shift minutes less lunch: 09:00 to
                             // 18:00 with 60 of lunch gives 480. A negative result becomes 0.
@@ -3102,7 +3102,7 @@ namespace RaltaTor
                             {
                                 flagdefault1 = 0;
                             }
-                            dataTable.Rows[a]["VOUCHER_NO"] = flagdefault1.ToString();
+                            dtTran.Rows[a]["VOUCHER_NO"] = flagdefault1.ToString();
                         }
                         catch (Exception Ex)
                         {
@@ -3128,8 +3128,8 @@ namespace RaltaTor
                             {
                                 h3 = OutTimeDefault;
                             }
-                            assignment1 = DateTime.Parse(h3);
-                            TimeSpan t16 = assignment1.Subtract(DateTime.Parse(h2));
+                            parsedTime = DateTime.Parse(h3);
+                            TimeSpan t16 = parsedTime.Subtract(DateTime.Parse(h2));
                             Double Execlunchtime = t16.TotalMinutes;
                             if (Execlunchtime > half_Hours_work)
                             {
@@ -3142,10 +3142,10 @@ namespace RaltaTor
                             {
                                 Execlunchtime = 0;
                             }
-                            dataTable.Rows[a]["OTHalfProcess"] = Execlunchtime.ToString();
+                            dtTran.Rows[a]["OTHalfProcess"] = Execlunchtime.ToString();
 
-                            assignment1 = DateTime.Parse(OutPunchText);
-                            TimeSpan t18 = assignment1.Subtract(DateTime.Parse(InPunchText));
+                            parsedTime = DateTime.Parse(OutPunchText);
+                            TimeSpan t18 = parsedTime.Subtract(DateTime.Parse(InPunchText));
                             Double Execlunchtimessvv = t18.TotalMinutes;
 
                             double dd45 = 0;
@@ -3180,22 +3180,22 @@ namespace RaltaTor
                             {
                                 LocLunchWorkDurationloss = 0;
                             }
-                            dataTable.Rows[a]["TotalLossHrs"] = LocLunchWorkDurationloss;
+                            dtTran.Rows[a]["TotalLossHrs"] = LocLunchWorkDurationloss;
 
-                            dataTable.Rows[a]["MOtDuration"] = OT;
-                            dataTable.Rows[a]["ReasonCode"] = Execlunchtimessvv.ToString();
+                            dtTran.Rows[a]["MOtDuration"] = OT;
+                            dtTran.Rows[a]["ReasonCode"] = Execlunchtimessvv.ToString();
                             try
                             {
                                 // A half day of roster leave with punches halves the flag minutes
                                 // and clears the loss.
-                                if (double.Parse(dataTable.Rows[a]["LEAVEAMOUNT"].ToString()) == 0.5)
+                                if (double.Parse(dtTran.Rows[a]["LEAVEAMOUNT"].ToString()) == 0.5)
                                 {
-                                    dataTable.Rows[a]["flag"] = flagdefault1 / 2;
-                                    dataTable.Rows[a]["TotalLossHrs"] = 0;
+                                    dtTran.Rows[a]["flag"] = flagdefault1 / 2;
+                                    dtTran.Rows[a]["TotalLossHrs"] = 0;
                                     LeaveValue = 0.5;
                                     LeaveValue = 0.5;
                                     EarlyGoing = 0;
-                                    Remark = Out + " With " + LeaveValue + " Leave";
+                                    Remark = dayStatus + " With " + LeaveValue + " Leave";
                                 }
                             }
                             catch (Exception Ex)
@@ -3205,7 +3205,7 @@ namespace RaltaTor
                         }
                         else
                         {
-                            dataTable.Rows[a]["OTHalfProcess"] = 0;
+                            dtTran.Rows[a]["OTHalfProcess"] = 0;
                         }
                         Double lw2 = 0;
                         // A leave day without punches stores the net shift minutes in flag, halved
@@ -3213,31 +3213,31 @@ namespace RaltaTor
                         if (LeaveValue == 1 && InPunchText == "null")
                         {
                             lw2 = flagdefault1;
-                            dataTable.Rows[a]["flag"] = flagdefault1;
-                            dataTable.Rows[a]["TotalLossHrs"] = 0;
+                            dtTran.Rows[a]["flag"] = flagdefault1;
+                            dtTran.Rows[a]["TotalLossHrs"] = 0;
                         }
                         if (LeaveValue == 0.5 && InPunchText == "null")
                         {
                             lw2 = flagdefault1;
-                            dataTable.Rows[a]["flag"] = flagdefault1 / 2;
-                            dataTable.Rows[a]["TotalLossHrs"] = flagdefault1 / 2;
+                            dtTran.Rows[a]["flag"] = flagdefault1 / 2;
+                            dtTran.Rows[a]["TotalLossHrs"] = flagdefault1 / 2;
                         }
 
 
-                        dataTable.Rows[a]["Remark"] = Remark;
-                        dataTable.Rows[a]["EarlyDeparture"] = EarlyGoing;
-                        dataTable.Rows[a]["LeaveValue"] = LeaveValue;
-                        dataTable.Rows[a]["leaveamount"] = LeaveValue;
-                        dataTable.Rows[a]["Out2Mannual"] = IN2OutMannual;
-                        dataTable.Rows[a]["Out1Mannual"] = IN1OutMannual;
-                        dataTable.Rows[a]["in_temp"] = in_temp;
-                        dataTable.Rows[a]["out_temp"] = out_temp;
+                        dtTran.Rows[a]["Remark"] = Remark;
+                        dtTran.Rows[a]["EarlyDeparture"] = EarlyGoing;
+                        dtTran.Rows[a]["LeaveValue"] = LeaveValue;
+                        dtTran.Rows[a]["leaveamount"] = LeaveValue;
+                        dtTran.Rows[a]["Out2Mannual"] = IN2OutMannual;
+                        dtTran.Rows[a]["Out1Mannual"] = IN1OutMannual;
+                        dtTran.Rows[a]["in_temp"] = in_temp;
+                        dtTran.Rows[a]["out_temp"] = out_temp;
                         flagdefault = 0;
                         Remark = "";
                         LocLunchWorkDurationloss = 0;
                         in_temp = "";
                         out_temp = "";
-                        dtShift = dtShift1;
+                        dtShift = originalShifts;
                         InTimeDefault = "";
                         OutTimeDefault = "";
                         LunchInDefault = "";
@@ -3275,12 +3275,12 @@ namespace RaltaTor
                             // Deduction slabs apply to days with late minutes, or to off days when
                             // the policy's late check is active. Otherwise late11 takes
                             // PresentValue and matches only when that equals 1.
-                            if (LateComing > 0 && shifts != "OFF")
+                            if (LateComing > 0 && shiftAttended != "OFF")
                             {
                                 chkActiveLate = 1;
                                 late11 = 1;
                             }
-                            else if (otTimePolchkativelate == 1 && shifts == "OFF")
+                            else if (otTimePolchkativelate == 1 && shiftAttended == "OFF")
                             {
                                 chkActiveLate = 1;
                                 late11 = 1;
@@ -3291,12 +3291,12 @@ namespace RaltaTor
                                 late11 = PresentValue;
                             }
                             int chkActiveEarly = 0;
-                            if (EarlyGoing > 0 && shifts != "OFF")
+                            if (EarlyGoing > 0 && shiftAttended != "OFF")
                             {
                                 chkActiveEarly = 1;
                                 early = 1;
                             }
-                            else if (otTimePolchkActiveEralygoing == 1 && shifts == "OFF")
+                            else if (otTimePolchkActiveEralygoing == 1 && shiftAttended == "OFF")
                             {
                                 chkActiveEarly = 1;
                                 early = 1;
@@ -3328,7 +3328,7 @@ namespace RaltaTor
                                     // passed decides. Holidays are never deducted.
                                     if (LateComing > ListCompanyLateHourWOSpinTime && late11 == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded1"].ToString().Trim()));
@@ -3337,46 +3337,46 @@ namespace RaltaTor
                                             // ".75", so 0.75 present and 0.25 absent.
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/LT";
+                                            dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
 
                                     if (LateComing > ListCompanyLateGraceHourWOSpinTime0 && late11 == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded2"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/LT";
+                                            dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
 
                                     if (LateComing > ListCompanyLateHourWSpinTime && late11 == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded3"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/LT";
+                                            dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
 
                                     if (LateComing > ListCompanyLateGraceHourWSpinTime0 && late11 == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shifts != "OFF" && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded4"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/LT";
+                                            dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
@@ -3404,52 +3404,52 @@ namespace RaltaTor
                                     ListCompanyLateGraceHourWSpinTime0 = act4.Hours * 60 + act4.Minutes;
                                     if (EarlyGoing > ListCompanyLateHourWOSpinTime && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded1"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/EG";
+                                            dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
 
                                     if (EarlyGoing > ListCompanyLateGraceHourWOSpinTime0 && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded2"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/EG";
+                                            dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
 
                                     if (EarlyGoing > ListCompanyLateHourWSpinTime && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded3"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/EG";
+                                            dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
 
                                     if (EarlyGoing > ListCompanyLateGraceHourWSpinTime0 && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !pass)
+                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !isHoliday)
                                         {
                                             int HALfDay1 = 100;
                                             HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded4"].ToString().Trim()));
                                             PresentValue = Double.Parse("." + HALfDay1.ToString());
                                             AbsentValue = 1 - PresentValue;
-                                            Out = "P/EG";
+                                            dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
@@ -3459,10 +3459,10 @@ namespace RaltaTor
 
                                 }
                             }
-                            dataTable.Rows[a]["Status"] = Out;
-                            dataTable.Rows[a]["AbsentValue"] = AbsentValue;
-                            dataTable.Rows[a]["PresentValue"] = PresentValue;
-                            dataTable.Rows[a]["Remark"] = Remark;
+                            dtTran.Rows[a]["Status"] = dayStatus;
+                            dtTran.Rows[a]["AbsentValue"] = AbsentValue;
+                            dtTran.Rows[a]["PresentValue"] = PresentValue;
+                            dtTran.Rows[a]["Remark"] = Remark;
                         }
                         catch (Exception Ex)
                         {
@@ -3477,13 +3477,13 @@ namespace RaltaTor
                         }
                         half_Hours_work = 0;
                     }
-                    if (dataTable.Rows.Count > 0)
+                    if (dtTran.Rows.Count > 0)
                     {
                         // All recalculated rows are written back with one update built from the
                         // select. The punch and break updates above were already saved row by row.
-                        OleDbCommandBuilder builder = new OleDbCommandBuilder(myCommand);
-                        myCommand.UpdateCommand = builder.GetUpdateCommand();
-                        myCommand.Update(dataSet.Tables["Tran"]);
+                        OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
+                        adapter.UpdateCommand = builder.GetUpdateCommand();
+                        adapter.Update(dataSet.Tables["Tran"]);
                     }
                 }
                 finally
