@@ -1402,104 +1402,104 @@ namespace RaltaTor
                         }
 
                         #region New Function 
-                        DataTable dtData = null;
-                        DataTable dttemp = null;
-                        String v6 = "";
-                        DataTable dtData1 = null;
+                        DataTable dtIn = null;
+                        DataTable dtTemps = null;
+                        String outAfterIn = "";
+                        DataTable dtOut = null;
                         if (dtEmpShift.Rows[0]["IsAutoShift"].ToString().Trim() == "True")
                         {
-                            String cStrSP = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + prevOut2 + "";
+                            String punchWindow = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + prevOut2 + "";
                             // The earliest punch in the shift window on an In or In/Out machine
                             // becomes the in time. prevOut2 adds the previous-day cutoff.
-                            dtData = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,max(remark) as remark    from Tran_MachineRawPunch where cardno =?   " + cStrSP + "  and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where   in_Out1 in('In','In/Out') )", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                            if (dtData.Rows[0]["intime"] != DBNull.Value)
+                            dtIn = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,max(remark) as remark    from Tran_MachineRawPunch where cardno =?   " + punchWindow + "  and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where   in_Out1 in('In','In/Out') )", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
-                                v6 = "and  punchdatetime>  '" + DateTime.Parse(dtData.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm:59") + "'";
+                                outAfterIn = "and  punchdatetime>  '" + DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm:59") + "'";
                             }
-                            v6 = "";
+                            outAfterIn = "";
                             // The latest punch in the window on an Out or In/Out machine becomes
                             // the out time.
-                            dtData1 = GetDataTable("select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno =?  " + cStrSP + "  " + v6 + "    and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            dtOut = GetDataTable("select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno =?  " + punchWindow + "  " + outAfterIn + "    and MachineNo in(select  Distinct  MachineNo  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                             // Temperature readings in the window, ordered by time. The first is
                             // the in temperature and the last is the out temperature.
-                            dttemp = GetDataTable("select  temp from Tran_MachineRawPunch where cardno =?  " + cStrSP + "       and len(temp)>0 order by punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            dtTemps = GetDataTable("select  temp from Tran_MachineRawPunch where cardno =?  " + punchWindow + "       and len(temp)>0 order by punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                         }
                         else
                         {
-                            String cStrSP = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + prevOut2 + "";
-                            dtData = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,max(remark) as remark  from Tran_MachineRawPunch where cardno =?   " + cStrSP + "   and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where in_Out1 in('In','In/Out'))", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                            if (dtData.Rows[0]["intime"] != DBNull.Value)
+                            String punchWindow = "and  punchdatetime  Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + "," + InShiftDateMin.Minute + "," + InShiftDateMin.Second + ")  and  DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") + TimeSerial(" + OutShiftDateMax.Hour + "," + OutShiftDateMax.Minute + "," + OutShiftDateMax.Second + ") " + prevOut2 + "";
+                            dtIn = GetDataTable("select min(punchdatetime) as intime, max(punchdatetime) as outtime,max(IsManual) as IsManual,max(remark) as remark  from Tran_MachineRawPunch where cardno =?   " + punchWindow + "   and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where in_Out1 in('In','In/Out'))", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
-                                v6 = "and  punchdatetime>  '" + DateTime.Parse(dtData.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm:59") + "'";
+                                outAfterIn = "and  punchdatetime>  '" + DateTime.Parse(dtIn.Rows[0]["intime"].ToString()).ToString("yyyy-MM-dd HH:mm:59") + "'";
                             }
-                            v6 = "";
-                            dtData1 = GetDataTable("select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno =?  " + cStrSP + "   " + v6 + "    and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                            dttemp = GetDataTable("select  temp from Tran_MachineRawPunch where cardno =? " + cStrSP + "  and len(temp)>0 order by punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            outAfterIn = "";
+                            dtOut = GetDataTable("select  min(punchdatetime) as intime, max(punchdatetime) as outtime  from Tran_MachineRawPunch where cardno =?  " + punchWindow + "   " + outAfterIn + "    and MachineNo in(select  Distinct  cstr(MachineNo)  from  mst_machineType1 where in_Out1 in('Out','In/Out')) ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            dtTemps = GetDataTable("select  temp from Tran_MachineRawPunch where cardno =? " + punchWindow + "  and len(temp)>0 order by punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                         }
 
                         allpunchdate = "";
-                        if (dttemp.Rows.Count > 0)
+                        if (dtTemps.Rows.Count > 0)
                         {
                             try
                             {
-                                if (dttemp.Rows.Count == 1)
+                                if (dtTemps.Rows.Count == 1)
                                 {
-                                    in_temp = dttemp.Rows[0]["temp"].ToString();
+                                    in_temp = dtTemps.Rows[0]["temp"].ToString();
                                     out_temp = "";
                                     if (in_temp.Length >= 2)
                                     {
                                         string t2fdg = in_temp.Trim().Substring(0, 2);
                                         // The first four characters are read as the Celsius value,
                                         // for example "36.5".
-                                        string asfdg = in_temp.Trim().Substring(0, 4);
-                                        double passas = double.Parse(asfdg);
+                                        string reading = in_temp.Trim().Substring(0, 4);
+                                        double celsius = double.Parse(reading);
                                         if (Zaltezo._7.Program.calcius == 1)
                                         {
-                                            in_temp = passas.ToString() + " C";
+                                            in_temp = celsius.ToString() + " C";
                                         }
                                         else
                                         {
                                             // Celsius to Fahrenheit: 36.5 * 9 / 5 + 32 = 97.7.
-                                            string kk = ((passas * 9 / 5) + 32).ToString();
-                                            in_temp = kk + " F";
+                                            string fahrenheit = ((celsius * 9 / 5) + 32).ToString();
+                                            in_temp = fahrenheit + " F";
                                         }
                                     }
 
 
                                 }
-                                if (dttemp.Rows.Count > 1)
+                                if (dtTemps.Rows.Count > 1)
                                 {
-                                    in_temp = dttemp.Rows[0]["temp"].ToString();
+                                    in_temp = dtTemps.Rows[0]["temp"].ToString();
                                     if (in_temp.Length > 2)
                                     {
                                         string t2fdg = in_temp.Trim().Substring(0, 2);
-                                        string asfdg = in_temp.Trim().Substring(0, 4);
-                                        double passas = double.Parse(asfdg);
+                                        string reading = in_temp.Trim().Substring(0, 4);
+                                        double celsius = double.Parse(reading);
                                         if (Zaltezo._7.Program.calcius == 1)
                                         {
-                                            in_temp = passas.ToString() + " C";
+                                            in_temp = celsius.ToString() + " C";
                                         }
                                         else
                                         {
-                                            string kk = ((passas * 9 / 5) + 32).ToString();
-                                            in_temp = kk + " F";
+                                            string fahrenheit = ((celsius * 9 / 5) + 32).ToString();
+                                            in_temp = fahrenheit + " F";
                                         }
                                     }
 
-                                    out_temp = dttemp.Rows[dttemp.Rows.Count - 1]["temp"].ToString();
+                                    out_temp = dtTemps.Rows[dtTemps.Rows.Count - 1]["temp"].ToString();
                                     if (out_temp.Length > 2)
                                     {
                                         string t2fdg = out_temp.Trim().Substring(0, 2);
-                                        string asfdg = out_temp.Trim().Substring(0, 4);
-                                        double passas = double.Parse(asfdg);
+                                        string reading = out_temp.Trim().Substring(0, 4);
+                                        double celsius = double.Parse(reading);
                                         if (Zaltezo._7.Program.calcius == 1)
                                         {
-                                            out_temp = passas.ToString() + " C";
+                                            out_temp = celsius.ToString() + " C";
                                         }
                                         else
                                         {
-                                            string kk = ((passas * 9 / 5) + 32).ToString();
-                                            out_temp = kk + " F";
+                                            string fahrenheit = ((celsius * 9 / 5) + 32).ToString();
+                                            out_temp = fahrenheit + " F";
                                         }
                                     }
 
@@ -1517,54 +1517,54 @@ namespace RaltaTor
 
                         try
                         {
-                            if (dtData.Rows[0]["intime"] != DBNull.Value)
+                            if (dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
                                 try
                                 {
-                                    String nsa = "NULL";
+                                    String nullText = "NULL";
                                     // All sixteen punch columns are cleared first, so punches from
                                     // an earlier run of this day cannot remain.
-                                    String poll = "Update Tran_Attendance Set Punch1=" + nsa + ",Punch2=" + nsa + " ,Punch3=" + nsa + " ,Punch4=" + nsa + ",Punch5=" + nsa + " ,Punch6=" + nsa + ",Punch7=" + nsa + ",Punch8=" + nsa + "  ,Punch9=" + nsa + ",Punch10=" + nsa + " ,Punch11=" + nsa + " ,Punch12=" + nsa + " ,Punch13=" + nsa + ",Punch14=" + nsa + " ,Punch15=" + nsa + " ,Punch16=" + nsa + "        where RowId=" + dtTran.Rows[a]["RowId"] + "";
-                                    if (poll == null) poll = "";
-                                    Zaltezo._7.AccessDataBase.InsertData(poll);
+                                    String punchUpdate = "Update Tran_Attendance Set Punch1=" + nullText + ",Punch2=" + nullText + " ,Punch3=" + nullText + " ,Punch4=" + nullText + ",Punch5=" + nullText + " ,Punch6=" + nullText + ",Punch7=" + nullText + ",Punch8=" + nullText + "  ,Punch9=" + nullText + ",Punch10=" + nullText + " ,Punch11=" + nullText + " ,Punch12=" + nullText + " ,Punch13=" + nullText + ",Punch14=" + nullText + " ,Punch15=" + nullText + " ,Punch16=" + nullText + "        where RowId=" + dtTran.Rows[a]["RowId"] + "";
+                                    if (punchUpdate == null) punchUpdate = "";
+                                    Zaltezo._7.AccessDataBase.InsertData(punchUpdate);
                                 }
                                 catch (Exception Ex)
                                 {
 
                                 }
-                                String cStrSP = "   punchdatetime Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + ", " + InShiftDateMin.Minute + ", 0)  and DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") +TimeSerial(" + OutShiftDateMax.Hour + ", " + OutShiftDateMax.Minute + ", 0)";
+                                String punchWindow = "   punchdatetime Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + ", " + InShiftDateMin.Minute + ", 0)  and DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") +TimeSerial(" + OutShiftDateMax.Hour + ", " + OutShiftDateMax.Minute + ", 0)";
                                 // Distinct punch times in the shift window after the previous-day
                                 // cutoff, in 'hh:mm' form. These feed allpunchs and the Punch1 to
                                 // Punch16 columns.
-                                DataTable dt12 = GetDataTable("select  Distinct  Format(punchdatetime,'hh:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno =? and  " + cStrSP + "  " + PrevOutFilter + " order by  Format(punchdatetime,'hh:mm')  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                                if (dt12.Rows.Count > 0)
+                                DataTable dtPunches = GetDataTable("select  Distinct  Format(punchdatetime,'hh:mm') as  punchdatetime1   from Tran_MachineRawPunch where cardno =? and  " + punchWindow + "  " + PrevOutFilter + " order by  Format(punchdatetime,'hh:mm')  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                                if (dtPunches.Rows.Count > 0)
                                 {
                                     Zaltezo._7.AccessDataBase.InsertData("update Tran_Attendance set  ");
 
-                                    string lls = "Update Tran_Attendance Set ";
-                                    for (int ss2 = 0; ss2 <= dt12.Rows.Count - 1; ss2++)
+                                    string punchColumnsUpdate = "Update Tran_Attendance Set ";
+                                    for (int ss2 = 0; ss2 <= dtPunches.Rows.Count - 1; ss2++)
                                     {
-                                        allpunchdate = allpunchdate + dt12.Rows[ss2]["punchdatetime1"].ToString() + " ";
+                                        allpunchdate = allpunchdate + dtPunches.Rows[ss2]["punchdatetime1"].ToString() + " ";
 
                                         // Only sixteen punch columns exist. With more than sixteen
                                         // punches, the first fifteen are kept and Punch16 gets the
                                         // last punch of the day.
-                                        if (dt12.Rows.Count > 16)
+                                        if (dtPunches.Rows.Count > 16)
                                         {
                                             if (ss2 < 15)
                                             {
-                                                lls = lls + " punch" + (ss2 + 1) + "='" + dt12.Rows[ss2]["punchdatetime1"].ToString() + "',";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (ss2 + 1) + "='" + dtPunches.Rows[ss2]["punchdatetime1"].ToString() + "',";
                                             }
                                             else if (ss2 == 15)
                                             {
-                                                lls = lls + " punch" + (ss2 + 1) + "='" + dt12.Rows[dt12.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (ss2 + 1) + "='" + dtPunches.Rows[dtPunches.Rows.Count - 1]["punchdatetime1"].ToString() + "',";
                                             }
                                         }
                                         else
                                         {
                                             if (ss2 < 16)
                                             {
-                                                lls = lls + " punch" + (ss2 + 1) + "='" + dt12.Rows[ss2]["punchdatetime1"].ToString() + "',";
+                                                punchColumnsUpdate = punchColumnsUpdate + " punch" + (ss2 + 1) + "='" + dtPunches.Rows[ss2]["punchdatetime1"].ToString() + "',";
                                             }
                                         }
 
@@ -1573,10 +1573,10 @@ namespace RaltaTor
 
                                     // Drops the trailing comma left by the loop before the where
                                     // clause is added.
-                                    String poll = lls.Remove(lls.Length - 1, 1) + "  where RowId=" + dtTran.Rows[a]["RowId"] + "";
-                                    if (poll == null) poll = "";
-                                    lls = poll;
-                                    Zaltezo._7.AccessDataBase.InsertData(lls);
+                                    String punchUpdate = punchColumnsUpdate.Remove(punchColumnsUpdate.Length - 1, 1) + "  where RowId=" + dtTran.Rows[a]["RowId"] + "";
+                                    if (punchUpdate == null) punchUpdate = "";
+                                    punchColumnsUpdate = punchUpdate;
+                                    Zaltezo._7.AccessDataBase.InsertData(punchColumnsUpdate);
                                 }
                             }
                         }
@@ -1586,20 +1586,20 @@ namespace RaltaTor
                         }
                         #endregion
 
-                        if (dtData.Rows[0]["intime"] != DBNull.Value)
+                        if (dtIn.Rows[0]["intime"] != DBNull.Value)
                         {
-                            parsedTime = DateTime.Parse(dtData.Rows[0]["intime"].ToString());
+                            parsedTime = DateTime.Parse(dtIn.Rows[0]["intime"].ToString());
                             InShift1 = parsedTime.ToString("yyyy-MM-dd HH:mm:ss");
 
                             // Without an out-machine punch, the out time is set to the in time, so
                             // the equality check below marks a mis punch.
-                            if (dtData1.Rows[0]["outtime"].ToString().Trim() == "")
+                            if (dtOut.Rows[0]["outtime"].ToString().Trim() == "")
                             {
-                                dtData1.Rows[0]["outtime"] = dtData.Rows[0]["intime"].ToString();
+                                dtOut.Rows[0]["outtime"] = dtIn.Rows[0]["intime"].ToString();
                             }
-                            if (DateTime.Parse(dtData.Rows[0]["intime"].ToString()) != DateTime.Parse(dtData1.Rows[0]["outtime"].ToString()))
+                            if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) != DateTime.Parse(dtOut.Rows[0]["outtime"].ToString()))
                             {
-                                parsedTime = DateTime.Parse(dtData1.Rows[0]["outtime"].ToString());
+                                parsedTime = DateTime.Parse(dtOut.Rows[0]["outtime"].ToString());
                                 OutShift1 = parsedTime.ToString("yyyy-MM-dd HH:mm:ss");
                                 TimeSpan InShiftTime = TimeSpan.Parse(InShift1.Substring(11, 5));
                                 TimeSpan OutShiftTime = TimeSpan.Parse(OutShift1.Substring(11, 5));
@@ -1611,22 +1611,22 @@ namespace RaltaTor
                                 }
                                 else
                                 {
-                                    TimeSpan duplidaatepinch;
-                                    Int32 InShift3, duplidaatepinch1, duplidaatepinch2;
+                                    TimeSpan duplicateGap;
+                                    Int32 inMinutes, gapMinutes, outMinutes;
                                     // DuplidatePunchMin may be stored with ';' or '.' as the
                                     // separator. Both are turned into ':' so TimeSpan can parse
                                     // the value.
                                     String DuplidatePunchMinstr = dtEmpShift.Rows[0]["DuplidatePunchMin"].ToString().Replace(";", ":").Replace(".", ":");
 
-                                    duplidaatepinch = TimeSpan.Parse(DuplidatePunchMinstr);
-                                    duplidaatepinch1 = duplidaatepinch.Hours * 60 + duplidaatepinch.Minutes;
-                                    InShift3 = InShiftTime.Hours * 60 + InShiftTime.Minutes;
-                                    duplidaatepinch2 = OutShiftTime.Hours * 60 + OutShiftTime.Minutes;
+                                    duplicateGap = TimeSpan.Parse(DuplidatePunchMinstr);
+                                    gapMinutes = duplicateGap.Hours * 60 + duplicateGap.Minutes;
+                                    inMinutes = InShiftTime.Hours * 60 + InShiftTime.Minutes;
+                                    outMinutes = OutShiftTime.Hours * 60 + OutShiftTime.Minutes;
                                     // An out within the duplicate window of the in is treated as
                                     // the same punch. With an in at 09:00, an out at 09:03 and a
                                     // window of 00:05, the out is dropped and the day becomes a
                                     // mis punch.
-                                    if (duplidaatepinch2 - InShift3 <= duplidaatepinch1)
+                                    if (outMinutes - inMinutes <= gapMinutes)
                                     {
                                         OutShift1 = "null";
                                         Remark = "Mis Punch";
@@ -1644,9 +1644,9 @@ namespace RaltaTor
                         try
                         {
 
-                            if (earlyIgnore == "1" && dtData.Rows[0]["intime"] != DBNull.Value)
+                            if (earlyIgnore == "1" && dtIn.Rows[0]["intime"] != DBNull.Value)
                             {
-                                if (DateTime.Parse(dtData.Rows[0]["intime"].ToString()) < DateTime.Parse(InShift))
+                                if (DateTime.Parse(dtIn.Rows[0]["intime"].ToString()) < DateTime.Parse(InShift))
                                 {
                                     // When early punches are ignored, an in before the shift start
                                     // is moved to the start time, so early minutes are not
@@ -1697,20 +1697,20 @@ namespace RaltaTor
                         }
                         #endregion
 
-                        int fsa;
-                        int fse;
-                        int fsdel;
+                        int breakBeginMinutes;
+                        int breakEndMinutes;
+                        int breakMinutes;
                         int LunchMinutes;
-                        TimeSpan StrStart;
-                        TimeSpan StrEnd;
-                        String WHC = "";
-                        String WHCMt = "";
+                        TimeSpan breakBegin;
+                        TimeSpan breakEnd;
+                        String workHrCalc = "";
+                        String duplicatePunchMin = "";
 
                         query1 = "";
 
-                        fsa = 0;
-                        fse = 0;
-                        fsdel = 0;
+                        breakBeginMinutes = 0;
+                        breakEndMinutes = 0;
+                        breakMinutes = 0;
                         LunchMinutes = 0;
                         // Auto-shift employees take their calculation method, duplicate window and
                         // lunch flag from the chosen shift. Other employees use their office-time
@@ -1719,7 +1719,7 @@ namespace RaltaTor
                         {
                             if (dtShiftCalc.Rows.Count > 0)
                             {
-                                WHC = dtShiftCalc.Rows[0]["WorkHrCalc"].ToString();
+                                workHrCalc = dtShiftCalc.Rows[0]["WorkHrCalc"].ToString();
                                 try
                                 {
                                     dtEmpShift.Rows[0]["lunchdeduct"] = dtShiftCalc.Rows[0]["lunchdeduct"].ToString();
@@ -1728,7 +1728,7 @@ namespace RaltaTor
                                 {
 
                                 }
-                                WHCMt = dtShiftCalc.Rows[0]["DuplidatePunchMin"].ToString();
+                                duplicatePunchMin = dtShiftCalc.Rows[0]["DuplidatePunchMin"].ToString();
                                 MINPUNCH = dtShiftCalc.Rows[0]["DuplidatePunchMin"].ToString();
                             }
                         }
@@ -1743,33 +1743,33 @@ namespace RaltaTor
 
                             }
 
-                            WHC = dtEmpShift.Rows[0]["WorkHrCalc"].ToString();
-                            WHCMt = dtEmpShift.Rows[0]["DuplidatePunchMin"].ToString();
+                            workHrCalc = dtEmpShift.Rows[0]["WorkHrCalc"].ToString();
+                            duplicatePunchMin = dtEmpShift.Rows[0]["DuplidatePunchMin"].ToString();
                             MINPUNCH = dtEmpShift.Rows[0]["DuplidatePunchMin"].ToString();
                         }
 
                         try
                         {
                             // With lunch deduction enabled and method 3, the scheduled break is
-                            // written as the break punches. fsdel, the break length in minutes
+                            // written as the break punches. breakMinutes, the break length in minutes
                             // (13:00 to 14:00 gives 60), is stored in mGatePass.
-                            if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && WHC == "3")
+                            if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "1" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
                                 parsedTime = DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":"));
-                                StrStart = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                breakBegin = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                 parsedTime = DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":"));
-                                StrEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                fsa = StrStart.Hours * 60 + StrStart.Minutes;
-                                fse = StrEnd.Hours * 60 + StrEnd.Minutes;
-                                fsdel = fse - fsa;
+                                breakEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                breakBeginMinutes = breakBegin.Hours * 60 + breakBegin.Minutes;
+                                breakEndMinutes = breakEnd.Hours * 60 + breakEnd.Minutes;
+                                breakMinutes = breakEndMinutes - breakBeginMinutes;
                                 try
                                 {
-                                    String pp = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                    if (pp == null) pp = "";
-                                    Zaltezo._7.AccessDataBase.InsertData(pp);
-                                    pp = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                    if (pp == null) pp = "";
-                                    Zaltezo._7.AccessDataBase.InsertData(pp);
+                                    String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    if (updateSql == null) updateSql = "";
+                                    Zaltezo._7.AccessDataBase.InsertData(updateSql);
+                                    updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    if (updateSql == null) updateSql = "";
+                                    Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                 }
                                 catch
                                 {
@@ -1784,23 +1784,23 @@ namespace RaltaTor
 
                         try
                         {
-                            if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && WHC == "3")
+                            if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "0" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && workHrCalc == "3")
                             {
                                 parsedTime = DateTime.Parse(shiftRows[0]["Break1Begun"].ToString().Replace(".", ":"));
-                                StrStart = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                breakBegin = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                 parsedTime = DateTime.Parse(shiftRows[0]["Break1End"].ToString().Replace(".", ":"));
-                                StrEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                fsa = StrStart.Hours * 60 + StrStart.Minutes;
-                                fse = StrEnd.Hours * 60 + StrEnd.Minutes;
-                                fsdel = fse - fsa;
+                                breakEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                breakBeginMinutes = breakBegin.Hours * 60 + breakBegin.Minutes;
+                                breakEndMinutes = breakEnd.Hours * 60 + breakEnd.Minutes;
+                                breakMinutes = breakEndMinutes - breakBeginMinutes;
                                 try
                                 {
-                                    String pp = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                    if (pp == null) pp = "";
-                                    Zaltezo._7.AccessDataBase.InsertData(pp);
-                                    pp = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                    if (pp == null) pp = "";
-                                    Zaltezo._7.AccessDataBase.InsertData(pp);
+                                    String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    if (updateSql == null) updateSql = "";
+                                    Zaltezo._7.AccessDataBase.InsertData(updateSql);
+                                    updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    if (updateSql == null) updateSql = "";
+                                    Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                 }
                                 catch
                                 {
@@ -1815,15 +1815,15 @@ namespace RaltaTor
 
                         // Method 1 sums every in/out pair in the window, so time outside between
                         // pairs is not counted.
-                        if (WHC == "1")
+                        if (workHrCalc == "1")
                         {
                             #region HW1 complete 24 hour in out consider to first in 
 
-                            long LWD2 = 0;
+                            long pairedMinutes = 0;
 
-                            String st = "   punchdatetime Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + ", " + InShiftDateMin.Minute + ", 0)  and DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") +TimeSerial(" + OutShiftDateMax.Hour + ", " + OutShiftDateMax.Minute + ", 0)";
+                            String punchWindow = "   punchdatetime Between  DateSerial(" + InShiftDateMin.Year + ", " + InShiftDateMin.Month + ", " + InShiftDateMin.Day + ") + TimeSerial(" + InShiftDateMin.Hour + ", " + InShiftDateMin.Minute + ", 0)  and DateSerial(" + OutShiftDateMax.Year + ", " + OutShiftDateMax.Month + ", " + OutShiftDateMax.Day + ") +TimeSerial(" + OutShiftDateMax.Hour + ", " + OutShiftDateMax.Minute + ", 0)";
 
-                            DataTable dt = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno =? and  " + st + "  " + PrevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            DataTable dt = GetDataTable("select  Distinct   format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime   from Tran_MachineRawPunch where cardno =? and  " + punchWindow + "  " + PrevOutFilter + "  order by  format(punchdatetime,'" + dateTimeFormat + "') ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
                             if (dt.Rows.Count > 0)
                             {
                                 try
@@ -1834,35 +1834,35 @@ namespace RaltaTor
                                         {
                                             try
                                             {
-                                                int close, close1, close2;
+                                                int gapMinutes, firstMinutes, nextMinutes;
 
-                                                String valuedays = "";
-                                                TimeSpan t16, t17, t18;
+                                                String duplicateText = "";
+                                                TimeSpan firstTime, nextTime, duplicateGap;
 
                                                 try
                                                 {
-                                                    valuedays = dtEmpShift.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
+                                                    duplicateText = dtEmpShift.Rows[0]["DuplidatePunchMin"].ToString().Replace(".", ":");
                                                 }
                                                 catch (Exception Ex)
                                                 {
-                                                    valuedays = "00:01";
+                                                    duplicateText = "00:01";
                                                 }
 
                                                 parsedTime = DateTime.Parse(dt.Rows[ss1]["punchdatetime"].ToString());
-                                                t16 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                                firstTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                                 parsedTime = DateTime.Parse(dt.Rows[ss1 + 1]["punchdatetime"].ToString());
-                                                t17 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                                t18 = TimeSpan.Parse(valuedays);
+                                                nextTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                                duplicateGap = TimeSpan.Parse(duplicateText);
 
-                                                close = t18.Hours * 60 + t18.Minutes;
-                                                close1 = t16.Hours * 60 + t16.Minutes;
-                                                close2 = t17.Hours * 60 + t17.Minutes;
+                                                gapMinutes = duplicateGap.Hours * 60 + duplicateGap.Minutes;
+                                                firstMinutes = firstTime.Hours * 60 + firstTime.Minutes;
+                                                nextMinutes = nextTime.Hours * 60 + nextTime.Minutes;
                                                 // A punch within the duplicate window of the one
                                                 // before it is removed before pairing.
-                                                if ((close2 - close1) < close && (close2 - close1) > 0)
+                                                if ((nextMinutes - firstMinutes) < gapMinutes && (nextMinutes - firstMinutes) > 0)
                                                 {
-                                                    DataRow eDataRow1 = dt.Rows[ss1 + 1];
-                                                    dt.Rows.Remove(eDataRow1);
+                                                    DataRow duplicateRow = dt.Rows[ss1 + 1];
+                                                    dt.Rows.Remove(duplicateRow);
                                                     dt.AcceptChanges();
                                                 }
                                             }
@@ -1876,19 +1876,19 @@ namespace RaltaTor
                                         // gives 480.
                                         for (int z = 0; z < dt.Rows.Count - 1; z = z + 2)
                                         {
-                                            int close, close1, close2;
-                                            String valuedays = WHCMt.ToString().Replace(".", ":");
+                                            int gapMinutes, firstMinutes, nextMinutes;
+                                            String duplicateText = duplicatePunchMin.ToString().Replace(".", ":");
                                             parsedTime = DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString());
-                                            TimeSpan t16 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            TimeSpan firstTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                             parsedTime = DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString());
-                                            TimeSpan t17 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                            TimeSpan t18 = TimeSpan.Parse(valuedays);
-                                            close = t18.Hours * 60 + t18.Minutes;
-                                            close1 = t16.Hours * 60 + t16.Minutes;
-                                            close2 = t17.Hours * 60 + t17.Minutes;
-                                            bool shortPair = (close2 - close1) < close && (close2 - close1) > 0;
+                                            TimeSpan nextTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            TimeSpan duplicateGap = TimeSpan.Parse(duplicateText);
+                                            gapMinutes = duplicateGap.Hours * 60 + duplicateGap.Minutes;
+                                            firstMinutes = firstTime.Hours * 60 + firstTime.Minutes;
+                                            nextMinutes = nextTime.Hours * 60 + nextTime.Minutes;
+                                            bool shortPair = (nextMinutes - firstMinutes) < gapMinutes && (nextMinutes - firstMinutes) > 0;
                                             String pairFormat = shortPair ? "yyyy-MM-dd HH:mm:ss" : dateTimeFormat;
-                                            LWD2 = LWD2 + (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            pairedMinutes = pairedMinutes + (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             // Only the first sixteen punch columns are written,
                                             // two per pair.
                                             if (z % 2 == 0 && z <= 14)
@@ -1912,13 +1912,13 @@ namespace RaltaTor
                                     Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dt.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
                                 }
                             }
-                            Hoursworked = LWD2;
+                            Hoursworked = pairedMinutes;
                             Hoursworked = Hoursworked + LunchMinutes;
                             #endregion
                         }
 
                         // Method 3 uses first in to last out, less the lunch break.
-                        if (WHC == "3")
+                        if (workHrCalc == "3")
                         {
                             if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() == "1" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && dtEmpShift.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
                             {
@@ -1931,9 +1931,9 @@ namespace RaltaTor
                                     {
                                         // Real lunch punches are searched for only inside the
                                         // widened lunch window.
-                                        String bly = "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno =? and cdate(punchdatetime) Between  cdate('" + LunchShiftDateMin.ToString(Database.dateformatwithtimenew) + "') and  cdate('" + LunchShiftDateMax.ToString(Database.dateformatwithtimenew) + "')  " + PrevOutFilter;
-                                        if (bly == null) bly = "";
-                                        dtLunch = GetDataTable(bly, con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                                        String lunchQuery = "select min(punchdatetime) as intime, max(punchdatetime) as outtime from Tran_MachineRawPunch where cardno =? and cdate(punchdatetime) Between  cdate('" + LunchShiftDateMin.ToString(Database.dateformatwithtimenew) + "') and  cdate('" + LunchShiftDateMax.ToString(Database.dateformatwithtimenew) + "')  " + PrevOutFilter;
+                                        if (lunchQuery == null) lunchQuery = "";
+                                        dtLunch = GetDataTable(lunchQuery, con, dtEmpShift.Rows[0]["CardNo"].ToString());
                                     }
                                     if (dtLunch.Rows[0]["intime"] != DBNull.Value)
                                     {
@@ -1946,20 +1946,20 @@ namespace RaltaTor
                                         // A single lunch punch records only the break-in.
                                         if (LunchIn.Trim() == LunchOut.Trim())
                                         {
-                                            String pp = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                            Zaltezo._7.AccessDataBase.InsertData(pp);
+                                            String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                            Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                         }
                                         else
                                         {
                                             // Two lunch punches give the actual break length,
-                                            // which replaces fsdel. For example, 13:05 to 13:50
+                                            // which replaces breakMinutes. For example, 13:05 to 13:50
                                             // gives 45.
                                             TimeSpan LunchSpan = LunchOutTime.Subtract(LunchInTime);
-                                            fsdel = LunchSpan.Hours * 60 + LunchSpan.Minutes;
-                                            String pp = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                            Zaltezo._7.AccessDataBase.InsertData(pp);
-                                            pp = "Update Tran_Attendance Set Break1Shiftout=#" + LunchOut + "#,Break1Out='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + fsdel + "' where   RowId=" + dtTran.Rows[a]["RowId"];
-                                            Zaltezo._7.AccessDataBase.InsertData(pp);
+                                            breakMinutes = LunchSpan.Hours * 60 + LunchSpan.Minutes;
+                                            String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                            Zaltezo._7.AccessDataBase.InsertData(updateSql);
+                                            updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + LunchOut + "#,Break1Out='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "' , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                            Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                         }
                                     }
                                 }
@@ -1985,22 +1985,22 @@ namespace RaltaTor
                                 // The break is deducted only when it is positive and shorter than
                                 // the time worked, so hours worked never go negative from this
                                 // step.
-                                if (Hoursworked > fsdel)
+                                if (Hoursworked > breakMinutes)
                                 {
-                                    if (fsdel > 0)
+                                    if (breakMinutes > 0)
                                     {
-                                        Hoursworked = Hoursworked - fsdel;
+                                        Hoursworked = Hoursworked - breakMinutes;
                                     }
                                 }
                             }
                             else
                             {
                                 parsedTime = DateTime.Parse(LunchInShift);
-                                StrStart = TimeSpan.Parse(parsedTime.ToString("HH:mm"));
+                                breakBegin = TimeSpan.Parse(parsedTime.ToString("HH:mm"));
                                 parsedTime = DateTime.Parse(LunchOutShift);
-                                StrEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm"));
-                                TimeSpan t16 = StrEnd.Subtract(StrStart);
-                                LunchMinutes = t16.Hours * 60 + t16.Minutes;
+                                breakEnd = TimeSpan.Parse(parsedTime.ToString("HH:mm"));
+                                TimeSpan breakSpan = breakEnd.Subtract(breakBegin);
+                                LunchMinutes = breakSpan.Hours * 60 + breakSpan.Minutes;
                                 if (Hoursworked > LunchMinutes)
                                 {
                                     if (LunchMinutes > 0)
@@ -2013,7 +2013,7 @@ namespace RaltaTor
                         #region HW2
                         // Method 2 is plain last out minus first in, with nothing deducted for
                         // lunch.
-                        if (WHC == "2")
+                        if (workHrCalc == "2")
                         {
                             if (OutShift2 != "null")
                             {
