@@ -2661,10 +2661,10 @@ namespace RaltaTor
                                     date1 = date1.AddDays(-1);
                                     DateTime date2 = attDate;
                                     date2 = date2.AddDays(1);
-                                    DataTable prevdate1 = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                                    if (prevdate1.Rows.Count > 0)
+                                    DataTable dtPunchCount = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                                    if (dtPunchCount.Rows.Count > 0)
                                     {
-                                        if (prevdate1.Rows[0]["empid"].ToString().Trim() == "0")
+                                        if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")
                                         {
                                             Remark = "Due to Absent Before and after WO";
                                             AbsentValue = 1;
@@ -2709,10 +2709,10 @@ namespace RaltaTor
                                 date1 = date1.AddDays(-1);
                                 DateTime date2 = attDate;
                                 date2 = date2.AddDays(1);
-                                DataTable prevdate1 = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
-                                if (prevdate1.Rows.Count > 0)
+                                DataTable dtPunchCount = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                                if (dtPunchCount.Rows.Count > 0)
                                 {
-                                    if (prevdate1.Rows[0]["empid"].ToString().Trim() == "0")
+                                    if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")
                                     {
                                         Remark = "Due to Leave Before After WO";
                                         AbsentValue = 1;
@@ -2754,9 +2754,9 @@ namespace RaltaTor
                             {
                                 // Overtime at or below the IgnoreOTSetting threshold is dropped on
                                 // normal working days.
-                                TimeSpan close1 = TimeSpan.Parse(dtEmpShift.Rows[0]["IgnoreOTSetting"].ToString());
-                                long close = close1.Hours * 60 + close1.Minutes;
-                                if (OT <= close)
+                                TimeSpan ignoreOtSpan = TimeSpan.Parse(dtEmpShift.Rows[0]["IgnoreOTSetting"].ToString());
+                                long ignoreOtMinutes = ignoreOtSpan.Hours * 60 + ignoreOtSpan.Minutes;
+                                if (OT <= ignoreOtMinutes)
                                 {
                                     OT = 0;
                                     OtOutface = 0;
@@ -2780,17 +2780,17 @@ namespace RaltaTor
                         {
                             try
                             {
-                                Int64 close = 0;
-                                Int64 close1 = 0;
-                                TimeSpan act1 = TimeSpan.Parse(dtEmpShift.Rows[0]["LateArrival"].ToString());
-                                TimeSpan act2 = TimeSpan.Parse(dtEmpShift.Rows[0]["EarlyDept"].ToString());
-                                close = act1.Hours * 60 + act1.Minutes;
-                                close1 = act2.Hours * 60 + act2.Minutes;
+                                Int64 lateLimit = 0;
+                                Int64 earlyLimit = 0;
+                                TimeSpan lateLimitSpan = TimeSpan.Parse(dtEmpShift.Rows[0]["LateArrival"].ToString());
+                                TimeSpan earlyLimitSpan = TimeSpan.Parse(dtEmpShift.Rows[0]["EarlyDept"].ToString());
+                                lateLimit = lateLimitSpan.Hours * 60 + lateLimitSpan.Minutes;
+                                earlyLimit = earlyLimitSpan.Hours * 60 + earlyLimitSpan.Minutes;
                                 // Late arrival beyond LateArrival (or early departure beyond
                                 // EarlyDept) becomes P/2 or A according to the show setting. Late
                                 // is checked first, so early departure applies only when the day
                                 // is not late.
-                                if (LateComing > close)
+                                if (LateComing > lateLimit)
                                 {
                                     if (dtEmpShift.Rows[0]["Showforlate"].ToString().Trim() == "1" && shiftAttended != "OFF" && !isHoliday)
                                     {
@@ -2807,7 +2807,7 @@ namespace RaltaTor
                                         Remark = "Due to late Arrival";
                                     }
                                 }
-                                else if (EarlyGoing > close1)
+                                else if (EarlyGoing > earlyLimit)
                                 {
                                     if (dtEmpShift.Rows[0]["Showforealry"].ToString().Trim() == "1" && shiftAttended != "OFF" && !isHoliday)
                                     {
@@ -2849,13 +2849,13 @@ namespace RaltaTor
                         }
 
                         // Early Dept
-                        String m = "";
+                        String departureText = "";
                         if (LocLateGoing < 0)
                         {
                             try
                             {
-                                m = LocLateGoing.ToString().Replace("-", "");
-                                EarlyGoing = Int32.Parse(m);
+                                departureText = LocLateGoing.ToString().Replace("-", "");
+                                EarlyGoing = Int32.Parse(departureText);
                             }
                             catch (Exception Ex)
                             {
@@ -2897,33 +2897,33 @@ namespace RaltaTor
 
                         if (Zaltezo._7.Program.devicemodel == 4 && dtEmpShift.Rows[0]["WorkHrCalc"].ToString() != "1")
                         {
-                            DataTable dtttt = GetDataTable("select  format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime from Tran_MachineRawPunch where cardno =? and cdate(format(punchdatetime,'" + dateTimeFormat + "')) Between  cdate('" + InShiftDateMin.ToString(dateTimeFormat) + "') and cdate('" + OutShiftDateMax.ToString(dateTimeFormat) + "')  Order by  punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                            DataTable dtPunches = GetDataTable("select  format(punchdatetime,'" + dateTimeFormat + "') as  punchdatetime from Tran_MachineRawPunch where cardno =? and cdate(format(punchdatetime,'" + dateTimeFormat + "')) Between  cdate('" + InShiftDateMin.ToString(dateTimeFormat) + "') and cdate('" + OutShiftDateMax.ToString(dateTimeFormat) + "')  Order by  punchdatetime  ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
 
-                            if (dtttt.Rows.Count > 0)
+                            if (dtPunches.Rows.Count > 0)
                             {
                                 try
                                 {
-                                    if (dtttt.Rows.Count >= 2)
+                                    if (dtPunches.Rows.Count >= 2)
                                     {
-                                        for (int ss1 = 0; ss1 < dtttt.Rows.Count - 1; ss1 = ss1 + 2)
+                                        for (int ss1 = 0; ss1 < dtPunches.Rows.Count - 1; ss1 = ss1 + 2)
                                         {
-                                            int close, close1, close2;
-                                            String valuedays = MINPUNCH.ToString().Replace(".", ":");
-                                            parsedTime = DateTime.Parse(dtttt.Rows[ss1]["punchdatetime"].ToString());
-                                            TimeSpan t16 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                            parsedTime = DateTime.Parse(dtttt.Rows[ss1 + 1]["punchdatetime"].ToString());
-                                            TimeSpan t17 = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                            TimeSpan t18 = TimeSpan.Parse(valuedays);
-                                            close = t18.Hours * 60 + t18.Minutes;
-                                            close1 = t16.Hours * 60 + t16.Minutes;
-                                            close2 = t17.Hours * 60 + t17.Minutes;
-                                            bool shortPair = (close2 - close1) < close && (close2 - close1) > 0;
+                                            int gapMinutes, firstMinutes, nextMinutes;
+                                            String duplicateText = MINPUNCH.ToString().Replace(".", ":");
+                                            parsedTime = DateTime.Parse(dtPunches.Rows[ss1]["punchdatetime"].ToString());
+                                            TimeSpan firstTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            parsedTime = DateTime.Parse(dtPunches.Rows[ss1 + 1]["punchdatetime"].ToString());
+                                            TimeSpan nextTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
+                                            TimeSpan duplicateGap = TimeSpan.Parse(duplicateText);
+                                            gapMinutes = duplicateGap.Hours * 60 + duplicateGap.Minutes;
+                                            firstMinutes = firstTime.Hours * 60 + firstTime.Minutes;
+                                            nextMinutes = nextTime.Hours * 60 + nextTime.Minutes;
+                                            bool shortPair = (nextMinutes - firstMinutes) < gapMinutes && (nextMinutes - firstMinutes) > 0;
                                             if (ss1 <= 14)
                                             {
                                                 // Near the Punch16 limit, a short pair takes its
                                                 // second value from one row further on.
                                                 int nextIndex = (shortPair && ss1 >= 12) ? ss1 + 2 : ss1 + 1;
-                                                Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch" + (ss1 + 1) + "='" + DateTime.Parse(dtttt.Rows[ss1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "', Punch" + (ss1 + 2) + "='" + DateTime.Parse(dtttt.Rows[nextIndex]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
+                                                Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch" + (ss1 + 1) + "='" + DateTime.Parse(dtPunches.Rows[ss1]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "', Punch" + (ss1 + 2) + "='" + DateTime.Parse(dtPunches.Rows[nextIndex]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
                                             }
                                         }
                                     }
@@ -2932,9 +2932,9 @@ namespace RaltaTor
                                 {
 
                                 }
-                                if (dtttt.Rows.Count == 1)
+                                if (dtPunches.Rows.Count == 1)
                                 {
-                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtttt.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
+                                    Zaltezo._7.AccessDataBase.InsertData("Update Tran_Attendance Set Punch1='" + DateTime.Parse(dtPunches.Rows[0]["punchdatetime"].ToString()).ToString(dateTimeFormat) + "' where   RowId=" + dtTran.Rows[a]["RowId"]);
 
                                 }
                             }
@@ -3074,16 +3074,16 @@ namespace RaltaTor
                         {
                             Database.wocount++;
                         }
-                        double flagdefault = 0;
-                        double flagdefault1 = 0;
+                        double lunchWindowMinutes = 0;
+                        double netShiftMinutes = 0;
                         try
                         {
-                            // flagdefault is the scheduled lunch window in minutes and is stored
+                            // lunchWindowMinutes is the scheduled lunch window in minutes and is stored
                             // in mGatePass.
                             parsedTime = DateTime.Parse(LunchOutDefault);
-                            TimeSpan t16 = parsedTime.Subtract(DateTime.Parse(LunchInDefault));
-                            flagdefault = t16.TotalMinutes;
-                            dtTran.Rows[a]["mGatePass"] = flagdefault.ToString();
+                            TimeSpan span = parsedTime.Subtract(DateTime.Parse(LunchInDefault));
+                            lunchWindowMinutes = span.TotalMinutes;
+                            dtTran.Rows[a]["mGatePass"] = lunchWindowMinutes.ToString();
                         }
                         catch (Exception Ex)
                         {
@@ -3093,22 +3093,22 @@ namespace RaltaTor
                         try
                         {
                             parsedTime = DateTime.Parse(OutTimeDefault);
-                            TimeSpan t16 = parsedTime.Subtract(DateTime.Parse(InTimeDefault));
-                            flagdefault1 = t16.TotalMinutes;
+                            TimeSpan span = parsedTime.Subtract(DateTime.Parse(InTimeDefault));
+                            netShiftMinutes = span.TotalMinutes;
                             // VOUCHER_NO gets the scheduled shift minutes less lunch: 09:00 to
                             // 18:00 with 60 of lunch gives 480. A negative result becomes 0.
-                            flagdefault1 = flagdefault1 - flagdefault;
-                            if (flagdefault1 < 0)
+                            netShiftMinutes = netShiftMinutes - lunchWindowMinutes;
+                            if (netShiftMinutes < 0)
                             {
-                                flagdefault1 = 0;
+                                netShiftMinutes = 0;
                             }
-                            dtTran.Rows[a]["VOUCHER_NO"] = flagdefault1.ToString();
+                            dtTran.Rows[a]["VOUCHER_NO"] = netShiftMinutes.ToString();
                         }
                         catch (Exception Ex)
                         {
 
                         }
-                        LocLunchWorkDurationloss = LocLunchWorkDurationloss - flagdefault;
+                        LocLunchWorkDurationloss = LocLunchWorkDurationloss - lunchWindowMinutes;
                         if (LocLunchWorkDurationloss < 0)
                         {
                             LocLunchWorkDurationloss = 0;
@@ -3116,54 +3116,54 @@ namespace RaltaTor
 
                         if (InPunchText.Length > 7 && OutPunchText.Length > 7)
                         {
-                            String h2 = InPunchText;
+                            String clampedIn = InPunchText;
                             // Punches are clamped to the scheduled window, so OTHalfProcess counts
                             // only time inside the shift.
                             if (DateTime.Parse(InPunchText) < DateTime.Parse(InTimeDefault))
                             {
-                                h2 = InTimeDefault;
+                                clampedIn = InTimeDefault;
                             }
-                            String h3 = OutPunchText;
+                            String clampedOut = OutPunchText;
                             if (DateTime.Parse(OutPunchText) > DateTime.Parse(OutTimeDefault))
                             {
-                                h3 = OutTimeDefault;
+                                clampedOut = OutTimeDefault;
                             }
-                            parsedTime = DateTime.Parse(h3);
-                            TimeSpan t16 = parsedTime.Subtract(DateTime.Parse(h2));
-                            Double Execlunchtime = t16.TotalMinutes;
-                            if (Execlunchtime > half_Hours_work)
+                            parsedTime = DateTime.Parse(clampedOut);
+                            TimeSpan span = parsedTime.Subtract(DateTime.Parse(clampedIn));
+                            Double clampedMinutes = span.TotalMinutes;
+                            if (clampedMinutes > half_Hours_work)
                             {
                                 if (dtEmpShift.Rows[0]["WorkHrCalc"].ToString() == "3")
                                 {
-                                    Execlunchtime = Execlunchtime - flagdefault;
+                                    clampedMinutes = clampedMinutes - lunchWindowMinutes;
                                 }
                             }
-                            if (Execlunchtime < 0)
+                            if (clampedMinutes < 0)
                             {
-                                Execlunchtime = 0;
+                                clampedMinutes = 0;
                             }
-                            dtTran.Rows[a]["OTHalfProcess"] = Execlunchtime.ToString();
+                            dtTran.Rows[a]["OTHalfProcess"] = clampedMinutes.ToString();
 
                             parsedTime = DateTime.Parse(OutPunchText);
-                            TimeSpan t18 = parsedTime.Subtract(DateTime.Parse(InPunchText));
-                            Double Execlunchtimessvv = t18.TotalMinutes;
+                            TimeSpan punchSpan = parsedTime.Subtract(DateTime.Parse(InPunchText));
+                            Double workedMinutes = punchSpan.TotalMinutes;
 
                             double dd45 = 0;
 
 
                             // Spans over 400 minutes are taken to include lunch, so the lunch
                             // minutes are deducted.
-                            if (Execlunchtimessvv > 400)
+                            if (workedMinutes > 400)
                             {
-                                Execlunchtimessvv = Execlunchtimessvv - flagdefault;
+                                workedMinutes = workedMinutes - lunchWindowMinutes;
                             }
-                            if (Execlunchtimessvv > Execlunchtime && Execlunchtimessvv > flagdefault1)
+                            if (workedMinutes > clampedMinutes && workedMinutes > netShiftMinutes)
                             {
-                                dd45 = Execlunchtimessvv - Execlunchtime;
+                                dd45 = workedMinutes - clampedMinutes;
 
-                                if (dd45 >= flagdefault)
+                                if (dd45 >= lunchWindowMinutes)
                                 {
-                                    dd45 = dd45 - flagdefault;
+                                    dd45 = dd45 - lunchWindowMinutes;
 
                                 }
                             }
@@ -3171,26 +3171,26 @@ namespace RaltaTor
                             LocLunchWorkDurationloss = 0;
                             // Loss is the shortfall against net shift minutes, and it drops to
                             // zero once the present duration is reached.
-                            if (Execlunchtimessvv <= flagdefault1)
+                            if (workedMinutes <= netShiftMinutes)
                             {
 
-                                LocLunchWorkDurationloss = flagdefault1 - Execlunchtimessvv;
+                                LocLunchWorkDurationloss = netShiftMinutes - workedMinutes;
                             }
-                            if (Execlunchtimessvv >= half_Hours_work)
+                            if (workedMinutes >= half_Hours_work)
                             {
                                 LocLunchWorkDurationloss = 0;
                             }
                             dtTran.Rows[a]["TotalLossHrs"] = LocLunchWorkDurationloss;
 
                             dtTran.Rows[a]["MOtDuration"] = OT;
-                            dtTran.Rows[a]["ReasonCode"] = Execlunchtimessvv.ToString();
+                            dtTran.Rows[a]["ReasonCode"] = workedMinutes.ToString();
                             try
                             {
                                 // A half day of roster leave with punches halves the flag minutes
                                 // and clears the loss.
                                 if (double.Parse(dtTran.Rows[a]["LEAVEAMOUNT"].ToString()) == 0.5)
                                 {
-                                    dtTran.Rows[a]["flag"] = flagdefault1 / 2;
+                                    dtTran.Rows[a]["flag"] = netShiftMinutes / 2;
                                     dtTran.Rows[a]["TotalLossHrs"] = 0;
                                     LeaveValue = 0.5;
                                     LeaveValue = 0.5;
@@ -3212,15 +3212,15 @@ namespace RaltaTor
                         // for half-day leave.
                         if (LeaveValue == 1 && InPunchText == "null")
                         {
-                            lw2 = flagdefault1;
-                            dtTran.Rows[a]["flag"] = flagdefault1;
+                            lw2 = netShiftMinutes;
+                            dtTran.Rows[a]["flag"] = netShiftMinutes;
                             dtTran.Rows[a]["TotalLossHrs"] = 0;
                         }
                         if (LeaveValue == 0.5 && InPunchText == "null")
                         {
-                            lw2 = flagdefault1;
-                            dtTran.Rows[a]["flag"] = flagdefault1 / 2;
-                            dtTran.Rows[a]["TotalLossHrs"] = flagdefault1 / 2;
+                            lw2 = netShiftMinutes;
+                            dtTran.Rows[a]["flag"] = netShiftMinutes / 2;
+                            dtTran.Rows[a]["TotalLossHrs"] = netShiftMinutes / 2;
                         }
 
 
@@ -3232,7 +3232,7 @@ namespace RaltaTor
                         dtTran.Rows[a]["Out1Mannual"] = IN1OutMannual;
                         dtTran.Rows[a]["in_temp"] = in_temp;
                         dtTran.Rows[a]["out_temp"] = out_temp;
-                        flagdefault = 0;
+                        lunchWindowMinutes = 0;
                         Remark = "";
                         LocLunchWorkDurationloss = 0;
                         in_temp = "";
@@ -3246,15 +3246,15 @@ namespace RaltaTor
                         OutPunchText = "";
                         try
                         {
-                            double late11 = 0, early = 0;
-                            String candt = "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + dtEmpShift.Rows[0]["OTimePoliceID"].ToString() + "";
-                            if (candt == null) candt = "";
-                            DataTable Ldff = Zaltezo._7.AccessDataBase.GetDataTable(candt);
+                            double lateFactor = 0, early = 0;
+                            String slabQuery = "Select chkativelate,chkActiveEralygoing,txtLate1,txtLate2,txtLate3,txtLate4,cboLateded1,cboLateded2,cboLateded3,cboLateded4,txtEalry1,txtEalry2,txtEalry3,txtEalry4,cboEarlyded1,cboEarlyded2,cboEarlyded3,cboEarlyded4 from Mst_EmpOfficeTime Where OTimePoliceId=" + dtEmpShift.Rows[0]["OTimePoliceID"].ToString() + "";
+                            if (slabQuery == null) slabQuery = "";
+                            DataTable dtSlabs = Zaltezo._7.AccessDataBase.GetDataTable(slabQuery);
 
                             int otTimePolchkativelate = 0;
                             try
                             {
-                                otTimePolchkativelate = int.Parse(Ldff.Rows[0]["chkativelate"].ToString());
+                                otTimePolchkativelate = int.Parse(dtSlabs.Rows[0]["chkativelate"].ToString());
                             }
                             catch (Exception Ex)
                             {
@@ -3264,7 +3264,7 @@ namespace RaltaTor
                             int otTimePolchkActiveEralygoing = 0;
                             try
                             {
-                                otTimePolchkActiveEralygoing = int.Parse(Ldff.Rows[0]["chkActiveEralygoing"].ToString());
+                                otTimePolchkActiveEralygoing = int.Parse(dtSlabs.Rows[0]["chkActiveEralygoing"].ToString());
                             }
                             catch (Exception Ex)
                             {
@@ -3273,22 +3273,22 @@ namespace RaltaTor
 
                             int chkActiveLate = 0;
                             // Deduction slabs apply to days with late minutes, or to off days when
-                            // the policy's late check is active. Otherwise late11 takes
+                            // the policy's late check is active. Otherwise lateFactor takes
                             // PresentValue and matches only when that equals 1.
                             if (LateComing > 0 && shiftAttended != "OFF")
                             {
                                 chkActiveLate = 1;
-                                late11 = 1;
+                                lateFactor = 1;
                             }
                             else if (otTimePolchkativelate == 1 && shiftAttended == "OFF")
                             {
                                 chkActiveLate = 1;
-                                late11 = 1;
+                                lateFactor = 1;
                             }
                             else
                             {
                                 chkActiveLate = 0;
-                                late11 = PresentValue;
+                                lateFactor = PresentValue;
                             }
                             int chkActiveEarly = 0;
                             if (EarlyGoing > 0 && shiftAttended != "OFF")
@@ -3312,69 +3312,69 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    long ListCompanyLateHourWOSpinTime = 0;
-                                    long ListCompanyLateHourWSpinTime = 0;
-                                    long ListCompanyLateGraceHourWOSpinTime0 = 0;
-                                    long ListCompanyLateGraceHourWSpinTime0 = 0;
-                                    TimeSpan act1 = TimeSpan.Parse(Ldff.Rows[0]["txtLate1"].ToString());
-                                    TimeSpan act2 = TimeSpan.Parse(Ldff.Rows[0]["txtLate2"].ToString());
-                                    TimeSpan act3 = TimeSpan.Parse(Ldff.Rows[0]["txtLate3"].ToString());
-                                    TimeSpan act4 = TimeSpan.Parse(Ldff.Rows[0]["txtLate4"].ToString());
-                                    ListCompanyLateHourWOSpinTime = act1.Hours * 60 + act1.Minutes;
-                                    ListCompanyLateGraceHourWOSpinTime0 = act2.Hours * 60 + act2.Minutes;
-                                    ListCompanyLateHourWSpinTime = act3.Hours * 60 + act3.Minutes;
-                                    ListCompanyLateGraceHourWSpinTime0 = act4.Hours * 60 + act4.Minutes;
+                                    long limit1 = 0;
+                                    long limit3 = 0;
+                                    long limit2 = 0;
+                                    long limit4 = 0;
+                                    TimeSpan limit1Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate1"].ToString());
+                                    TimeSpan limit2Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate2"].ToString());
+                                    TimeSpan limit3Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate3"].ToString());
+                                    TimeSpan limit4Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtLate4"].ToString());
+                                    limit1 = limit1Span.Hours * 60 + limit1Span.Minutes;
+                                    limit2 = limit2Span.Hours * 60 + limit2Span.Minutes;
+                                    limit3 = limit3Span.Hours * 60 + limit3Span.Minutes;
+                                    limit4 = limit4Span.Hours * 60 + limit4Span.Minutes;
                                     // The four slabs are checked in order, so the highest slab
                                     // passed decides. Holidays are never deducted.
-                                    if (LateComing > ListCompanyLateHourWOSpinTime && late11 == 1)
+                                    if (LateComing > limit1 && lateFactor == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded1"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded1"].ToString().Trim()));
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded1"].ToString().Trim()));
                                             // The deduction percent becomes the present fraction:
                                             // a deduction of 25 gives 100 - 25 = 75, read as
                                             // ".75", so 0.75 present and 0.25 absent.
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
 
-                                    if (LateComing > ListCompanyLateGraceHourWOSpinTime0 && late11 == 1)
+                                    if (LateComing > limit2 && lateFactor == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded2"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded2"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded2"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
 
-                                    if (LateComing > ListCompanyLateHourWSpinTime && late11 == 1)
+                                    if (LateComing > limit3 && lateFactor == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded3"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded3"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded3"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
                                         }
                                     }
 
-                                    if (LateComing > ListCompanyLateGraceHourWSpinTime0 && late11 == 1)
+                                    if (LateComing > limit4 && lateFactor == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboLateded4"].ToString().Trim()) > 0 && shiftAttended != "OFF" && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboLateded4"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboLateded4"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/LT";
                                             Remark = "Due to late Arrival";
@@ -3390,64 +3390,64 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    long ListCompanyLateHourWOSpinTime = 0;
-                                    long ListCompanyLateHourWSpinTime = 0;
-                                    long ListCompanyLateGraceHourWOSpinTime0 = 0;
-                                    long ListCompanyLateGraceHourWSpinTime0 = 0;
-                                    TimeSpan act1 = TimeSpan.Parse(Ldff.Rows[0]["txtEalry1"].ToString());
-                                    TimeSpan act2 = TimeSpan.Parse(Ldff.Rows[0]["txtEalry2"].ToString());
-                                    TimeSpan act3 = TimeSpan.Parse(Ldff.Rows[0]["txtEalry3"].ToString());
-                                    TimeSpan act4 = TimeSpan.Parse(Ldff.Rows[0]["txtEalry4"].ToString());
-                                    ListCompanyLateHourWOSpinTime = act1.Hours * 60 + act1.Minutes;
-                                    ListCompanyLateGraceHourWOSpinTime0 = act2.Hours * 60 + act2.Minutes;
-                                    ListCompanyLateHourWSpinTime = act3.Hours * 60 + act3.Minutes;
-                                    ListCompanyLateGraceHourWSpinTime0 = act4.Hours * 60 + act4.Minutes;
-                                    if (EarlyGoing > ListCompanyLateHourWOSpinTime && early == 1)
+                                    long limit1 = 0;
+                                    long limit3 = 0;
+                                    long limit2 = 0;
+                                    long limit4 = 0;
+                                    TimeSpan limit1Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry1"].ToString());
+                                    TimeSpan limit2Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry2"].ToString());
+                                    TimeSpan limit3Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry3"].ToString());
+                                    TimeSpan limit4Span = TimeSpan.Parse(dtSlabs.Rows[0]["txtEalry4"].ToString());
+                                    limit1 = limit1Span.Hours * 60 + limit1Span.Minutes;
+                                    limit2 = limit2Span.Hours * 60 + limit2Span.Minutes;
+                                    limit3 = limit3Span.Hours * 60 + limit3Span.Minutes;
+                                    limit4 = limit4Span.Hours * 60 + limit4Span.Minutes;
+                                    if (EarlyGoing > limit1 && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded1"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded1"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded1"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
 
-                                    if (EarlyGoing > ListCompanyLateGraceHourWOSpinTime0 && early == 1)
+                                    if (EarlyGoing > limit2 && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded2"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded2"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded2"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
 
-                                    if (EarlyGoing > ListCompanyLateHourWSpinTime && early == 1)
+                                    if (EarlyGoing > limit3 && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded3"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded3"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded3"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
                                         }
                                     }
 
-                                    if (EarlyGoing > ListCompanyLateGraceHourWSpinTime0 && early == 1)
+                                    if (EarlyGoing > limit4 && early == 1)
                                     {
-                                        if (int.Parse(Ldff.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !isHoliday)
+                                        if (int.Parse(dtSlabs.Rows[0]["cboEarlyded4"].ToString().Trim()) > 0 && !isHoliday)
                                         {
-                                            int HALfDay1 = 100;
-                                            HALfDay1 = HALfDay1 - (int.Parse(Ldff.Rows[0]["cboEarlyded4"].ToString().Trim()));
-                                            PresentValue = Double.Parse("." + HALfDay1.ToString());
+                                            int presentPercent = 100;
+                                            presentPercent = presentPercent - (int.Parse(dtSlabs.Rows[0]["cboEarlyded4"].ToString().Trim()));
+                                            PresentValue = Double.Parse("." + presentPercent.ToString());
                                             AbsentValue = 1 - PresentValue;
                                             dayStatus = "P/EG";
                                             Remark = "Due to Early Going";
