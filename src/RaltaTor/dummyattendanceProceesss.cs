@@ -76,27 +76,27 @@ namespace RaltaTor
                 DateTime SvDate;
                 DateTime ToDate;
                 int ShiftCycle;
-                int WeekOff_C;
-                string Off_Day, Working_Day;
+                int secondOffCount;
+                string dayShift, dayName;
                 int startPos;
                 string ismonthcycleover;
                 string shift;
-                string inShift;
+                string shiftPattern;
                 Status = "";
                 Timeloss_val = 0;
                 AbsentValue = 0;
                 ToDate = System.DateTime.Today;
                 ShiftCycle = 7;
-                WeekOff_C = 0;
+                secondOffCount = 0;
                 ismonthcycleover = "N";
 
                 shift = "";
-                Working_Day = "";
-                Off_Day = "";
+                dayName = "";
+                dayShift = "";
                 ToDate = mNDate; ;
 
                 SvDate = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
-                inShift = "";
+                shiftPattern = "";
                 query = " select a.empid,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,a.FirstOffDay,a.SecondOffDayType,a.SecondOffDay,a.HalfDayShiftId,a.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,s1.ShiftCode,a.HalfDayShiftCode from mst_employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1 and a.shiftid=s1.shiftid and a.Empid =" + eEmpId;
 
                 try
@@ -123,7 +123,7 @@ namespace RaltaTor
                                 ShiftCycle = 7;
                                 // A fixed shift is repeated three times so the slot arithmetic
                                 // below still finds a three-character code at every step.
-                                inShift = shift + "," + shift + "," + shift;
+                                shiftPattern = shift + "," + shift + "," + shift;
                             }
                             else if (MyTable.Rows[i]["ShiftType"].ToString() == "Rotational")
                             {
@@ -131,17 +131,17 @@ namespace RaltaTor
                                 // ShiftRemaindays. Later cycles use CDays, which is reset after
                                 // each inner loop.
                                 ShiftCycle = int.Parse(MyTable.Rows[i]["ShiftRemaindays"].ToString());
-                                inShift = MyTable.Rows[i]["ShiftPatternId"].ToString();
+                                shiftPattern = MyTable.Rows[i]["ShiftPatternId"].ToString();
                             }
                             else
                             {
                                 ShiftCycle = 7;
-                                inShift = shift + "," + shift + "," + shift;
+                                shiftPattern = shift + "," + shift + "," + shift;
                             }
                             // InStr is 1-based and case-insensitive. It returns 0 when the
                             // employee's shift code is absent from the pattern, and the pattern
                             // then starts at position 1.
-                            startPos = Microsoft.VisualBasic.Strings.InStr(inShift, shift, Microsoft.VisualBasic.CompareMethod.Text);
+                            startPos = Microsoft.VisualBasic.Strings.InStr(shiftPattern, shift, Microsoft.VisualBasic.CompareMethod.Text);
                             if (!(startPos > 0))
                             {
                                 startPos = 1;
@@ -150,7 +150,7 @@ namespace RaltaTor
                             Status = "";
                             Timeloss_val = 0;
                             AbsentValue = 0;
-                            WeekOff_C = 0;
+                            secondOffCount = 0;
 
                             // The outer loop runs whole cycles until the month ends. The inner
                             // loop fills one cycle of ShiftCycle days, then the shift position
@@ -169,33 +169,33 @@ namespace RaltaTor
                                     // occurrences of SecondOffDay within the month.
                                     if (ToDate.Day == 1)
                                     {
-                                        WeekOff_C = 0;
+                                        secondOffCount = 0;
                                     }
-                                    Working_Day = ToDate.ToString("dddd");
-                                    if (Working_Day == MyTable.Rows[i]["FirstOffDay"].ToString().Trim())
+                                    dayName = ToDate.ToString("dddd");
+                                    if (dayName == MyTable.Rows[i]["FirstOffDay"].ToString().Trim())
                                     {
-                                        Off_Day = "OFF";
+                                        dayShift = "OFF";
                                         if (ismonthcycleover != "Y")
                                         {
                                             ShiftCycle = ShiftCycle + 1;
                                         }
                                     }
-                                    else if (Working_Day == MyTable.Rows[i]["SecondOffDay"].ToString().Trim())
+                                    else if (dayName == MyTable.Rows[i]["SecondOffDay"].ToString().Trim())
                                     {
-                                        WeekOff_C = WeekOff_C + 1;
+                                        secondOffCount = secondOffCount + 1;
                                         // InStr finds the occurrence number anywhere in the text.
                                         // A count of 1 therefore also matches a list such as "12",
                                         // because the check is substring containment, not an exact
                                         // match.
-                                        if (Microsoft.VisualBasic.Strings.InStr(MyTable.Rows[i]["SecondWeekOffDays"].ToString().Trim(), WeekOff_C.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                        if (Microsoft.VisualBasic.Strings.InStr(MyTable.Rows[i]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                         {
                                             if (MyTable.Rows[i]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {
-                                                Off_Day = MyTable.Rows[i]["HalfDayShiftCode"].ToString().Trim();
+                                                dayShift = MyTable.Rows[i]["HalfDayShiftCode"].ToString().Trim();
                                             }
                                             else
                                             {
-                                                Off_Day = "OFF";
+                                                dayShift = "OFF";
                                             }
                                             if (ismonthcycleover != "Y")
                                             {
@@ -208,10 +208,10 @@ namespace RaltaTor
                                             {
                                                 // Reads the three-character code at startPos,
                                                 // which is the 1-based InStr position. When the
-                                                // slice runs past the end of inShift the exception
-                                                // is swallowed and Off_Day keeps whatever the
+                                                // slice runs past the end of shiftPattern the exception
+                                                // is swallowed and dayShift keeps whatever the
                                                 // previous day set.
-                                                Off_Day = inShift.Substring(startPos - 1, 3);
+                                                dayShift = shiftPattern.Substring(startPos - 1, 3);
                                                 
                                             }
                                             catch (Exception)
@@ -228,7 +228,7 @@ namespace RaltaTor
                                         // index. With the pattern "A,B,C" and startPos 1, this
                                         // gives "A,B"; codes are assumed to take three-character
                                         // slots on a four-character step.
-                                        Off_Day = inShift.Substring(startPos - 1, 3);
+                                        dayShift = shiftPattern.Substring(startPos - 1, 3);
                                         
                                     }
                                   
@@ -236,7 +236,7 @@ namespace RaltaTor
                                     // is pre-filled as absent. Because of the parameter order in
                                     // the insert below, AbsentValue goes into WO_Value and
                                     // Timeloss_val goes into AbsentValue.
-                                    if (Off_Day == "OFF")
+                                    if (dayShift == "OFF")
                                     {
                                         Status = "WO";
                                         Timeloss_val = 1;
@@ -256,17 +256,17 @@ namespace RaltaTor
                                     // ShiftCode in Mst_Shift, so a combined shift defined in the
                                     // master replaces the raw slice. With no match, the raw slice
                                     // is stored.
-                                    if (Off_Day.Contains(","))
+                                    if (dayShift.Contains(","))
                                     {
                                         //if shift contains two shift combined togther like 'A,B' and definet in datbase then set attendaned as A,B
                                         string strremove;
-                                        strremove = Off_Day;
+                                        strremove = dayShift;
                                         strremove = strremove.Remove(strremove.Length - 1);
-                                        DataTable ins = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + QuoteText(strremove.Trim()) + "'");
+                                        DataTable dtShiftMatch = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + QuoteText(strremove.Trim()) + "'");
 
-                                        if (ins.Rows.Count > 0)
+                                        if (dtShiftMatch.Rows.Count > 0)
                                         {
-                                            Off_Day = ins.Rows[0]["ShiftCode"].ToString();
+                                            dayShift = dtShiftMatch.Rows[0]["ShiftCode"].ToString();
 
                                         }
                                     }
@@ -285,7 +285,7 @@ namespace RaltaTor
                                         // The date is written as "MMM dd yyyy" text and converted
                                         // by the database. ShiftAttended gets a trailing space
                                         // that later readers trim.
-                                        query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + MyTable.Rows[i]["EmpId"].ToString() + ",'" + ToDate.ToString("MMM dd yyyy") + "','" + QuoteText(Off_Day) + "','" + QuoteText(Off_Day) + " ','" + QuoteText(Status) + "'," + AbsentValue + "," + Timeloss_val + ")";
+                                        query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + MyTable.Rows[i]["EmpId"].ToString() + ",'" + ToDate.ToString("MMM dd yyyy") + "','" + QuoteText(dayShift) + "','" + QuoteText(dayShift) + " ','" + QuoteText(Status) + "'," + AbsentValue + "," + Timeloss_val + ")";
 
                                         AccessDataBase.InsertData(query);
                                     }
@@ -304,7 +304,7 @@ namespace RaltaTor
                                 // "AAA,BBB,CCC". When the new position passes the end of the
                                 // pattern, the rotation wraps back to the first slot.
                                 startPos = startPos + 4;
-                                if (startPos > inShift.Length)
+                                if (startPos > shiftPattern.Length)
                                 {
                                     startPos = 1;
                                 }
@@ -312,7 +312,7 @@ namespace RaltaTor
                                 // the rotation. Substring throws if startPos - 1 + 3 exceeds the
                                 // trimmed length; that exception ends up wrapped in
                                 // DatabaseException by the outer catch.
-                                if (inShift.ToString().Trim().Substring(startPos - 1, 3) == "   ")
+                                if (shiftPattern.ToString().Trim().Substring(startPos - 1, 3) == "   ")
                                 {
                                     startPos = 1;
                                 }
@@ -356,9 +356,9 @@ namespace RaltaTor
                 DateTime SvDate;
                 DateTime ToDate;
                 int ShiftCycle;
-                int WeekOff_C;
-                string Off_Day, Working_Day;
-                string inShift;
+                int secondOffCount;
+                string dayShift, dayName;
+                string shiftPattern;
                 int startPos;
                 string shift;
                 int istwoshift;
@@ -371,13 +371,13 @@ namespace RaltaTor
                 AbsentValue = 0;
                 ToDate = System.DateTime.Today;
                 ShiftCycle = 7;
-                WeekOff_C = 0;
+                secondOffCount = 0;
                 istwoshift = 0;
                 iscycleover = 0;
                 ismonthcycleover = "N";
                 spshift = "";
-                Working_Day = "";
-                Off_Day = "";
+                dayName = "";
+                dayShift = "";
                 ToDate = mNDate; ;
 
                 SvDate = Microsoft.VisualBasic.DateAndTime.DateSerial(mNDate.Year, mNDate.Month, 1);
@@ -401,24 +401,24 @@ namespace RaltaTor
                             if (MyTable.Rows[i]["ShiftType"].ToString() == "Fixed")
                             {
                                 ShiftCycle = 7;
-                                inShift = shift + "," + shift + "," + shift;
+                                shiftPattern = shift + "," + shift + "," + shift;
                             }
                             else if (MyTable.Rows[i]["ShiftType"].ToString() == "Rotational")
                             {
                                 ShiftCycle = int.Parse(MyTable.Rows[i]["ShiftRemaindays"].ToString());
-                                inShift = MyTable.Rows[i]["ShiftPatternId"].ToString();
+                                shiftPattern = MyTable.Rows[i]["ShiftPatternId"].ToString();
                                 // Dots are removed from the stored pattern before slot arithmetic,
                                 // so positions count only codes and commas.
-                                inShift = inShift.Replace(".", "");
+                                shiftPattern = shiftPattern.Replace(".", "");
                             }
                             else
                             {
                                 // An unknown ShiftType produces an "IGN" pattern, which
                                 // CalculateAttendance treats as a day with no shift timing checks.
-                                inShift = "IGN,IGN,IGN";
+                                shiftPattern = "IGN,IGN,IGN";
                                 shift = "IGN";
                             }
-                            startPos = Microsoft.VisualBasic.Strings.InStr(inShift, shift, Microsoft.VisualBasic.CompareMethod.Text);
+                            startPos = Microsoft.VisualBasic.Strings.InStr(shiftPattern, shift, Microsoft.VisualBasic.CompareMethod.Text);
                             if (!(startPos > 0))
                             {
                                 startPos = 1;
@@ -427,7 +427,7 @@ namespace RaltaTor
                             Status = "";
                             Timeloss_val = 0;
                             AbsentValue = 0;
-                            WeekOff_C = 0;
+                            secondOffCount = 0;
 
                             while (((ToDate).Date.Month == SvDate.Month) && ((ToDate).Date.Year == SvDate.Year))
                             {
@@ -436,30 +436,30 @@ namespace RaltaTor
                                 {
                                     if (ToDate.Day == 1)
                                     {
-                                        WeekOff_C = 0;
+                                        secondOffCount = 0;
                                     }
-                                    Working_Day = ToDate.ToString("dddd");
-                                    if (Working_Day == MyTable.Rows[i]["FirstOffDay"].ToString().Trim())
+                                    dayName = ToDate.ToString("dddd");
+                                    if (dayName == MyTable.Rows[i]["FirstOffDay"].ToString().Trim())
                                     {
-                                        Off_Day = "OFF";
+                                        dayShift = "OFF";
                                         if (ismonthcycleover != "Y")
                                         {
                                             ShiftCycle = ShiftCycle + 1;
                                         }
                                     }
-                                    else if (Working_Day == MyTable.Rows[i]["SecondOffDay"].ToString().Trim())
+                                    else if (dayName == MyTable.Rows[i]["SecondOffDay"].ToString().Trim())
                                     {
-                                        WeekOff_C = WeekOff_C + 1;
-                                        if (Microsoft.VisualBasic.Strings.InStr(MyTable.Rows[i]["SecondWeekOffDays"].ToString().Trim(), WeekOff_C.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                        secondOffCount = secondOffCount + 1;
+                                        if (Microsoft.VisualBasic.Strings.InStr(MyTable.Rows[i]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                         {
                                             if (MyTable.Rows[i]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {
                                                 istwoshift = 1;
-                                                Off_Day = MyTable.Rows[i]["HalfDayShiftCode"].ToString().Trim();
+                                                dayShift = MyTable.Rows[i]["HalfDayShiftCode"].ToString().Trim();
                                             }
                                             else
                                             {
-                                                Off_Day = "OFF";
+                                                dayShift = "OFF";
                                             }
                                             if (ismonthcycleover != "Y")
                                             {
@@ -470,8 +470,8 @@ namespace RaltaTor
                                         {
                                             try
                                             {
-                                                inShift = inShift.Replace(".", "");
-                                                Off_Day = inShift.Substring(startPos - 1, 3);
+                                                shiftPattern = shiftPattern.Replace(".", "");
+                                                dayShift = shiftPattern.Substring(startPos - 1, 3);
                                             }
                                             catch (Exception)
                                             {
@@ -481,7 +481,7 @@ namespace RaltaTor
                                     }
                                     else
                                     {
-                                        Off_Day = inShift.Substring(startPos - 1, 3);
+                                        dayShift = shiftPattern.Substring(startPos - 1, 3);
                                     }
 
                                     // spshift holds the last non-OFF code written. A change of
@@ -491,15 +491,15 @@ namespace RaltaTor
                                     // the original.
                                     if (spshift.Length > 2)
                                     {
-                                        if (Off_Day != "OFF" && istwoshift != 1)
+                                        if (dayShift != "OFF" && istwoshift != 1)
                                         {
-                                            if (spshift != Off_Day)
+                                            if (spshift != dayShift)
                                             {
                                                 if (MyTable.Rows[i]["ShiftType"].ToString() == "Rotational")
                                                 {
-                                                    if (!Off_Day.Contains(","))
+                                                    if (!dayShift.Contains(","))
                                                     {
-                                                        query = "select a.empid,a.ShiftId,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,s1.FirstOffDay,s1.SecondOffDayType,s1.SecondOffDay,s1.HalfDayShiftId,s1.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,a.ShiftCode,a.HalfDayShiftCode from  mst_employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1     and s1.ShiftCode='" + QuoteText(Off_Day) + "' and a.Empid =" + eEmpId;
+                                                        query = "select a.empid,a.ShiftId,a.active,a.DateofJoin,null as DateofConfirm,null as DateofLeaving,a.EmpCode,a.CardNo,a.CompanyId,a.DeptId, a.DesigId,a.BranchId,a.OTimePoliceId,a.ShiftId,a.ShiftType,a.ShiftPatternId,a.IsAutoShift,a.Auto_Shifts,s1.FirstOffDay,s1.SecondOffDayType,s1.SecondOffDay,s1.HalfDayShiftId,s1.SecondWeekOffDays,a.ShiftRemaindays,a.CDays,ShiftStartDate,b.LateHour,EarlyHour,b.DayMaxworkHour,b.PresentDuration,b.HalfDayWorkHour,b.HalfDayAbsentHour,b.RoundClock,b.TimeLoss,b.HalfDay,b.ShortLeave,b.OverStay,b.OverTime,b.OTRate,b.RequiredPunch,b.SinglePunchValue,s1.DuplidatePunchMin,s1.MaxEarlyComming,s1.MaxLateGoing,s1.MinPresentForWO,AWAasAAA,a.ShiftCode,a.HalfDayShiftCode from  mst_employee a,mst_shift s1,Mst_EmpOfficeTime b where a.OTimePoliceId =b.OTimePoliceId and a.[Active]=1     and s1.ShiftCode='" + QuoteText(dayShift) + "' and a.Empid =" + eEmpId;
 
                                                         // Replaces MyTable while index i is still in use.
                                                         // Later reads at Rows[i] assume the reload returned
@@ -515,12 +515,12 @@ namespace RaltaTor
                                             }
                                         }
                                     }
-                                    if (Off_Day != "OFF")
+                                    if (dayShift != "OFF")
                                     {
-                                        spshift = Off_Day;
+                                        spshift = dayShift;
                                     }
 
-                                    if (Off_Day == "OFF")
+                                    if (dayShift == "OFF")
                                     {
                                         Status = "WO";
                                         Timeloss_val = 1;
@@ -533,17 +533,17 @@ namespace RaltaTor
                                         Timeloss_val = 1;
                                         AbsentValue = 0;
                                     }
-                                    if (Off_Day.Contains(","))
+                                    if (dayShift.Contains(","))
                                     {
                                         //if shift contains two shift combined togther like 'A,B' and definet in datbase then set attendaned as A,B
                                         string strremove;
-                                        strremove = Off_Day;
+                                        strremove = dayShift;
                                         strremove = strremove.Remove(strremove.Length - 1);
-                                        DataTable ins = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + QuoteText(strremove.Trim()) + "'");
+                                        DataTable dtShiftMatch = AccessDataBase.GetDataTable("Select ShiftCode from  Mst_Shift  Where ShiftCode  like '%" + QuoteText(strremove.Trim()) + "'");
 
-                                        if (ins.Rows.Count > 0)
+                                        if (dtShiftMatch.Rows.Count > 0)
                                         {
-                                            Off_Day = ins.Rows[0]["ShiftCode"].ToString();
+                                            dayShift = dtShiftMatch.Rows[0]["ShiftCode"].ToString();
 
                                         }
                                     }
@@ -560,7 +560,7 @@ namespace RaltaTor
                                     else
                                     {
 
-                                        query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + MyTable.Rows[i]["EmpId"].ToString() + ",'" + ToDate.ToString("MMM dd yyyy") + "','" + QuoteText(Off_Day) + "','" + QuoteText(Off_Day) + " ','" + QuoteText(Status) + "'," + AbsentValue + "," + Timeloss_val + ")";
+                                        query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue) Values(" + MyTable.Rows[i]["EmpId"].ToString() + ",'" + ToDate.ToString("MMM dd yyyy") + "','" + QuoteText(dayShift) + "','" + QuoteText(dayShift) + " ','" + QuoteText(Status) + "'," + AbsentValue + "," + Timeloss_val + ")";
 
                                         DataTable exi = AccessDataBase.GetDataTable(query);
                                     }
@@ -572,10 +572,10 @@ namespace RaltaTor
                                     // working day, so a rotation moves after each week-off.
                                     if (cycledays == 7 || cycledays == 8)
                                     {
-                                        // spshift was just set at line 440 only when Off_Day is
+                                        // spshift was just set at line 440 only when dayShift is
                                         // not "OFF". This condition therefore looks at the code of
                                         // an earlier day, not today's.
-                                        if (spshift != "OFF" && Off_Day == "OFF" && spshift != "")
+                                        if (spshift != "OFF" && dayShift == "OFF" && spshift != "")
                                         {
                                             ShiftCycle = 0;
                                             iscycleover = 1;
@@ -610,7 +610,7 @@ namespace RaltaTor
                                 // comma-free pattern length and the cycle ended on an off day. For
                                 // "AAA,BBB", the comma-free length is 6, so positions 5 and above
                                 // wrap.
-                                if (startPos >= inShift.Replace(",", "").Length - 1 && Off_Day == "OFF")
+                                if (startPos >= shiftPattern.Replace(",", "").Length - 1 && dayShift == "OFF")
                                 {
                                     startPos = 1;
                                 }
@@ -622,15 +622,15 @@ namespace RaltaTor
                                         // next cycle. It moves to the next slot only if that day
                                         // was not OFF or no row exists. This keeps a cycle that
                                         // ended on consecutive off days on the same slot.
-                                        System.DateTime xxxdate = ToDate;
-                                        xxxdate = xxxdate.AddDays(-2);
-                                        DataTable attshift = Zaltezo._7.AccessDataBase.GetDataTable("Select Shift from Tran_Attendance Where Empid=" + MyTable.Rows[0]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + xxxdate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'  and month(DateOffice)='" + ToDate.ToString("MM") + "'");
+                                        System.DateTime twoDaysBefore = ToDate;
+                                        twoDaysBefore = twoDaysBefore.AddDays(-2);
+                                        DataTable attshift = Zaltezo._7.AccessDataBase.GetDataTable("Select Shift from Tran_Attendance Where Empid=" + MyTable.Rows[0]["EmpId"].ToString() + "  And  convert(char(10),DateOffice,101)='" + twoDaysBefore.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'  and month(DateOffice)='" + ToDate.ToString("MM") + "'");
 
                                         if (attshift.Rows.Count > 0)
                                         {
                                             if (attshift.Rows[0]["Shift"].ToString() != "OFF")
                                             {
-                                                if (Off_Day != "")
+                                                if (dayShift != "")
                                                 {
                                                     startPos = startPos + 4;
                                                 }
@@ -638,20 +638,20 @@ namespace RaltaTor
                                         }
                                         else
                                         {
-                                            if (Off_Day != "")
+                                            if (dayShift != "")
                                             {
                                                 startPos = startPos + 4;
                                             }
                                         }
                                     }
                                 }
-                                if (startPos > inShift.Length)
+                                if (startPos > shiftPattern.Length)
                                 {
                                     startPos = 1;
                                 }
                                 // Substring throws when startPos - 1 + 3 exceeds the trimmed
                                 // pattern length.
-                                if (inShift.ToString().Trim().Substring(startPos - 1, 3) == "   ")
+                                if (shiftPattern.ToString().Trim().Substring(startPos - 1, 3) == "   ")
                                 {
                                     startPos = 1;
                                 }
@@ -702,13 +702,13 @@ namespace RaltaTor
                 DateTime SvDate;
                 DateTime ToDate;
                 int ShiftCycle;
-                int WeekOff_C;
-                string Off_Day, Working_Day;
+                int secondOffCount;
+                string dayShift, dayName;
                 int startPos;
                 string ismonthcycleover;
 
                 string shift;
-                string inShift;
+                string shiftPattern;
                 
                 Status = "";
                
@@ -717,12 +717,12 @@ namespace RaltaTor
                 AbsentValue = 0;
                 ToDate = System.DateTime.Today;
                 ShiftCycle = 7;
-                WeekOff_C = 0;
+                secondOffCount = 0;
                 shift = "";
-                inShift = "";
+                shiftPattern = "";
               
                 ismonthcycleover = "N";
-                Working_Day = "";
+                dayName = "";
               
 
                 ToDate = mNDate; ;
@@ -759,19 +759,19 @@ namespace RaltaTor
                             if (MyTable.Rows[i]["ShiftType"].ToString() == "Fixed")
                             {
                                 ShiftCycle = 7;
-                                inShift = shift + "," + shift + "," + shift;
+                                shiftPattern = shift + "," + shift + "," + shift;
                             }
                             else if (MyTable.Rows[i]["ShiftType"].ToString() == "Rotational")
                             {
                                 ShiftCycle = int.Parse(MyTable.Rows[i]["ShiftRemaindays"].ToString());
-                                inShift = MyTable.Rows[i]["ShiftPatternId"].ToString();
+                                shiftPattern = MyTable.Rows[i]["ShiftPatternId"].ToString();
                             }
                             else
                             {
-                                inShift = "IGN,IGN,IGN";
+                                shiftPattern = "IGN,IGN,IGN";
                                 shift = "IGN";
                             }
-                            startPos = Microsoft.VisualBasic.Strings.InStr(inShift, shift, Microsoft.VisualBasic.CompareMethod.Text);
+                            startPos = Microsoft.VisualBasic.Strings.InStr(shiftPattern, shift, Microsoft.VisualBasic.CompareMethod.Text);
                             if (!(startPos > 0))
                             {
                                 startPos = 1;
@@ -781,7 +781,7 @@ namespace RaltaTor
                             Status = "";
                             Timeloss_val = 0;
                             AbsentValue = 0;
-                            WeekOff_C = 0;
+                            secondOffCount = 0;
 
                             // Stops at the year end instead of the month end. Every day from
                             // SvDate to December 31 gets a row.
@@ -793,29 +793,29 @@ namespace RaltaTor
 
                                     if (ToDate.Day == 1)
                                     {
-                                        WeekOff_C = 0;
+                                        secondOffCount = 0;
                                     }
-                                    Working_Day = ToDate.ToString("dddd");
-                                    if (Working_Day == MyTable.Rows[i]["FirstOffDay"].ToString().Trim())
+                                    dayName = ToDate.ToString("dddd");
+                                    if (dayName == MyTable.Rows[i]["FirstOffDay"].ToString().Trim())
                                     {
-                                        Off_Day = "OFF";
+                                        dayShift = "OFF";
                                         if (ismonthcycleover != "Y")
                                         {
                                             ShiftCycle = ShiftCycle + 1;
                                         }
                                     }
-                                    else if (Working_Day == MyTable.Rows[i]["SecondOffDay"].ToString().Trim())
+                                    else if (dayName == MyTable.Rows[i]["SecondOffDay"].ToString().Trim())
                                     {
-                                        WeekOff_C = WeekOff_C + 1;
-                                        if (Microsoft.VisualBasic.Strings.InStr(MyTable.Rows[i]["SecondWeekOffDays"].ToString().Trim(), WeekOff_C.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
+                                        secondOffCount = secondOffCount + 1;
+                                        if (Microsoft.VisualBasic.Strings.InStr(MyTable.Rows[i]["SecondWeekOffDays"].ToString().Trim(), secondOffCount.ToString(), Microsoft.VisualBasic.CompareMethod.Text) > 0)
                                         {
                                             if (MyTable.Rows[i]["SecondOffDayType"].ToString().Trim() == "Half")
                                             {
-                                                Off_Day = MyTable.Rows[i]["HalfDayShiftCode"].ToString().Trim();
+                                                dayShift = MyTable.Rows[i]["HalfDayShiftCode"].ToString().Trim();
                                             }
                                             else
                                             {
-                                                Off_Day = "OFF";
+                                                dayShift = "OFF";
                                             }
                                             if (ismonthcycleover != "Y")
                                             {
@@ -828,18 +828,18 @@ namespace RaltaTor
                                             // the 1-based position. There is no try block
                                             // here, so a slice past the end fails the whole
                                             // generation.
-                                            Off_Day = inShift.Substring(startPos - 1, 3);
+                                            dayShift = shiftPattern.Substring(startPos - 1, 3);
                                         }
                                     }
                                     else
                                     {
-                                        Off_Day = inShift.Substring(startPos - 1, 3);
+                                        dayShift = shiftPattern.Substring(startPos - 1, 3);
                                     }
 
                                     // Both branches mark the day absent, so an OFF day is not
                                     // given status WO here. The difference from the monthly
                                     // methods is only in the stored Shift code.
-                                    if (Off_Day == "OFF")
+                                    if (dayShift == "OFF")
                                     {
                                         Status = "A";
                                         Timeloss_val = 1;
@@ -865,8 +865,8 @@ namespace RaltaTor
                                     Cmd2.Connection = cn;
                                     Cmd2.Parameters.AddWithValue("@EmpId", MyTable.Rows[i]["EmpId"]);
                                     Cmd2.Parameters.AddWithValue("@DateOffice", ToDate.Date);
-                                    Cmd2.Parameters.AddWithValue("@Shift", Off_Day);
-                                    Cmd2.Parameters.AddWithValue("@ShiftAttended", Off_Day + " ");
+                                    Cmd2.Parameters.AddWithValue("@Shift", dayShift);
+                                    Cmd2.Parameters.AddWithValue("@ShiftAttended", dayShift + " ");
                                     Cmd2.Parameters.AddWithValue("@Status", Status);
                                     // WO_Value receives AbsentValue and AbsentValue receives
                                     // Timeloss_val, matching the column order used by the
@@ -885,7 +885,7 @@ namespace RaltaTor
                                     ShiftCycle = 7;
                                 }
                                 startPos = startPos + 4;
-                                if (startPos > inShift.Length)
+                                if (startPos > shiftPattern.Length)
                                 {
                                     startPos = 1;
                                 }
@@ -893,7 +893,7 @@ namespace RaltaTor
                                 // Substring throws if the slot at startPos is incomplete after
                                 // trimming, which leaves cn open because the close comes before
                                 // this point.
-                                if (inShift.ToString().Trim().Substring(startPos - 1, 3) == "   ")
+                                if (shiftPattern.ToString().Trim().Substring(startPos - 1, 3) == "   ")
                                 {
                                     startPos = 1;
                                 }
@@ -913,20 +913,20 @@ namespace RaltaTor
 
         /// <summary>
         /// Works out the day's status, worked minutes, lateness, early leaving, half day and
-        /// overtime from the shift timings and the office-time policy. DPM, OutPunch, BreakIn and
+        /// overtime from the shift timings and the office-time policy. InPunch, OutPunch, BreakIn and
         /// BreakOut start as the text "null" and are only compared with it; no punches are read
         /// here.
         /// </summary>
         public static void CalculateAttendance(double eEmpId, DateTime mNDate, DateTime MxDate,string con)
         {
-            DataTable mytbEmployee, mytbWoday, resultEmpShift;
+            DataTable mytbEmployee, mytbAttendance, resultEmpShift;
             DateTime Mydate = System.DateTime.Today;
             DateTime StrTime;
             StrTime = new DateTime();
             DateTime EndTime;
             EndTime = new DateTime();
 
-            string DPM = "null";
+            string InPunch = "null";
             string BreakIn = "null";
             string BreakOut = "null";
             string OutPunch = "null";
@@ -971,20 +971,20 @@ namespace RaltaTor
 
                 // mytbEmployee.Rows[0] is read without a row-count check, so an inactive or
                 // unknown employee raises IndexOutOfRange, which is wrapped as DatabaseException.
-                mytbWoday = GetDataTable("Select RowId,ShiftAttended,Shift,LeaveAmount ,DateOffice from  Tran_Attendance where empid =" + mytbEmployee.Rows[0]["EmpId"].ToString() + " and dateoffice between  #" + mNDate.ToString("MM/dd/yyyy") + "# and  #" + MxDate.ToString("MM/dd/yyyy") + "#", con);
+                mytbAttendance = GetDataTable("Select RowId,ShiftAttended,Shift,LeaveAmount ,DateOffice from  Tran_Attendance where empid =" + mytbEmployee.Rows[0]["EmpId"].ToString() + " and dateoffice between  #" + mNDate.ToString("MM/dd/yyyy") + "# and  #" + MxDate.ToString("MM/dd/yyyy") + "#", con);
 
                 // Runs once for each attendance row in the range. With no rows, the loop does
                 // nothing.
-                for (int RowNo = 0; RowNo < mytbWoday.Rows.Count; RowNo++)
+                for (int RowNo = 0; RowNo < mytbAttendance.Rows.Count; RowNo++)
                 {
-                    if (mytbWoday.Rows.Count > 0)
+                    if (mytbAttendance.Rows.Count > 0)
                     {
-                        StrShift1 = mytbWoday.Rows[RowNo]["ShiftAttended"].ToString();
-                        if (!(mytbWoday.Rows[RowNo]["ShiftAttended"] == DBNull.Value))
+                        StrShift1 = mytbAttendance.Rows[RowNo]["ShiftAttended"].ToString();
+                        if (!(mytbAttendance.Rows[RowNo]["ShiftAttended"] == DBNull.Value))
                         {
-                            if (mytbWoday.Rows[RowNo]["ShiftAttended"].ToString().Trim().Equals(""))
+                            if (mytbAttendance.Rows[RowNo]["ShiftAttended"].ToString().Trim().Equals(""))
                             {
-                                StrShift1 = mytbWoday.Rows[RowNo]["Shift"].ToString();
+                                StrShift1 = mytbAttendance.Rows[RowNo]["Shift"].ToString();
                             }
                         }
                         StrShift1 = StrShift1.Trim();
@@ -1048,7 +1048,7 @@ namespace RaltaTor
                             iOtPolice = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(StrWork), System.DateTime.Parse(StrEnd), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                             iOtPolice = iOtPolice - iBrkOver;
                         }
-                        DPM = "null";
+                        InPunch = "null";
                         // BreakOut is forced to "null" on every pass, so the swap of BreakOut into
                         // OutPunch below never applies.
                         BreakOut = "null";
@@ -1058,19 +1058,19 @@ namespace RaltaTor
                             BreakOut = "null";
                         }
 
-                        if (decimal.Parse(mytbWoday.Rows[0]["LeaveAmount"].ToString()) > decimal.Zero)
+                        if (decimal.Parse(mytbAttendance.Rows[0]["LeaveAmount"].ToString()) > decimal.Zero)
                         {
                         }
                         if (StrShift1 == "OFF")
                         {
                             iNet_SHcheck = 1;
                             StrAll = "WO";
-                            if (DPM != "null")
+                            if (InPunch != "null")
                             {
                                 StrAll = "POW";
                                 if (OutPunch != "null")
                                 {
-                                    iTotalMin = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(DPM), System.DateTime.Parse(OutPunch), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                    iTotalMin = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(InPunch), System.DateTime.Parse(OutPunch), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                     if (BreakIn != "null")
                                     {
                                         iBrkOver = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(BreakOut), System.DateTime.Parse(BreakIn), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
@@ -1089,19 +1089,19 @@ namespace RaltaTor
                             // with punches set to the scheduled start and end.
                             if (mytbEmployee.Rows[0]["Requiredpunch"].ToString().Trim().Equals("0") || mytbEmployee.Rows[0]["Requiredpunch"].ToString().Trim().Equals("1"))
                             {
-                                if (DPM == "null")
+                                if (InPunch == "null")
                                 {
-                                    DPM = StrWork;
+                                    InPunch = StrWork;
                                     OutPunch = StrEnd;
                                 }
-                                if (DPM != "null" && OutPunch == "null")
+                                if (InPunch != "null" && OutPunch == "null")
                                 {
                                     // A single punch after the scheduled end is taken as the out
                                     // punch, and the in punch becomes the shift start.
-                                    if (DateTime.Parse(DPM) > DateTime.Parse(StrEnd))
+                                    if (DateTime.Parse(InPunch) > DateTime.Parse(StrEnd))
                                     {
-                                        OutPunch = DPM;
-                                        DPM = StrWork;
+                                        OutPunch = InPunch;
+                                        InPunch = StrWork;
                                     }
                                     else
                                     {
@@ -1109,7 +1109,7 @@ namespace RaltaTor
                                     }
                                 }
                             }
-                            if (DPM != "null")
+                            if (InPunch != "null")
                             {
                                 if (OutPunch == "null")
                                 {
@@ -1124,7 +1124,7 @@ namespace RaltaTor
                                         // value means the employee arrived after the start. A
                                         // positive value means they arrived before it, yet
                                         // positive values are what go into iLate here.
-                                        lgs = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(DPM), System.DateTime.Parse(StrWork), Microsoft.VisualBasic.FirstDayOfWeek.Monday, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                        lgs = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(InPunch), System.DateTime.Parse(StrWork), Microsoft.VisualBasic.FirstDayOfWeek.Monday, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                         if (lgs > 0)
                                         {
                                             iLate = lgs;
@@ -1137,12 +1137,12 @@ namespace RaltaTor
                                 }
                                 else
                                 {
-                                    long lg = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(DPM), System.DateTime.Parse(StrWork), Microsoft.VisualBasic.FirstDayOfWeek.Monday, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                    long lg = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(InPunch), System.DateTime.Parse(StrWork), Microsoft.VisualBasic.FirstDayOfWeek.Monday, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                     if (lg > 0)
                                     {
                                         iLate = lg;
                                     }
-                                    iTotalMin = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(DPM), System.DateTime.Parse(OutPunch), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                    iTotalMin = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(InPunch), System.DateTime.Parse(OutPunch), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                     if (BreakIn != "null")
                                     {
                                         iBrkOver = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(BreakOut), System.DateTime.Parse(BreakIn), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
@@ -1156,7 +1156,7 @@ namespace RaltaTor
                                     {
                                         // Worked time below PresentDuration marks the day absent
                                         // before the other rules run. The checks at lines 1107 to
-                                        // 1117 reset iAbsnt to 0 whenever DPM is set.
+                                        // 1117 reset iAbsnt to 0 whenever InPunch is set.
                                         if (iTotalMin < TelreVo.CommonFunctions.GetTotMin(mytbEmployee.Rows[0]["PresentDuration"].ToString()))
                                         {
                                             iAbsnt = 1;
@@ -1183,7 +1183,7 @@ namespace RaltaTor
                                             if (BreakIn != "null")
                                             {
                                                 BreakIn = "'" + BreakIn + "'";
-                                                lglongmin = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(DPM), System.DateTime.Parse(StrWork), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
+                                                lglongmin = Microsoft.VisualBasic.DateAndTime.DateDiff(Microsoft.VisualBasic.DateInterval.Minute, System.DateTime.Parse(InPunch), System.DateTime.Parse(StrWork), Microsoft.VisualBasic.FirstDayOfWeek.System, Microsoft.VisualBasic.FirstWeekOfYear.System);
                                             }
                                             else
                                             {
@@ -1287,13 +1287,13 @@ namespace RaltaTor
                             iAbsnt = 1;
                         }
                         iAbdAbsntMin = iEarlyCome + iEarly + iBreakLate + iBreakEarly;
-                        if (DPM != "null")
+                        if (InPunch != "null")
                         {
                             StrAll = "P";
                             hld_val = 1;
                             iAbsnt = 0;
                         }
-                        if (DPM != "null" && OutPunch != "null")
+                        if (InPunch != "null" && OutPunch != "null")
                         {
                             StrAll = "P";
                             hld_val = 1;
@@ -1349,7 +1349,7 @@ namespace RaltaTor
                         {
                             iHld = 1;
                             StrAll = "HLD";
-                            if (DPM != "null")
+                            if (InPunch != "null")
                             {
                                 iHld = 0;
                                 hld_val = 1;
@@ -1400,9 +1400,9 @@ namespace RaltaTor
                         }
                         string Intime;
                         string OutTime;
-                        if (DPM != "null")
+                        if (InPunch != "null")
                         {
-                            Intime = DPM.Substring(5, 2) + "/" + DPM.Substring(8, 2) + "/" + DPM.Substring(0, 4) + " " + DPM.Substring(11, 5);
+                            Intime = InPunch.Substring(5, 2) + "/" + InPunch.Substring(8, 2) + "/" + InPunch.Substring(0, 4) + " " + InPunch.Substring(11, 5);
                             Intime = "'" + Intime + "'";
                         }
                         else
