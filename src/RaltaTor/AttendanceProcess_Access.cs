@@ -37,16 +37,16 @@ namespace RaltaTor
         {
             int best = Int32.MaxValue;
             int minDifference = Int32.MaxValue;
-            foreach (int stock in source)
+            foreach (int value in source)
             {
                 // The difference is worked out in long, because for int values such as
                 // int.MinValue and int.MaxValue it would overflow in int arithmetic.
-                long difference = Math.Abs((long)stock - target);
+                long difference = Math.Abs((long)value - target);
 
                 if (minDifference > difference)
                 {
                     minDifference = (int)difference;
-                    best = stock;
+                    best = value;
                 }
             }
             return best;

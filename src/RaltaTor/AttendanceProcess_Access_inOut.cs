@@ -22,10 +22,10 @@ namespace RaltaTor
 
             OleDbConnection connection = new OleDbConnection(con);
             if (connection.State == System.Data.ConnectionState.Open) connection.Close();
-            OleDbDataAdapter myCommand = new OleDbDataAdapter(qry, connection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(qry, connection);
             DataSet dataSet = new DataSet();
 
-            myCommand.Fill(dataSet, "ss");
+            adapter.Fill(dataSet, "ss");
             dt = dataSet.Tables[0];
             connection.Close();
 
@@ -105,9 +105,9 @@ namespace RaltaTor
         {
             OleDbConnection connection = new OleDbConnection(con);
             if (connection.State == System.Data.ConnectionState.Open) connection.Close();
-            OleDbDataAdapter myCommand = new OleDbDataAdapter(qry, connection);
+            OleDbDataAdapter adapter = new OleDbDataAdapter(qry, connection);
             DataSet dataSet = new DataSet();
-            myCommand.Fill(dataSet, "ss");
+            adapter.Fill(dataSet, "ss");
             connection.Close();
             return dataSet;
         }
