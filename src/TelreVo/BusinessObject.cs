@@ -367,7 +367,7 @@ namespace TelreVo
                 // The procedure takes no parameters, so null is passed instead of an array and no
                 // cache entry is used. The cast is redundant because ExecuteDataTable already
                 // returns DataTable here.
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Department_All", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Department_All", null));
             }
             catch (SqlException se)
             {
@@ -382,7 +382,7 @@ namespace TelreVo
                 // Both _All and _List return every department, with the columns chosen by each
                 // procedure. _List is kept separate so that the two shapes can differ, for example
                 // one for grids and one for drop-downs.
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Department_List", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Department_List", null));
             }
             catch (SqlException se)
             {
@@ -476,7 +476,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Designation_All", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Designation_All", null));
             }
             catch (SqlException se)
             {
@@ -488,7 +488,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Designation_List", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Designation_List", null));
             }
             catch (SqlException se)
             {
@@ -612,7 +612,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Bank_All", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Bank_All", null));
             }
             catch (SqlException se)
             {
@@ -624,7 +624,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Bank_List", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Bank_List", null));
             }
             catch (SqlException se)
             {
@@ -745,7 +745,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Branch_All", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Branch_All", null));
             }
             catch (SqlException se)
             {
@@ -757,7 +757,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Branch_List", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Branch_List", null));
             }
             catch (SqlException se)
             {
@@ -931,7 +931,7 @@ namespace TelreVo
             try
             {
                 // null parameters, so nothing is cached for this call.
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Company_All", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Company_All", null));
             }
             catch (SqlException se)
             {
@@ -943,7 +943,7 @@ namespace TelreVo
         {
             try
             {
-                return ((DataTable)(Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Company_List", null)));
+                return (Database.ExecuteDataTable(Database._WF_APPLICATION, "Select_Mst_Company_List", null));
             }
             catch (SqlException se)
             {
