@@ -717,7 +717,7 @@ namespace RaltaTor
                                     Random rnd = new Random();
                                     int s1 = rnd.Next(-7, 7);
 
-                                    DateTime adjustedOut = DateTime.Parse(schOutTime).AddMinutes((double)s1);
+                                    DateTime adjustedOut = DateTime.Parse(schOutTime).AddMinutes(s1);
                                     finalOutTime = adjustedOut.ToString("yyyy-MM-dd HH:mm:ss");
                                 }
                             }
@@ -1825,7 +1825,7 @@ namespace RaltaTor
                                 decimal minPresent = decimal.Parse(Tab.Rows[0]["MinPresentForWO"].ToString().Trim());
                                 int ol = System.Convert.ToInt32((minPresent));
 
-                                if (Database.wocount >= (decimal)minPresent)
+                                if (Database.wocount >= minPresent)
                                 {
                                     remark = "";
                                     AbsentValue = 0;
@@ -3012,7 +3012,7 @@ namespace RaltaTor
                 }
                 finally
                 {
-                    if (Conn != null) ((System.IDisposable)Conn).Dispose();
+                    if (Conn != null) Conn.Dispose();
                 }
             }
             catch (Exception)

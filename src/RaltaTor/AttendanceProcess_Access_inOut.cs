@@ -1320,7 +1320,7 @@ namespace RaltaTor
 
                             // TotalLunchTime is the scheduled break length in minutes: 13:00 to
                             // 14:00 gives 60.
-                            TotalLunchTime = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(LunchInShift), DateTime.Parse(LunchOutShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            TotalLunchTime = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(LunchInShift), DateTime.Parse(LunchOutShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
                             ExcLunchworkDuration = TotalLunchTime;
                             // DefaultLunchdeduct is the sum of both break durations and is the
                             // minimum deducted when a lunch out/in pair is present.
@@ -1329,7 +1329,7 @@ namespace RaltaTor
 
                             // Min_Work_Hour_list is the scheduled shift length in minutes. OT
                             // formula 2 subtracts it from the hours worked.
-                            Min_Work_Hour_list = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift), DateTime.Parse(OutShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                            Min_Work_Hour_list = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift), DateTime.Parse(OutShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                             #region New
 
@@ -1888,7 +1888,7 @@ namespace RaltaTor
                                             nextMinutes = nextTime.Hours * 60 + nextTime.Minutes;
                                             bool shortPair = (nextMinutes - firstMinutes) < gapMinutes && (nextMinutes - firstMinutes) > 0;
                                             String pairFormat = shortPair ? "yyyy-MM-dd HH:mm:ss" : dateTimeFormat;
-                                            pairedMinutes = pairedMinutes + (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            pairedMinutes = pairedMinutes + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(DateTime.Parse(dt.Rows[z]["punchdatetime"].ToString()).ToString(pairFormat)), DateTime.Parse(DateTime.Parse(dt.Rows[z + 1]["punchdatetime"].ToString()).ToString(pairFormat)), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             // Only the first sixteen punch columns are written,
                                             // two per pair.
                                             if (z % 2 == 0 && z <= 14)
@@ -1972,7 +1972,7 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    Hoursworked = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                    Hoursworked = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                 }
 
                                 catch (Exception Ex)
@@ -2019,7 +2019,7 @@ namespace RaltaTor
                             {
                                 try
                                 {
-                                    Hoursworked = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                    Hoursworked = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                 }
                                 catch (Exception Ex)
                                 {
@@ -2045,10 +2045,10 @@ namespace RaltaTor
                                     // A positive InDiff means the punch came before the shift
                                     // start (early). A negative value counts as late only beyond
                                     // the LateHour grace.
-                                    InDiff = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    InDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     try
                                     {
-                                        OutDiff = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift2), DateTime.Parse(OutShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                        OutDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift2), DateTime.Parse(OutShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     }
                                     catch
                                     {
@@ -2070,11 +2070,11 @@ namespace RaltaTor
                             }
                             if (OutShift2 != "null" && InShift1 != "null")
                             {
-                                long InDiff = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                long InDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 long OutDiff = 0;
                                 try
                                 {
-                                    OutDiff = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift2), DateTime.Parse(OutShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    OutDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift2), DateTime.Parse(OutShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                 }
                                 catch
                                 {
@@ -2092,7 +2092,7 @@ namespace RaltaTor
                                 // never less than the scheduled break minutes.
                                 if (InShift2 != "null")
                                 {
-                                    TotalLunchTime = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                    TotalLunchTime = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                     if (TotalLunchTime < DefaultLunchdeduct)
                                     {
                                         TotalLunchTime = DefaultLunchdeduct;
@@ -2211,7 +2211,7 @@ namespace RaltaTor
                                 long SingleDiff = 0;
                                 if (shiftAttended != "IGN")
                                 {
-                                    SingleDiff = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
+                                    SingleDiff = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.Monday, FirstWeekOfYear.System);
                                     if (SingleDiff > 0)
                                     {
                                         EarlyComing = SingleDiff;
@@ -2228,7 +2228,7 @@ namespace RaltaTor
                                 {
                                     if (InShift2 != "null")
                                     {
-                                        TotalLunchTime = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        TotalLunchTime = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         if (TotalLunchTime < DefaultLunchdeduct)
                                         {
                                             TotalLunchTime = DefaultLunchdeduct;
@@ -2243,12 +2243,12 @@ namespace RaltaTor
                                     {
                                         if (InShift2 != "null" && OutShift1 != "null" && LunchInShift != "null")
                                         {
-                                            LunchEarly = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(LunchInShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            LunchEarly = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(LunchInShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             if (LunchEarly > 0)
                                             {
                                                 LocLevLateGoing = LunchEarly;
                                             }
-                                            LunchLate = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(LunchOutShift), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            LunchLate = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(LunchOutShift), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                             if (LunchLate > 0)
                                             {
                                                 LocLevEarlyComing = LunchLate;
@@ -2259,7 +2259,7 @@ namespace RaltaTor
                                             }
                                         }
 
-                                        LocEarlyComing = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        LocEarlyComing = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(InShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         if (LocEarlyComing > 0)
                                         {
                                             EarlyComing = LocEarlyComing;
@@ -2269,7 +2269,7 @@ namespace RaltaTor
                                             LateComing = Math.Abs(LocEarlyComing);
                                         }
 
-                                        LocLateGoing = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        LocLateGoing = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         if (LocLateGoing < 0 && (Math.Abs(LocLateGoing) > TelreVo.CommonFunctions.GetTotMin(dtEmpShift.Rows[0]["EarlyHour"].ToString())))
                                         {
                                             EarlyGoing = Math.Abs(LocLateGoing);
@@ -2279,10 +2279,10 @@ namespace RaltaTor
                                         // Shortfall is the scheduled shift minutes less hours
                                         // worked, less the lunch window. A large shortfall with
                                         // few hours becomes HLF when half-day is enabled.
-                                        LocOutWorkDuration = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift), DateTime.Parse(OutShift), FirstDayOfWeek.System, FirstWeekOfYear.System) - Hoursworked;
+                                        LocOutWorkDuration = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift), DateTime.Parse(OutShift), FirstDayOfWeek.System, FirstWeekOfYear.System) - Hoursworked;
                                         if (LunchInShift != "null")
                                         {
-                                            LocOutWorkDuration = LocOutWorkDuration - (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(LunchInShift), DateTime.Parse(LunchOutShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                            LocOutWorkDuration = LocOutWorkDuration - DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(LunchInShift), DateTime.Parse(LunchOutShift), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         }
                                         if (LocOutWorkDuration > 0)
                                         {
@@ -2304,7 +2304,7 @@ namespace RaltaTor
                                                 // end. Formula 2 counts hours worked beyond the
                                                 // shift length. Formula 3 adds early arrival to
                                                 // minutes after the end, less extra lunch taken.
-                                                OT = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                                OT = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                                             }
                                             else if (dtEmpShift.Rows[0]["otFormula"].ToString().Trim().Equals("2"))
@@ -2317,7 +2317,7 @@ namespace RaltaTor
                                             }
                                             else if (dtEmpShift.Rows[0]["otFormula"].ToString().Trim().Equals("3"))
                                             {
-                                                OT = EarlyComing + (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System) - LocExcLunchworkDuration;
+                                                OT = EarlyComing + DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System) - LocExcLunchworkDuration;
                                             }
                                             if (OT < 0)
                                             {
@@ -2525,7 +2525,7 @@ namespace RaltaTor
                                 {
                                     try
                                     {
-                                        Hoursworked = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        Hoursworked = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift1), DateTime.Parse(OutShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
 
                                     }
                                     catch (Exception Ex)
@@ -2535,7 +2535,7 @@ namespace RaltaTor
 
                                     if (InShift2 != "null")
                                     {
-                                        TotalLunchTime = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                        TotalLunchTime = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(OutShift1), DateTime.Parse(InShift2), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                         Hoursworked = Hoursworked - TotalLunchTime;
                                         if (dtEmpShift.Rows[0]["OverStay"].ToString().Trim().ToUpper().Equals("TRUE"))
                                         {
@@ -2620,7 +2620,7 @@ namespace RaltaTor
                                 // Database.wocount counts days with an in punch since the previous
                                 // off day. An off day stays WO only if that count reaches
                                 // MinPresentForWO, and the counter restarts after every off day.
-                                if ((decimal)Database.wocount >= WOMinpresent)
+                                if (Database.wocount >= WOMinpresent)
                                 {
                                     Remark = "";
                                     AbsentValue = 0;
@@ -2880,12 +2880,12 @@ namespace RaltaTor
                             // minutes and an absent day loses all of them.
                             if (PresentValue == 0.5)
                             {
-                                LocLunchWorkDurationloss = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift.Replace("'", "")), DateTime.Parse(OutShift.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                LocLunchWorkDurationloss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift.Replace("'", "")), DateTime.Parse(OutShift.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
                                 LocLunchWorkDurationloss = LocLunchWorkDurationloss / 2;
                             }
                             if (PresentValue == 0)
                             {
-                                LocLunchWorkDurationloss = (long)DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift.Replace("'", "")), DateTime.Parse(OutShift.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
+                                LocLunchWorkDurationloss = DateAndTime.DateDiff(DateInterval.Minute, DateTime.Parse(InShift.Replace("'", "")), DateTime.Parse(OutShift.Replace("'", "")), FirstDayOfWeek.System, FirstWeekOfYear.System);
                             }
                         }
 

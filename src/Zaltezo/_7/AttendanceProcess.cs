@@ -131,7 +131,7 @@ namespace Zaltezo._7
             string isfull = "N";
             TimeSpan ts;
             ts = MxDate.Subtract(mNDate);
-            cnt1 = (Int32)ts.Days;
+            cnt1 = ts.Days;
 
 
             iDate = mNDate;
@@ -472,7 +472,7 @@ namespace Zaltezo._7
             string isfull = "N";
             TimeSpan ts;
             ts = MxDate.Subtract(mNDate);
-            cnt1 = (Int32)ts.Days;
+            cnt1 = ts.Days;
 
             iDate = mNDate;
             // Declared but never filled; the inserts are collected in insertquery instead.
@@ -753,7 +753,7 @@ namespace Zaltezo._7
             string isfull = "N";
             TimeSpan ts;
             ts = MxDate.Subtract(mNDate);
-            cnt1 = (Int32)ts.Days;
+            cnt1 = ts.Days;
 
             iDate = mNDate;
             List<string> objQList = new List<string>();
@@ -1097,7 +1097,7 @@ namespace Zaltezo._7
             DataRow[] shiftRows = null;
             ts = MxDate.Subtract(mNDate);
             // Inclusive day count: 1 to 31 January gives 31.
-            cnt = (int)ts.Days + 1;
+            cnt = ts.Days + 1;
 
             iDate = mNDate;
 
@@ -3448,7 +3448,7 @@ namespace Zaltezo._7
                             decimal decMinPresentWO = decimal.Parse(dtMstEmp.Rows[i]["MinPresentForWO"].ToString().Trim());
                             int intMinPresentWO = System.Convert.ToInt32(decMinPresentWO);
                             DateTime dt4 = DateTime.Parse(iDate.ToString(Database.dateformat));
-                            if ((decimal)(Database.wocount) >= decMinPresentWO)
+                            if (Database.wocount >= decMinPresentWO)
                             {
                                 remark = "Due to Max Absent in this Week";
                                 remark = "";

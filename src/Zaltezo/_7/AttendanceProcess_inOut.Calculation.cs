@@ -1612,7 +1612,7 @@ namespace Zaltezo._7
                         if (shiftAttended.Trim() == "OFF")
                         {
                             decimal minPresent = decimal.Parse(dt.Rows[0]["MinPresentForWO"].ToString().Trim());
-                            if ((decimal)Database.wocount >= minPresent)
+                            if (Database.wocount >= minPresent)
                             {
                                 remark = "";
                                 mabs = 0;
