@@ -725,7 +725,7 @@ namespace RaltaTor
                                         // Unlike the faster variant, leave is looked up for every
                                         // day except on device model 2, with no pre-filter by
                                         // employee list.
-                                        if (Zaltezo._7.Program.devicemodel != 2)
+                                        if (Zaltezo._7.Program.devicemodel != Zaltezo._7.DeviceModel.Biomatric)
                                         {
                                             dtLeave1 = GetDataTable("select LeaveID,Dur1,Dur2,Dur3,b.LTypeCode,Dur4 from   Mst_LeaveApplication ,Mst_LeaveType b Where    b.LeaveTypeId=Leaveid and  format(Fromdate,'MM/dd/yyyy') <='" + attDate.ToString("MM/dd/yyyy") + "' and  format(Todate,'MM/dd/yyyy') >='" + attDate.ToString("MM/dd/yyyy") + "' and ApprovedStatus='Approved' and   year(Fromdate)=" + attDate.Year + "  and  year(Todate)=" + attDate.Year + "  ANd Empid=" + eEmpId + "", con);
 
