@@ -25,19 +25,19 @@ namespace TelreVo
         /// </summary>
         public static DateTime formatChardate(string mdate)
         {
-            DateTime datedum;
+            DateTime parsedDate;
             var dd = mdate.Substring(0, 2);
             var mm = mdate.Substring(3, 2);
             var yy = mdate.Substring(6, 4);
             // The parts are rebuilt month first, so "DD.MM.YYYY" becomes "MM/DD/YYYY" before
             // parsing. The parse uses the invariant culture, which reads month before day, so the
             // result does not depend on the server culture.
-            var datee = mm + "/" + dd + "/" + yy;
-            // The result of TryParse is not checked. Unparsable text leaves datedum at
+            var monthFirstText = mm + "/" + dd + "/" + yy;
+            // The result of TryParse is not checked. Unparsable text leaves parsedDate at
             // default(DateTime), which is DateTime.MinValue, so callers get that value instead of
             // an exception.
-            DateTime.TryParse(datee, CultureInfo.InvariantCulture, DateTimeStyles.None, out datedum);
-            return datedum;
+            DateTime.TryParse(monthFirstText, CultureInfo.InvariantCulture, DateTimeStyles.None, out parsedDate);
+            return parsedDate;
         }
 
 
