@@ -34,7 +34,7 @@ CREATE TABLE Api_TableName (Url TEXT COLLATE NOCASE, Type TEXT COLLATE NOCASE, D
     txtPassword TEXT COLLATE NOCASE, txtStoreValueText TEXT COLLATE NOCASE, txtArrayLength TEXT COLLATE NOCASE);
 
 -- One-row tables behind "(select bol_val from boolVal) as [Select]": boolVal gives the unticked
--- Select column and boolVal1 the ticked one (HardwareManagement1.2.cs:48 and :64 against the
+-- Select column and boolVal1 the ticked one (HardwareManagement1.FcardLoadAndAdmin.cs:48 and :64 against the
 -- cast(1/0 as bit) of the SQL Server branches); no code writes them.
 CREATE TABLE boolVal (bol_val YESNO);
 INSERT INTO boolVal (bol_val) VALUES (0);
@@ -72,7 +72,7 @@ CREATE TABLE Mst_Company (CompanyId INTEGER PRIMARY KEY AUTOINCREMENT, CompanyNa
     Addition8 TEXT COLLATE NOCASE, Addition9 TEXT COLLATE NOCASE, Addition10 TEXT COLLATE NOCASE, Ded1 TEXT COLLATE NOCASE, Ded2 TEXT COLLATE NOCASE, Ded3 TEXT COLLATE NOCASE, Ded4 TEXT COLLATE NOCASE, Ded5 TEXT COLLATE NOCASE,
     FDed1 TEXT COLLATE NOCASE, FDed2 TEXT COLLATE NOCASE, FDed3 TEXT COLLATE NOCASE, FDed4 TEXT COLLATE NOCASE, FDed5 TEXT COLLATE NOCASE);
 
--- The Access code only reads and UPDATEs this policy row (ChangehardwareAdmin.cs:158/167, DashBoardZK.4.cs:333);
+-- The Access code only reads and UPDATEs this policy row (ChangehardwareAdmin.cs:158/167, DashBoardZK.LivePunches.cs:333);
 -- the values are the ones the SQL Server branch seeds when the table is empty (oldLogin.cs:450).
 CREATE TABLE Mst_CorpPolicy (policyname TEXT COLLATE NOCASE, DuplidatePunchMin TEXT COLLATE NOCASE, MaxEarlyComming TEXT COLLATE NOCASE,
     MaxLateGoing TEXT COLLATE NOCASE, MinPresentForWO TEXT COLLATE NOCASE, AWAasAAA INT, OTFormula INT, WorkHrCalc INT, ShowPayroll INT,
@@ -88,7 +88,7 @@ CREATE TABLE Mst_Designation (DesigId INTEGER PRIMARY KEY AUTOINCREMENT, Desig_N
 
 -- active defaults to 1: the Access inserts of UploadCSV.cs:831 and Database.cs:332 leave it out, and
 -- every employee query filters active=1. HalfDayShiftId, ShiftRemaindays and By_User default to 0:
--- Database.cs:334 (and HardwareManagement1.15.cs:728) splice them unquoted from the first employee's
+-- Database.cs:334 (and HardwareManagement1.FkEnrollData.cs:728) splice them unquoted from the first employee's
 -- row, which UploadCSV.cs:831 writes without them.
 CREATE TABLE Mst_Employee (EmpId INTEGER PRIMARY KEY AUTOINCREMENT, EmpName TEXT COLLATE NOCASE, FatherName TEXT COLLATE NOCASE,
     EmpCode TEXT COLLATE NOCASE, pwd TEXT COLLATE NOCASE, CardNo TEXT COLLATE NOCASE, CompanyId INT, DeptId INT, DesigId INT, BranchId INT,
@@ -163,7 +163,7 @@ CREATE TABLE Temp_template (EmployeeName TEXT COLLATE NOCASE, FatherName TEXT CO
     Department TEXT COLLATE NOCASE, Designation TEXT COLLATE NOCASE, BranchName TEXT COLLATE NOCASE, OfficeTimePolicy TEXT COLLATE NOCASE, DateofJoin DATETIME, ShiftCode TEXT COLLATE NOCASE,
     WeeklyOff TEXT COLLATE NOCASE, CompanyName TEXT COLLATE NOCASE);
 
--- The numeric columns default to 0: AttendanceProcess_Access.2.cs:2968 splices them unquoted into its
+-- The numeric columns default to 0: AttendanceProcess_Access.Calculation.cs:2968 splices them unquoted into its
 -- UPDATE, and some paths leave them as read from the row that :574 inserted without them.
 CREATE TABLE Tran_Attendance (RowId INTEGER PRIMARY KEY AUTOINCREMENT, EmpId INT, DateOffice DATETIME, Shift TEXT COLLATE NOCASE,
     ShiftAttended TEXT COLLATE NOCASE, ShiftType TEXT COLLATE NOCASE, Status TEXT COLLATE NOCASE, LeaveCode TEXT COLLATE NOCASE, LEAVETYPE TEXT COLLATE NOCASE, LEAVETYPE2 TEXT COLLATE NOCASE,

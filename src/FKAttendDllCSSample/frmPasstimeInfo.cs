@@ -1,5 +1,5 @@
 // frmPasstimeInfo: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (DashBoardZK.7.cs:847,853; Selmelio_DashBoard.5.cs:824) only open it: this is its
+// it shows. Its callers (DashBoardZK.ControllerCommands.cs:847,853; Selmelio_DashBoard.PunchAndMenus.cs:824) only open it: this is its
 // plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

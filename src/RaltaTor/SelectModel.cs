@@ -1,6 +1,6 @@
 // SelectModel: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (BridelinDashBoardZK.cs:510,633; DashBoardZK.2.cs:566,682;
-// RealtimeDashBoardNepal.2.cs:274,368; RealtimeDashBoardZK.2.cs:369,472; SampleWelcome.4.cs:380;
+// shows. Its callers (BridelinDashBoardZK.cs:510,633; DashBoardZK.LanguageAndNavigation.cs:566,682;
+// RealtimeDashBoardNepal.StartupAndMenu.cs:274,368; RealtimeDashBoardZK.StartupAndMenu.cs:369,472; SampleWelcome.SectionsAndTiles.cs:380;
 // Selmelio_DashBoard.cs:141,243) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

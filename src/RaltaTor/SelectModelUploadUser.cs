@@ -1,6 +1,6 @@
 // SelectModelUploadUser: the program's own screen, missing from the first commit, which neither holds it nor
-// tells what it shows. Its callers (BridelinDashBoardZK.cs:483,639; DashBoardZK.2.cs:540,688;
-// RealtimeDashBoardNepal.2.cs:254,373; RealtimeDashBoardZK.2.cs:349,477; SampleWelcome.4.cs:386;
+// tells what it shows. Its callers (BridelinDashBoardZK.cs:483,639; DashBoardZK.LanguageAndNavigation.cs:540,688;
+// RealtimeDashBoardNepal.StartupAndMenu.cs:254,373; RealtimeDashBoardZK.StartupAndMenu.cs:349,477; SampleWelcome.SectionsAndTiles.cs:386;
 // Selmelio_DashBoard.cs:120,249) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

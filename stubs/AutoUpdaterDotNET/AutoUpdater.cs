@@ -1,4 +1,4 @@
-// Stand-in for AutoUpdaterDotNET (AutoUpdater.NET), as Selmelio_DashBoard.3.cs (BeginAutoUpdate,
+// Stand-in for AutoUpdaterDotNET (AutoUpdater.NET), as Selmelio_DashBoard.ControllerConnections.cs (BeginAutoUpdate,
 // AutoUpdater_CheckForUpdateEvent) calls it: Start(url) reads the update XML at the URL on a background thread and
 // raises CheckForUpdateEvent with what it found (no update when the file can't be read or holds no newer version
 // than the running program); DownloadUpdate(args) fetches the update's file and starts it, and does nothing and

@@ -1,5 +1,5 @@
 // Stand-in for AxRealSvrOcxTcpLib.AxRealSvrOcxTcp, the ActiveX realtime log server the dashboards
-// host (RealtimeDashBoardZK_Designer.cs, Selmelio_DashBoard, DashBoardZK, BridelinDashBoardZK,
+// host (RealtimeDashBoardZK.Designer.cs, Selmelio_DashBoard, DashBoardZK, BridelinDashBoardZK,
 // UBMDashBoardZK, RealtimeDashBoardNepal). The OCX cannot run here, so this is a plain Control with
 // the members the code calls: OpenNetwork(port) listens on TCP, each line a terminal sends raises
 // one OnReceiveGLog... event on the UI thread (through the control's BeginInvoke), SendResponse /

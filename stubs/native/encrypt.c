@@ -1,5 +1,5 @@
 /* Stand-in (no outside library) for Encrypt.dll, the device maker's routine that scrambles a
-   password block before Hardware Setup uploads it to an FK terminal (HardwareManagement1.21.cs).
+   password block before Hardware Setup uploads it to an FK terminal (HardwareManagement1.CardAndRemoteEnroll.cs).
    Encrypt and Decrypt are each other's inverse: every byte is mixed with a fixed key and chained to
    the byte before it. FKAttend.dll's stand-in links this file to read what the program encrypts. */
 

@@ -7,7 +7,7 @@ using Zaltezo._7;
 namespace Zaltezo.Tests
 {
     /// <summary>
-    /// The MS ACCESS attendance calculation as the realtime punch handlers call it (Selmelio_DashBoard.5.cs:290-301):
+    /// The MS ACCESS attendance calculation as the realtime punch handlers call it (Selmelio_DashBoard.PunchAndMenus.cs:290-301):
     /// AttendanceProcess_Access.GenerateDutyRegisterforMonth, then CalculateAttendance with the mst_shift table, for one
     /// employee and the punch day. June 2025: the 1st is a Sunday.
     /// </summary>

@@ -1,7 +1,7 @@
 // BranchMaster: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (BridelinDashBoardZK.cs:571; DashBoardZK.2.cs:620; DashBoardZK.cs:1047,1053,1059,1065;
-// RealtimeDashBoardNepal.2.cs:320; RealtimeDashBoardZK.2.cs:419; SampleWelcome.2.cs:718;
-// SampleWelcome.4.cs:412,435; Selmelio_DashBoard.cs:191) only open it: this is its plainest working form, with
+// shows. Its callers (BridelinDashBoardZK.cs:571; DashBoardZK.LanguageAndNavigation.cs:620; DashBoardZK.cs:1047,1053,1059,1065;
+// RealtimeDashBoardNepal.StartupAndMenu.cs:320; RealtimeDashBoardZK.StartupAndMenu.cs:419; SampleWelcome.LoadAndMenus.cs:718;
+// SampleWelcome.SectionsAndTiles.cs:412,435; Selmelio_DashBoard.cs:191) only open it: this is its plainest working form, with
 // nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,7 +1,7 @@
 // CompanyMaster: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.cs:565; DashBoardZK.2.cs:614;
-// DashBoardZK.cs:1125,1131,1137,1280,1318,1324,1336; RealtimeDashBoardNepal.2.cs:315;
-// RealtimeDashBoardZK.2.cs:414; SampleWelcome.2.cs:693; SampleWelcome.3.cs:1033,1238; SampleWelcome.4.cs:423;
+// it shows. Its callers (BridelinDashBoardZK.cs:565; DashBoardZK.LanguageAndNavigation.cs:614;
+// DashBoardZK.cs:1125,1131,1137,1280,1318,1324,1336; RealtimeDashBoardNepal.StartupAndMenu.cs:315;
+// RealtimeDashBoardZK.StartupAndMenu.cs:414; SampleWelcome.LoadAndMenus.cs:693; SampleWelcome.TimersAndHover.cs:1033,1238; SampleWelcome.SectionsAndTiles.cs:423;
 // Selmelio_DashBoard.cs:186) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

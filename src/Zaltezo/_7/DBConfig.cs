@@ -1,6 +1,6 @@
 // DBConfig: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (BridelinDashBoardZK.cs:558; DashBoardZK.2.cs:608; Program.cs:166,308;
-// RealtimeDashBoardNepal.2.cs:310; RealtimeDashBoardZK.2.cs:409; SampleWelcome.4.cs:567;
+// shows. Its callers (BridelinDashBoardZK.cs:558; DashBoardZK.LanguageAndNavigation.cs:608; Program.cs:166,308;
+// RealtimeDashBoardNepal.StartupAndMenu.cs:310; RealtimeDashBoardZK.StartupAndMenu.cs:409; SampleWelcome.SectionsAndTiles.cs:567;
 // Selmelio_DashBoard.cs:181) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

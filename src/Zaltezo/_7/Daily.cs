@@ -1,6 +1,6 @@
 // Daily: the program's own screen, missing from the first commit, which neither holds it nor tells what it shows.
-// Its callers (BridelinDashBoardZK.cs:525; DashBoardZK.2.cs:578; RealtimeDashBoardNepal.2.cs:284;
-// RealtimeDashBoardZK.2.cs:381; SampleWelcome.2.cs:525; SampleWelcome.3.cs:386; SampleWelcome.4.cs:84;
+// Its callers (BridelinDashBoardZK.cs:525; DashBoardZK.LanguageAndNavigation.cs:578; RealtimeDashBoardNepal.StartupAndMenu.cs:284;
+// RealtimeDashBoardZK.StartupAndMenu.cs:381; SampleWelcome.LoadAndMenus.cs:525; SampleWelcome.TimersAndHover.cs:386; SampleWelcome.SectionsAndTiles.cs:84;
 // Selmelio_DashBoard.cs:155) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

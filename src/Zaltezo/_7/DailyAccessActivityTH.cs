@@ -1,6 +1,6 @@
 // DailyAccessActivityTH: the program's own screen, missing from the first commit, which neither holds it nor
-// tells what it shows. Its callers (BridelinDashBoardZK.cs:504,516; DashBoardZK.2.cs:560,572;
-// RealtimeDashBoardNepal.2.cs:269,279; RealtimeDashBoardZK.2.cs:364,374; SampleWelcome.4.cs:398;
+// tells what it shows. Its callers (BridelinDashBoardZK.cs:504,516; DashBoardZK.LanguageAndNavigation.cs:560,572;
+// RealtimeDashBoardNepal.StartupAndMenu.cs:269,279; RealtimeDashBoardZK.StartupAndMenu.cs:364,374; SampleWelcome.SectionsAndTiles.cs:398;
 // Selmelio_DashBoard.cs:136,147) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

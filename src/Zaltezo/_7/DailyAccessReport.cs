@@ -1,6 +1,6 @@
 // DailyAccessReport: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.cs:497,690; DashBoardZK.2.cs:554,736;
-// RealtimeDashBoardNepal.2.cs:264,408; RealtimeDashBoardZK.2.cs:359,517; SampleWelcome.4.cs:392;
+// what it shows. Its callers (BridelinDashBoardZK.cs:497,690; DashBoardZK.LanguageAndNavigation.cs:554,736;
+// RealtimeDashBoardNepal.StartupAndMenu.cs:264,408; RealtimeDashBoardZK.StartupAndMenu.cs:359,517; SampleWelcome.SectionsAndTiles.cs:392;
 // Selmelio_DashBoard.cs:131,290) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

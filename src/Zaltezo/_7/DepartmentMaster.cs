@@ -1,7 +1,7 @@
 // DepartmentMaster: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.cs:583; DashBoardZK.2.cs:632;
-// DashBoardZK.cs:960,966,972,978,984,990,1286,1307,1330; RealtimeDashBoardNepal.2.cs:330;
-// RealtimeDashBoardZK.2.cs:429; SampleWelcome.2.cs:741; SampleWelcome.3.cs:1054,1256; SampleWelcome.4.cs:429;
+// what it shows. Its callers (BridelinDashBoardZK.cs:583; DashBoardZK.LanguageAndNavigation.cs:632;
+// DashBoardZK.cs:960,966,972,978,984,990,1286,1307,1330; RealtimeDashBoardNepal.StartupAndMenu.cs:330;
+// RealtimeDashBoardZK.StartupAndMenu.cs:429; SampleWelcome.LoadAndMenus.cs:741; SampleWelcome.TimersAndHover.cs:1054,1256; SampleWelcome.SectionsAndTiles.cs:429;
 // Selmelio_DashBoard.cs:201) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // DesignationMaster: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.cs:577; DashBoardZK.2.cs:626; RealtimeDashBoardNepal.2.cs:325;
-// RealtimeDashBoardZK.2.cs:424; SampleWelcome.2.cs:764; SampleWelcome.3.cs:1075,1268; SampleWelcome.4.cs:441;
+// what it shows. Its callers (BridelinDashBoardZK.cs:577; DashBoardZK.LanguageAndNavigation.cs:626; RealtimeDashBoardNepal.StartupAndMenu.cs:325;
+// RealtimeDashBoardZK.StartupAndMenu.cs:424; SampleWelcome.LoadAndMenus.cs:764; SampleWelcome.TimersAndHover.cs:1075,1268; SampleWelcome.SectionsAndTiles.cs:441;
 // Selmelio_DashBoard.cs:196) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

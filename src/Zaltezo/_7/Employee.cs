@@ -1,7 +1,7 @@
 // Employee: the program's own employee screen, missing from the first commit, which neither holds it nor tells what
-// it shows. The dashboards (Selmelio_DashBoard.cs:206; DashBoardZK.2.cs:638; BridelinDashBoardZK.cs:589;
-// RealtimeDashBoardZK.2.cs:434, .3.cs:714,720; RealtimeDashBoardNepal.2.cs:335, .3.cs:769,776;
-// SampleWelcome.2.cs:503,833, .3.cs:1096,1262, .4.cs:477) only open it; the CSV import (UploadCSV.cs:306,1234)
+// it shows. The dashboards (Selmelio_DashBoard.cs:206; DashBoardZK.LanguageAndNavigation.cs:638; BridelinDashBoardZK.cs:589;
+// RealtimeDashBoardZK.StartupAndMenu.cs:434, .LivePunches.cs:714,720; RealtimeDashBoardNepal.StartupAndMenu.cs:335, .LivePunches.cs:769,776;
+// SampleWelcome.LoadAndMenus.cs:503,833, .TimersAndHover.cs:1096,1262, .SectionsAndTiles.cs:477) only open it; the CSV import (UploadCSV.cs:306,1234)
 // also calls its public button4_Click after saving. This is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // EmployeeGym: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (Selmelio_DashBoard.7.cs:800) only open it: this is its plainest working form, with nothing
+// shows. Its callers (Selmelio_DashBoard.ImagePunch.cs:800) only open it: this is its plainest working form, with nothing
 // invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // EmployeePolicyMaster: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.cs:595; DashBoardZK.2.cs:644; RealtimeDashBoardNepal.2.cs:340;
-// RealtimeDashBoardZK.2.cs:439; SampleWelcome.2.cs:787; SampleWelcome.3.cs:1138; SampleWelcome.4.cs:241,465;
+// what it shows. Its callers (BridelinDashBoardZK.cs:595; DashBoardZK.LanguageAndNavigation.cs:644; RealtimeDashBoardNepal.StartupAndMenu.cs:340;
+// RealtimeDashBoardZK.StartupAndMenu.cs:439; SampleWelcome.LoadAndMenus.cs:787; SampleWelcome.TimersAndHover.cs:1138; SampleWelcome.SectionsAndTiles.cs:241,465;
 // Selmelio_DashBoard.cs:211) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // FileControl: the program's own user control, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (SampleWelcome.3.cs:838; SampleWelcome.4.cs:129) only place it in a panel: this is
+// what it shows. Its callers (SampleWelcome.TimersAndHover.cs:838; SampleWelcome.SectionsAndTiles.cs:129) only place it in a panel: this is
 // its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

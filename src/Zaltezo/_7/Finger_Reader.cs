@@ -1,5 +1,5 @@
 // Finger_Reader: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (Selmelio_DashBoard.8.cs:731) only open it: this is its plainest working form, with
+// it shows. Its callers (Selmelio_DashBoard.DoorOpenPunch.cs:731) only open it: this is its plainest working form, with
 // nothing invented for it.
 using System;
 using System.Windows.Forms;

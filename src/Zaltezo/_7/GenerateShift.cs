@@ -1,6 +1,6 @@
 // GenerateShift: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.cs:653; DashBoardZK.2.cs:694; RealtimeDashBoardNepal.2.cs:378;
-// RealtimeDashBoardZK.2.cs:487; SampleWelcome.2.cs:1037; SampleWelcome.3.cs:1304; SampleWelcome.4.cs:304,503;
+// it shows. Its callers (BridelinDashBoardZK.cs:653; DashBoardZK.LanguageAndNavigation.cs:694; RealtimeDashBoardNepal.StartupAndMenu.cs:378;
+// RealtimeDashBoardZK.StartupAndMenu.cs:487; SampleWelcome.LoadAndMenus.cs:1037; SampleWelcome.TimersAndHover.cs:1304; SampleWelcome.SectionsAndTiles.cs:304,503;
 // Selmelio_DashBoard.cs:260) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

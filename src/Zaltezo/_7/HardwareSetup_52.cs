@@ -1,5 +1,5 @@
 // HardwareSetup_52: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (SampleWelcome.2.cs:1300) only open it: this is its plainest working form, with
+// what it shows. Its callers (SampleWelcome.LoadAndMenus.cs:1300) only open it: this is its plainest working form, with
 // nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // HolidayMaster: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.cs:609; DashBoardZK.2.cs:656; RealtimeDashBoardNepal.2.cs:350;
-// RealtimeDashBoardZK.2.cs:449; SampleWelcome.2.cs:883; SampleWelcome.3.cs:1012,1286; SampleWelcome.4.cs:453;
+// it shows. Its callers (BridelinDashBoardZK.cs:609; DashBoardZK.LanguageAndNavigation.cs:656; RealtimeDashBoardNepal.StartupAndMenu.cs:350;
+// RealtimeDashBoardZK.StartupAndMenu.cs:449; SampleWelcome.LoadAndMenus.cs:883; SampleWelcome.TimersAndHover.cs:1012,1286; SampleWelcome.SectionsAndTiles.cs:453;
 // Selmelio_DashBoard.cs:222) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,7 +1,7 @@
 // LeaveApplication: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.2.cs:1293,1299,1305; DashBoardZK.4.cs:368,374,380;
-// RealtimeDashBoardNepal.3.cs:270,276,283; RealtimeDashBoardZK.3.cs:196,203,209; SampleWelcome.2.cs:960;
-// SampleWelcome.4.cs:16,292,545; Selmelio_DashBoard.5.cs:549; Selmelio_DashBoard.7.cs:592) only open it: this is
+// what it shows. Its callers (BridelinDashBoardZK.TilesAndLivePanel.cs:1293,1299,1305; DashBoardZK.LivePunches.cs:368,374,380;
+// RealtimeDashBoardNepal.LivePunches.cs:270,276,283; RealtimeDashBoardZK.LivePunches.cs:196,203,209; SampleWelcome.LoadAndMenus.cs:960;
+// SampleWelcome.SectionsAndTiles.cs:16,292,545; Selmelio_DashBoard.PunchAndMenus.cs:549; Selmelio_DashBoard.ImagePunch.cs:592) only open it: this is
 // its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // LeaveEnCash: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (DashBoardZK.7.cs:835,841; Selmelio_DashBoard.7.cs:586) only open it: this is its plainest
+// shows. Its callers (DashBoardZK.ControllerCommands.cs:835,841; Selmelio_DashBoard.ImagePunch.cs:586) only open it: this is its plainest
 // working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // LeaveReport: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (SampleWelcome.2.cs:547; SampleWelcome.3.cs:426; SampleWelcome.4.cs:78,342) only open it:
+// shows. Its callers (SampleWelcome.LoadAndMenus.cs:547; SampleWelcome.TimersAndHover.cs:426; SampleWelcome.SectionsAndTiles.cs:78,342) only open it:
 // this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

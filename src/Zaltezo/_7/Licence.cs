@@ -1,5 +1,5 @@
 // Licence: the program's own licence window, missing from the first commit. Its callers (oldLogin.cs:99;
-// YearlyReport.cs:194; MonthlyUpdated.cs:152; RealtimeDashBoardNepal.2.cs:541,547,553) open it only when no valid
+// YearlyReport.cs:194; MonthlyUpdated.cs:152; RealtimeDashBoardNepal.StartupAndMenu.cs:541,547,553) open it only when no valid
 // licence was found. So it says that there is no valid licence and grants nothing: it has no key entry and sets
 // nothing.
 using System;

@@ -1,5 +1,5 @@
 // LoanRegister: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (Selmelio_DashBoard.5.cs:849) only open it: this is its plainest working form, with nothing
+// shows. Its callers (Selmelio_DashBoard.PunchAndMenus.cs:849) only open it: this is its plainest working form, with nothing
 // invented for it.
 using System;
 using System.Windows.Forms;

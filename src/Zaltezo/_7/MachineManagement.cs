@@ -1,7 +1,7 @@
 // MachineManagement: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.cs:615; DashBoardZK.2.cs:662; RealtimeDashBoardNepal.2.cs:355;
-// RealtimeDashBoardZK.2.cs:454; SampleWelcome.2.cs:628,1164; SampleWelcome.3.cs:1201,1244;
-// SampleWelcome.4.cs:459; Selmelio_DashBoard.cs:228) only open it: this is its plainest working form, with
+// what it shows. Its callers (BridelinDashBoardZK.cs:615; DashBoardZK.LanguageAndNavigation.cs:662; RealtimeDashBoardNepal.StartupAndMenu.cs:355;
+// RealtimeDashBoardZK.StartupAndMenu.cs:454; SampleWelcome.LoadAndMenus.cs:628,1164; SampleWelcome.TimersAndHover.cs:1201,1244;
+// SampleWelcome.SectionsAndTiles.cs:459; Selmelio_DashBoard.cs:228) only open it: this is its plainest working form, with
 // nothing invented for it.
 using System;
 using System.Windows.Forms;

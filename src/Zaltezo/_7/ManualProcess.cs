@@ -1,6 +1,6 @@
 // ManualProcess: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.cs:665; DashBoardZK.2.cs:706; RealtimeDashBoardNepal.2.cs:388;
-// RealtimeDashBoardZK.2.cs:497; SampleWelcome.2.cs:1139; SampleWelcome.3.cs:346; SampleWelcome.4.cs:118,533;
+// it shows. Its callers (BridelinDashBoardZK.cs:665; DashBoardZK.LanguageAndNavigation.cs:706; RealtimeDashBoardNepal.StartupAndMenu.cs:388;
+// RealtimeDashBoardZK.StartupAndMenu.cs:497; SampleWelcome.LoadAndMenus.cs:1139; SampleWelcome.TimersAndHover.cs:346; SampleWelcome.SectionsAndTiles.cs:118,533;
 // Selmelio_DashBoard.cs:270) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // Manual_Punch: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (BridelinDashBoardZK.cs:659; DashBoardZK.2.cs:700; RealtimeDashBoardNepal.2.cs:383;
-// RealtimeDashBoardZK.2.cs:492; SampleWelcome.2.cs:1111; SampleWelcome.4.cs:21,253,509;
+// shows. Its callers (BridelinDashBoardZK.cs:659; DashBoardZK.LanguageAndNavigation.cs:700; RealtimeDashBoardNepal.StartupAndMenu.cs:383;
+// RealtimeDashBoardZK.StartupAndMenu.cs:492; SampleWelcome.LoadAndMenus.cs:1111; SampleWelcome.SectionsAndTiles.cs:21,253,509;
 // Selmelio_DashBoard.cs:265) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // MonthlyAccessReport: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (BridelinDashBoardZK.cs:489; DashBoardZK.2.cs:546; RealtimeDashBoardNepal.2.cs:259;
-// RealtimeDashBoardZK.2.cs:354; SampleWelcome.4.cs:404; Selmelio_DashBoard.cs:126) only open it: this is its
+// what it shows. Its callers (BridelinDashBoardZK.cs:489; DashBoardZK.LanguageAndNavigation.cs:546; RealtimeDashBoardNepal.StartupAndMenu.cs:259;
+// RealtimeDashBoardZK.StartupAndMenu.cs:354; SampleWelcome.SectionsAndTiles.cs:404; Selmelio_DashBoard.cs:126) only open it: this is its
 // plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

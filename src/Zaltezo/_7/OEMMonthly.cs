@@ -1,5 +1,5 @@
 // OEMMonthly: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (DashBoardZK.2.cs:724) only open it: this is its plainest working form, with nothing
+// shows. Its callers (DashBoardZK.LanguageAndNavigation.cs:724) only open it: this is its plainest working form, with nothing
 // invented for it.
 using System;
 using System.Windows.Forms;

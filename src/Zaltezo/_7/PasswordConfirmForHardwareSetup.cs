@@ -1,5 +1,5 @@
 // PasswordConfirmForHardwareSetup: the program's own screen, missing from the first commit, which neither holds
-// it nor tells what it shows. Its callers (SampleWelcome.3.cs:1180) only open it: this is its plainest working
+// it nor tells what it shows. Its callers (SampleWelcome.TimersAndHover.cs:1180) only open it: this is its plainest working
 // form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

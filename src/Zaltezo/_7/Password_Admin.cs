@@ -1,5 +1,5 @@
 // Password_Admin: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (SampleWelcome.3.cs:135; SampleWelcome.4.cs:235) only open it: this is its plainest
+// it shows. Its callers (SampleWelcome.TimersAndHover.cs:135; SampleWelcome.SectionsAndTiles.cs:235) only open it: this is its plainest
 // working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // RealtimeDashBoardNepal: the form's designer part, which the first commit does not hold (its constructor calls
-// InitializeComponent). It is RealtimeDashBoardZK_Designer.cs for this class: the two forms declare the same controls
+// InitializeComponent). It is RealtimeDashBoardZK.Designer.cs for this class: the two forms declare the same controls
 // and the same handlers.
 namespace Zaltezo._7
 {

@@ -1,5 +1,5 @@
 // RealtimeDataIntegration: the program's own screen, missing from the first commit, which neither holds it nor
-// tells what it shows. Its callers (Selmelio_DashBoard.8.cs:748) only open it: this is its plainest working form,
+// tells what it shows. Its callers (Selmelio_DashBoard.DoorOpenPunch.cs:748) only open it: this is its plainest working form,
 // with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // SalaryProcess: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.cs:702; DashBoardZK.2.cs:748; RealtimeDashBoardNepal.2.cs:418;
-// RealtimeDashBoardZK.2.cs:527; SampleWelcome.2.cs:1350; SampleWelcome.4.cs:112; Selmelio_DashBoard.cs:301) only
+// it shows. Its callers (BridelinDashBoardZK.cs:702; DashBoardZK.LanguageAndNavigation.cs:748; RealtimeDashBoardNepal.StartupAndMenu.cs:418;
+// RealtimeDashBoardZK.StartupAndMenu.cs:527; SampleWelcome.LoadAndMenus.cs:1350; SampleWelcome.SectionsAndTiles.cs:112; Selmelio_DashBoard.cs:301) only
 // open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // Sms_Config: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (BridelinDashBoardZK.cs:545; DashBoardZK.2.cs:596; RealtimeDashBoardNepal.2.cs:299;
-// RealtimeDashBoardZK.2.cs:396; SampleWelcome.3.cs:75; SampleWelcome.4.cs:227; Selmelio_DashBoard.cs:170) only
+// shows. Its callers (BridelinDashBoardZK.cs:545; DashBoardZK.LanguageAndNavigation.cs:596; RealtimeDashBoardNepal.StartupAndMenu.cs:299;
+// RealtimeDashBoardZK.StartupAndMenu.cs:396; SampleWelcome.TimersAndHover.cs:75; SampleWelcome.SectionsAndTiles.cs:227; Selmelio_DashBoard.cs:170) only
 // open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

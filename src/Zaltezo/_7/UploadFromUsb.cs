@@ -1,6 +1,6 @@
 // UploadFromUsb: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.cs:627; DashBoardZK.2.cs:676; RealtimeDashBoardNepal.2.cs:363;
-// RealtimeDashBoardZK.2.cs:467; SampleWelcome.2.cs:1233; SampleWelcome.4.cs:67,271,527;
+// it shows. Its callers (BridelinDashBoardZK.cs:627; DashBoardZK.LanguageAndNavigation.cs:676; RealtimeDashBoardNepal.StartupAndMenu.cs:363;
+// RealtimeDashBoardZK.StartupAndMenu.cs:467; SampleWelcome.LoadAndMenus.cs:1233; SampleWelcome.SectionsAndTiles.cs:67,271,527;
 // Selmelio_DashBoard.cs:238) only open it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // UserManager: the program's own screen, missing from the first commit, which neither holds it nor tells what it
-// shows. Its callers (BridelinDashBoardZK.cs:551; DashBoardZK.2.cs:602; RealtimeDashBoardNepal.2.cs:304;
-// RealtimeDashBoardZK.2.cs:401; SampleWelcome.3.cs:35,1292; Selmelio_DashBoard.cs:175) only open it: this is its
+// shows. Its callers (BridelinDashBoardZK.cs:551; DashBoardZK.LanguageAndNavigation.cs:602; RealtimeDashBoardNepal.StartupAndMenu.cs:304;
+// RealtimeDashBoardZK.StartupAndMenu.cs:401; SampleWelcome.TimersAndHover.cs:35,1292; Selmelio_DashBoard.cs:175) only open it: this is its
 // plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // adminUserControl: the program's own user control, missing from the first commit, which neither holds it nor
-// tells what it shows. Its callers (SampleWelcome.4.cs:196) only place it in a panel: this is its plainest
+// tells what it shows. Its callers (SampleWelcome.SectionsAndTiles.cs:196) only place it in a panel: this is its plainest
 // working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,6 +1,6 @@
 // customReports: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (BridelinDashBoardZK.Designer.cs:65,85; DashBoardZK.4.cs:517,537;
-// RealtimeDashBoardNepal.3.cs:418,436; RealtimeDashBoardZK.3.cs:346,365; Selmelio_DashBoard.5.cs:672) only open
+// it shows. Its callers (BridelinDashBoardZK.AccessTilesAndPunches.cs:65,85; DashBoardZK.LivePunches.cs:517,537;
+// RealtimeDashBoardNepal.LivePunches.cs:418,436; RealtimeDashBoardZK.LivePunches.cs:346,365; Selmelio_DashBoard.PunchAndMenus.cs:672) only open
 // it: this is its plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

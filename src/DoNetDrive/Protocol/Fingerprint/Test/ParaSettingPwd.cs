@@ -1,5 +1,5 @@
 // ParaSettingPwd: the program's own screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers (Selmelio_DashBoard.6.cs:309) only open it: this is its plainest working form, with
+// it shows. Its callers (Selmelio_DashBoard.DeviceTestTab.cs:309) only open it: this is its plainest working form, with
 // nothing invented for it.
 using System;
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
 // ToolLanguage: the device tool's language loader, missing from the first commit. Its one caller
-// (Selmelio_DashBoard.4.cs:97, in Load) runs ToolLanguage.LoadLanguage("English.xml") and reads nothing back.
+// (Selmelio_DashBoard.LoadAndCounters.cs:97, in Load) runs ToolLanguage.LoadLanguage("English.xml") and reads nothing back.
 // It loads that file as the program's other screens load theirs (Language\<file> beside the program, read into a
 // DataSet); a missing or unreadable file leaves nothing loaded, as those screens do.
 using System;

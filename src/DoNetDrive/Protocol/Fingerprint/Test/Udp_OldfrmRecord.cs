@@ -1,5 +1,5 @@
 // Udp_OldfrmRecord: the program's own screen, missing from the first commit, which neither holds it nor tells
-// what it shows. Its callers (Selmelio_DashBoard.6.cs:179,184) only open it through GetForm(INMain): this is its
+// what it shows. Its callers (Selmelio_DashBoard.DeviceTestTab.cs:179,184) only open it through GetForm(INMain): this is its
 // plainest working form, with nothing invented for it.
 using System;
 using System.Windows.Forms;

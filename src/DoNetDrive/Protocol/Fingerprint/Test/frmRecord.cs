@@ -1,7 +1,7 @@
 // frmRecord: the device tool's record screen, missing from the first commit, which neither holds it nor tells what
-// it shows. Its callers open it through GetForm(INMain) (Selmelio_DashBoard.5.cs:1085; DashBoardZK.5.cs:349) and
+// it shows. Its callers open it through GetForm(INMain) (Selmelio_DashBoard.PunchAndMenus.cs:1085; DashBoardZK.PhotoPunches.cs:349) and
 // read the static table mTransactionCodeNameList[transaction type][transaction code] for the name of a record's
-// code (Selmelio_DashBoard.2.cs:100,268; DashBoardZK.6.cs:755), for types 0-3 only. The table has that shape, one
+// code (Selmelio_DashBoard.ControllerRecords.cs:100,268; DashBoardZK.ControllerEvents.cs:755), for types 0-3 only. The table has that shape, one
 // entry for every byte code of each of the four types; the names themselves are not in the first commit's files,
 // so every entry is empty and the log shows the code alone.
 using System;
