@@ -38,7 +38,7 @@ namespace Zaltezo._7
         /// Adds the Empid column to mst_Holiday. Once the column exists the ALTER fails on every
         /// later call, and the empty catch absorbs that, so this can run on every load.
         /// </summary>
-        void fun1()
+        void AddHolidayEmpIdColumn()
         {
 
             try
@@ -146,7 +146,7 @@ namespace Zaltezo._7
             }
             else
             {
-                fun1();
+                AddHolidayEmpIdColumn();
                 string companyper = "";
 
                 if (Database.Company_Per.ToString().Length > 0)
