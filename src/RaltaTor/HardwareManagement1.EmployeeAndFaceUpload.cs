@@ -439,7 +439,8 @@ namespace RaltaTor
                         // The face record (17) and fingerprints (below 10) unpack 5 bytes per int.
                         // Byte 0 is the sign, where 0 means negative, and bytes 1 to 4 form a
                         // big-endian magnitude. For example 01 00 00 01 02 gives 258, and 00 00 00
-                        // 01 02 gives -258. FP1 is never assigned from the row in the shown code.
+                        // 01 02 gives -258.
+                        FP1 = (byte[])dt.Rows[0]["FPData1"];
                         for (j = 0; j < DATASIZE_FACE; j++)
                         {
                             gTemplngEnrollData[j] = FP1[(j) * 5 + 1];
@@ -470,6 +471,7 @@ namespace RaltaTor
                         // left in it.
                         if (glngFingerNumber < 10)
                         {
+                            FP1 = (byte[])dt.Rows[0]["FPData1"];
                             for (j = 0; j < DATASIZE1; j++)
                             {
                                 gTemplngEnrollData[j] = FP1[(j) * 5 + 1];

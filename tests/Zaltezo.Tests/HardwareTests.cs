@@ -649,6 +649,26 @@ namespace Zaltezo.Tests
             }
         }
 
+        /// <summary>Upload Cards with its box unticked sends the ticked tblEnroll rows (SB family) one by one, the
+        /// fingerprint and face templates in them too.</summary>
+        [Fact]
+        public void UploadCards_OnSb_SendsTheTickedRowsTemplates()
+        {
+            StartTerminal();
+            OpenAndConnect();
+            string finger = Device("getdata id=2 kind=fp0")["data"];
+            string face = Device("getdata id=3 kind=face")["data"];
+            Click("cmdGetAllEnrollData");
+            Device("clearusers");
+
+            LoadAndTick("EnrollNumber", 2, 3);
+            Click("button8");
+
+            Assert.Equal("SetAllUserData OK", Message);
+            Assert.Equal(finger, Device("getdata id=2 kind=fp0")["data"]);
+            Assert.Equal(face, Device("getdata id=3 kind=face")["data"]);
+        }
+
         static int FreeUdpPort()
         {
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
