@@ -425,11 +425,14 @@ namespace RaltaTor
                         glngEnrollPData = 0;
                     }
 
-                    // For FingerNumber 15, pwd is parsed again without a guard, and a non-numeric
-                    // value throws into the outer catch.
+                    // For FingerNumber 15, each of the first six pwd digits, read from last to
+                    // first, becomes the digit plus one in a base-16 place, as the SB upload sends
+                    // it: "12" gives (2+1)*16 + (1+1) = 50. A non-digit throws into the outer catch.
                     if (glngFingerNumber == 15)
                     {
-                        glngEnrollPData = int.Parse(dt.Rows[0]["pwd"].ToString());
+                        glngEnrollPData = 0;
+                        for (j = Math.Min(dt.Rows[0]["pwd"].ToString().Trim().Length, 6); j > 0; j--)
+                            glngEnrollPData = glngEnrollPData * 16 + Convert.ToInt16(dt.Rows[0]["pwd"].ToString().Trim().Substring(j - 1, 1)) + 1;
                     }
 
                     if (glngFingerNumber == 17)

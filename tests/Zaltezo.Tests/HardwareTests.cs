@@ -649,8 +649,8 @@ namespace Zaltezo.Tests
             }
         }
 
-        /// <summary>Upload Cards with its box unticked sends the ticked tblEnroll rows (SB family) one by one, the
-        /// fingerprint and face templates in them too.</summary>
+        /// <summary>Upload Cards with its box unticked sends the ticked tblEnroll rows (SB family) one by one: the
+        /// fingerprint and face templates, the password and the card.</summary>
         [Fact]
         public void UploadCards_OnSb_SendsTheTickedRowsTemplates()
         {
@@ -667,6 +667,7 @@ namespace Zaltezo.Tests
             Assert.Equal("SetAllUserData OK", Message);
             Assert.Equal(finger, Device("getdata id=2 kind=fp0")["data"]);
             Assert.Equal(face, Device("getdata id=3 kind=face")["data"]);
+            Assert.Equal("1234 10000002", Device("getuser id=2")["pwd"] + " " + Device("getuser id=2")["card"]);
         }
 
         static int FreeUdpPort()
