@@ -470,7 +470,11 @@ namespace RaltaTor
                             AccessDataBase.GetDataTable("Delete From  tblEnroll Where  EMachineNumber=" + j + " and EnrollNumber=" + i + " and  FingerNumber =" + k + "");
                             // Strpwd is inlined without quotes, so it must always be numeric text:
                             // either the device value or "0".
-                            AccessDataBase.InsertData("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + j + "," + i + "," + k + "," + n + "," + Strpwd + ",@FPData1)");
+                            System.Data.OleDb.OleDbCommand cmdAcc = new System.Data.OleDb.OleDbCommand("Insert into  tblEnroll(EMachineNumber,EnrollNumber,FingerNumber,Privilige,pwd,FPData1) Values(" + j + "," + i + "," + k + "," + n + "," + Strpwd + ",@FPData1)", new System.Data.OleDb.OleDbConnection(Database._WF_APPLICATION));
+                            cmdAcc.Parameters.AddWithValue("@FPData1", gbyt1);
+                            cmdAcc.Connection.Open();
+                            cmdAcc.ExecuteNonQuery();
+                            cmdAcc.Connection.Close();
                         }
                         else
                         {

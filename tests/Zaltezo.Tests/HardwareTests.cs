@@ -670,6 +670,23 @@ namespace Zaltezo.Tests
             Assert.Equal("1234 10000002", Device("getuser id=2")["pwd"] + " " + Device("getuser id=2")["card"]);
         }
 
+        /// <summary>The SB download that keeps each fingerprint row under the device's own machine number
+        /// (GetAllEnrollDataFkSB1) stores the template with it.</summary>
+        [Fact]
+        public void SbDownloadByMachineNumber_KeepsEachFingerprintsTemplate()
+        {
+            StartTerminal();
+            OpenAndConnect();
+
+            typeof(HardwareManagement1).GetMethod("GetAllEnrollDataFkSB1", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+
+            Assert.Equal("GetAllUserID OK", Message);
+            DataRow[] enroll = db.Rows("select EnrollNumber, FingerNumber, FPData1 from tblEnroll where FingerNumber < 10 order by EnrollNumber, FingerNumber")
+                .Rows.Cast<DataRow>().ToArray();
+            Assert.Equal(new[] { "1:0", "2:0", "2:1" }, enroll.Select(r => r[0] + ":" + r[1]).ToArray());
+            Assert.All(enroll, r => Assert.IsType<byte[]>(r["FPData1"]));
+        }
+
         static int FreeUdpPort()
         {
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
