@@ -402,7 +402,13 @@ namespace RaltaTor
                 }
                 else if (k == 15)
                 {
-                    Strpwd = glngEnrollPData.ToString();
+                    // The terminal keeps each password digit plus one in a base-16 place, the
+                    // first digit lowest, so 0x5432 gives "1234", as the SB download stores it.
+                    while (glngEnrollPData > 0)
+                    {
+                        Strpwd += Convert.ToString((glngEnrollPData % 16) - 1);
+                        glngEnrollPData = glngEnrollPData / 16;
+                    }
                 }
                 else if (k == 11)
                 {

@@ -670,10 +670,10 @@ namespace Zaltezo.Tests
             Assert.Equal("1234 10000002", Device("getuser id=2")["pwd"] + " " + Device("getuser id=2")["card"]);
         }
 
-        /// <summary>The SB download that keeps each fingerprint row under the device's own machine number
-        /// (GetAllEnrollDataFkSB1) stores the template with it.</summary>
+        /// <summary>The SB download that keeps each row under the device's own machine number (GetAllEnrollDataFkSB1)
+        /// stores each fingerprint's template, and the password by its digits.</summary>
         [Fact]
-        public void SbDownloadByMachineNumber_KeepsEachFingerprintsTemplate()
+        public void SbDownloadByMachineNumber_KeepsTemplatesAndPassword()
         {
             StartTerminal();
             OpenAndConnect();
@@ -685,6 +685,7 @@ namespace Zaltezo.Tests
                 .Rows.Cast<DataRow>().ToArray();
             Assert.Equal(new[] { "1:0", "2:0", "2:1" }, enroll.Select(r => r[0] + ":" + r[1]).ToArray());
             Assert.All(enroll, r => Assert.IsType<byte[]>(r["FPData1"]));
+            Assert.Equal("1234", db.Rows("select pwd from tblEnroll where FingerNumber = 15").Rows[0][0].ToString());
         }
 
         static int FreeUdpPort()
