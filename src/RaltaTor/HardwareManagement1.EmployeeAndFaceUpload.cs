@@ -535,12 +535,25 @@ namespace RaltaTor
         }
 
         /// <summary>
-        /// Unlocks the upload panels when the trimmed text is "Admin" or "admin"; any other case is
-        /// rejected.
+        /// Unlocks the upload panels when the trimmed text is the Hardware Setup password that
+        /// ChangehardwareAdmin keeps in Mst_CorpPolicy.policyname ("admin" until it is changed).
         /// </summary>
         private void btnVerify_Click(object sender, EventArgs e)
         {
-            if (textBox2.Text.Trim() == "Admin" || textBox2.Text.Trim() == "admin")
+            DataTable dtPolicy = new DataTable();
+            if (Database.dbtype == "MS ACCESS")
+            {
+                System.Data.OleDb.OleDbDataAdapter daPolicy = new System.Data.OleDb.OleDbDataAdapter("Select * from Mst_CorpPolicy where policyname=?", Database.constr);
+                daPolicy.SelectCommand.Parameters.AddWithValue("@policyname", textBox2.Text.Trim());
+                daPolicy.Fill(dtPolicy);
+            }
+            else
+            {
+                System.Data.SqlClient.SqlDataAdapter daPolicy = new System.Data.SqlClient.SqlDataAdapter("Select * from dbo.Mst_CorpPolicy where policyname=@policyname", Database.constr);
+                daPolicy.SelectCommand.Parameters.AddWithValue("@policyname", textBox2.Text.Trim());
+                daPolicy.Fill(dtPolicy);
+            }
+            if (dtPolicy.Rows.Count > 0)
             {
                 panel7.Enabled = true;
                 panel6.Enabled = true;

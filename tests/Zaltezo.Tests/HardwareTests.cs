@@ -688,6 +688,27 @@ namespace Zaltezo.Tests
             Assert.Equal("1234", db.Rows("select pwd from tblEnroll where FingerNumber = 15").Rows[0][0].ToString());
         }
 
+        /// <summary>The password gate takes the Hardware Setup password kept in Mst_CorpPolicy: once it is changed
+        /// there, the new one opens the panels and "admin" no longer does.</summary>
+        [Fact]
+        public void PasswordGate_TakesTheStoredPassword()
+        {
+            StartTerminal();
+            db.Execute("update Mst_CorpPolicy set policyname = 'gate42'");
+            form = new HardwareManagement1(null);
+            form.Show();
+
+            Control<TextBox>("textBox2").Text = "admin";
+            Click("btnVerify");
+            Assert.Equal("Invalid Password", boxes.Last);
+            Assert.False(Control<Panel>("panel6").Enabled);
+
+            Control<TextBox>("textBox2").Text = "gate42";
+            Click("btnVerify");
+            Assert.True(Control<Panel>("panel6").Enabled);
+            Assert.False(Control<Panel>("panel8").Visible);
+        }
+
         static int FreeUdpPort()
         {
             using (UdpClient probe = new UdpClient(new IPEndPoint(IPAddress.Loopback, 0)))
