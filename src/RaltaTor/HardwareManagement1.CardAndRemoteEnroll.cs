@@ -283,8 +283,9 @@ namespace RaltaTor
                     Database.result1 = 0;
 
                     // Database.result1 is never advanced in this method, so the loop exits only
-                    // once something else moves it past the last index of dtp. With no collected
-                    // rows, 0 <= -1 is false and nothing is sent.
+                    // once something else moves it past the last index of dtp, or once the
+                    // device's session is gone. With no collected rows, 0 <= -1 is false and
+                    // nothing is sent.
                     while(Database.result1 <= dtp.Rows.Count - 1)
                     {
                         // result2 holds the index already sent, so each row is sent once and then
