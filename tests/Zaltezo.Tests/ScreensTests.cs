@@ -41,9 +41,9 @@ namespace Zaltezo.Tests
             db.Insert("Mst_Designation", new { Desig_Name = "Fitter" });
         }
 
-        void Employee(string code, string name, string shift = "GEN")
+        void Employee(string code, string name, string shift = "GEN", int branch = 1)
         {
-            db.Insert("Mst_Employee", new { EmpCode = code, CardNo = code, EmpName = name, CompanyId = 1, BranchId = 1, DeptId = 1,
+            db.Insert("Mst_Employee", new { EmpCode = code, CardNo = code, EmpName = name, CompanyId = 1, BranchId = branch, DeptId = 1,
                 DesigId = 1, ReginDate = "", ShiftCode = shift, CompanyNames = "Acme", Branch_Names = "Main", Dept_Names = "Works",
                 Desig_Names = "Fitter" });
         }
@@ -340,6 +340,17 @@ namespace Zaltezo.Tests
             Assert.Equal("Roaster Shift Save Successfully", Get<Label>(form, "lblsuccess").Text);
             Assert.Equal("1 GEN, 1 DAY, 1 OFF, 1 NGT, 1 GEN, 2 GEN",
                 string.Join(", ", db.Rows("select EmpId, ShiftAttended from Tran_Attendance order by EmpId, DateOffice").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1])));
+        }
+
+        [Fact]
+        public void Roster_AllBranch_ListsOnlyThePermittedBranchesEmployees()
+        {
+            db.Insert("Mst_Branch", new { Branch_Name = "North", CompanyId = 1 });
+            Employee("E1", "Asha");
+            Employee("E2", "Bala", branch: 2);
+            Roaster_Shift form = Open<Roaster_Shift>();
+            Run(form, "rb_AllBranch_CheckedChanged");
+            Assert.Equal(new[] { "AshaE1" }, Get<CheckedListBox>(form, "checkedListBox5_Employee").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
         }
 
         [Fact]

@@ -719,7 +719,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                     Database.Branch_Per = "0";
                 }
                 dt = BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')' as Empname " +
-                    " from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                    " from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + qryBranch + ")  " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
 
                 if (dt.Rows.Count > 0)
                 {
@@ -785,7 +785,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
             }
             else
             {
-                // All Branch adds no branch condition, so employees of every branch can appear.
+                // All Branch adds no condition of its own; the query keeps to the permitted branches.
                 qry2 = "";
             }
             if (rb_FewDepartment.Checked == true)
@@ -831,13 +831,13 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                 if (Database.dbtype == "MS ACCESS")
                 {
                     dt = AccessDataBase.GetDataTable("Select empid,empname + Empcode   as Emp " +
-                    " from mst_employee where active=1  and len(ReginDate)<8 and Active=1   "
+                    " from mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + qryBranch + ")  "
                      + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 }
                 else
                 {
                     dt = BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')'  as Empname " +
-                      " from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1   "
+                      " from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + qryBranch + ")  "
                        + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 }
 
