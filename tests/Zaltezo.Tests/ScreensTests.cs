@@ -312,6 +312,28 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void AutoShift_AllBranch_ListsAndUpdatesOnlyThePermittedBranchesEmployees()
+        {
+            db.Insert("Mst_Branch", new { Branch_Name = "North", CompanyId = 1 });
+            db.Insert("Mst_Shift", new { ShiftCode = "GEN", ShiftName = "General" });
+            Employee("E1", "Asha");
+            Employee("E2", "Bala", branch: 2);
+
+            AutoShiftMaster form = Open<AutoShiftMaster>();
+            Get<CheckBox>(form, "ChkAutoshift").Checked = true;
+            Run(form, "btnProcess_Click");
+            Assert.Equal(new[] { "True 1", " " },
+                db.Rows("select IsAutoShift, Auto_Shifts from Mst_Employee order by EmpId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+
+            // A company choice lists all its branches; a designation choice still lists only the permitted branch's employees.
+            Get<RadioButton>(form, "FewCompany").Checked = true;
+            CheckWhere(Get<CheckedListBox>(form, "chkcompanylist"), r => true);
+            Run(form, "chkcompanylist_SelectedIndexChanged");
+            Run(form, "ChkDesignationList_SelectedIndexChanged");
+            Assert.Equal(new[] { "asha(E1)" }, Get<CheckedListBox>(form, "chkemployeelist").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+        }
+
+        [Fact]
         public void Roster_RotatesTheOrderOverWorkingDays_FromTheStartDateToTheEndOfThatYear()
         {
             db.Insert("Mst_Shift", new { ShiftCode = "DAY", ShiftName = "Day" });

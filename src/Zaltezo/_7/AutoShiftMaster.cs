@@ -206,11 +206,11 @@ namespace Zaltezo._7
                 DataTable dt;
                 if ((Database.dbtype == "MS ACCESS"))
                 {
-                    dt = AccessDataBase.GetDataTable("Select  empid,Lcase(empname) +'('+Empcode +')'   as Empname   from mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                    dt = AccessDataBase.GetDataTable("Select  empid,Lcase(empname) +'('+Empcode +')'   as Empname   from mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + br + ")  " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 }
                 else
                 {
-                    dt = TelreVo.BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')'   as Empname   from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                    dt = TelreVo.BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')'   as Empname   from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + br + ")  " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 }
                 if ((dt.Rows.Count > 0))
                 {
@@ -309,11 +309,11 @@ namespace Zaltezo._7
                 DataTable dt;
                 if ((Database.dbtype == "MS ACCESS"))
                 {
-                    dt = AccessDataBase.GetDataTable("Select  empid,Lcase(empname) +'('+Empcode +')'   as Empname   from mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                    dt = AccessDataBase.GetDataTable("Select  empid,Lcase(empname) +'('+Empcode +')'   as Empname   from mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + br + ")  " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 }
                 else
                 {
-                    dt = TelreVo.BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')'   as Empname   from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                    dt = TelreVo.BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')'   as Empname   from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1 and branchid in(" + br + ")  " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 }
                 if ((dt.Rows.Count > 0))
                 {
