@@ -309,6 +309,13 @@ namespace Zaltezo.Tests
             Assert.Equal("Message: Shift Process Done !!!! :", boxes.Last);
             Assert.Equal(new[] { "True 2,1", " " },
                 db.Rows("select IsAutoShift, Auto_Shifts from Mst_Employee order by EmpId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+
+            // Unticked, the save switches auto shift off again.
+            Get<CheckBox>(form, "ChkAutoshift").Checked = false;
+            Run(form, "btnProcess_Click");
+            Assert.Equal("Message: Shift Process Done !!!! :", boxes.Last);
+            Assert.Equal(new[] { "False ", " " },
+                db.Rows("select IsAutoShift, Auto_Shifts from Mst_Employee order by EmpId").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
         }
 
         [Fact]

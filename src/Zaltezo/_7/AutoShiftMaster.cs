@@ -1163,7 +1163,8 @@ namespace Zaltezo._7
                 }
                 try
                 {
-                    shiftPatternid = shiftPatternid.Remove(shiftPatternid.Length - 1, 1);
+                    if ((ChkAutoshift.Checked))
+                        shiftPatternid = shiftPatternid.Remove(shiftPatternid.Length - 1, 1);
                 }
                 catch (Exception d)
                 {
