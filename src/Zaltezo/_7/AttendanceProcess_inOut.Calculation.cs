@@ -1500,7 +1500,7 @@ namespace Zaltezo._7
                                     {
                                         if (up_In1 != "null")
                                         {
-                                            if (ds.Tables["Tran"].Rows[0]["latesms1"].ToString() == "0" && dtcheckapi.Rows[0]["LateStat"].ToString() == "1" && late_arr > 0 && ds.Tables["Tran"].Rows[0]["Sms3"].ToString() == "0")
+                                            if (ds.Tables["Tran"].Rows[I]["latesms1"].ToString() == "0" && dtcheckapi.Rows[0]["LateStat"].ToString() == "1" && late_arr > 0 && ds.Tables["Tran"].Rows[I]["Sms3"].ToString() == "0")
                                             {
                                                 string api = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 api = api.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
@@ -1516,20 +1516,20 @@ namespace Zaltezo._7
                                                 {
                                                     if (dt.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                     {
-                                                        SendSms.Late_Sms(api, "", ds.Tables["Tran"].Rows[0]["RowId"].ToString(), con, msg);
-                                                        ds.Tables["Tran"].Rows[0]["latesms1"] = "1";
+                                                        SendSms.Late_Sms(api, "", ds.Tables["Tran"].Rows[I]["RowId"].ToString(), con, msg);
+                                                        ds.Tables["Tran"].Rows[I]["latesms1"] = "1";
                                                     }
                                                 }
                                                 else
                                                 {
                                                     if (dt.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
                                                     {
-                                                        Database.ExecuteText(con, "update Tran_Attendance Set latesms1=1 WHere RowId=" + ds.Tables["Tran"].Rows[0]["RowId"].ToString());
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set latesms1=1 WHere RowId=" + ds.Tables["Tran"].Rows[I]["RowId"].ToString());
                                                         sendemail.sendmail(dt.Rows[0]["EmailAddress"].ToString().Trim(), msg, "In Attendance Of : " + dt.Rows[0]["Empname"].ToString());
                                                     }
                                                 }
                                             }
-                                            if (ds.Tables["Tran"].Rows[0]["Sms1"].ToString() == "0" && dtcheckapi.Rows[0]["inStat"].ToString() == "1" && ds.Tables["Tran"].Rows[0]["Sms3"].ToString() == "0")
+                                            if (ds.Tables["Tran"].Rows[I]["Sms1"].ToString() == "0" && dtcheckapi.Rows[0]["inStat"].ToString() == "1" && ds.Tables["Tran"].Rows[I]["Sms3"].ToString() == "0")
                                             {
                                                 string api = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 api = api.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
@@ -1545,9 +1545,9 @@ namespace Zaltezo._7
                                                 {
                                                     if (dt.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                     {
-                                                        if (ds.Tables["Tran"].Rows[0]["latesms1"].ToString() == "0")
+                                                        if (ds.Tables["Tran"].Rows[I]["latesms1"].ToString() == "0")
                                                         {
-                                                            SendSms.Present_inSms(api, "", ds.Tables["Tran"].Rows[0]["RowId"].ToString(), con, msg);
+                                                            SendSms.Present_inSms(api, "", ds.Tables["Tran"].Rows[I]["RowId"].ToString(), con, msg);
                                                         }
                                                     }
                                                 }
@@ -1555,7 +1555,7 @@ namespace Zaltezo._7
                                                 {
                                                     if (dt.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
                                                     {
-                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms1=1 WHere RowId=" + ds.Tables["Tran"].Rows[0]["RowId"].ToString());
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms1=1 WHere RowId=" + ds.Tables["Tran"].Rows[I]["RowId"].ToString());
                                                         sendemail.sendmail(dt.Rows[0]["EmailAddress"].ToString().Trim(), msg, "In Attendance Of : " + dt.Rows[0]["Empname"].ToString());
                                                     }
                                                 }
@@ -1569,7 +1569,7 @@ namespace Zaltezo._7
                                     {
                                         if (up_Out2 != "null")
                                         {
-                                            if (ds.Tables["Tran"].Rows[0]["Sms2"].ToString() == "0" && dtcheckapi.Rows[0]["OutStat"].ToString() == "1" && ds.Tables["Tran"].Rows[0]["Sms3"].ToString() == "0")
+                                            if (ds.Tables["Tran"].Rows[I]["Sms2"].ToString() == "0" && dtcheckapi.Rows[0]["OutStat"].ToString() == "1" && ds.Tables["Tran"].Rows[I]["Sms3"].ToString() == "0")
                                             {
                                                 string api = dtcheckapi.Rows[0]["S_Api"].ToString().Trim();
                                                 api = api.Replace("SID", dtcheckapi.Rows[0]["SenderID"].ToString().Trim());
@@ -1585,14 +1585,14 @@ namespace Zaltezo._7
                                                 {
                                                     if (dt.Rows[0]["PhoneNo"].ToString().Length > 9)
                                                     {
-                                                        SendSms.Present_OutSms(api, "", ds.Tables["Tran"].Rows[0]["RowId"].ToString(), con, msg);
+                                                        SendSms.Present_OutSms(api, "", ds.Tables["Tran"].Rows[I]["RowId"].ToString(), con, msg);
                                                     }
                                                 }
                                                 else
                                                 {
                                                     if (dt.Rows[0]["EmailAddress"].ToString().Trim().Length > 3)
                                                     {
-                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms2=1 WHere RowId=" + ds.Tables["Tran"].Rows[0]["RowId"].ToString());
+                                                        Database.ExecuteText(con, "update Tran_Attendance Set Sms2=1 WHere RowId=" + ds.Tables["Tran"].Rows[I]["RowId"].ToString());
                                                         sendemail.sendmail(dt.Rows[0]["EmailAddress"].ToString().Trim(), msg, "Out Attendance Of : " + dt.Rows[0]["Empname"].ToString());
                                                     }
                                                 }
