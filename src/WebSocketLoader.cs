@@ -1009,8 +1009,6 @@ public class WebSocketLoader
 
                                     DateTime downloaddate = t.Date;
 
-                                    Database.todate = Database.todate.AddDays(1);
-
                                     if (downloaddate >= Database.fromdate && downloaddate <= Database.todate && userid > 0)
                                     {
                                         string sessionid = session.SessionID;
@@ -1084,8 +1082,6 @@ public class WebSocketLoader
                                     DateTime t = DateTime.Parse(time);
 
                                     DateTime downloaddate = t.Date;
-
-                                    Database.todate = Database.todate.AddDays(1);
 
                                     if (downloaddate >= Database.fromdate && downloaddate <= Database.todate && userid > 0)
                                     {

@@ -160,6 +160,21 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void LogDownload_KeepsToTheDateRange()
+        {
+            StartTerminal("CT0006");
+            Type("punch 1 2025-06-02 08:55:00", "<< {\"ret\":\"sendlog\"");
+            Type("punch 1 2025-06-03 09:00:00", "<< {\"ret\":\"sendlog\"");
+            Type("punch 1 2025-06-04 09:00:00", "<< {\"ret\":\"sendlog\"");
+            Database.fromdate = Database.todate = new DateTime(2025, 6, 2);
+            Database.AttendnaceDownlolad = 0;
+            WebSocketLoader.getalllog("CT0006");
+            WaitFor(() => Database.AttendnaceDownlolad == 1);
+            Assert.Equal(1, Count("select count(*) from Tran_Daily_Attendance_Temp"));
+            Assert.Equal(new DateTime(2025, 6, 2), Database.todate);
+        }
+
+        [Fact]
         public void EnrolledUser_IsStoredUnderItsEnrollNumber_WithItsRecordInTheColumnOfItsBackupNumber()
         {
             StartTerminal("CT0003");
