@@ -616,13 +616,16 @@ public class WebSocketLoader
                             bool result = _ori.Value<bool>("result");
                             if (result)
                             {
-                                if (Database.dbtype == "MS ACCESS")
-                                    AccessDataBase.InsertData("Delete from temp_enrollData");
-                                else
-                                    Database.ExecuteText(Database.tempconstr, "Truncate table  temp_enrollData ");
                                 int count = _ori.Value<int>("count");
                                 int from = _ori.Value<int>("from");
                                 int to = _ori.Value<int>("to");
+                                if (from == 0)
+                                {
+                                    if (Database.dbtype == "MS ACCESS")
+                                        AccessDataBase.InsertData("Delete from temp_enrollData");
+                                    else
+                                        Database.ExecuteText(Database.tempconstr, "Truncate table  temp_enrollData ");
+                                }
                                 JToken record = _ori["record"];
 
                                 foreach (JToken r in record)

@@ -160,6 +160,14 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void UserList_OverSeveralPages_KeepsEveryPage()
+        {
+            StartTerminal("CT0005", "--users 20");
+            WebSocketLoader.getuserlist("CT0005");
+            WaitFor(() => Printed(">> {\"ret\":\"getuserlist\"") == 2 && Count("select count(*) from temp_enrollData") == 60);
+        }
+
+        [Fact]
         public void LogDownload_KeepsToTheDateRange()
         {
             StartTerminal("CT0006");
