@@ -10,9 +10,9 @@ namespace SmsSend
     {
 
         /// <summary>
-        /// Records and sends the check-in message. It always returns "Sms Send", whatever happened
-        /// with the database or the gateway. The text argument is the full gateway address and is
-        /// requested as-is.
+        /// Records and sends the check-in message. It returns "Sms Send" when the gateway answered,
+        /// and "Sms Not Send" when the database or the gateway failed. The text argument is the full
+        /// gateway address and is requested as-is.
         /// </summary>
         public static string Present_inSms(string text, string Mobileno, string rwid, string constr, string sendtext)
         {
@@ -29,8 +29,8 @@ namespace SmsSend
                     catch ( Exception errExp)
                     {
                     }
-                    // The row is flagged before the gateway is called, so it reads as sent even
-                    // when the request later fails or times out.
+                    // The row is flagged before the gateway is called, so a failed or timed-out
+                    // request is not retried.
                     Database.ExecuteText(constr, "update Tran_Attendance Set Sms1=1,Sms1Text='"+ SqlText(sendtext) + "' WHere RowId=" + RowIdLiteral(rwid) + "");
                     System.Net.WebRequest rreq = System.Net.WebRequest.Create(text + "");
                     // The timeout is 500 ms. A slower gateway raises an exception here, which the
@@ -44,12 +44,14 @@ namespace SmsSend
                 try
                     {
                         // This repeats the update so that Sms1 is still set when the first update
-                        // or the gateway call threw. If the row id is invalid, this throws again,
-                        // is ignored, and nothing is written.
-                        Database.ExecuteText(constr, "update Tran_Attendance Set Sms1=1,Sms1Text='" + SqlText(sendtext) + "' WHere RowId=" + RowIdLiteral(rwid) + "");
+                        // or the gateway call threw, with no text, since no message went out. If
+                        // the row id is invalid, this throws again, is ignored, and nothing is
+                        // written.
+                        Database.ExecuteText(constr, "update Tran_Attendance Set Sms1=1,Sms1Text='' WHere RowId=" + RowIdLiteral(rwid) + "");
                     }
                     catch (Exception errExp) {
                     }
+                return "Sms Not Send";
                 }
 
             return "Sms Send";
@@ -81,10 +83,11 @@ namespace SmsSend
             {
             try
                 {
-                    Database.ExecuteText(constr, "update Tran_Attendance Set latesms1=1,latesmstext='" + SqlText(sendtext) + "' WHere RowId=" + RowIdLiteral(rwid) + "");
+                    Database.ExecuteText(constr, "update Tran_Attendance Set latesms1=1,latesmstext='' WHere RowId=" + RowIdLiteral(rwid) + "");
                 }
                 catch (Exception errExp) {
                 }
+                return "Sms Not Send";
             }
 
             return "Sms Send";
@@ -116,10 +119,11 @@ namespace SmsSend
             {
             try
                 {
-                    Database.ExecuteText(constr, "update Tran_Attendance Set Sms2=1 ,Sms2Text='" + SqlText(sendtext) + "'  WHere RowId=" + RowIdLiteral(rwid) + "");
+                    Database.ExecuteText(constr, "update Tran_Attendance Set Sms2=1 ,Sms2Text=''  WHere RowId=" + RowIdLiteral(rwid) + "");
                 }
                 catch (Exception errExp) {
                 }
+                return "Sms Not Send";
             }
             return "Sms Send";
         }
@@ -149,10 +153,11 @@ namespace SmsSend
             {
                 try
                 {
-                    Database.ExecuteText(constr, "update Tran_Attendance Set Sms3=1,Sms3Text='" + SqlText(sendtext) + "' WHere RowId=" + RowIdLiteral(rwid) + "");
+                    Database.ExecuteText(constr, "update Tran_Attendance Set Sms3=1,Sms3Text='' WHere RowId=" + RowIdLiteral(rwid) + "");
                 }
                 catch (Exception errExp) {
                 }
+                return "Sms Not Send";
             }
             return "Sms Send";
         }

@@ -141,6 +141,20 @@ namespace Zaltezo.Tests
             }
         }
 
+        // No message goes out: the row's update needs SQL Server and the gateway's port is closed.
+        [Fact]
+        public void SendSms_NoMessageWentOut_AnswersSmsNotSend()
+        {
+            using (TestDb db = new TestDb())
+            {
+                string gateway = "http://127.0.0.1:9/send?to=9800000001";
+                Assert.Equal("Sms Not Send", SmsSend.SendSms.Present_inSms(gateway, "", "1", Database._WF_APPLICATION, "In"));
+                Assert.Equal("Sms Not Send", SmsSend.SendSms.Late_Sms(gateway, "", "1", Database._WF_APPLICATION, "Late"));
+                Assert.Equal("Sms Not Send", SmsSend.SendSms.Present_OutSms(gateway, "", "1", Database._WF_APPLICATION, "Out"));
+                Assert.Equal("Sms Not Send", SmsSend.SendSms.AbsentSms(gateway, "", "1", Database._WF_APPLICATION, "Absent"));
+            }
+        }
+
         [Fact]
         public void HardwareSetup_CloseButtonClosesItAndLeavesTheDashboardRunning()
         {
