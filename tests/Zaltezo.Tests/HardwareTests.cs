@@ -158,18 +158,21 @@ namespace Zaltezo.Tests
             return found;
         }
 
+        /// <summary>The password gate takes the Hardware Setup password kept in Mst_CorpPolicy ("admin" until it is
+        /// changed there): once it is changed, the new one opens the panels and "admin" no longer does.</summary>
         [Fact]
-        public void PasswordGate_OpensThePanelsOnlyForAdmin()
+        public void PasswordGate_OpensThePanelsOnlyForTheStoredPassword()
         {
             StartTerminal();
+            db.Execute("update Mst_CorpPolicy set policyname = 'gate42'");
             form = new HardwareManagement1(null);
             form.Show();
-            Control<TextBox>("textBox2").Text = "secret";
+            Control<TextBox>("textBox2").Text = "admin";
             Click("btnVerify");
             Assert.Equal("Invalid Password", boxes.Last);
             Assert.False(Control<Panel>("panel6").Enabled);
 
-            Control<TextBox>("textBox2").Text = "admin";
+            Control<TextBox>("textBox2").Text = "gate42";
             Click("btnVerify");
             Assert.True(Control<Panel>("panel6").Enabled);
             Assert.True(Control<Button>("button2").Enabled);
@@ -686,27 +689,6 @@ namespace Zaltezo.Tests
             Assert.Equal(new[] { "1:0", "2:0", "2:1" }, enroll.Select(r => r[0] + ":" + r[1]).ToArray());
             Assert.All(enroll, r => Assert.IsType<byte[]>(r["FPData1"]));
             Assert.Equal("1234", db.Rows("select pwd from tblEnroll where FingerNumber = 15").Rows[0][0].ToString());
-        }
-
-        /// <summary>The password gate takes the Hardware Setup password kept in Mst_CorpPolicy: once it is changed
-        /// there, the new one opens the panels and "admin" no longer does.</summary>
-        [Fact]
-        public void PasswordGate_TakesTheStoredPassword()
-        {
-            StartTerminal();
-            db.Execute("update Mst_CorpPolicy set policyname = 'gate42'");
-            form = new HardwareManagement1(null);
-            form.Show();
-
-            Control<TextBox>("textBox2").Text = "admin";
-            Click("btnVerify");
-            Assert.Equal("Invalid Password", boxes.Last);
-            Assert.False(Control<Panel>("panel6").Enabled);
-
-            Control<TextBox>("textBox2").Text = "gate42";
-            Click("btnVerify");
-            Assert.True(Control<Panel>("panel6").Enabled);
-            Assert.False(Control<Panel>("panel8").Visible);
         }
 
         static int FreeUdpPort()
