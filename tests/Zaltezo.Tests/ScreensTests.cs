@@ -680,6 +680,19 @@ namespace Zaltezo.Tests
                 Assert.True(received.Wait(10000));
                 Assert.Equal("POST Basic YXBpOnB3 application/json; charset=utf-8 {\"emp\": \"E1\",\"sn\": \"SN9\",\"time\": \"2024-03-05 09:00\"}",
                     received.Result);
+
+                // An API key in query parameters: each ticked parameter row goes on the URL, an unticked one does not.
+                db.Execute("update Api_TableName set AuthorizationAuthType = 'API Key', AddTo = 'Query Params', Params1 = 'True', ParamsKey1 = 'a', ParamsValue1 = '1', " +
+                    "Params2 = 'False', ParamsKey2 = 'b', ParamsValue2 = '2', Params3 = 'True', ParamsKey3 = 'c', ParamsValue3 = '3', Params4 = 'False', Params5 = 'False', Params6 = 'False'");
+                Task<string> query = Task.Run(() =>
+                {
+                    HttpListenerContext context = listener.GetContext();
+                    context.Response.Close(System.Text.Encoding.UTF8.GetBytes("ok"), false);
+                    return context.Request.Url.Query;
+                });
+                ApiData.Insert_Data_Api_Auto_Push("E1", "00000001", "1", "127.0.0.1", "SN9", new DateTime(2024, 3, 5, 9, 0, 0), "Face");
+                Assert.True(query.Wait(10000));
+                Assert.Equal("?a=1&c=3", query.Result);
             }
         }
     

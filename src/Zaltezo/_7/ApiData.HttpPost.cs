@@ -44,16 +44,20 @@ namespace Zaltezo._7
         }
 
         /// <summary>
-        /// POSTs the body with the two key/value pairs added to the URL as query parameters (a
-        /// blank key is left out) and returns the response body.
+        /// POSTs the body with each ticked parameter slot whose key is not blank added to the URL as
+        /// a query parameter, and returns the response body.
         /// </summary>
-        private static Task<string> DataTransferAPIAsync(string url, string contentType, string key1, string value1, string key2, string value2, string json)
+        private static Task<string> DataTransferAPIAsync(string url, string contentType, bool param1, string key1, string value1, bool param2, string key2, string value2, bool param3, string key3, string value3, bool param4, string key4, string value4, bool param5, string key5, string value5, bool param6, string key6, string value6, string json)
         {
             string query = "";
-            if (!string.IsNullOrWhiteSpace(key1))
-                query += "&" + Uri.EscapeDataString(key1) + "=" + Uri.EscapeDataString(value1);
-            if (!string.IsNullOrWhiteSpace(key2))
-                query += "&" + Uri.EscapeDataString(key2) + "=" + Uri.EscapeDataString(value2);
+            bool[] use = { param1, param2, param3, param4, param5, param6 };
+            string[] keys = { key1, key2, key3, key4, key5, key6 };
+            string[] values = { value1, value2, value3, value4, value5, value6 };
+            for (int i = 0; i < use.Length; i++)
+            {
+                if (use[i] && !string.IsNullOrWhiteSpace(keys[i]))
+                    query += "&" + Uri.EscapeDataString(keys[i]) + "=" + Uri.EscapeDataString(values[i]);
+            }
             if (query.Length > 0)
                 url += (url.Contains("?") ? "&" : "?") + query.Substring(1);
             return Send(Post(url, contentType, json));
