@@ -596,7 +596,7 @@ public class Database
             {
                 try
                 {
-                    Database.ExecuteText(_WF_APPLICATION, " CREATE TABLE [dbo].[AttenInfo]([srno] [int] IDENTITY(1,1) NOT NULL,[EmpCode] [nvarchar](10) NULL,[TicketNo] [int] NULL,[EntryDate] [datetime] NULL,[InOutFlag] [nvarchar](1) NULL,[EntryTime] [datetime] NULL,[TrfFlag] [smallint] NULL,[UpdateUID] [nvarchar](20) NULL,[Location] [nvarchar](50) NULL) ON\u00A0[PRIMARY] ");
+                    Database.ExecuteText(_WF_APPLICATION, " CREATE TABLE [dbo].[AttenInfo]([srno] [int] IDENTITY(1,1) NOT NULL,[EmpCode] [nvarchar](10) NULL,[TicketNo] [int] NULL,[EntryDate] [datetime] NULL,[InOutFlag] [nvarchar](1) NULL,[EntryTime] [datetime] NULL,[TrfFlag] [smallint] NULL,[UpdateUID] [nvarchar](20) NULL,[Location] [nvarchar](50) NULL) ON [PRIMARY] ");
 
 
 
