@@ -329,7 +329,8 @@ namespace RaltaTor
                             Database.result2 = -1;
                             if (Database.result1 > 1)
                             {
-                                WebSocketLoader.setuserinfo(whereloc, Int32.Parse(dtp.Rows[Database.result1]["EnrollNumber"].ToString()), "", Int32.Parse(dtp.Rows[Database.result1]["FingerNumber"].ToString()), 0, Int32.Parse(dtp.Rows[Database.result1]["pwd"].ToString()), dtp.Rows[Database.result1]["FpData"].ToString());
+                                Int32.TryParse(dtp.Rows[Database.result1]["Privilige"].ToString(), out int resendPrivilige);
+                                WebSocketLoader.setuserinfo(whereloc, Int32.Parse(dtp.Rows[Database.result1]["EnrollNumber"].ToString()), "", Int32.Parse(dtp.Rows[Database.result1]["FingerNumber"].ToString()), resendPrivilige, Int32.Parse(dtp.Rows[Database.result1]["pwd"].ToString()), dtp.Rows[Database.result1]["FpData"].ToString());
 
                             }
                         }

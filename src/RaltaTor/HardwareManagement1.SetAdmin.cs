@@ -239,11 +239,12 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
                             // On timeout, result2 is reset to -1 so the same row is sent again on
                             // the next pass.
                             Database.result2 = -1;
-                            // On timeout, the extra resend with privilege 0 is made only when
-                            // result1 is 2 or more.
+                            // On timeout, the extra resend, with the row's privilege as in the
+                            // send above, is made only when result1 is 2 or more.
                             if (Database.result1 > 1)
                             {
-                                WebSocketLoader.setuserinfo(deviceserialno, int.Parse(dtp.Rows[Database.result1]["EnrollNumber"].ToString()), "", int.Parse(dtp.Rows[Database.result1]["FingerNumber"].ToString()), 0,
+                                int.TryParse(dtp.Rows[Database.result1]["Privilige"].ToString(), out int resendPrivilige);
+                                WebSocketLoader.setuserinfo(deviceserialno, int.Parse(dtp.Rows[Database.result1]["EnrollNumber"].ToString()), "", int.Parse(dtp.Rows[Database.result1]["FingerNumber"].ToString()), resendPrivilige,
                                     int.Parse(dtp.Rows[Database.result1]["pwd"].ToString()), dtp.Rows[Database.result1]["FpData"].ToString());
                             }
 

@@ -291,9 +291,10 @@ namespace RaltaTor
                             Database.result2 = -1;
                             if (Database.result1 > 1)
                             {
+                                int.TryParse(dt3.Rows[Database.result1]["Privilige"].ToString(), out int resendRole);
                                 WebSocketLoader.setuserinfo(id, int.Parse(dt3.Rows[Database.result1]["EnrollNumber"].ToString()),
                                       "", int.Parse(dt3.Rows[Database.result1]["FingerNumber"].ToString()),
-                                      0, int.Parse(dt3.Rows[Database.result1]["pwd"].ToString()), dt3.Rows[Database.result1]["FpData"].ToString());
+                                      resendRole, int.Parse(dt3.Rows[Database.result1]["pwd"].ToString()), dt3.Rows[Database.result1]["FpData"].ToString());
                             }
                         }
                         if (WebSocketLoader.GetSessionByID(id) == null)
