@@ -1120,10 +1120,10 @@ namespace Zaltezo._7
                     string strquery = "";
                     DataTable dtLeaves = null;
                     // Callers may pass the leave table in so it is not queried once per employee.
-                    // Only approved leaves lying entirely inside the range are counted.
+                    // Approved leaves that overlap the range are counted.
                     if (leave == null)
                     {
-                        dtLeaves = Database.ExecuteTextDataTable(con, "select Fromdate,todate from   Mst_LeaveApplication  where  convert(char(10),Fromdate,112) >='" + mNDate.ToString("yyyyMMdd") + "' and  convert(char(10),Todate,112) <='" + MxDate.ToString("yyyyMMdd") + "' and ApprovedStatus='Approved'   and Empid=" + dtMstEmp.Rows[0]["empid"].ToString() + "");
+                        dtLeaves = Database.ExecuteTextDataTable(con, "select Fromdate,todate from   Mst_LeaveApplication  where  convert(char(10),Fromdate,112) <='" + MxDate.ToString("yyyyMMdd") + "' and  convert(char(10),Todate,112) >='" + mNDate.ToString("yyyyMMdd") + "' and ApprovedStatus='Approved'   and Empid=" + dtMstEmp.Rows[0]["empid"].ToString() + "");
                     }
                     else
                     {

@@ -1423,7 +1423,7 @@ namespace Zaltezo._7
 
                         if (up_In1 == "null")
                         {
-                            DataTable dtLeave = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where (convert(char(10),Fromdate,112) between '" + attDate.ToString("yyyyMMdd") + "'  and'" + attDate.ToString("yyyyMMdd") + "'  or convert(char(10),todate,112) between '" + attDate.ToString("yyyyMMdd") + "'  and '" + attDate.ToString("yyyyMMdd") + "') and empid=" + eEmpId);
+                            DataTable dtLeave = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "select * from Mst_LeaveApplication a inner join Mst_LeaveType b on b.LeaveTypeId=a.Leaveid  where (convert(char(10),Fromdate,112) <= '" + attDate.ToString("yyyyMMdd") + "'  and convert(char(10),todate,112) >= '" + attDate.ToString("yyyyMMdd") + "') and empid=" + eEmpId);
                             leavetype = 0;
                             leave_Code = "";
                             if (dtLeave.Rows.Count > 0)
