@@ -39,9 +39,6 @@ namespace Zaltezo._7
                 // record therefore builds up one character per callback.
                 tabdata += szData.Substring(0, 1);
 
-                // The next receive is queued before the record is handled, so incoming data keeps
-                // flowing while the database work below runs.
-                WaitForData(m_socWorker);
                 // Until tabdata passes 39 characters nothing is parsed. At 40 or more the whole
                 // buffer is treated as one comma-separated record and then cleared.
                 if (tabdata.Length > 39)
@@ -121,6 +118,9 @@ namespace Zaltezo._7
                     tabdata = "";
                 }
 
+                // The next receive is queued only once this character and any record it completes
+                // are handled, so no other callback appends to or clears tabdata meanwhile.
+                WaitForData(m_socWorker);
             }
             catch (ObjectDisposedException)
             {
