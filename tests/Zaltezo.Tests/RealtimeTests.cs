@@ -373,6 +373,22 @@ namespace Zaltezo.Tests
             Assert.Equal(1, db.Rows("select * from Tran_MachineRawPunch where CardNo = '00000005' and DeviceIp_SRNo = 'FC0001' and senddata = 'Face'").Rows.Count);
         }
 
+        /// <summary>The device test tab's fingerprint-controller detail goes out through the UDP server bound on the tab.</summary>
+        [Fact]
+        public void DeviceTestTab_Udp_FingerprintDetailReachesTheController()
+        {
+            Machine("FC0001", "UDP");
+            OpenDashboard();
+            BindControllerServer();
+            int controllerPort = FreePort();
+            // The controller pushes to no server, so the tab's command is the first to reach it.
+            StartController("--udp 127.0.0.1:" + FreePort() + " --udp-local " + controllerPort);
+            WaitFor(() => ControllerPrinted("channel"));
+
+            dashboard.AddCommand(new DoNetDrive.Protocol.Door.Door8800.SystemParameter.SN.ReadSN(dashboard.GetCommandDetail12("FC0001", "FFFFFFFF", "127.0.0.1", controllerPort)));
+            WaitFor(() => ControllerPrinted("ReadSN"));
+        }
+
         /// <summary>A private MariaDB server (the Debian package's mariadbd) on 127.0.0.1 and a free port, with a
         /// database erp and its table punches; removed with its files when disposed.</summary>
         sealed class MariaDb : IDisposable

@@ -574,12 +574,12 @@ namespace Zaltezo._7
             var connectType = DoNetDrive.Protocol.CommandDetailFactory.ConnectType.UDPClient;
             var controller = DoNetDrive.Protocol.CommandDetailFactory.ControllerType.I103_FP;
 
-            // This builds a UDP client detail for the I103_FP controller and fixes its local
-            // endpoint, so replies come back to a set local port.
+            // This builds a UDP client detail for the I103_FP controller on the local address and
+            // port chosen on the tab, so replies come back through the dashboard's UDP server.
             var detail = DoNetDrive.Protocol.CommandDetailFactory.CreateDetail(connectType, sRemoteIP, iRemotePort, controller, sSN, sPassword);
             var udpClientDetail = detail.Connector as DoNetDrive.Core.Connector.UDP.UDPClientDetail;
-            udpClientDetail.LocalAddr = "192.168.25.112";
-            udpClientDetail.LocalPort = 8100;
+            udpClientDetail.LocalAddr = cmbLocalIP.Text;
+            udpClientDetail.LocalPort = txtUDPLocalPort.Text.ToInt32();
 
             // The timeout and restart count are passed as they are to the library's command
             // detail.
