@@ -223,7 +223,7 @@ namespace Zaltezo._7
                     // Only TotalPresent is read. TotalEMployee is computed but not displayed from
                     // this result.
                     SqlCommand cmd = new SqlCommand("Select  (Select COUNT(*) from Mst_Employee Where active=1) as TotalEMployee , Count(*) as TotalPresent"
-                    + "    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10 aND   Format (DateOffice,'mm/dd/yyyy')='" + System.DateTime.Now.ToString("MM/dd/yyyy") + "' and  e.EmpId=t.EmpId and  e.active=1", Conn);
+                    + "    FROM Tran_Attendance t,Mst_Employee e  wHERE LEN(IN1)>10 aND   convert(char(10),DateOffice,101)='" + System.DateTime.Now.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "' and  e.EmpId=t.EmpId and  e.active=1", Conn);
 
                     SqlDataAdapter da = new SqlDataAdapter(cmd);
                     da.Fill(presentRows);
