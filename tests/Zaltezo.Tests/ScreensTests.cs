@@ -910,6 +910,14 @@ namespace Zaltezo.Tests
             Pick(Get<DataGridView>(form, "gv_ListEmp"), 0);
             Run(form, "gv_ListEmp_Click");
             Assert.Equal("E1 Asha fever", Get<Control>(form, "txtEmpCode").Text + " " + Get<Control>(form, "txtEmpName").Text + " " + Get<Control>(form, "txtReason").Text);
+
+            // Saving approves it in the Access database, with its dates as they were.
+            Get<ComboBox>(form, "cb_Status").SelectedIndex = 1;
+            Get<TextBox>(form, "txtRemarks").Text = "get well";
+            Run(form, "btnSave_Click");
+            Assert.Equal("Message:Approval Updated Succesfully", boxes.Last);
+            DataRow saved = db.Rows("select * from Mst_LeaveApplication where RwId = 1").Rows[0];
+            Assert.Equal("Approved get well 2024-03-04 2024-03-05", saved["ApprovedStatus"] + " " + saved["Remark"] + " " + ((DateTime)saved["FromDate"]).ToString("yyyy-MM-dd") + " " + ((DateTime)saved["ToDate"]).ToString("yyyy-MM-dd"));
         }
     }
 }

@@ -371,6 +371,28 @@ namespace Zaltezo._7
             new System.Data.OleDb.OleDbDataAdapter(cmd).Fill(dt);
             return dt;
         }
+        /// <summary>
+        /// Saves the approval in MS ACCESS mode, where Load shows the dates as mm/dd/yyyy; the Access
+        /// table has no ApprovedDate column.
+        /// </summary>
+        private static void AccessSaveApproval(int rwid, string from, string to, string status, string remark)
+        {
+            System.Data.OleDb.OleDbCommand cmd = new System.Data.OleDb.OleDbCommand("update  Mst_LeaveApplication set  [Fromdate]=@f,[Todate]=@t, [ApprovedStatus]=@s,[Remark]=@r  where [RwId] = @rwid", new System.Data.OleDb.OleDbConnection(Database.con1));
+            cmd.Parameters.AddWithValue("@f", from.Substring(6, 4) + "-" + from.Substring(0, 2) + "-" + from.Substring(3, 2));
+            cmd.Parameters.AddWithValue("@t", to.Substring(6, 4) + "-" + to.Substring(0, 2) + "-" + to.Substring(3, 2));
+            cmd.Parameters.AddWithValue("@s", status);
+            cmd.Parameters.AddWithValue("@r", remark);
+            cmd.Parameters.AddWithValue("@rwid", rwid);
+            cmd.Connection.Open();
+            try
+            {
+                cmd.ExecuteNonQuery();
+            }
+            finally
+            {
+                cmd.Connection.Close();
+            }
+        }
         private void gv_ListEmp_RowHeaderMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             ID = Convert.ToInt32(gv_ListEmp.Rows[e.RowIndex].Cells[0].Value.ToString());
@@ -488,7 +510,14 @@ namespace Zaltezo._7
                     string f = txtDateFrom.Text.ToString().Substring(6, 4) + "/" + txtDateFrom.Text.ToString().Substring(3, 2) + "/" + txtDateFrom.Text.ToString().Substring(0, 2);
                     string t = txtToFrom.Text.Substring(6, 4) + "/" + txtToFrom.Text.Substring(3, 2) + "/" + txtToFrom.Text.Substring(0, 2);
 
-                    Database.ExecuteText(Database.constr,"update  Mst_LeaveApplication set  [Fromdate]='" + f.Replace("'", "''") + "',[Todate]='" + t.Replace("'", "''") + "', [ApprovedStatus]='" + val + "', [ApprovedDate]=GetDate(),[Remark]='" + txtRemarks.Text.Replace("'", "''") + "'  where [RwId] =" + id + "");
+                    if (Database.dbtype == "MS ACCESS")
+                    {
+                        AccessSaveApproval(id, txtDateFrom.Text, txtToFrom.Text, val, txtRemarks.Text);
+                    }
+                    else
+                    {
+                        Database.ExecuteText(Database.constr,"update  Mst_LeaveApplication set  [Fromdate]='" + f.Replace("'", "''") + "',[Todate]='" + t.Replace("'", "''") + "', [ApprovedStatus]='" + val + "', [ApprovedDate]=GetDate(),[Remark]='" + txtRemarks.Text.Replace("'", "''") + "'  where [RwId] =" + id + "");
+                    }
        
                     if (val == "Approved")
                     {
