@@ -117,6 +117,8 @@ namespace Zaltezo.Tests
         [InlineData("English", "Report_Viewer: View Report")]
         [InlineData("Arabic", "Report_Viewer_Arabic: عرض التقرير")]
         [InlineData("Spanish", "Report_Viewer_Spanish: Report_Viewer_Spanish")]
+        [InlineData("Portuguese", "Report_Viewer_Portuguese: Report_Viewer")]
+        [InlineData("vietnamese", "Report_Viewer_vietnamese: Report_Viewer_vietnamese")]
         public void MonthlyUpdated_FewEmployees_WritesEachCheckedEmployeeAndOpensTheLanguageViewer(string language, string viewer)
         {
             using (TestDb db = Seed(language))
@@ -276,6 +278,26 @@ namespace Zaltezo.Tests
                     "001,Asha,,\"Sales, North\",,1500.5,," + today + ",,,,,,555,,SALARY",
                     "002,Binu,,,,2000,," + today + ",,,,,,,,SALARY",
                 }, File.ReadAllLines(Path.Combine(db.Folder, "salary.csv")));
+            }
+        }
+
+        [Theory]
+        [InlineData("Spanish", "Report_Viewer_Spanish: Report_Viewer_Spanish")]
+        [InlineData("Portuguese", "Report_Viewer_Portuguese: Report_Viewer")]
+        [InlineData("vietnamese", "Report_Viewer_vietnamese: Report_Viewer_vietnamese")]
+        public void SalaryReport_MonthlyStatement_OpensTheLanguageViewer(string language, string viewer)
+        {
+            using (TestDb db = Seed(language))
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Dialogs dialogs = new Dialogs())
+            using (SalaryReport form = new SalaryReport())
+            {
+                form.Show();
+                Get<RadioButton>(form, "RdMonthlyStatement").Checked = true;
+
+                Click(form, "btn_ShowReport_Click");
+
+                Assert.Equal(viewer + " - RdMonthlyStatement", dialogs.Viewers.Single());
             }
         }
 

@@ -1075,6 +1075,16 @@ namespace Zaltezo._7
                     Report_Viewer_Spanish objreport = new Report_Viewer_Spanish();
                     objreport.ShowDialog();
                 }
+                else if (Database.language == "Portuguese")
+                {
+                    Report_Viewer_Portuguese objreport = new Report_Viewer_Portuguese();
+                    objreport.ShowDialog();
+                }
+                else if (Database.language == "vietnamese")
+                {
+                    Report_Viewer_vietnamese objreport = new Report_Viewer_vietnamese();
+                    objreport.ShowDialog();
+                }
             }
         }
 

@@ -776,8 +776,7 @@ namespace Zaltezo._7
             else
             {
                 // The viewer depends on the language. English opens modeless and the others open
-                // as dialogs. Languages not listed here, such as Portuguese, Spanish and
-                // vietnamese, open no viewer.
+                // as dialogs. Languages not listed here open no viewer.
                 if (Database.language == "English")
                 {
                     Report_Viewer re = new Report_Viewer();
@@ -816,6 +815,21 @@ namespace Zaltezo._7
                 else if (Database.language == "Korea")
                 {
                     Report_Viewer re = new Report_Viewer();
+                    re.ShowDialog();
+                }
+                else if (Database.language == "Spanish")
+                {
+                    Report_Viewer_Spanish re = new Report_Viewer_Spanish();
+                    re.ShowDialog();
+                }
+                else if (Database.language == "Portuguese")
+                {
+                    Report_Viewer_Portuguese re = new Report_Viewer_Portuguese();
+                    re.ShowDialog();
+                }
+                else if (Database.language == "vietnamese")
+                {
+                    Report_Viewer_vietnamese re = new Report_Viewer_vietnamese();
                     re.ShowDialog();
                 }
             }
