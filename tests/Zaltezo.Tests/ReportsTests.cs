@@ -156,6 +156,26 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void MonthlyUpdated_MachinePunch_StoresTheReportDatesDayFirst()
+        {
+            using (TestDb db = Seed())
+            using (MessageBoxes boxes = new MessageBoxes())
+            using (Dialogs dialogs = new Dialogs())
+            using (MonthlyUpdated form = new MonthlyUpdated())
+            {
+                form.Show();
+                Get<DateTimePicker>(form, "txtdate").Value = new DateTime(2024, 2, 1);
+                Get<DateTimePicker>(form, "txttodate").Value = new DateTime(2024, 2, 10);
+                Get<RadioButton>(form, "optmonthlymachinerowpunch").Checked = true;
+
+                Click(form, "btn_ShowReport_Click");
+
+                Assert.Equal("01/02/2024 10/02/2024", Database.rptfrdt + " " + Database.rpttodt);
+                Assert.Equal("Report_Viewer: View Report - MonthlyMachinePunch", dialogs.Viewers.Single());
+            }
+        }
+
         static string[] Export(TestDb db, string option)
         {
             using (MessageBoxes boxes = new MessageBoxes())

@@ -1011,8 +1011,8 @@ namespace Zaltezo._7
                 if (optmonthlymachinerowpunch.Checked == true)
                 {
                     GlobalVariable.ReportName = "MonthlyMachinePunch";
-                    fromdate = txtdate.Text.Substring(3, 2) + "/" + txtdate.Text.Substring(0, 2) + "/" + txtdate.Text.Substring(6, 4);
-                    todate = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
+                    Database.rptfrdt = txtdate.Text.Substring(3, 2) + "/" + txtdate.Text.Substring(0, 2) + "/" + txtdate.Text.Substring(6, 4);
+                    Database.rpttodt = txttodate.Text.Substring(3, 2) + "/" + txttodate.Text.Substring(0, 2) + "/" + txttodate.Text.Substring(6, 4);
                 }
                 if (optmonthlymanualpunch.Checked == true)
                 {
