@@ -154,6 +154,23 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
+        [InlineData(1, "P/2", 0.5)]
+        [InlineData(2, "A", 0.0)]
+        public void InOutEarlyDepartureBeyondThePolicyLimitCostsTheDay(int showforealry, string status, double present)
+        {
+            db.Execute("update Mst_EmpOfficeTime set LateArrival='0:30', EarlyDept='0:30', Showforlate=0, Showforealry=" + showforealry);
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
+            Punch("2025-06-03", "09:00", "17:15");
+            DateTime d = new DateTime(2025, 6, 3);
+            AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+            AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            DataRow r = Roster("2025-06-03");
+            Assert.Equal(status, r["Status"]);
+            Assert.Equal(present, Num(r, "PresentValue"));
+            Assert.Equal(1 - present, Num(r, "AbsentValue"));
+        }
+
+        [Theory]
         [InlineData("09:20", "18:00", "P-LT", 0.9)]
         [InlineData("09:45", "18:00", "P/2-LT", 0.5)]
         [InlineData("10:30", "18:00", "P/2-LT", 0.05)]
