@@ -136,6 +136,7 @@ namespace RaltaTor
                         PresentValue = 0;
                         AbsentValue = 0;
                         holidayValue = 0;
+                        isHoliday = false;
                         woValue = 0;
                         outWorkDuration = 0;
                         shiftDuration = 0;

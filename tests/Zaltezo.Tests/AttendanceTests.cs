@@ -254,6 +254,19 @@ namespace Zaltezo.Tests
             Assert.Equal(ot3, Num(r, "OT3"));
         }
 
+        [Fact]
+        public void AHolidayForAnotherShiftLaterInTheRangeIsAWorkingDay()
+        {
+            db.Insert("Mst_Holiday", new { HolidayDate = new DateTime(2025, 6, 5), HolidayName = "Founders' Day", EmpId = "GEN" });
+            db.Insert("Mst_Holiday", new { HolidayDate = new DateTime(2025, 6, 6), HolidayName = "Night Shift Day", EmpId = "NGT" });
+            DateTime from = new DateTime(2025, 6, 5), to = new DateTime(2025, 6, 6);
+            AttendanceProcess_Access.GenerateDutyRegisterforMonth(1, from, to, Database._WF_APPLICATION, null, null);
+            AttendanceProcess_Access.CalculateAttendance(1, from, to, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            Assert.Equal("HLD", Roster("2025-06-05")["Status"]);
+            Assert.Equal("A", Roster("2025-06-06")["Status"]);
+            Assert.Equal(0.0, Num(Roster("2025-06-06"), "Holiday_Value"));
+        }
+
         [Theory]
         [InlineData("Dur4", "Full Day", "CL-CL", 1.0, 0.0)]
         [InlineData("Dur2", "Half Day", "A-CL", 0.5, 0.5)]

@@ -1212,6 +1212,7 @@ namespace Zaltezo._7
                         double HalfDayValue = 0;
                         double AbsentValue = 0;
                         double HolidayValue = 0;
+                        issholiday = false;
                         int WoValue = 0;
                         int outWorktype = 0;
                         long WorkDuration = 0;
