@@ -930,7 +930,7 @@ namespace RaltaTor
                                     DataTable DataTable_Holiday =
                                         AccessDataBase.GetDataTable(
                                             "SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" +
-                                            strDate.ToShortDateString() + "#  and #" + strDate + "#");
+                                            strDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + strDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#");
 
                                     if (DataTable_Holiday.Rows.Count > 0)
                                     {

@@ -780,7 +780,7 @@ namespace RaltaTor
                                         // The range runs from midnight of the day to its current
                                         // time value, which for these roster dates is also
                                         // midnight, so only holidays stored on that date match.
-                                        DataTable DT = Zaltezo._7.AccessDataBase.GetDataTable("SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + attDate.ToShortDateString() + "#  and #" + attDate.ToString() + "#");
+                                        DataTable DT = Zaltezo._7.AccessDataBase.GetDataTable("SELECT CDate(Format(holidaydate,'" + Database.dateformat + "')) as holidaydate1 ,empid ,HolidayName from Mst_Holiday where   holidaydate  between  #" + attDate.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "#  and #" + attDate.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#");
                                         if (DT.Rows.Count > 0)
                                         {
                                             holidayname = "";

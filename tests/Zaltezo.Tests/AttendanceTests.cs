@@ -268,6 +268,27 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void HolidayInTheRosterUnderADayFirstCulture(bool inOut)
+        {
+            db.Insert("Mst_Holiday", new { HolidayDate = new DateTime(2025, 6, 5), HolidayName = "Founders' Day", EmpId = "GEN" });
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                if (inOut) AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30), Database._WF_APPLICATION);
+                else AttendanceProcess_Access.GenerateDutyRegisterforMonth_nouse(1, new DateTime(2025, 6, 1), new DateTime(2025, 6, 30), Database._WF_APPLICATION);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal("HLD", Roster("2025-06-05")["Status"]);
+            Assert.Equal(1.0, Num(Roster("2025-06-05"), "Holiday_Value"));
+        }
+
+        [Theory]
         [InlineData("Dur4", "Full Day", "CL-CL", 1.0, 0.0)]
         [InlineData("Dur2", "Half Day", "A-CL", 0.5, 0.5)]
         [InlineData("Dur1", "Quarter", "A-CL", 0.25, 0.75)]
