@@ -1764,10 +1764,10 @@ namespace RaltaTor
                                 breakMinutes = breakEndMinutes - breakBeginMinutes;
                                 try
                                 {
-                                    String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (updateSql == null) updateSql = "";
                                     Zaltezo._7.AccessDataBase.InsertData(updateSql);
-                                    updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (updateSql == null) updateSql = "";
                                     Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                 }
@@ -1795,10 +1795,10 @@ namespace RaltaTor
                                 breakMinutes = breakEndMinutes - breakBeginMinutes;
                                 try
                                 {
-                                    String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + shiftRows[0]["Break1Begun"].ToString() + "#,Break1in=#" + attDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "# ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (updateSql == null) updateSql = "";
                                     Zaltezo._7.AccessDataBase.InsertData(updateSql);
-                                    updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToShortDateString() + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                    updateSql = "Update Tran_Attendance Set Break1Shiftout=#" + shiftRows[0]["Break1End"].ToString() + "#,Break1Out=#" + attDate.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + " " + shiftRows[0]["Break1End"].ToString().Replace(".", ":") + "# , mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                     if (updateSql == null) updateSql = "";
                                     Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                 }
