@@ -300,7 +300,9 @@ namespace Zaltezo.Tests
             closer.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !before.Contains(f) && !opened.Contains(f)
-                    && f.GetType().Name != "MessageBoxForm" && !(f is oldLogin)).ToArray())
+                    && f.GetType().Name != "MessageBoxForm" && !(f is oldLogin)
+                    // A form whose own code runs beneath this tick (its Load waiting on a login) is closed on a later tick.
+                    && !new System.Diagnostics.StackTrace().GetFrames().Any(frame => frame.GetMethod().DeclaringType == f.GetType())).ToArray())
                 {
                     opened.Add(f);
                     // A screen whose own login ended by Hide() is left disabled under Mono, and a disabled
