@@ -266,6 +266,7 @@ public class WebSocketLoader
                     case ("sendlog"):
                         {
                             string attLogcount = "";
+                            string accepted = "true";
                             string alogc = _ori.Value<string>("count");
                             attLogcount = alogc;
                             JToken record = _ori["record"];
@@ -379,7 +380,8 @@ public class WebSocketLoader
 
                                             if (Database.dbtype == "MS ACCESS")
                                             {
-                                                AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardNo.Trim() + "','" + t.ToString(Database.dateformatwithtime) + "'," + deviceNo.Trim() + ",'N','" + FormStringforTimmy(recmode, userid) + "')");
+                                                if (AccessDataBase.InsertData("insert into Tran_MachineRawPunch(cardno,PunchDateTime,machineno,ISManual,senddata) values('" + cardNo.Trim() + "','" + t.ToString(Database.dateformatwithtime) + "'," + deviceNo.Trim() + ",'N','" + FormStringforTimmy(recmode, userid) + "')") == 0)
+                                                    accepted = "false";
                                             }
                                             else
                                             {
@@ -464,7 +466,7 @@ public class WebSocketLoader
                                     }
                                     catch (Exception ex)
                                     {
-
+                                        accepted = "false";
                                     }
 
                                 }
@@ -476,16 +478,16 @@ public class WebSocketLoader
                                 string logindex = _ori.Value<string>("logindex");
                                 if (logindex == null)
                                 {
-                                    _result = "{\"ret\":\"sendlog\",\"result\":true}";
+                                    _result = "{\"ret\":\"sendlog\",\"result\":" + accepted + "}";
                                 }
                                 else
                                 {
-                                    _result = "{\"ret\":\"sendlog\",\"result\":true,\"count\":" + attLogcount.ToString() + ",\"logindex\":" + logindex.ToString() + "}";
+                                    _result = "{\"ret\":\"sendlog\",\"result\":" + accepted + ",\"count\":" + attLogcount.ToString() + ",\"logindex\":" + logindex.ToString() + "}";
                                 }
                             }
                             catch (Exception ex)
                             {
-                                _result = "{\"ret\":\"sendlog\",\"result\":true}";
+                                _result = "{\"ret\":\"sendlog\",\"result\":" + accepted + "}";
                             }
 
                             session.Send(_result);

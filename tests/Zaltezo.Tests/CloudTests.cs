@@ -141,6 +141,26 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void Punches_ThatCannotBeStored_AreNotAccepted()
+        {
+            StartTerminal("CT0007");
+            string con1 = Database.con1;
+            try
+            {
+                Database.con1 = con1.Replace(db.Folder, Path.Combine(db.Folder, "gone"));
+                Type("punch 1 2025-06-02 08:55:00", "<< {\"ret\":\"sendlog\",\"result\":false");
+            }
+            finally
+            {
+                Database.con1 = con1;
+            }
+            db.Execute("create trigger nospace before insert on Tran_MachineRawPunch begin select raise(abort, 'disk full'); end");
+            Type("punch 1 2025-06-02 18:30:00", "<< {\"ret\":\"sendlog\",\"result\":false");
+            db.Execute("drop trigger nospace");
+            Type("punch 1 2025-06-02 18:30:00", "<< {\"ret\":\"sendlog\",\"result\":true");
+        }
+
+        [Fact]
         public void Download_FillsTblEnrollPerBackupNumber_AndUploadReachesTheTerminal()
         {
             StartTerminal("CT0002", "--users 2");
