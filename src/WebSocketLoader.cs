@@ -166,7 +166,7 @@ public class WebSocketLoader
         string mino = machino;
         DateTime ddate = dds;
         DataTable dr;
-        dr = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select EmployeeNumber from  Attendance Where EmployeeNumber=" + empno + " and AttDateandTime= '" + ddate.ToString("MMM dd yyyy HH:mm:ss") + "'");
+        dr = Database.ExecuteTextDataTable(Database._WF_APPLICATION, "Select EmployeeNumber from  Attendance Where EmployeeNumber=" + empno + " and AttDateandTime= '" + ddate.ToString("MMM dd yyyy HH:mm") + "'");
 
         if (dr.Rows.Count > 0)
         {
