@@ -1037,7 +1037,7 @@ public class WebSocketLoader
                                                         string con = Database._WF_APPLICATION;
                                                         DataTable dr;
 
-                                                        dr = Database.ExecuteTextDataTable(con, "Select * from  Tran_Daily_Attendance_Temp Where cardno='" + cardNo + "' and punchdatetime= '" + t.ToString("MM/dd/yyyy HH:mm") + "'");
+                                                        dr = Database.ExecuteTextDataTable(con, "Select * from  Tran_Daily_Attendance_Temp Where cardno='" + cardNo + "' and punchdatetime= '" + t.ToString("MM/dd/yyyy HH:mm:ss") + "'");
                                                         if (dr.Rows.Count > 0)
                                                         {
                                                         }
