@@ -356,7 +356,7 @@ public class WebSocketLoader
 
                                         if (Database.dbtype == "MS ACCESS")
                                         {
-                                            dr = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno='" + cardNo + "' and punchdatetime= #" + t.ToString("MM/dd/yyyy HH:mm:ss") + "#");
+                                            dr = AccessDataBase.GetDataTable("Select * from  Tran_MachineRawPunch Where cardno='" + cardNo + "' and punchdatetime= #" + t.ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture) + "#");
                                         }
                                         else
                                         {

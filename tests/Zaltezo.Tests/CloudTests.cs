@@ -116,13 +116,15 @@ namespace Zaltezo.Tests
             Assert.Equal(1, Count("select count(*) from Mst_Employee where CardNo = '00000042' and ShiftCode = 'GEN'"));
         }
 
-        [Fact]
-        public void Punches_UnderADayFirstCulture_MakeTheirDay()
+        [Theory]
+        [InlineData("en-GB")]
+        [InlineData("de-DE")]
+        public void Punches_UnderADayFirstCulture_MakeTheirDay(string name)
         {
             System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
             try
             {
-                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+                System.Globalization.CultureInfo.DefaultThreadCurrentCulture = Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(name);
                 StartTerminal("CT0004");
                 Type("punch 1 2025-06-02 08:55:00", "<< {\"ret\":\"sendlog\"");
                 Type("punch 1 2025-06-02 18:30:00", "<< {\"ret\":\"sendlog\"");
