@@ -196,7 +196,7 @@ namespace RaltaTor
                 c = int.Parse(dt.Rows[0]["FingerNumber"].ToString());
                 o = 0;
                 mnCurPassword = int.Parse(dt.Rows[0]["pwd"].ToString());
-                mbytCurEnrollData = (byte[])dt.Rows[0]["FPData1"];
+                if (!(dt.Rows[0]["FPData1"] is DBNull)) mbytCurEnrollData = (byte[])dt.Rows[0]["FPData1"];
 
                 // Privilege 0 is written for the enroll and finger number read from the record. A
                 // result other than 1 is reported through ReturnResultPrint.

@@ -354,9 +354,9 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
                 idwFingerIndex = System.Convert.ToInt32(dt1.Rows[0]["FingerNumber"].ToString());
                 iPrivilege = 1;
                 mnCurPassword = int.Parse(dt1.Rows[0]["pwd"].ToString());
-                // The FPData1 cast throws when the column is DBNull. The exception is not caught
-                // here.
-                mbytCurEnrollData = (byte[])(dt1.Rows[0]["FPData1"]);
+                // A row with no template (FPData1 DBNull, as for a card or password enrolment)
+                // leaves the buffer as it was.
+                if (!(dt1.Rows[0]["FPData1"] is DBNull)) mbytCurEnrollData = (byte[])(dt1.Rows[0]["FPData1"]);
 
 
                 // The return value 1 means success. Any other code is shown through

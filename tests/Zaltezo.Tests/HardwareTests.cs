@@ -281,6 +281,22 @@ namespace Zaltezo.Tests
             Assert.Equal("0", Device("getuser id=1")["priv"]);
         }
 
+        /// <summary>Set Admin on the FK family ("RP-Series") grants the privilege to a row that holds no template (a
+        /// card-only enrolment).</summary>
+        [Fact]
+        public void SetAdmin_OnFk_GrantsARowWithNoTemplate()
+        {
+            StartTerminal("RP-Series");
+            OpenAndConnect();
+            Click("cmdGetAllEnrollData");
+            db.Execute("update tblEnroll set FPData1 = NULL where EnrollNumber = 3");
+
+            LoadAndTick("EnrollNumber", 3);
+            Click("BtnSetAdmin");
+            Assert.Equal("Upload Admin Done", Message);
+            Assert.Equal("1", Device("getuser id=3")["priv"]);
+        }
+
         [Fact]
         public void DisableAndEnable_SwitchTheUserOnTheTerminal()
         {
