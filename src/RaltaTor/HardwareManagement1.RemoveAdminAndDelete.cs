@@ -170,7 +170,7 @@ namespace RaltaTor
             cmdSetAllEnrollData.Enabled = false;
             lblMessage.Text = "Working...";
             fbGetState = true;
-            int ret;
+            int ret = 0;
             DataTable dt = null;
             if (Database.dbtype == "MS ACCESS")
             {
@@ -211,7 +211,7 @@ namespace RaltaTor
                 }
             }
             cmdSetAllEnrollData.Enabled = true;
-            lblMessage.Text = "Admin Remove Done";
+            if (dt.Rows.Count == 0 || ret == 1) lblMessage.Text = "Admin Remove Done";
         }
         private void deleteB520EnrollData(int id, int backup)
         {

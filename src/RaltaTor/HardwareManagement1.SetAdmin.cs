@@ -360,8 +360,7 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
 
 
                 // The return value 1 means success. Any other code is shown through
-                // ReturnResultPrint, but it is then overwritten by "Upload Admin Done" a few lines
-                // later.
+                // ReturnResultPrint, and "Upload Admin Done" a few lines later does not replace it.
                 idwErrorCode = Zaltezo._7.DashBoardZK.FK_ModifyPrivilege(Zaltezo._7.DashBoardZK.gnCommHandleIndex, iFlag, idwFingerIndex, iPrivilege);
                 // iFlag.ToString("000#") pads to four digits, for example 7 gives "0007".
                 lblMessage.Text = "ID = " + iFlag.ToString("000#") + ", FpNo = " + k.ToString();
@@ -372,7 +371,7 @@ txtmachinetype.Text == "AMF 1800" || txtmachinetype.Text == "AMF 1400T" || txtma
             }
 
             cmdSetAllEnrollData.Enabled = true;
-            lblMessage.Text = "Upload Admin Done";
+            if (dt1.Rows.Count == 0 || idwErrorCode == 1) lblMessage.Text = "Upload Admin Done";
         }
         /// <summary>
         /// Pushes one user and their templates to a B-520 style device with user type 0, taken from

@@ -282,9 +282,9 @@ namespace Zaltezo.Tests
         }
 
         /// <summary>Set Admin on the FK family ("RP-Series") grants the privilege to a row that holds no template (a
-        /// card-only enrolment).</summary>
+        /// card-only enrolment); a user the terminal refuses leaves the refusal shown.</summary>
         [Fact]
-        public void SetAdmin_OnFk_GrantsARowWithNoTemplate()
+        public void SetAdmin_OnFk_GrantsARowWithNoTemplateAndShowsARefusal()
         {
             StartTerminal("RP-Series");
             OpenAndConnect();
@@ -295,6 +295,11 @@ namespace Zaltezo.Tests
             Click("BtnSetAdmin");
             Assert.Equal("Upload Admin Done", Message);
             Assert.Equal("1", Device("getuser id=3")["priv"]);
+
+            db.Insert("tblEnroll", new { EMachineNumber = 1, EnrollNumber = 9, FingerNumber = 11, Privilige = 0, pwd = 9 });
+            LoadAndTick("EnrollNumber", 9);
+            Click("BtnSetAdmin");
+            Assert.EndsWith("Nonexistence data", Message);
         }
 
         [Fact]
