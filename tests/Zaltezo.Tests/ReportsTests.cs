@@ -220,6 +220,20 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(MonthlyUpdated), "28,36,43")]
+        public void Report_OpensForAUserWhoseRightEndsTheListWithoutAComma(Type report, string per)
+        {
+            using (TestDb db = Seed(per: per))
+            using (Form form = (Form)Activator.CreateInstance(report))
+            {
+                form.Show();
+                Application.DoEvents();
+
+                Assert.True(form.Visible);
+            }
+        }
+
         [Fact]
         public void YearlyReport_FewCompany_WritesTheCompanysEmployeesAndOpensTheViewer()
         {

@@ -243,6 +243,10 @@ namespace Zaltezo._7
                         entry += element.ToString().Trim();
                     }
                 }
+                if (entry.Length > 0 && formid == Convert.ToInt32(entry))
+                {
+                    hasRight = true;
+                }
                 if (hasRight == false)
                 {
                     Close();
