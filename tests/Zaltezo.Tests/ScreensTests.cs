@@ -340,6 +340,18 @@ namespace Zaltezo.Tests
             Assert.Equal(new[] { "asha(E1)" }, Get<CheckedListBox>(form, "chkemployeelist").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
         }
 
+        [Theory]
+        [InlineData(typeof(Roaster_Shift), 31)]
+        public void Screen_OpensForAUserWhoseRightEndsTheListWithoutAComma(Type screen, int right)
+        {
+            db.Execute("update Mst_User set per = '1," + right + "'");
+            Form form = (Form)Activator.CreateInstance(screen);
+            form.Show();
+            Application.DoEvents();
+
+            Assert.True(form.Visible);
+        }
+
         [Fact]
         public void Roster_RotatesTheOrderOverWorkingDays_FromTheStartDateToTheEndOfThatYear()
         {

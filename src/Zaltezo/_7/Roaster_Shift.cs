@@ -70,6 +70,9 @@ namespace Zaltezo._7
                         entry += ss.ToString().Trim();
                     }
                 }
+                int lastRightId;
+                if (int.TryParse(entry, out lastRightId) && requiredRight == lastRightId)
+                    hasRight = true;
 
                 if (!hasRight)
                 {
