@@ -222,6 +222,8 @@ namespace Zaltezo.Tests
 
         [Theory]
         [InlineData(typeof(MonthlyUpdated), "28,36,43")]
+        [InlineData(typeof(SalaryReport), "28,43,36")]
+        [InlineData(typeof(YearlyReport), "36,43,28")]
         public void Report_OpensForAUserWhoseRightEndsTheListWithoutAComma(Type report, string per)
         {
             using (TestDb db = Seed(per: per))

@@ -342,6 +342,11 @@ namespace Zaltezo.Tests
 
         [Theory]
         [InlineData(typeof(Roaster_Shift), 31)]
+        [InlineData(typeof(AutoShiftMaster), 33)]
+        [InlineData(typeof(LeaveMaster), 9)]
+        [InlineData(typeof(LeaveOpening_Entry), 26)]
+        [InlineData(typeof(Mail_Config), 53)]
+        [InlineData(typeof(Master), 41)]
         public void Screen_OpensForAUserWhoseRightEndsTheListWithoutAComma(Type screen, int right)
         {
             db.Execute("update Mst_User set per = '1," + right + "'");

@@ -421,6 +421,10 @@ namespace Zaltezo._7
                         no = no + ob.ToString().Trim();
                     }
                 }
+                if ((no.Length > 0 && Companye == Convert.ToInt32(no)))
+                {
+                    isreadpurs = true;
+                }
                 if (isreadpurs)
                 { }
                 else

@@ -418,9 +418,9 @@ namespace Zaltezo._7
                     String rights = dt.Rows[0]["per"].ToString();
 
                     // The per column is read as a comma-separated list of numbers. A number is
-                    // only checked when its closing comma is reached, so a last entry with no
-                    // trailing comma is never compared. For example, "12,333," adds the tab and
-                    // "12,333" does not.
+                    // checked when its closing comma is reached, and a last entry with no
+                    // trailing comma after the loop. For example, "12,333," and "12,333" both add
+                    // the tab.
                     for (int i = 0; i < rights.Length; i++)
                     {
 
@@ -449,6 +449,10 @@ namespace Zaltezo._7
                             // 12 and 333.
                             entry = entry + obj.ToString().Trim();
                         }
+                    }
+                    if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry))
+                    {
+                        hasRight = true;
                     }
                     // The tab is shown when 333 is in the list. Add
                     // puts it at the end of the tab strip.

@@ -148,9 +148,10 @@ namespace Zaltezo._7
             {
                 string entry = "";
                 // The permission text is a comma-separated list of numbers, and the form stays
-                // open only if one of them equals 9. A number counts only once the comma after it
-                // is read, so "3,9," keeps the form open but "3,9" closes it. An empty entry, as
-                // in "3,,9,", makes Convert.ToInt32 throw, and nothing here catches that.
+                // open only if one of them equals 9. A number counts once the comma after it is
+                // read, the last one after the loop, so "3,9," and "3,9" both keep the form open.
+                // An empty entry, as in "3,,9,", makes Convert.ToInt32 throw, and nothing here
+                // catches that.
                 int requiredRight = 9;
                 Boolean hasRight = false;
                 string permission = dt.Rows[0]["per"].ToString();
@@ -169,6 +170,10 @@ namespace Zaltezo._7
                     {
                         entry = entry + ch.ToString().Trim();
                     }
+                }
+                if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry))
+                {
+                    hasRight = true;
                 }
                 if (hasRight)
                 {

@@ -138,8 +138,8 @@ namespace Zaltezo._7
                 for (int l = 0; l < allrights1.Length; l++)
                 {
                     char chtrcnt = allrights1[l];
-                    // A number is compared only when a comma follows it. Example: "3,26," grants
-                    // the right, but "3,26" does not, because the last entry is never checked.
+                    // A number is compared when a comma follows it, and the last one after the
+                    // loop. Example: "3,26," and "3,26" both grant the right.
                     if (chtrcnt.ToString() == ",")
                     {
                         if (m_Right == Convert.ToInt32(gtrcnt))
@@ -152,6 +152,10 @@ namespace Zaltezo._7
                     {
                         gtrcnt = gtrcnt + chtrcnt.ToString().Trim();
                     }
+                }
+                if (gtrcnt.Length > 0 && m_Right == Convert.ToInt32(gtrcnt))
+                {
+                    IsSecurityenabled = true;
                 }
                 if (IsSecurityenabled)
                 {

@@ -73,8 +73,9 @@ namespace Zaltezo._7
                 int intno = 26;
                 bool blnval = false;
                 string strper = dt.Rows[0]["per"].ToString();
-                // A number is compared only when a comma follows it, so "3,26," grants access but
-                // "3,26" does not. An empty entry, as in "3,,26,", makes Convert.ToInt32 throw.
+                // A number is compared when a comma follows it, and the last one after the loop,
+                // so "3,26," and "3,26" both grant access. An empty entry, as in "3,,26,", makes
+                // Convert.ToInt32 throw.
                 for (int i = 0; i < strper.Length; i++)
                 {
                     System.Object k = strper[i];
@@ -90,6 +91,10 @@ namespace Zaltezo._7
                     {
                         num += k.ToString().Trim();
                     }
+                }
+                if (num.Length > 0 && intno == Convert.ToInt32(num))
+                {
+                    blnval = true;
                 }
                 if (blnval == true)
                 {

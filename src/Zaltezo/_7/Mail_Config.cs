@@ -68,9 +68,9 @@ namespace Zaltezo._7
 
         }
         /// <summary>
-        /// Closes the form unless the user's "per" list holds this screen's code, 53. Only entries
-        /// followed by a comma are read: "12,53," grants access, but with "12,53" the final 53 is
-        /// never compared.
+        /// Closes the form unless the user's "per" list holds this screen's code, 53. Entries are
+        /// read as each comma is reached and the last one after the loop: "12,53," and "12,53"
+        /// both grant access.
         /// </summary>
         private void CheckRights()
         {
@@ -112,6 +112,10 @@ namespace Zaltezo._7
                         // "12,53,".
                         dbper = dbper + thischar.ToString().Trim();
                     }
+                }
+                if (dbper.Length > 0 && thisformval == Convert.ToInt32(dbper))
+                {
+                    gprt = true;
                 }
                 if (gprt == true)
                 {

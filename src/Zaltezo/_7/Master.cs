@@ -395,9 +395,9 @@ namespace Zaltezo._7
                 Int32 requiredRight = 41;
                 bool hasRight = false;
                 string rights = dt.Rows[0]["per"].ToString();
-                // Walks the "per" text as a comma-separated list, dropping spaces. An entry is
-                // compared with 41 only when a comma follows it. So "12, 41," grants the right and
-                // "12,41" does not.
+                // Walks the "per" text as a comma-separated list, dropping spaces. Each entry is
+                // compared with 41, the last one after the loop. So "12, 41," and "12,41" both
+                // grant the right.
                 for (Int32 c = 0; c < rights.Length; c++)
                 {
                     Object a = rights[c];
@@ -413,6 +413,10 @@ namespace Zaltezo._7
                     {
                         entry = entry + a.ToString().Trim();
                     }
+                }
+                if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry))
+                {
+                    hasRight = true;
                 }
                 if (hasRight == true)
                 {

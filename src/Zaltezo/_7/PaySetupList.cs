@@ -37,6 +37,7 @@ namespace Zaltezo._7
                         entry = entry + oChar.ToString().Trim();
                     }
                 }
+                if (entry.Length > 0 && m_formid == System.Convert.ToInt32(entry)) { allowedaccess = true; }
                 if (allowedaccess == true)
                 {
 

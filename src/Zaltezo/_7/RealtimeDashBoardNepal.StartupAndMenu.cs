@@ -226,6 +226,10 @@ namespace Zaltezo._7
                             entry = entry + ch.ToString().Trim();
                         }
                     }
+                    if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry))
+                    {
+                        hasRight = true;
+                    }
                     if (hasRight)
                     {
                         this.tabControl1.TabPages.Add(tabPage8);

@@ -286,9 +286,9 @@ namespace Zaltezo._7
 				if (dataTable.Rows.Count > 0)
 				{
 					// The "per" column is read as a comma-separated list of codes, and an entry is
-					// compared only when a comma follows it. So "12,333," shows tabPage8 and
-					// "12,333" does not. An empty entry such as ",," makes Convert.ToInt32("")
-					// throw, and the catch below then leaves the tab as it was.
+					// compared when a comma follows it, the last one after the loop. So "12,333,"
+					// and "12,333" both show tabPage8. An empty entry such as ",," makes
+					// Convert.ToInt32("") throw, and the catch below then leaves the tab as it was.
 					string entry = "";
 					// 333 is the permission code that unlocks tabPage8. The constructor always
 					// removes that page first, so it stays hidden unless this code is present.
@@ -312,6 +312,10 @@ namespace Zaltezo._7
 							// the list are dropped: " 333 ," still matches.
 							entry += obj.ToString().Trim();
 						}
+					}
+					if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry))
+					{
+						hasRight = true;
 					}
 					if (hasRight)
 					{

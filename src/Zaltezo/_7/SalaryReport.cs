@@ -207,9 +207,8 @@ namespace Zaltezo._7
                 string entry = "";
                 int requiredRight = 36;
                 bool hasRight = false;
-                // Only entries followed by a comma are compared. For "21,36," both 21 and 36 are
-                // tested. For "21,36" the loop ends with "36" still in entry, so it is never
-                // compared and the form closes.
+                // Entries are compared as each comma is reached, and the last one after the loop.
+                // So "21,36," and "21,36" both test 21 and 36.
                 foreach (char c in rights)
                 {
                     if (c.ToString() == ",")
@@ -227,6 +226,11 @@ namespace Zaltezo._7
                         // that are not numbers fail TryParse and are skipped.
                         entry = entry + c.ToString().Trim();
                     }
+                }
+                int lastRightId;
+                if (int.TryParse(entry, out lastRightId) && requiredRight == lastRightId)
+                {
+                    hasRight = true;
                 }
                 if (hasRight == false)
                 {

@@ -186,8 +186,8 @@ namespace Zaltezo._7
                 bool hasRight = false;
 
                 string rights = dtrights.Rows[0]["per"].ToString();
-                // An id is compared only when a comma follows it, so "2,8," grants access and
-                // "2,8" does not. An empty entry, as in "2,,8,", makes Convert.ToInt32 throw.
+                // Each id is compared, the last one after the loop, so "2,8," and "2,8" both
+                // grant access. An empty entry, as in "2,,8,", makes Convert.ToInt32 throw.
                 for (int i = 0; i < rights.Length; i++)
                 {
                     var c = rights[i];
@@ -207,6 +207,10 @@ namespace Zaltezo._7
                         entry = entry + c.ToString().Trim();
                     }
 
+                }
+                if (entry.Length > 0 && formid == System.Convert.ToInt32(entry))
+                {
+                    hasRight = true;
                 }
                 if (hasRight)
                 {

@@ -258,6 +258,10 @@ namespace Zaltezo._7
 						entry += obj.ToString().Trim();
 					}
 				}
+				if (entry.Length > 0 && requiredRight == Convert.ToInt32(entry))
+				{
+					hasRight = true;
+				}
 				if (!hasRight)
 				{
 					Close();
