@@ -459,6 +459,40 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void PaySetup_ShowsOnlyThePayHeadsOfThePickedEmployeesCompany()
+        {
+            db.Insert("Mst_Company", new { CompanyName = "Beta", Addition1 = "HRA" });
+            Employee("E1", "Asha");
+            Employee("E2", "Bala");
+            db.Execute("update Mst_Employee set CompanyId = 2 where EmpCode = 'E2'");
+
+            // After a save (static status 1) only the grid clicks load the company's heads.
+            Paysetup.status = 1;
+            Paysetup form = Open<Paysetup>();
+            Get<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            DataGridView grid = Get<DataGridView>(form, "Grid1");
+            Label hra = Get<Label>(form, "Label1");
+            Action<int> rowHeader = row => Run(form, "Grid1_RowHeaderMouseClick",
+                new DataGridViewCellMouseEventArgs(-1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            rowHeader(1);
+            Assert.True(hra.Visible);
+            rowHeader(0);
+            Assert.False(hra.Visible);
+            Pick(grid, 1);
+            Run(form, "Grid1_Click");
+            Assert.True(hra.Visible);
+            Pick(grid, 0);
+            Run(form, "Grid1_Click");
+            Assert.False(hra.Visible);
+
+            Paysetup.status = 0;
+            Get<TextBox>(form, "txtempcode").Text = "E2";
+            Assert.True(hra.Visible);
+            Get<TextBox>(form, "txtempcode").Text = "E1";
+            Assert.False(hra.Visible);
+        }
+
+        [Fact]
         public void PaySetup_DesignationSearchFiltersBothLists()
         {
             db.Insert("Mst_Designation", new { Desig_Name = "Welder" });

@@ -62,8 +62,10 @@ namespace Zaltezo._7
                         txtesi.Text = dtcom.Rows[0]["Esi"].ToString();
                         
                         // Each addition heading is shown only when the company has named it. An
-                        // unnamed slot keeps its controls in their previous visibility, and a
-                        // hidden textbox is still read and saved on Save.
+                        // unnamed slot is hidden, and a hidden textbox is still read and saved on
+                        // Save.
+                        foreach (Control slot in label14sds.Controls) slot.Visible = false;
+                        foreach (Control slot in label20asa.Controls) slot.Visible = false;
                         if (dtcom.Rows[0]["Addition1"].ToString().Length > 0)
                         {
                             Label1.Text = dtcom.Rows[0]["Addition1"].ToString();

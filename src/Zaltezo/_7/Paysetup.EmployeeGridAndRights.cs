@@ -89,12 +89,13 @@ namespace Zaltezo._7
                     txtesi.Text = dtCompany.Rows[0]["Esi"].ToString();
 
                     //Dynamically Getting Addition Text and Visibility From Company Master
+                    foreach (Control slot in label14sds.Controls) slot.Visible = false;
+                    foreach (Control slot in label20asa.Controls) slot.Visible = false;
                     if (dtCompany.Rows[0]["Addition1"].ToString().Length > 0)
                     {
-                        // A non-empty AdditionN caption turns on that slot's label, amount box and
-                        // ESI/PF/OT checkboxes. Controls are only ever switched on here, never
-                        // off. Clicking an employee of a company with fewer captions therefore
-                        // leaves earlier slots visible.
+                        // Every slot is hidden first. A non-empty AdditionN caption turns on that
+                        // slot's label, amount box and ESI/PF/OT checkboxes, so clicking an
+                        // employee of a company with fewer captions hides the other slots.
                         Label1.Text = dtCompany.Rows[0]["Addition1"].ToString();
                         Label1.Visible = true;
                         txtadd1.Visible = true;

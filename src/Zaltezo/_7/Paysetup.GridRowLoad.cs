@@ -97,11 +97,11 @@ namespace Zaltezo._7
                         txtepf.Text = dtcompany.Rows[0]["fpf"].ToString();
                         txtppf.Text = dtcompany.Rows[0]["ppf"].ToString();
                         txtesi.Text = dtcompany.Rows[0]["Esi"].ToString();
-                        // A pay head is shown only when the company gave it a name; an empty name
-                        // leaves its controls as they are. These blocks only ever set Visible to
-                        // true and never hide anything. A head shown for one company's employee
-                        // therefore stays visible after an employee of a company without that head
-                        // is picked.
+                        // A pay head is shown only when the company gave it a name. Every head is
+                        // hidden first, so a head shown for one company's employee is hidden again
+                        // when an employee of a company without that head is picked.
+                        foreach (Control slot in label14sds.Controls) slot.Visible = false;
+                        foreach (Control slot in label20asa.Controls) slot.Visible = false;
                         if (dtcompany.Rows[0]["Addition1"].ToString().Length > 0)
                         {
                             // Each addition slot N pairs a caption with its amount box and the
@@ -443,8 +443,10 @@ namespace Zaltezo._7
                         // employee's saved values loaded above.
                         if (dtcompany.Rows.Count > 0)
                         {
-                            // As in the first branch, slots are only ever made visible here, never
-                            // hidden.
+                            // As in the first branch, every slot is hidden first and the named
+                            // ones are made visible.
+                            foreach (Control slot in label14sds.Controls) slot.Visible = false;
+                            foreach (Control slot in label20asa.Controls) slot.Visible = false;
                             if (dtcompany.Rows[0]["Addition1"].ToString().Length > 0)
                             {
                                 Label1.Text = dtcompany.Rows[0]["Addition1"].ToString();
