@@ -1204,6 +1204,8 @@ namespace Zaltezo._7
                         }
                         catch (Exception ddd)
                         {
+                            MessageBox.Show("Message: " + ddd.Message);
+                            return;
                         }
                     }
                     MessageBox.Show("Message: Shift Process Done !!!! :");
