@@ -693,6 +693,25 @@ namespace Zaltezo.Tests
             Assert.Equal("00000042 Clerk Acme Main 1 Fixed", string.Join(" ", db.Rows(
                 "select CardNo, Desig_Names, CompanyNames, Branch_Names, ShiftId, ShiftType from Mst_Employee where EmpCode = 'E42'").Rows[0].ItemArray));
         }
+
+        [Fact]
+        public void CsvImport_ShowsARowThatCannotBeStaged()
+        {
+            // A file without the last template column (ValidityEnd): each row has 23 fields.
+            string csv = Path.Combine(db.Folder, "short.csv");
+            File.WriteAllLines(csv, new[] {
+                "EmployeeName,FatherName,Paycode,CardNo,CardNo1,Email,Phone,Department,Designation,Branch,OfficeTimePolicy," +
+                    "DateOfBirth,DateOfJoin,ShiftStartDate,ShiftCode,WeeklyOff,CompanyName,TZ1,TZ2,TZ3,TZ4,TZ5,ValidityStart",
+                "Ravi,Mohan,E42,42,,,,Works,Fitter,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024" });
+
+            UploadCSV form = Open<UploadCSV>();
+            Get<ComboBox>(form, "DropDownList1").SelectedIndex = 0;
+            Get<OpenFileDialog>(form, "o").FileName = csv;
+            form.GetType().GetMethod("LoadDataIntoGridView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "" });
+
+            Assert.Equal(0L, db.Rows("select count(*) from Temp_template").Rows[0][0]);
+            Assert.StartsWith("Message: Row 1 Not Insert: ", boxes.Last);
+        }
     
 
         // ---- API push settings (ApiData) ----

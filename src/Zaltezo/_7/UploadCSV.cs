@@ -486,8 +486,8 @@ namespace Zaltezo._7
         /// <summary>
         /// Copies every grid row into Temp_template. The grid is read by column position, not by
         /// header name, so the CSV columns must follow the template order described at
-        /// TemplateValues. Any exception on a row is swallowed, so that row is simply absent from
-        /// staging.
+        /// TemplateValues. A row that throws is shown to the user with its number and is absent
+        /// from staging.
         /// </summary>
         private void FillDataInTemp() {         
 
@@ -552,6 +552,7 @@ namespace Zaltezo._7
                     }
                     catch (Exception ex)
                     {
+                        MessageBox.Show("Message: Row " + (i + 1) + " Not Insert: " + ex.Message);
                     }
                 }
                               
@@ -1301,7 +1302,7 @@ namespace Zaltezo._7
         private object[] TemplateValues(int i, string tz4, string date)
         {
             // A row needs at least 24 cells with non-null values. Otherwise an index or null error
-            // is thrown, and FillDataInTemp's catch skips the row without staging it.
+            // is thrown, and FillDataInTemp's catch shows the row and skips it.
             DataGridViewCellCollection cells = GridView1.Rows[i].Cells;
             return new object[] {
                 cells[0].Value.ToString().Replace("&nbsp;", ""),
