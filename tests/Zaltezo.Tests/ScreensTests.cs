@@ -461,7 +461,7 @@ namespace Zaltezo.Tests
         [Fact]
         public void PaySetup_ShowsOnlyThePayHeadsOfThePickedEmployeesCompany()
         {
-            db.Insert("Mst_Company", new { CompanyName = "Beta", Addition1 = "HRA" });
+            db.Insert("Mst_Company", new { CompanyName = "Beta", Addition1 = "HRA", Addition6 = "Bonus" });
             Employee("E1", "Asha");
             Employee("E2", "Bala");
             db.Execute("update Mst_Employee set CompanyId = 2 where EmpCode = 'E2'");
@@ -476,6 +476,7 @@ namespace Zaltezo.Tests
                 new DataGridViewCellMouseEventArgs(-1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             rowHeader(1);
             Assert.True(hra.Visible);
+            Assert.True(Get<Label>(form, "label6").Visible);
             rowHeader(0);
             Assert.False(hra.Visible);
             Pick(grid, 1);

@@ -142,7 +142,7 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["Addition6"].ToString().Length > 0)
                     {
                         label6.Text = dtCompany.Rows[0]["Addition6"].ToString();
-                        txtadd6.Visible = true;
+                        label6.Visible = true;
                         txtadd6.Visible = true;
                         ChkIsEsi6.Visible = true;
                         ChkIsPf6.Visible = true;
@@ -151,7 +151,7 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["Addition7"].ToString().Length > 0)
                     {
                         label7.Text = dtCompany.Rows[0]["Addition7"].ToString();
-                        txtadd7.Visible = true;
+                        label7.Visible = true;
                         txtadd7.Visible = true;
                         CHkIsEsi7.Visible = true;
                         ChkIsPf7.Visible = true;
@@ -160,7 +160,7 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["Addition8"].ToString().Length > 0)
                     {
                         label8.Text = dtCompany.Rows[0]["Addition8"].ToString();
-                        txtadd8.Visible = true;
+                        label8.Visible = true;
                         txtadd8.Visible = true;
                         ChkIsEsi8.Visible = true;
                         ChkIsPf8.Visible = true;
@@ -169,7 +169,7 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["Addition9"].ToString().Length > 0)
                     {
                         label9.Text = dtCompany.Rows[0]["Addition9"].ToString();
-                        txtadd9.Visible = true;
+                        label9.Visible = true;
                         txtadd9.Visible = true;
                         ChkIsEsi9.Visible = true;
                         ChkIsPf9.Visible = true;
@@ -178,7 +178,7 @@ namespace Zaltezo._7
                     if (dtCompany.Rows[0]["Addition10"].ToString().Length > 0)
                     {
                         label10.Text = dtCompany.Rows[0]["Addition10"].ToString();
-                        txtadd10.Visible = true;
+                        label10.Visible = true;
                         txtadd10.Visible = true;
                         ChkIsEsi10.Visible = true;
                         ChkIsPf10.Visible = true;
