@@ -1134,7 +1134,7 @@ namespace RaltaTor
 
                                         if (lunchInText.Trim() == lunchOutText.Trim())
                                         {
-                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + lunchInText + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
+                                            tie = "Update Tran_Attendance Set Break1Shiftin=#" + lunchInText + "#,Break1in='" + (rDate.Date.ToString(dateFormat)) + " " + drr[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[i]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(tie);
                                         }
                                         else

@@ -1946,7 +1946,7 @@ namespace RaltaTor
                                         // A single lunch punch records only the break-in.
                                         if (LunchIn.Trim() == LunchOut.Trim())
                                         {
-                                            String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "', ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
+                                            String updateSql = "Update Tran_Attendance Set Break1Shiftin=#" + LunchIn + "#,Break1in='" + attDate.Date.ToString(dateFormat) + " " + shiftRows[0]["Break1Begun"].ToString().Replace(".", ":") + "' ,mGatePass='" + breakMinutes + "' where   RowId=" + dtTran.Rows[a]["RowId"];
                                             Zaltezo._7.AccessDataBase.InsertData(updateSql);
                                         }
                                         else

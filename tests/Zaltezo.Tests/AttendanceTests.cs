@@ -171,6 +171,24 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ASingleLunchPunchIsTheBreakIn(bool inOut)
+        {
+            db.Execute("update Mst_Shift set WorkHrCalc=3, lunchdeduct=1");
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
+            Punch("2025-06-03", "09:00", "13:05", "18:00");
+            DateTime d = new DateTime(2025, 6, 3);
+            if (inOut)
+            {
+                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            }
+            else Day("2025-06-03");
+            Assert.Equal(new DateTime(2025, 6, 3, 13, 5, 0), Roster("2025-06-03")["Break1Shiftin"]);
+        }
+
+        [Theory]
         [InlineData("09:20", "18:00", "P-LT", 0.9)]
         [InlineData("09:45", "18:00", "P/2-LT", 0.5)]
         [InlineData("10:30", "18:00", "P/2-LT", 0.05)]
