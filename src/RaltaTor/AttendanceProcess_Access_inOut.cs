@@ -1941,8 +1941,8 @@ namespace RaltaTor
                                         TimeSpan LunchInTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
                                         parsedTime = DateTime.Parse(dtLunch.Rows[0]["outtime"].ToString());
                                         TimeSpan LunchOutTime = TimeSpan.Parse(parsedTime.ToString("HH:mm:ss"));
-                                        LunchIn = dtLunch.Rows[0]["intime"].ToString();
-                                        LunchOut = dtLunch.Rows[0]["outtime"].ToString();
+                                        LunchIn = Convert.ToDateTime(dtLunch.Rows[0]["intime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+                                        LunchOut = Convert.ToDateTime(dtLunch.Rows[0]["outtime"]).ToString("MM/dd/yyyy HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
                                         // A single lunch punch records only the break-in.
                                         if (LunchIn.Trim() == LunchOut.Trim())
                                         {

@@ -171,20 +171,31 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void ASingleLunchPunchIsTheBreakIn(bool inOut)
+        [InlineData(false, "en-US")]
+        [InlineData(true, "en-US")]
+        [InlineData(false, "en-GB")]
+        [InlineData(true, "en-GB")]
+        public void ASingleLunchPunchIsTheBreakIn(bool inOut, string culture)
         {
             db.Execute("update Mst_Shift set WorkHrCalc=3, lunchdeduct=1");
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch("2025-06-03", "09:00", "13:05", "18:00");
             DateTime d = new DateTime(2025, 6, 3);
-            if (inOut)
+            System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
             {
-                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
+                if (inOut)
+                {
+                    AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+                    AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+                }
+                else Day("2025-06-03");
             }
-            else Day("2025-06-03");
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = saved;
+            }
             Assert.Equal(new DateTime(2025, 6, 3, 13, 5, 0), Roster("2025-06-03")["Break1Shiftin"]);
         }
 
