@@ -1889,7 +1889,7 @@ namespace RaltaTor
                                         toDate = toDate.AddDays(1);
                                     }
 
-                                    string punchRange = "  and  punchdatetime Between  DateSerial(" + sTime.Year + ", " + fromDate.Month + ", " + fromDate.Day + ") + TimeSerial(" + fromDate.Hour + ", " + fromDate.Minute + ", 1)  and DateSerial(" + toDate.Year + ", " + toDate.Month + ", " + toDate.Day + ") +TimeSerial(23,59,59)";
+                                    string punchRange = "  and  punchdatetime Between  DateSerial(" + fromDate.Year + ", " + fromDate.Month + ", " + fromDate.Day + ") + TimeSerial(" + fromDate.Hour + ", " + fromDate.Minute + ", 1)  and DateSerial(" + toDate.Year + ", " + toDate.Month + ", " + toDate.Day + ") +TimeSerial(23,59,59)";
 
                                     DataTable dtPunchCount = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "'   " + punchRange + " ");
 
@@ -1948,7 +1948,7 @@ namespace RaltaTor
 
                                 toDate = toDate.AddDays(1);
 
-                                DataTable dtPunchCount = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + fromDate.ToString("MM/dd/yyyy HH:mm") + "' and '" + toDate.ToString("MM/dd/yyyy 23:59") + "' ");
+                                DataTable dtPunchCount = Zaltezo._7.AccessDataBase.GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno ='" + Tab.Rows[0]["CardNo"].ToString() + "' and punchdatetime Between  #" + fromDate.ToString("MM/dd/yyyy HH:mm", System.Globalization.CultureInfo.InvariantCulture) + "# and #" + toDate.ToString("MM/dd/yyyy 23:59:59", System.Globalization.CultureInfo.InvariantCulture) + "# ");
                                 if (dtPunchCount.Rows.Count > 0)
                                 {
                                     if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")

@@ -2661,7 +2661,7 @@ namespace RaltaTor
                                     date1 = date1.AddDays(-1);
                                     DateTime date2 = attDate;
                                     date2 = date2.AddDays(1);
-                                    DataTable dtPunchCount = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                                    DataTable dtPunchCount = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and punchdatetime Between ? and ? ", con, dtEmpShift.Rows[0]["CardNo"].ToString(), date1, date2.Date.AddDays(1).AddSeconds(-1));
                                     if (dtPunchCount.Rows.Count > 0)
                                     {
                                         if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")
@@ -2709,7 +2709,7 @@ namespace RaltaTor
                                 date1 = date1.AddDays(-1);
                                 DateTime date2 = attDate;
                                 date2 = date2.AddDays(1);
-                                DataTable dtPunchCount = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and format(punchdatetime,'MM/dd/yyyy HH:mm') Between  '" + date1.ToString("MM/dd/yyyy HH:mm") + "' and '" + date2.ToString("MM/dd/yyyy 23:59") + "' ", con, dtEmpShift.Rows[0]["CardNo"].ToString());
+                                DataTable dtPunchCount = GetDataTable("select count(cardno) as empid from Tran_MachineRawPunch where cardno =? and punchdatetime Between ? and ? ", con, dtEmpShift.Rows[0]["CardNo"].ToString(), date1, date2.Date.AddDays(1).AddSeconds(-1));
                                 if (dtPunchCount.Rows.Count > 0)
                                 {
                                     if (dtPunchCount.Rows[0]["empid"].ToString().Trim() == "0")

@@ -253,6 +253,32 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Theory]
+        [InlineData(false, "AWAasAAA", "2023-01-01", "2022-12-31", "WO")]
+        [InlineData(true, "AWAasAAA", "2023-01-01", "2022-12-31", "WO")]
+        [InlineData(false, "HLAasAAA", "2023-01-01", "2022-12-31", "WO")]
+        [InlineData(true, "HLAasAAA", "2023-01-01", "2022-12-31", "WO")]
+        [InlineData(false, "AWAasAAA", "2025-06-08", "2024-06-09", "A")]
+        [InlineData(true, "AWAasAAA", "2025-06-08", "2024-06-09", "A")]
+        [InlineData(false, "HLAasAAA", "2025-06-08", "2024-06-09", "A")]
+        [InlineData(true, "HLAasAAA", "2025-06-08", "2024-06-09", "A")]
+        public void AWeekOffNeedsAPunchTheDayBeforeOrAfter(bool inOut, string setting, string offDay, string punchDay, string status)
+        {
+            db.Execute("update Mst_Shift set " + setting + "=1");
+            db.Execute("update Mst_Employee set ShiftStartDate='2022-01-01 00:00:00', DateofJoin='2022-01-01 00:00:00'");
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
+            Punch(punchDay, "09:00", "18:00");
+            DateTime d = DateTime.Parse(offDay);
+            if (inOut)
+            {
+                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            }
+            else Day(offDay);
+            Assert.Equal("OFF", Roster(offDay)["Shift"]);
+            Assert.Equal(status, Roster(offDay)["Status"]);
+        }
+
         [Fact]
         public void WorkOnAWeekOffIsOvertime()
         {
