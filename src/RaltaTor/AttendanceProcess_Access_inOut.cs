@@ -963,9 +963,9 @@ namespace RaltaTor
                 {
                     String tranQuery = "";
 
-                    // The device model decides how the month's rows are selected. Model 2 joins
-                    // raw punches by date and keeps only days with a punch for this card, or days
-                    // that are off, holiday, week-off or leave.
+                    // The device model decides how the month's rows are selected. Model 2 keeps
+                    // only days with a raw punch for this card, or days that are off, holiday,
+                    // week-off or leave.
                     if (Zaltezo._7.Program.devicemodel == 4)
                     {
                         tranQuery = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO,mGatePass,DateOffice,LeaveCode," +
@@ -978,7 +978,7 @@ namespace RaltaTor
                         tranQuery = "select distinct ShiftType,in_temp,out_temp,FLAG,MOtDuration,ReasonCode,OTHalfProcess,VOUCHER_NO, mGatePass,DateOffice,LeaveCode," +
                                 "allpunchs,LeaveValue,OutWorkDuration,Holiday_Value,Out2Mannual,Out1Mannual,In2Mannual,In1Mannual,TotalLossHrs,LunchLateArrival,LunchEarlyDeparture,OtAmount,OsDuration,ExcLunchHours," +
                                 "LunchEndTime,LunchStartTime,ShiftEndTime,ShiftStartTime,RowId,Shift,LeaveAmount,ShiftAttended,HOURSWORKED,OtDuration,In1,In2,out1,Out2,PresentValue,AbsentValue,Wo_Value,EarlyArrival," +
-                                "EarlyDeparture,LateArrival,status,a.Remark from Tran_Attendance a  left join  tran_machinerawpunch b  on  (format(a.dateoffice,'" + Database.dateformat + "'))=(format(b.punchdatetime,'" + Database.dateformat + "'))  where a.empid =" + dtEmpShift.Rows[0]["EmpId"] + "  and    cdate(format(dateoffice,'" + Database.dateformat + "'))  between   cdate(Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  cdate(Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "    and  (b.cardno = ? or (shift='OFF'    or HOLIDAY_VALUE>0   or  WO_VALUE>0    or  LeaveValue>0))  and      month(a.dateoffice)=" + mNDate.Month + "     and month( a.dateoffice)=" + MxDate.Month + "   order by dateoffice";
+                                "EarlyDeparture,LateArrival,status,a.Remark from Tran_Attendance a  where a.empid =" + dtEmpShift.Rows[0]["EmpId"] + "  and    cdate(format(dateoffice,'" + Database.dateformat + "'))  between   cdate(Format ('" + mNDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))  and  cdate(Format ('" + MxDate.ToString(Database.dateformat) + "', '" + Database.dateformat + "'))      and  year(dateoffice)=" + mNDate.Year + "    and  (exists (select b.cardno from tran_machinerawpunch b where (format(a.dateoffice,'" + Database.dateformat + "'))=(format(b.punchdatetime,'" + Database.dateformat + "')) and b.cardno = ?) or (shift='OFF'    or HOLIDAY_VALUE>0   or  WO_VALUE>0    or  LeaveValue>0))  and      month(a.dateoffice)=" + mNDate.Month + "     and month( a.dateoffice)=" + MxDate.Month + "   order by dateoffice";
                     }
                     else
                     {
