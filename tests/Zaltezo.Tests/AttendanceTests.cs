@@ -280,6 +280,15 @@ namespace Zaltezo.Tests
         }
 
         [Fact]
+        public void AHolidayAfterAWeekOffMovesThePunchLookToTheDayAfterIt()
+        {
+            db.Execute("update Mst_Shift set AWAasAAA=1");
+            db.Insert("Mst_Holiday", new { HolidayDate = new DateTime(2025, 6, 9), HolidayName = "Founders' Day", EmpId = "GEN" });
+            Punch("2025-06-10", "09:00", "18:00");
+            Assert.Equal("WO", Day("2025-06-08")["Status"]);
+        }
+
+        [Fact]
         public void WorkOnAWeekOffIsOvertime()
         {
             Punch("2025-06-08", "09:00", "13:00");
