@@ -1694,10 +1694,10 @@ namespace Zaltezo._7
 
 
                                     // The reading's first four characters are parsed as a number,
-                                    // so "36.5xx" gives 36.5. A shorter or non-numeric value
-                                    // throws and is not caught here.
+                                    // so "36.5xx" gives 36.5 and "37" gives 37. A non-numeric
+                                    // value throws and is not caught here.
                                     string tk1 = intemp.Trim().Substring(0, 2);
-                                    string tk2 = intemp.Trim().Substring(0, 4);
+                                    string tk2 = Strings.Left(intemp.Trim(), 4);
                                     double celsius = double.Parse(tk2);
 
                                     if (Program.calcius == 1)
@@ -1722,7 +1722,7 @@ namespace Zaltezo._7
                                 if (intemp.Length > 2)
                                 {
                                     string tk1 = intemp.Trim().Substring(0, 2);
-                                    string tk2 = intemp.Trim().Substring(0, 4);
+                                    string tk2 = Strings.Left(intemp.Trim(), 4);
                                     double celsius = double.Parse(tk2);
                                     if (Program.calcius == 1)
                                     {
@@ -1738,7 +1738,7 @@ namespace Zaltezo._7
                                 if (outtemp.Length > 2)
                                 {
                                     string tk1 = outtemp.Trim().Substring(0, 2);
-                                    string tk2 = outtemp.Trim().Substring(0, 4);
+                                    string tk2 = Strings.Left(outtemp.Trim(), 4);
                                     double celsius = double.Parse(tk2);
                                     if (Program.calcius == 1)
                                     {

@@ -484,7 +484,7 @@ namespace Zaltezo._7
                                 outTemp = "";
                                 if (inTemp.Length >= 2)
                                 {
-                                    string reading = inTemp.Trim().Substring(0, 4);
+                                    string reading = Strings.Left(inTemp.Trim(), 4);
                                     double celsius = double.Parse(reading);
                                     if (Program.calcius == 1)
                                     {
@@ -502,7 +502,7 @@ namespace Zaltezo._7
                                 inTemp = dtTemps.Rows[0]["temp"].ToString();
                                 if (inTemp.Length > 2)
                                 {
-                                    string reading = inTemp.Trim().Substring(0, 4);
+                                    string reading = Strings.Left(inTemp.Trim(), 4);
                                     double celsius = double.Parse(reading);
                                     if (Program.calcius == 1)
                                     {
@@ -517,7 +517,7 @@ namespace Zaltezo._7
                                 outTemp = dtTemps.Rows[dtTemps.Rows.Count - 1]["temp"].ToString();
                                 if (outTemp.Length > 2)
                                 {
-                                    string reading = outTemp.Trim().Substring(0, 4);
+                                    string reading = Strings.Left(outTemp.Trim(), 4);
                                     double celsius = double.Parse(reading);
                                     if (Program.calcius == 1)
                                     {
