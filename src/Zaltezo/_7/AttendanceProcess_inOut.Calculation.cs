@@ -414,6 +414,7 @@ namespace Zaltezo._7
                             parsedTime = attDate.Date;
                             lunchEndText = parsedTime.ToString("yyyy-MM-dd") + " " + timeText.ToString();
                             LunchEnd2 = DateTime.Parse(lunchEndText);
+                            lunchEndText = LunchEnd.ToString(Database.dateformatwithtime);
                         }
 
                         DataTable dtIn = null;
