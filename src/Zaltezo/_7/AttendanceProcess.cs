@@ -2043,13 +2043,10 @@ namespace Zaltezo._7
                                 try
                                 {
 
-                                    // The Break2 updates carry an extra quoted value and a ")"
-                                    // after the SET list, so the server rejects them. The empty
-                                    // catch hides this.
-                                    string break2InUpdate = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string break2InUpdate = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
 
                                     Database.ExecuteText(con, break2InUpdate);
-                                    string break2OutUpdate = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                    string break2OutUpdate = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, break2OutUpdate);
                                 }
                                 catch
@@ -2164,10 +2161,10 @@ namespace Zaltezo._7
                                 try
                                 {
                                     string break2InUpdate = "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "" +
-                                        "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                        "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, break2InUpdate);
                                     string break2OutUpdate = "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + iDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "" +
-                                        "','" + sdateformatwithtimeplug + "') where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
+                                        "' where   RowId=" + dtTranAttendance.Rows[p]["RowId"] + "";
                                     Database.ExecuteText(con, break2OutUpdate);
                                 }
                                 catch

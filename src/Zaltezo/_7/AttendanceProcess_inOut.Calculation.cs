@@ -709,8 +709,8 @@ namespace Zaltezo._7
                                 }
                                 try
                                 {
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                                 catch
                                 {
@@ -741,8 +741,8 @@ namespace Zaltezo._7
                                 }
                                 try
                                 {
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
-                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "','" + _d1 + "') where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftin='" + shiftRows[0]["Break2Begun"].ToString().Replace(".", ":") + "',Break2in='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2Begun"].ToString()) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
+                                    Database.ExecuteText(con, "Update Tran_Attendance Set Break2Shiftout='" + shiftRows[0]["Break2End"].ToString().Replace(".", ":") + "',Break2Out='" + attDate.Date.ToString("yyyy-MM-dd") + " " + TelreVo.CommonFunctions.FmtTime(shiftRows[0]["Break2End"].ToString()) + "' where   RowId=" + ds.Tables["Tran"].Rows[I]["RowId"]);
                                 }
                                 catch
                                 {
