@@ -380,7 +380,7 @@ namespace RaltaTor
                                             }
                                             else
                                             {
-                                                dayShift = Shift_Pat.Substring(patternPos - 1, 3);
+                                                dayShift = Microsoft.VisualBasic.Strings.Mid(Shift_Pat, patternPos, 3);
                                             }
                                         }
                                         catch (Exception)
@@ -390,10 +390,10 @@ namespace RaltaTor
                                 }
                                 else
                                 {
-                                    // patternPos is 1-based because it comes from InStr, so one is
-                                    // taken off for Substring, and every code in Shift_Pat is read
-                                    // as exactly three characters.
-                                    dayShift = Shift_Pat.Substring(patternPos - 1, 3);
+                                    // patternPos is 1-based because it comes from InStr, and Mid
+                                    // reads up to three characters from it, so a shorter last code
+                                    // in Shift_Pat is read whole.
+                                    dayShift = Microsoft.VisualBasic.Strings.Mid(Shift_Pat, patternPos, 3);
                                 }
 
 
@@ -572,7 +572,7 @@ namespace RaltaTor
                                 {
                                     // The date is written as yyyy-MM-dd so it does not depend on
                                     // the culture's date format.
-                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue,ShiftType,paycode,FIRSTHALFLEAVECODE) Values(" + DataTable_Employee.Rows[i]["EmpId"].ToString() + ",'" + strDate.ToString("yyyy-MM-dd") + "','" + SqlText(dayShift) + "','" + SqlText(dayShift) + " ','" + SqlText(dayStatus) + "'," + woValue + "," + absentValue + ",'" + shiftType + "','" + days + "','" + SqlText(Shift_Pat.Substring(patternPos - 1, 3)) + "')";
+                                    query = "Insert Into Tran_Attendance (EmpId,DateOffice,Shift,ShiftAttended,Status,WO_Value,AbsentValue,ShiftType,paycode,FIRSTHALFLEAVECODE) Values(" + DataTable_Employee.Rows[i]["EmpId"].ToString() + ",'" + strDate.ToString("yyyy-MM-dd") + "','" + SqlText(dayShift) + "','" + SqlText(dayShift) + " ','" + SqlText(dayStatus) + "'," + woValue + "," + absentValue + ",'" + shiftType + "','" + days + "','" + SqlText(Microsoft.VisualBasic.Strings.Mid(Shift_Pat, patternPos, 3)) + "')";
                                     AccessDataBase.InsertData(query);
                                 }
 
@@ -589,17 +589,17 @@ namespace RaltaTor
                                 days = 7;
                             }
 
-                            // Moves to the next three-letter code in the pattern, stepping over
-                            // the code and its comma. For "GEN,NGT,MOR" the code starts go 1, 5,
-                            // 9, then 13, which is past length 11, so it wraps back to 1.
-                            patternPos = patternPos + 4;
+                            // Moves to the code after the next comma. For "GEN,NGT,MOR" the code
+                            // starts go 1, 5, 9; after the last code IndexOf gives -1, so it wraps
+                            // back to 1. For "GS,NS" they go 1, 4.
+                            patternPos = Shift_Pat.IndexOf(',', patternPos - 1) + 2;
                             if (patternPos > Shift_Pat.Length)
                             {
                                 patternPos = 1;
                             }
                             // If the trimmed pattern has blanks at the new position, the cycle
                             // starts again from its first code.
-                            if (Shift_Pat.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
+                            if (Microsoft.VisualBasic.Strings.Mid(Shift_Pat.ToString().Trim(), patternPos, 3) == "   ")
                             {
                                 patternPos = 1;
                             }
@@ -811,7 +811,7 @@ namespace RaltaTor
                                                 }
                                                 else
                                                 {
-                                                    dayShift = Shift_Pat.Substring(patternPos - 1, 3);
+                                                    dayShift = Microsoft.VisualBasic.Strings.Mid(Shift_Pat, patternPos, 3);
                                                 }
                                             }
                                             catch (Exception)
@@ -821,7 +821,7 @@ namespace RaltaTor
                                     }
                                     else
                                     {
-                                        dayShift = Shift_Pat.Substring(patternPos - 1, 3);
+                                        dayShift = Microsoft.VisualBasic.Strings.Mid(Shift_Pat, patternPos, 3);
                                     }
 
                                     absentValue = 1;
@@ -994,14 +994,14 @@ namespace RaltaTor
                                     days = 7;
                                 }
 
-                                // The same stepping through three-letter codes with commas,
+                                // The same stepping to the code after the next comma,
                                 // wrapping back to the first code.
-                                patternPos = patternPos + 4;
+                                patternPos = Shift_Pat.IndexOf(',', patternPos - 1) + 2;
                                 if (patternPos > Shift_Pat.Length)
                                 {
                                     patternPos = 1;
                                 }
-                                if (Shift_Pat.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
+                                if (Microsoft.VisualBasic.Strings.Mid(Shift_Pat.ToString().Trim(), patternPos, 3) == "   ")
                                 {
                                     patternPos = 1;
                                 }

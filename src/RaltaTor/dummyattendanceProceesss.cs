@@ -206,12 +206,9 @@ namespace RaltaTor
                                         {
                                             try
                                             {
-                                                // Reads the three-character code at startPos,
-                                                // which is the 1-based InStr position. When the
-                                                // slice runs past the end of shiftPattern the exception
-                                                // is swallowed and dayShift keeps whatever the
-                                                // previous day set.
-                                                dayShift = shiftPattern.Substring(startPos - 1, 3);
+                                                // Reads up to three characters at startPos,
+                                                // which is the 1-based InStr position.
+                                                dayShift = Microsoft.VisualBasic.Strings.Mid(shiftPattern, startPos, 3);
                                                 
                                             }
                                             catch (Exception)
@@ -223,12 +220,11 @@ namespace RaltaTor
                                     else
                                     {
                                        
-                                        // Reads the three-character shift code at startPos,
-                                        // converting the 1-based InStr position to a 0-based
-                                        // index. With the pattern "A,B,C" and startPos 1, this
-                                        // gives "A,B"; codes are assumed to take three-character
-                                        // slots on a four-character step.
-                                        dayShift = shiftPattern.Substring(startPos - 1, 3);
+                                        // Reads up to three characters of shift code at the
+                                        // 1-based startPos. With the pattern "A,B,C" and
+                                        // startPos 1, this gives "A,B"; with "GS,NS" and
+                                        // startPos 4 it gives "NS".
+                                        dayShift = Microsoft.VisualBasic.Strings.Mid(shiftPattern, startPos, 3);
                                         
                                     }
                                   
@@ -299,20 +295,18 @@ namespace RaltaTor
                                 {
                                     ShiftCycle = 7;
                                 }
-                                // Moves to the next slot of the pattern: three characters of code
-                                // plus the comma separator. For example, 1 becomes 5 in
-                                // "AAA,BBB,CCC". When the new position passes the end of the
-                                // pattern, the rotation wraps back to the first slot.
-                                startPos = startPos + 4;
+                                // Moves to the slot after the next comma. For example, 1 becomes 5
+                                // in "AAA,BBB,CCC" and 4 in "GS,NS". After the last slot, or when
+                                // the new position passes the end of the pattern, the rotation wraps
+                                // back to the first slot.
+                                startPos = shiftPattern.IndexOf(',', startPos - 1) + 2;
                                 if (startPos > shiftPattern.Length)
                                 {
                                     startPos = 1;
                                 }
                                 // The pattern is trimmed before slicing, so a blank slot restarts
-                                // the rotation. Substring throws if startPos - 1 + 3 exceeds the
-                                // trimmed length; that exception ends up wrapped in
-                                // DatabaseException by the outer catch.
-                                if (shiftPattern.ToString().Trim().Substring(startPos - 1, 3) == "   ")
+                                // the rotation.
+                                if (Microsoft.VisualBasic.Strings.Mid(shiftPattern.ToString().Trim(), startPos, 3) == "   ")
                                 {
                                     startPos = 1;
                                 }
@@ -471,7 +465,7 @@ namespace RaltaTor
                                             try
                                             {
                                                 shiftPattern = shiftPattern.Replace(".", "");
-                                                dayShift = shiftPattern.Substring(startPos - 1, 3);
+                                                dayShift = Microsoft.VisualBasic.Strings.Mid(shiftPattern, startPos, 3);
                                             }
                                             catch (Exception)
                                             {
@@ -481,7 +475,7 @@ namespace RaltaTor
                                     }
                                     else
                                     {
-                                        dayShift = shiftPattern.Substring(startPos - 1, 3);
+                                        dayShift = Microsoft.VisualBasic.Strings.Mid(shiftPattern, startPos, 3);
                                     }
 
                                     // spshift holds the last non-OFF code written. A change of
@@ -632,7 +626,7 @@ namespace RaltaTor
                                             {
                                                 if (dayShift != "")
                                                 {
-                                                    startPos = startPos + 4;
+                                                    startPos = shiftPattern.IndexOf(',', startPos - 1) + 2;
                                                 }
                                             }
                                         }
@@ -640,7 +634,7 @@ namespace RaltaTor
                                         {
                                             if (dayShift != "")
                                             {
-                                                startPos = startPos + 4;
+                                                startPos = shiftPattern.IndexOf(',', startPos - 1) + 2;
                                             }
                                         }
                                     }
@@ -649,9 +643,7 @@ namespace RaltaTor
                                 {
                                     startPos = 1;
                                 }
-                                // Substring throws when startPos - 1 + 3 exceeds the trimmed
-                                // pattern length.
-                                if (shiftPattern.ToString().Trim().Substring(startPos - 1, 3) == "   ")
+                                if (Microsoft.VisualBasic.Strings.Mid(shiftPattern.ToString().Trim(), startPos, 3) == "   ")
                                 {
                                     startPos = 1;
                                 }
@@ -825,15 +817,13 @@ namespace RaltaTor
                                         else
                                         {
                                             // As in the monthly method, this reads the code at
-                                            // the 1-based position. There is no try block
-                                            // here, so a slice past the end fails the whole
-                                            // generation.
-                                            dayShift = shiftPattern.Substring(startPos - 1, 3);
+                                            // the 1-based position.
+                                            dayShift = Microsoft.VisualBasic.Strings.Mid(shiftPattern, startPos, 3);
                                         }
                                     }
                                     else
                                     {
-                                        dayShift = shiftPattern.Substring(startPos - 1, 3);
+                                        dayShift = Microsoft.VisualBasic.Strings.Mid(shiftPattern, startPos, 3);
                                     }
 
                                     // Both branches mark the day absent, so an OFF day is not
@@ -884,16 +874,13 @@ namespace RaltaTor
                                 {
                                     ShiftCycle = 7;
                                 }
-                                startPos = startPos + 4;
+                                startPos = shiftPattern.IndexOf(',', startPos - 1) + 2;
                                 if (startPos > shiftPattern.Length)
                                 {
                                     startPos = 1;
                                 }
                                
-                                // Substring throws if the slot at startPos is incomplete after
-                                // trimming, which leaves cn open because the close comes before
-                                // this point.
-                                if (shiftPattern.ToString().Trim().Substring(startPos - 1, 3) == "   ")
+                                if (Microsoft.VisualBasic.Strings.Mid(shiftPattern.ToString().Trim(), startPos, 3) == "   ")
                                 {
                                     startPos = 1;
                                 }

@@ -120,9 +120,8 @@ namespace Zaltezo._7
             // next slot.
             int slotDaysLeft = 7;
             string shiftCode, shiftPattern;
-            // 1-based character position of the current 3-letter shift code inside shiftPattern.
-            // It is 1-based because Strings.InStr is 1-based. Substring is 0-based, which is why
-            // the reads use p - 1.
+            // 1-based character position of the current shift code inside shiftPattern. It is
+            // 1-based because Strings.InStr is 1-based, and the reads use Strings.Mid, which is too.
             int p = 0; //pattern index
             string dayName;
             string dayShift = "";
@@ -264,10 +263,10 @@ namespace Zaltezo._7
                                     {
                                         try
                                         {
-                                            // This reads the current slot's code at p - 1, as for
+                                            // This reads the current slot's code at p, as for
                                             // normal days. Any failure is swallowed, and dayShift
                                             // then keeps the previous day's code.
-                                            dayShift = shiftPattern.Substring(p - 1, 3);
+                                            dayShift = Strings.Mid(shiftPattern, p, 3);
                                         }
                                         catch (Exception ex)
                                         {
@@ -278,7 +277,7 @@ namespace Zaltezo._7
                                 {
                                     // A normal working day takes the 3-character code of the
                                     // current slot. For "MOR,EVE,NIT" with p = 5, that is "EVE".
-                                    dayShift = shiftPattern.Substring(p - 1, 3);
+                                    dayShift = Strings.Mid(shiftPattern, p, 3);
                                 }
 
                                 // WO rows store WO_Value 1. Both branches store AbsentValue 1
@@ -336,18 +335,16 @@ namespace Zaltezo._7
                             {
                                 slotDaysLeft = 7;
                             }
-                            // Moves to the next 3-character code: 3 letters plus 1 comma. For
-                            // "MOR,EVE,NIT" (length 11), p goes 1, 5, 9, then 13, which is past
-                            // the end, so it wraps to 1.
-                            p = p + 4;
+                            // Moves to the code after the next comma. For "MOR,EVE,NIT", p goes
+                            // 1, 5, 9; after the last code IndexOf gives -1, so p wraps to 1. For
+                            // "GS,NS", p goes 1, 4.
+                            p = shiftPattern.IndexOf(',', p - 1) + 2;
                             if (p > shiftPattern.Length)
                             {
                                 p = 1;
                             }
                             // A blank slot in a padded pattern also wraps back to the first code.
-                            // If p - 1 plus 3 goes past the trimmed text, Substring throws and the
-                            // whole year is aborted through the catch below.
-                            if (shiftPattern.ToString().Trim().Substring(p - 1, 3) == "   ")
+                            if (Strings.Mid(shiftPattern.ToString().Trim(), p, 3) == "   ")
                             {
                                 p = 1;
                             }
@@ -611,14 +608,14 @@ namespace Zaltezo._7
                                                 {
                                                     // When GPSACTIVE is "1", every unlisted
                                                     // second-off-day occurrence is also OFF. Otherwise
-                                                    // the current slot's code is read at p - 1.
+                                                    // the current slot's code is read at p.
                                                     if (dtMstEmp.Rows[i1]["GPSACTIVE"].ToString().Trim() == "1")
                                                     {
                                                         dayShift = "OFF";
                                                     }
                                                     else
                                                     {
-                                                        dayShift = shiftPattern.Substring(p - 1, 3);
+                                                        dayShift = Strings.Mid(shiftPattern, p, 3);
                                                     }
                                                 }
                                                 catch (Exception ex)
@@ -633,7 +630,7 @@ namespace Zaltezo._7
                                 }
                                 else
                                 {
-                                    dayShift = shiftPattern.Substring(p - 1, 3);
+                                    dayShift = Strings.Mid(shiftPattern, p, 3);
                                 }
                                 if (dayShift == "OFF")
                                 {
@@ -673,12 +670,12 @@ namespace Zaltezo._7
                             {
                                 slotDaysLeft = 7;
                             }
-                            p = p + 4;
+                            p = shiftPattern.IndexOf(',', p - 1) + 2;
                             if (p > shiftPattern.Length)
                             {
                                 p = 1;
                             }
-                            if (shiftPattern.ToString().Trim().Substring(p - 1, 3) == "   ")
+                            if (Strings.Mid(shiftPattern.ToString().Trim(), p, 3) == "   ")
                             {
                                 p = 1;
                             }
@@ -907,7 +904,7 @@ namespace Zaltezo._7
                                                 }
                                                 else
                                                 {
-                                                    dayShift = shiftPattern.Substring(p - 1, 3);
+                                                    dayShift = Strings.Mid(shiftPattern, p, 3);
                                                 }
 
                                             }
@@ -918,7 +915,7 @@ namespace Zaltezo._7
                                     }
                                     else
                                     {
-                                        dayShift = shiftPattern.Substring(p - 1, 3);
+                                        dayShift = Strings.Mid(shiftPattern, p, 3);
                                     }
                                     // Unlike the other builders, WO days are stored here with
                                     // AbsentValue 0, and working days with 1.
@@ -986,7 +983,7 @@ namespace Zaltezo._7
                                     {
                                         // Stores the current slot's code for the next month to
                                         // resume from. For p = 5 in "MOR,EVE,NIT", that is "EVE".
-                                        string slotCode = shiftPattern.Substring(p - 1, 3);
+                                        string slotCode = Strings.Mid(shiftPattern, p, 3);
                                         dr["FIRSTHALFLEAVECODE"] = slotCode;
                                     }
                                     catch (Exception ex)
@@ -1024,12 +1021,12 @@ namespace Zaltezo._7
                                 {
                                     slotDaysLeft = 7;
                                 }
-                                p = p + 4;
+                                p = shiftPattern.IndexOf(',', p - 1) + 2;
                                 if (p > shiftPattern.Length)
                                 {
                                     p = 1;
                                 }
-                                if (shiftPattern.ToString().Trim().Substring(p - 1, 3) == "   ")
+                                if (Strings.Mid(shiftPattern.ToString().Trim(), p, 3) == "   ")
                                 {
                                     p = 1;
                                 }

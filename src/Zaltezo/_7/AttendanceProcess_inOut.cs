@@ -131,9 +131,9 @@ namespace Zaltezo._7
 
                             shiftCode = dtMstEmp.Rows[zz]["ShiftCode"].ToString();
 
-                            // A shift pattern is a comma-separated list of 3-character shift
-                            // codes. A fixed shift repeats its own code three times, so the
-                            // stepping below works the same way for fixed and rotational shifts.
+                            // A shift pattern is a comma-separated list of shift codes of up
+                            // to 3 characters. A fixed shift repeats its own code three times, so
+                            // the stepping below works the same way for fixed and rotational shifts.
                             if (dtMstEmp.Rows[zz]["ShiftType"].ToString() == "Fixed")
                             {
                                 noshiftdays = 7;
@@ -228,11 +228,11 @@ namespace Zaltezo._7
                                         }
                                         else
                                         {
-                                            // When this lookup throws, vShiftAttenede keeps the
-                                            // previous day's value.
+                                            // Mid reads up to 3 characters from the 1-based
+                                            // vindex, so a short last code is read whole.
                                             try
                                             {
-                                                vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);                                                 
+                                                vShiftAttenede = Microsoft.VisualBasic.Strings.Mid(shiftPattern, vindex, 3);                                                 
                                             }
                                             catch (Exception eX)
                                             {
@@ -242,9 +242,9 @@ namespace Zaltezo._7
                                     }
                                     else
                                     {
-                                        // vindex is 1-based, so vindex - 1 is the 0-based start of
-                                        // the current 3-character slot.
-                                        vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
+                                        // vindex is the 1-based start of the current slot; Mid
+                                        // reads up to 3 characters from it.
+                                        vShiftAttenede = Microsoft.VisualBasic.Strings.Mid(shiftPattern, vindex, 3);
                                     }
 
                                     if (vShiftAttenede == "OFF")
@@ -301,17 +301,17 @@ namespace Zaltezo._7
                                 {
                                     noshiftdays = 7;
                                 }
-                                // Each pattern slot is 3 characters plus a comma, so adding 4
-                                // moves to the next code. Example: in "GS1,GS2,NS1", slots start
-                                // at 1, 5 and 9, and 13 wraps back to 1.
-                                vindex += 4;
+                                // The next code starts after the next comma, and after the last
+                                // code IndexOf gives -1, which wraps back to 1. Example: in
+                                // "GS1,GS2,NS1", slots start at 1, 5 and 9; in "GS,NS" at 1 and 4.
+                                vindex = shiftPattern.IndexOf(',', vindex - 1) + 2;
                                 if (vindex > shiftPattern.Length)
                                 {
                                     vindex = 1;
                                 }
                                 // A slot of three spaces counts as the end of the pattern and
                                 // wraps back to the first code.
-                                if (shiftPattern.ToString().Trim().Substring(vindex - 1, 3) == "   ")
+                                if (Microsoft.VisualBasic.Strings.Mid(shiftPattern.ToString().Trim(), vindex, 3) == "   ")
                                 {
                                     vindex = 1;
                                 }
@@ -565,7 +565,7 @@ namespace Zaltezo._7
                                                         }
                                                         else
                                                         {
-                                                            vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
+                                                            vShiftAttenede = Microsoft.VisualBasic.Strings.Mid(shiftPattern, vindex, 3);
                                                         }
                                                     }
                                                     catch (Exception eX)
@@ -580,7 +580,7 @@ namespace Zaltezo._7
                                     }
                                     else
                                     {
-                                        vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
+                                        vShiftAttenede = Microsoft.VisualBasic.Strings.Mid(shiftPattern, vindex, 3);
                                     }
 
                                     if (vShiftAttenede == "OFF")
@@ -629,12 +629,12 @@ namespace Zaltezo._7
                                 {
                                     noshiftdays = 7;
                                 }
-                                vindex += 4;
+                                vindex = shiftPattern.IndexOf(',', vindex - 1) + 2;
                                 if (vindex > shiftPattern.Length)
                                 {
                                     vindex = 1;
                                 }
-                                if (shiftPattern.ToString().Trim().Substring(vindex - 1, 3) == "   ")
+                                if (Microsoft.VisualBasic.Strings.Mid(shiftPattern.ToString().Trim(), vindex, 3) == "   ")
                                 {
                                     vindex = 1;
                                 }
@@ -843,7 +843,7 @@ namespace Zaltezo._7
                                                     }
                                                     else
                                                     {
-                                                        vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
+                                                        vShiftAttenede = Microsoft.VisualBasic.Strings.Mid(shiftPattern, vindex, 3);
                                                     }
                                                     #endregion
                                                 }
@@ -854,7 +854,7 @@ namespace Zaltezo._7
                                         }
                                         else
                                         {
-                                            vShiftAttenede = shiftPattern.Substring(vindex - 1, 3);
+                                            vShiftAttenede = Microsoft.VisualBasic.Strings.Mid(shiftPattern, vindex, 3);
                                         }
                                         AbsentValue = 1;
                                         if (vShiftAttenede == "OFF")
@@ -1038,12 +1038,12 @@ namespace Zaltezo._7
                                     {
                                         noshiftdays = 7;
                                     }
-                                    vindex += 4;
+                                    vindex = shiftPattern.IndexOf(',', vindex - 1) + 2;
                                     if (vindex > shiftPattern.Length)
                                     {
                                         vindex = 1;
                                     }
-                                    if (shiftPattern.ToString().Trim().Substring(vindex - 1, 3) == "   ")
+                                    if (Microsoft.VisualBasic.Strings.Mid(shiftPattern.ToString().Trim(), vindex, 3) == "   ")
                                     {
                                         vindex = 1;
                                     }
