@@ -194,8 +194,8 @@ namespace RaltaTor
                                 {
                                     slotDaysLeft = 7;
                                     // A fixed shift is written as the same code three times so
-                                    // that the +4 step and the wrap-around check below always find
-                                    // a valid three-letter code.
+                                    // that the step to the next code and the wrap-around check
+                                    // below always find a valid code.
                                     shiftPattern = shiftCode + "," + shiftCode + "," + shiftCode;
                                 }
                                 else if (dt.Rows[bf]["ShiftType"].ToString() == "Rotational")
@@ -295,7 +295,7 @@ namespace RaltaTor
                                                     }
                                                     else
                                                     {
-                                                        shift = shiftPattern.Substring(patternPos - 1, 3);
+                                                        shift = Strings.Mid(shiftPattern, patternPos, 3);
                                                     }
                                                 }
                                                 catch (Exception EX)
@@ -306,11 +306,10 @@ namespace RaltaTor
                                         }
                                         else
                                         {
-                                            // patternPos comes from Strings.InStr and is 1-based, so
-                                            // one is subtracted for the 0-based Substring. Every
-                                            // code in the pattern string must be exactly three
-                                            // characters, or the next step at +4 lands mid-code.
-                                            shift = shiftPattern.Substring(patternPos - 1, 3);
+                                            // patternPos comes from Strings.InStr and is 1-based, as
+                                            // Mid takes it; Mid reads up to three characters, so a
+                                            // shorter last code is read whole.
+                                            shift = Strings.Mid(shiftPattern, patternPos, 3);
                                         }
 
                                         // Do the insert ..
@@ -485,18 +484,18 @@ namespace RaltaTor
                                     {
                                         slotDaysLeft = 7;
                                     }
-                                    // Each pattern entry is a three-letter shift code plus a
-                                    // comma, so the next entry starts 4 characters later. For
-                                    // "DAY,NGT,GEN" the 1-based positions are 1, 5 and 9; a fourth
-                                    // step to 13 runs past the 11 characters and wraps to 1.
-                                    patternPos = patternPos + 4;
+                                    // The next entry starts after the next comma. For
+                                    // "DAY,NGT,GEN" the 1-based positions are 1, 5 and 9; after the
+                                    // last entry IndexOf gives -1, which wraps to 1. For "GS,NS"
+                                    // they are 1 and 4.
+                                    patternPos = shiftPattern.IndexOf(',', patternPos - 1) + 2;
                                     if (patternPos > shiftPattern.Length)
                                     {
                                         patternPos = 1;
                                     }
                                     // A blank code at the new position also restarts the pattern
                                     // at its first entry.
-                                    if (shiftPattern.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
+                                    if (Strings.Mid(shiftPattern.ToString().Trim(), patternPos, 3) == "   ")
                                     {
                                         patternPos = 1;
                                     }
@@ -673,7 +672,7 @@ namespace RaltaTor
                                                     }
                                                     else
                                                     {
-                                                        shift = shiftPattern.Substring(patternPos - 1, 3);
+                                                        shift = Strings.Mid(shiftPattern, patternPos, 3);
                                                     }
                                                 }
                                                 catch (Exception EX)
@@ -684,7 +683,7 @@ namespace RaltaTor
                                         }
                                         else
                                         {
-                                            shift = shiftPattern.Substring(patternPos - 1, 3);
+                                            shift = Strings.Mid(shiftPattern, patternPos, 3);
                                         }
 
                                         // Do the insert ..
@@ -831,12 +830,12 @@ namespace RaltaTor
                                     {
                                         slotDaysLeft = 7;
                                     }
-                                    patternPos = patternPos + 4;
+                                    patternPos = shiftPattern.IndexOf(',', patternPos - 1) + 2;
                                     if (patternPos > shiftPattern.Length)
                                     {
                                         patternPos = 1;
                                     }
-                                    if (shiftPattern.ToString().Trim().Substring(patternPos - 1, 3) == "   ")
+                                    if (Strings.Mid(shiftPattern.ToString().Trim(), patternPos, 3) == "   ")
                                     {
                                         patternPos = 1;
                                     }

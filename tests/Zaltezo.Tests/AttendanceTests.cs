@@ -385,15 +385,17 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
-        [InlineData("Fixed", "", "GS", "GS")]
-        [InlineData("Rotational", "GS,NS", "NS", "GS")]
-        public void TwoCharacterShiftCodesFollowTheirPattern(string type, string pattern, string secondBlock, string thirdBlock)
+        [InlineData("Fixed", "", "GS", "GS", false)]
+        [InlineData("Rotational", "GS,NS", "NS", "GS", false)]
+        [InlineData("Rotational", "GS,NS", "NS", "GS", true)]
+        public void TwoCharacterShiftCodesFollowTheirPattern(string type, string pattern, string secondBlock, string thirdBlock, bool inOut)
         {
             db.Insert("Mst_Shift", new { ShiftCode = "GS", StartTime = "9.00", EndTime = "18.00" });
             db.Insert("Mst_Shift", new { ShiftCode = "NS", StartTime = "21.00", EndTime = "6.00" });
             db.Execute("update Mst_Employee set ShiftType='" + type + "', ShiftPatternId='" + pattern + "', ShiftCode='GS', ShiftRemaindays=6, CDays=6");
             DateTime d = new DateTime(2025, 6, 2);
-            AttendanceProcess_Access.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION, null, null);
+            if (inOut) AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+            else AttendanceProcess_Access.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION, null, null);
             // Blocks of six working days, each Sunday off: 2-7 June, 9-14, 16-21, 23-28.
             Assert.Equal("GS", Roster("2025-06-02")["Shift"]);
             Assert.Equal(secondBlock, Roster("2025-06-10")["Shift"]);
