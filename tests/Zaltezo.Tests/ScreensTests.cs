@@ -680,10 +680,7 @@ namespace Zaltezo.Tests
                 "Ravi,Mohan,E42,42,,ravi@example.com,555,Stores,Clerk,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024,12/31/2030",
                 "Asha again,X,E1,1,,,,Works,Fitter,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024,12/31/2030" });
 
-            UploadCSV form = Open<UploadCSV>();
-            Get<ComboBox>(form, "DropDownList1").SelectedIndex = 0;
-            Get<OpenFileDialog>(form, "o").FileName = csv;
-            form.GetType().GetMethod("LoadDataIntoGridView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "" });
+            UploadCSV form = LoadCsv(csv);
             Assert.Equal(2L, db.Rows("select count(*) from Temp_template").Rows[0][0]);
             Run(form, "btnSave_Click");
             Assert.Equal("Message: Master Created", boxes.Last);
@@ -693,6 +690,16 @@ namespace Zaltezo.Tests
                 db.Rows("select EmpCode, EmpName, Dept_Names from Mst_Employee order by EmpCode").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
             Assert.Equal("00000042 Clerk Acme Main 1 Fixed", string.Join(" ", db.Rows(
                 "select CardNo, Desig_Names, CompanyNames, Branch_Names, ShiftId, ShiftType from Mst_Employee where EmpCode = 'E42'").Rows[0].ItemArray));
+        }
+
+        /// <summary>Opens the import screen on the employee template and loads the file into its grid and staging.</summary>
+        UploadCSV LoadCsv(string csv)
+        {
+            UploadCSV form = Open<UploadCSV>();
+            Get<ComboBox>(form, "DropDownList1").SelectedIndex = 0;
+            Get<OpenFileDialog>(form, "o").FileName = csv;
+            form.GetType().GetMethod("LoadDataIntoGridView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "" });
+            return form;
         }
 
         [Fact]
@@ -705,10 +712,7 @@ namespace Zaltezo.Tests
                     "DateOfBirth,DateOfJoin,ShiftStartDate,ShiftCode,WeeklyOff,CompanyName,TZ1,TZ2,TZ3,TZ4,TZ5,ValidityStart",
                 "Ravi,Mohan,E42,42,,,,Works,Fitter,Main,General,05/06/1990,01/02/2024,01/02/2024,GEN,SUN,Acme,1,0,0,0,0,01/01/2024" });
 
-            UploadCSV form = Open<UploadCSV>();
-            Get<ComboBox>(form, "DropDownList1").SelectedIndex = 0;
-            Get<OpenFileDialog>(form, "o").FileName = csv;
-            form.GetType().GetMethod("LoadDataIntoGridView", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { "" });
+            UploadCSV form = LoadCsv(csv);
 
             Assert.Equal(0L, db.Rows("select count(*) from Temp_template").Rows[0][0]);
             Assert.StartsWith("Message: Row 1 Not Insert: ", boxes.Last);
