@@ -620,13 +620,13 @@ namespace RaltaTor
                 {
                     if (Database.dbtype == "MS ACCESS")
                     {
-                        // Block_Status is set to '0' for this card before the device call. This
-                        // happens whatever chk is and whether or not EnableUser succeeds.
-                        AccessDataBase.InsertData("update mst_employee  set Block_Status='0'  where Cardno='" + WebSocketLoader.sReplicate1(dwEnrollNumber.ToString(), 8) + "'");
+                        // Block_Status is set to flag for this card before the device call: '0' when
+                        // enabling, '1' when disabling, whether or not EnableUser succeeds.
+                        AccessDataBase.InsertData("update mst_employee  set Block_Status='" + flag + "'  where Cardno='" + WebSocketLoader.sReplicate1(dwEnrollNumber.ToString(), 8) + "'");
                     }
                     else
                     {
-                        Database.ExecuteText(Database._WF_APPLICATION, "update mst_employee  set Block_Status = '0'  where Cardno = '" + WebSocketLoader.sReplicate1(dwEnrollNumber.ToString(), 8) + "'");
+                        Database.ExecuteText(Database._WF_APPLICATION, "update mst_employee  set Block_Status = '" + flag + "'  where Cardno = '" + WebSocketLoader.sReplicate1(dwEnrollNumber.ToString(), 8) + "'");
                     }
                 }
                 catch (Exception ex) { }

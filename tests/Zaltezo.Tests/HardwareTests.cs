@@ -305,6 +305,7 @@ namespace Zaltezo.Tests
         [Fact]
         public void DisableAndEnable_SwitchTheUserOnTheTerminal()
         {
+            db.Execute("alter table Mst_Employee add Block_Status TEXT"); // as Program.Main's start-up patch adds it
             StartTerminal();
             OpenAndConnect();
             Click("cmdGetAllEnrollData");
@@ -313,10 +314,12 @@ namespace Zaltezo.Tests
             Click("cmdDisableUser");
             Assert.Equal("0", Device("getuser id=2")["enabled"]);
             Assert.Equal("1", Device("getuser id=1")["enabled"]);
+            Assert.Equal("1", db.Rows("select Block_Status from Mst_Employee where CardNo = '00000002'").Rows[0][0].ToString());
 
             LoadAndTick("EnrollNumber", 2);
             Click("cmdEnableUser");
             Assert.Equal("1", Device("getuser id=2")["enabled"]);
+            Assert.Equal("0", db.Rows("select Block_Status from Mst_Employee where CardNo = '00000002'").Rows[0][0].ToString());
         }
 
         [Fact]
