@@ -409,6 +409,23 @@ namespace Zaltezo.Tests
             Get<TextBox>(form, "txtSearchEmployee").Text = "ram";
             Assert.Equal(new[] { "ramesh(E1)" }, Get<CheckedListBox>(form, "checkedListBox5_Employee").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
         }
+
+        [Fact]
+        public void Roster_AFailingGeneratorIsShownAndClearsTheEarlierSuccessText()
+        {
+            Employee("E1", "Asha");
+            Day(1, new DateTime(2024, 12, 30), "GEN");
+            Roaster_Shift form = Open<Roaster_Shift>();
+            Get<DateTimePicker>(form, "TxtDate").Value = new DateTime(2024, 12, 29);
+            Run(form, "btnSave_Click");
+            Assert.Equal("Roaster Shift Save Successfully", Get<Label>(form, "lblsuccess").Text);
+
+            // With no shift order added, the monthly rhythm has no code for the working day.
+            Get<RadioButton>(form, "RdMonthly").Checked = true;
+            Run(form, "btnSave_Click");
+            Assert.StartsWith("Message: ", boxes.Last);
+            Assert.Equal("", Get<Label>(form, "lblsuccess").Text);
+        }
     
 
         // ---- pay setup (Paysetup) ----

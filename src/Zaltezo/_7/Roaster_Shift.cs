@@ -1587,7 +1587,7 @@ rb_FewCompany.Text="عدد قليل من الشركات";
         private void btnSave_Click(object sender, EventArgs e)
         {
             // The label is shown before any work is done. If a step throws, the catch below
-            // swallows the error and the label keeps the text it had before.
+            // shows the error and clears the label, so an earlier success text does not stay.
             lblsuccess.Visible = true;
             try
             {
@@ -1697,8 +1697,10 @@ rb_FewCompany.Text="عدد قليل من الشركات";
                     lblsuccess.Text = "Roaster Shift Save Successfully";
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                lblsuccess.Text = "";
+                MessageBox.Show("Message: " + ex.Message);
             }
         }
 
