@@ -2099,7 +2099,7 @@ namespace RaltaTor
                         }
                         string departureText = "";
 
-                        if (outDiff < 0)
+                        if (outDiff < 0 && earlyDeptTime > 0)
                         {
                             try
                             {

@@ -2849,7 +2849,7 @@ namespace RaltaTor
 
                         // Early Dept
                         String departureText = "";
-                        if (LocLateGoing < 0)
+                        if (LocLateGoing < 0 && EarlyGoing > 0)
                         {
                             try
                             {

@@ -171,6 +171,26 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void AHalfDayRecordsNoEarlyDeparture(bool inOut)
+        {
+            db.Execute("update Mst_EmpOfficeTime set HalfDay=1, PresentDuration='4.00', HalfDayWorkHour='5.00', HalfDayAbsentHour='2.00'");
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
+            Punch("2025-06-03", "09:00", "14:00");
+            DateTime d = new DateTime(2025, 6, 3);
+            if (inOut)
+            {
+                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            }
+            else Day("2025-06-03");
+            DataRow r = Roster("2025-06-03");
+            Assert.Equal(0.5, Num(r, "PresentValue"));
+            Assert.Equal(0.0, Num(r, "EarlyDeparture"));
+        }
+
+        [Theory]
         [InlineData(false, "en-US")]
         [InlineData(true, "en-US")]
         [InlineData(false, "en-GB")]

@@ -1764,7 +1764,7 @@ namespace Zaltezo._7
                             late_arr = 0;
                         }
                         string earlyText = "";
-                        if (early_diff < 0)
+                        if (early_diff < 0 && early_dept > 0)
                         {
                             try
                             {
