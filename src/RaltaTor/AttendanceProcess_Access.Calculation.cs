@@ -1129,7 +1129,7 @@ namespace RaltaTor
                                         else
                                         {
                                             lunchSpan = lunchOutTime.Subtract(lunchInTime);
-                                            breakMinutes = lunchSpan.Minutes;
+                                            breakMinutes = lunchSpan.Hours * 60 + lunchSpan.Minutes;
                                         }
 
                                         if (lunchInText.Trim() == lunchOutText.Trim())
@@ -1163,7 +1163,7 @@ namespace RaltaTor
                                 }
                             }
 
-                            if (Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
+                            if ((Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "0" || Tab.Rows[0]["lunchdeduct"].ToString().Trim() == "1") && Tab.Rows[0]["lunchdeduct"].ToString().Trim() != "" && Tab.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
                             {
                                 if (presentTime > breakMinutes)
                                 {

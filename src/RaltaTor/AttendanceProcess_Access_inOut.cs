@@ -1979,9 +1979,11 @@ namespace RaltaTor
 
                                 }
                             }
-                            if (dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() == "0" && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && dtEmpShift.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
+                            if ((dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() == "0" || dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() == "1") && dtEmpShift.Rows[0]["lunchdeduct"].ToString().Trim() != "" && dtEmpShift.Rows[0]["WorkHRCalc"].ToString().Trim() == "3")
                             {
-                                // The break is deducted only when it is positive and shorter than
+                                // With lunchdeduct 0 or 1 breakMinutes is deducted: the scheduled
+                                // break, or with 1 the lunch taken between two lunch punches. The
+                                // break is deducted only when it is positive and shorter than
                                 // the time worked, so hours worked never go negative from this
                                 // step.
                                 if (Hoursworked > breakMinutes)

@@ -220,6 +220,27 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
+        [InlineData(false, 0, "", 480)]
+        [InlineData(true, 0, "", 480)]
+        [InlineData(false, 1, "", 480)]
+        [InlineData(true, 1, "", 480)]
+        [InlineData(false, 1, "12:55 14:05", 470)]
+        public void FirstInLastOutLessLunchDeductsTheBreak(bool inOut, int lunchdeduct, string lunch, double hours)
+        {
+            db.Execute("update Mst_Shift set WorkHrCalc=3, lunchdeduct=" + lunchdeduct + ", MaxEarlyComming2='0.15', MaxLateGoing2='0.15'");
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
+            Punch("2025-06-03", ("09:00 " + lunch + " 18:00").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+            DateTime d = new DateTime(2025, 6, 3);
+            if (inOut)
+            {
+                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            }
+            else Day("2025-06-03");
+            Assert.Equal(hours, Num(Roster("2025-06-03"), "HoursWorked"));
+        }
+
+        [Theory]
         [InlineData("09:20", "18:00", "P-LT", 0.9)]
         [InlineData("09:45", "18:00", "P/2-LT", 0.5)]
         [InlineData("10:30", "18:00", "P/2-LT", 0.05)]
