@@ -1208,7 +1208,7 @@ namespace Zaltezo._7
                             decimal minPresent = decimal.Parse(employee.Rows[0]["MinPresentForWO"].ToString().Trim());
                             DateTime weekEnd = DateTime.Parse(today.ToString("MM/dd/yyyy"));
                             DateTime weekStart = weekEnd.AddDays(-6.0);
-                            DataTable weekTotal = Database.ExecuteTextDataTable(con, "Select (sum(presentvalue)+sum(LeaveValue)) as total from tran_Attendance where convert(char(8), dateoffice,112)   between  '" + weekStart.ToString("yyyyMMdd") + "' and  '" + weekEnd.ToString("yyyyMMdd") + "'  and Empid=" + employee.Rows[0]["Empid"].ToString() + "");
+                            DataTable weekTotal = Database.ExecuteTextDataTable(con, "Select (isnull(sum(presentvalue),0)+isnull(sum(LeaveValue),0)) as total from tran_Attendance where convert(char(8), dateoffice,112)   between  '" + weekStart.ToString("yyyyMMdd") + "' and  '" + weekEnd.ToString("yyyyMMdd") + "'  and Empid=" + employee.Rows[0]["Empid"].ToString() + "");
                             if (weekTotal.Rows.Count > 0)
                             {
                                 if (decimal.Parse(weekTotal.Rows[0]["total"].ToString()) >= minPresent)
