@@ -1079,8 +1079,9 @@ namespace RaltaTor
                                     // before the lookup.
                                     dtShift = originalShifts;
                                     shiftRows = dtShift.Select("Shiftcode='" + shiftAttended + "'");
-                                    // An unknown shift code leaves shiftRows from the previous day,
-                                    // because the index error is caught here.
+                                    // An unknown shift code leaves shiftRows empty; the index error
+                                    // is caught here, and the first unguarded read of shiftRows[0] below
+                                    // ends the run.
                                     shiftAttended = shiftRows[0]["Shiftcode"].ToString();
                                 }
                                 catch (Exception Ex)
