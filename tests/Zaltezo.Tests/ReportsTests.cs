@@ -176,6 +176,26 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Theory]
+        [InlineData("CheckBox1", "chkcompanylist")]
+        [InlineData("CheckBox2", "Chkshiftlist")]
+        [InlineData("checkBox3", "chkdepartmentlist")]
+        [InlineData("checkBox4", "ChkDesignationList")]
+        public void MonthlyUpdated_SelectAllBox_ChecksAndUnchecksItsList(string box, string list)
+        {
+            using (TestDb db = Seed())
+            using (MonthlyUpdated form = new MonthlyUpdated())
+            {
+                form.Show();
+                CheckedListBox items = Get<CheckedListBox>(form, list);
+
+                Get<CheckBox>(form, box).Checked = true;
+                Assert.Equal(items.Items.Count, items.CheckedItems.Count);
+                Get<CheckBox>(form, box).Checked = false;
+                Assert.Empty(items.CheckedItems);
+            }
+        }
+
         static string[] Export(TestDb db, string option)
         {
             using (MessageBoxes boxes = new MessageBoxes())

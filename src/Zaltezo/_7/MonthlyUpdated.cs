@@ -1972,6 +1972,7 @@ namespace Zaltezo._7
             checkBox4.TabIndex = 9;
             checkBox4.Text = "SelectAll/De-Select All";
             checkBox4.UseVisualStyleBackColor = true;
+            checkBox4.CheckedChanged += new EventHandler(checkBox4_CheckedChanged);
             // 
             // ChkDesignationList
             // 
@@ -2035,6 +2036,7 @@ namespace Zaltezo._7
             checkBox3.TabIndex = 9;
             checkBox3.Text = "SelectAll/De-Select All";
             checkBox3.UseVisualStyleBackColor = true;
+            checkBox3.CheckedChanged += new EventHandler(checkBox3_CheckedChanged);
             // 
             // chkdepartmentlist
             // 
@@ -2099,6 +2101,7 @@ namespace Zaltezo._7
             CheckBox2.TabIndex = 9;
             CheckBox2.Text = "SelectAll/De-Select All";
             CheckBox2.UseVisualStyleBackColor = true;
+            CheckBox2.CheckedChanged += new EventHandler(CheckBox2_CheckedChanged);
             // 
             // Chkshiftlist
             // 
@@ -2162,6 +2165,7 @@ namespace Zaltezo._7
             CheckBox1.TabIndex = 6;
             CheckBox1.Text = "SelectAll/De-Select All";
             CheckBox1.UseVisualStyleBackColor = true;
+            CheckBox1.CheckedChanged += new EventHandler(CheckBox1_CheckedChanged);
             // 
             // chkcompanylist
             // 
