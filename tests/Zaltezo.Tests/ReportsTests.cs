@@ -196,6 +196,27 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void MonthlyUpdated_CompanyChoice_RefreshesTheBranchList()
+        {
+            using (TestDb db = Seed())
+            using (MonthlyUpdated form = new MonthlyUpdated())
+            {
+                form.Show();
+                CheckedListBox companies = Get<CheckedListBox>(form, "chkcompanylist");
+                CheckedListBox branches = Get<CheckedListBox>(form, "Chkshiftlist");
+
+                Get<RadioButton>(form, "FewCompany").Checked = true;
+                Check(companies, 2);
+                companies.SelectedIndex = 1;
+                Assert.Equal(new[] { "North" }, branches.Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+
+                Get<RadioButton>(form, "SelectAllCommany").Checked = true;
+                Assert.Equal(2, companies.CheckedItems.Count);
+                Assert.Equal(new[] { "Main", "North" }, branches.Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+            }
+        }
+
         static string[] Export(TestDb db, string option)
         {
             using (MessageBoxes boxes = new MessageBoxes())

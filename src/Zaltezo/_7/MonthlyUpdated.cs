@@ -1407,7 +1407,11 @@ namespace Zaltezo._7
                 try
                 {
                     string branches = (Database.Branch_Per == null || Database.Branch_Per.Length == 0) ? "0" : Database.Branch_Per;
-                    DataTable dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + qry1 + ") and BranchId in(" + branches + ") order by Branch_Name");
+                    DataTable dt;
+                    if (Database.dbtype == "MS ACCESS")
+                        dt = AccessDataBase.GetDataTable("Select * from Mst_Branch Where  (" + qry1 + ") and BranchId in(" + branches + ") order by Branch_Name");
+                    else
+                        dt = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Branch Where  (" + qry1 + ") and BranchId in(" + branches + ") order by Branch_Name");
 
                     Chkshiftlist.DataSource = dt;
 
@@ -1986,6 +1990,7 @@ namespace Zaltezo._7
             ChkDesignationList.Name = "ChkDesignationList";
             ChkDesignationList.Size = new Size(159, 192);
             ChkDesignationList.TabIndex = 8;
+            ChkDesignationList.SelectedIndexChanged += new EventHandler(ChkDesignationList_SelectedIndexChanged);
             // 
             // optFewEmployee0
             // 
@@ -2010,6 +2015,7 @@ namespace Zaltezo._7
             radioButton1.TabStop = true;
             radioButton1.Text = "All Designation";
             radioButton1.UseVisualStyleBackColor = true;
+            radioButton1.CheckedChanged += new EventHandler(radioButton1_CheckedChanged);
             // 
             // panel5_Department
             // 
@@ -2050,6 +2056,7 @@ namespace Zaltezo._7
             chkdepartmentlist.Name = "chkdepartmentlist";
             chkdepartmentlist.Size = new Size(159, 192);
             chkdepartmentlist.TabIndex = 8;
+            chkdepartmentlist.SelectedIndexChanged += new EventHandler(chkdepartmentlist_SelectedIndexChanged);
             // 
             // optfewDesignation
             // 
@@ -2074,6 +2081,7 @@ namespace Zaltezo._7
             AllDesignation.TabStop = true;
             AllDesignation.Text = "All Department";
             AllDesignation.UseVisualStyleBackColor = true;
+            AllDesignation.CheckedChanged += new EventHandler(AllDesignation_CheckedChanged);
             // 
             // panel4_Branch
             // 
@@ -2115,6 +2123,7 @@ namespace Zaltezo._7
             Chkshiftlist.Name = "Chkshiftlist";
             Chkshiftlist.Size = new Size(159, 192);
             Chkshiftlist.TabIndex = 8;
+            Chkshiftlist.SelectedIndexChanged += new EventHandler(Chkshiftlist_SelectedIndexChanged);
             // 
             // Allshift1
             // 
@@ -2126,6 +2135,7 @@ namespace Zaltezo._7
             Allshift1.TabIndex = 7;
             Allshift1.Text = "Few Branch";
             Allshift1.UseVisualStyleBackColor = true;
+            Allshift1.CheckedChanged += new EventHandler(Allshift1_CheckedChanged);
             // 
             // Allshift
             // 
@@ -2139,6 +2149,7 @@ namespace Zaltezo._7
             Allshift.TabStop = true;
             Allshift.Text = "All Branch";
             Allshift.UseVisualStyleBackColor = true;
+            Allshift.CheckedChanged += new EventHandler(Allshift_CheckedChanged);
             // 
             // panel1_Company
             // 
@@ -2179,6 +2190,7 @@ namespace Zaltezo._7
             chkcompanylist.Name = "chkcompanylist";
             chkcompanylist.Size = new Size(159, 192);
             chkcompanylist.TabIndex = 5;
+            chkcompanylist.SelectedIndexChanged += new EventHandler(chkcompanylist_SelectedIndexChanged);
             // 
             // FewCompany
             // 
@@ -2190,6 +2202,7 @@ namespace Zaltezo._7
             FewCompany.TabIndex = 4;
             FewCompany.Text = "Few company";
             FewCompany.UseVisualStyleBackColor = true;
+            FewCompany.CheckedChanged += new EventHandler(FewCompany_CheckedChanged);
             // 
             // SelectAllCommany
             // 
@@ -2203,6 +2216,7 @@ namespace Zaltezo._7
             SelectAllCommany.TabStop = true;
             SelectAllCommany.Text = "All Company";
             SelectAllCommany.UseVisualStyleBackColor = true;
+            SelectAllCommany.CheckedChanged += new EventHandler(SelectAllCommany_CheckedChanged);
             // 
             // lblSelectionby
             // 
