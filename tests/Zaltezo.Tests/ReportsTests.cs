@@ -217,6 +217,23 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void MonthlyUpdated_BranchChoice_ListsTheDepartmentsOfItsEmployees()
+        {
+            using (TestDb db = Seed())
+            using (MonthlyUpdated form = new MonthlyUpdated())
+            {
+                form.Show();
+                CheckedListBox branches = Get<CheckedListBox>(form, "Chkshiftlist");
+
+                Get<RadioButton>(form, "Allshift1").Checked = true;
+                Check(branches, 2);
+                branches.SelectedIndex = 1;
+
+                Assert.Equal(new[] { "Sales" }, Get<CheckedListBox>(form, "chkdepartmentlist").Items.Cast<DataRowView>().Select(r => r[1].ToString()));
+            }
+        }
+
         static string[] Export(TestDb db, string option)
         {
             using (MessageBoxes boxes = new MessageBoxes())

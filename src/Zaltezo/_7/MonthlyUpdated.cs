@@ -1457,7 +1457,11 @@ namespace Zaltezo._7
                 }
                 try
                 {
-                    DataTable dt2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + temp + ") order BY Dept_name");
+                    DataTable dt2;
+                    if (Database.dbtype == "MS ACCESS")
+                        dt2 = AccessDataBase.GetDataTable("Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + temp + ") order BY Dept_name");
+                    else
+                        dt2 = Database.ExecuteTextDataTable(Database.constr, "Select * from Mst_Department Where DeptId in(Select DeptId  from Mst_Employee  WHere BranchId in (" + temp + ") order BY Dept_name");
 
                     chkdepartmentlist.DataSource = dt2;
 
