@@ -234,6 +234,25 @@ namespace Zaltezo.Tests
             }
         }
 
+        [Fact]
+        public void MonthlyUpdated_DesignationChoice_ListsItsEmployees()
+        {
+            using (TestDb db = Seed())
+            using (MonthlyUpdated form = new MonthlyUpdated())
+            {
+                db.Insert("Mst_Designation", new { DesigId = 2, Desig_Name = "Driver" });
+                db.Insert("Mst_Employee", new { EmpId = 6, EmpName = "Fay", EmpCode = "006", CompanyId = 1, BranchId = 1, DeptId = 1, DesigId = 2, ReginDate = "" });
+                form.Show();
+                CheckedListBox designations = Get<CheckedListBox>(form, "ChkDesignationList");
+
+                Get<RadioButton>(form, "optFewEmployee0").Checked = true;
+                Check(designations, 2);
+                designations.SelectedIndex = 1;
+
+                Assert.Equal(new[] { "6" }, Get<CheckedListBox>(form, "chkemployeelist").Items.Cast<DataRowView>().Select(r => r[0].ToString()));
+            }
+        }
+
         static string[] Export(TestDb db, string option)
         {
             using (MessageBoxes boxes = new MessageBoxes())

@@ -1257,7 +1257,11 @@ namespace Zaltezo._7
                 {
                     Database.Branch_Per = "0";
                 }
-                DataTable dt1=BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')' as Empname  from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                DataTable dt1;
+                if (Database.dbtype == "MS ACCESS")
+                    dt1 = AccessDataBase.GetDataTable("Select DistinctRow empid,(empname) +'('+Empcode +')'  as Employeename  from mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
+                else
+                    dt1=BusinessObject.Select_GetQuery("Select Distinct empid,LOWER(empname) +'('+Empcode +')' as Empname  from dbo.mst_employee where active=1  and len(ReginDate)<8 and Active=1   " + qry1 + qry2 + qry3 + qry4 + " Order By Empname");
                 if (dt1.Rows.Count > 0)
                 {
                     chkemployeelist.DataSource = dt1;
