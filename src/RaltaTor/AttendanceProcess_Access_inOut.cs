@@ -3482,8 +3482,11 @@ namespace RaltaTor
                     if (dtTran.Rows.Count > 0)
                     {
                         // All recalculated rows are written back with one update built from the
-                        // select. The punch and break updates above were already saved row by row.
+                        // select. The punch and break updates above were already saved row by row;
+                        // the update does not compare every original value, so those writes do not
+                        // make it fail as a concurrency violation.
                         OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
+                        builder.ConflictOption = ConflictOption.CompareRowVersion;
                         adapter.UpdateCommand = builder.GetUpdateCommand();
                         adapter.Update(dataSet.Tables["Tran"]);
                     }

@@ -225,6 +225,7 @@ namespace Zaltezo.Tests
         [InlineData(false, 1, "", 480)]
         [InlineData(true, 1, "", 480)]
         [InlineData(false, 1, "12:55 14:05", 470)]
+        [InlineData(true, 1, "12:55 14:05", 470)]
         public void FirstInLastOutLessLunchDeductsTheBreak(bool inOut, int lunchdeduct, string lunch, double hours)
         {
             db.Execute("update Mst_Shift set WorkHrCalc=3, lunchdeduct=" + lunchdeduct + ", MaxEarlyComming2='0.15', MaxLateGoing2='0.15'");
