@@ -1263,7 +1263,7 @@ namespace RaltaTor
                                     earlyarrivalTime = (inBeforeStart);
                                 }
 
-                                if (outBeforeEnd > 0)
+                                if (outBeforeEnd > TelreVo.CommonFunctions.GetTotMin(Tab.Rows[0]["EarlyHour"].ToString()))
                                 {
                                     earlyDeptTime = (outBeforeEnd);
                                 }

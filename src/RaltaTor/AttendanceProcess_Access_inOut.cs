@@ -2086,7 +2086,7 @@ namespace RaltaTor
                                 {
                                     EarlyComing = InDiff;
                                 }
-                                if (OutDiff > 0)
+                                if (OutDiff > TelreVo.CommonFunctions.GetTotMin(dtEmpShift.Rows[0]["EarlyHour"].ToString()))
                                 {
                                     EarlyGoing = OutDiff;
                                 }

@@ -191,6 +191,25 @@ namespace Zaltezo.Tests
         }
 
         [Theory]
+        [InlineData(false, "17:55", 0)]
+        [InlineData(true, "17:55", 0)]
+        [InlineData(false, "17:40", 20)]
+        public void AnEarlyDepartureCountsOnlyBeyondTheGrace(bool inOut, string outTime, double early)
+        {
+            db.Execute("update Mst_EmpOfficeTime set EarlyHour='0.10'");
+            db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
+            Punch("2025-06-03", "09:00", outTime);
+            DateTime d = new DateTime(2025, 6, 3);
+            if (inOut)
+            {
+                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            }
+            else Day("2025-06-03");
+            Assert.Equal(early, Num(Roster("2025-06-03"), "EarlyDeparture"));
+        }
+
+        [Theory]
         [InlineData(false, "en-US")]
         [InlineData(true, "en-US")]
         [InlineData(false, "en-GB")]

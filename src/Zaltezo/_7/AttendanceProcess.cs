@@ -2523,7 +2523,7 @@ namespace Zaltezo._7
                                 {
                                     EarlyArrival1 = inBeforeStart;
                                 }
-                                if (outBeforeEnd > 0)
+                                if (outBeforeEnd > TelreVo.CommonFunctions.GetTotMin(dtMstEmp.Rows[0]["EarlyHour"].ToString()))
                                 {
                                     EarlyDeparture = outBeforeEnd;
                                 }

@@ -1013,7 +1013,7 @@ namespace Zaltezo._7
                                 {
                                     early_arr = inBeforeStart;
                                 }
-                                if (outBeforeEnd > 0)
+                                if (outBeforeEnd > TelreVo.CommonFunctions.GetTotMin(dt.Rows[0]["EarlyHour"].ToString()))
                                 {
                                     early_dept = outBeforeEnd;
                                 }
