@@ -59,6 +59,16 @@ namespace Zaltezo.Tests
             return Roster(d.ToString("yyyy-MM-dd"));
         }
 
+        /// <summary>The day's row after the in/out calculation (AttendanceProcess_Access_inOut) when inOut, else as Day makes it.</summary>
+        DataRow Calculated(bool inOut, string day)
+        {
+            if (!inOut) return Day(day);
+            DateTime d = DateTime.Parse(day);
+            AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
+            AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
+            return Roster(day);
+        }
+
         DataRow Roster(string day)
         {
             DataTable t = db.Rows("select * from Tran_Attendance where EmpId=1 and DateOffice='" + day + " 00:00:00'");
@@ -178,14 +188,7 @@ namespace Zaltezo.Tests
             db.Execute("update Mst_EmpOfficeTime set HalfDay=1, PresentDuration='4.00', HalfDayWorkHour='5.00', HalfDayAbsentHour='2.00'");
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch("2025-06-03", "09:00", "14:00");
-            DateTime d = new DateTime(2025, 6, 3);
-            if (inOut)
-            {
-                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
-            }
-            else Day("2025-06-03");
-            DataRow r = Roster("2025-06-03");
+            DataRow r = Calculated(inOut, "2025-06-03");
             Assert.Equal(0.5, Num(r, "PresentValue"));
             Assert.Equal(0.0, Num(r, "EarlyDeparture"));
         }
@@ -199,14 +202,7 @@ namespace Zaltezo.Tests
             db.Execute("update Mst_EmpOfficeTime set EarlyHour='0.10'");
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch("2025-06-03", "09:00", outTime);
-            DateTime d = new DateTime(2025, 6, 3);
-            if (inOut)
-            {
-                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
-            }
-            else Day("2025-06-03");
-            Assert.Equal(early, Num(Roster("2025-06-03"), "EarlyDeparture"));
+            Assert.Equal(early, Num(Calculated(inOut, "2025-06-03"), "EarlyDeparture"));
         }
 
         [Theory]
@@ -250,14 +246,7 @@ namespace Zaltezo.Tests
             db.Execute("update Mst_Shift set WorkHrCalc=3, lunchdeduct=" + lunchdeduct + ", MaxEarlyComming2='0.15', MaxLateGoing2='0.15'");
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch("2025-06-03", ("09:00 " + lunch + " 18:00").Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
-            DateTime d = new DateTime(2025, 6, 3);
-            if (inOut)
-            {
-                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
-            }
-            else Day("2025-06-03");
-            Assert.Equal(hours, Num(Roster("2025-06-03"), "HoursWorked"));
+            Assert.Equal(hours, Num(Calculated(inOut, "2025-06-03"), "HoursWorked"));
         }
 
         [Theory]
