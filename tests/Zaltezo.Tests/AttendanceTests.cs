@@ -171,10 +171,7 @@ namespace Zaltezo.Tests
             db.Execute("update Mst_EmpOfficeTime set LateArrival='0:30', EarlyDept='0:30', Showforlate=0, Showforealry=" + showforealry);
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch("2025-06-03", "09:00", "17:15");
-            DateTime d = new DateTime(2025, 6, 3);
-            AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-            AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
-            DataRow r = Roster("2025-06-03");
+            DataRow r = Calculated(true, "2025-06-03");
             Assert.Equal(status, r["Status"]);
             Assert.Equal(present, Num(r, "PresentValue"));
             Assert.Equal(1 - present, Num(r, "AbsentValue"));
@@ -215,17 +212,11 @@ namespace Zaltezo.Tests
             db.Execute("update Mst_Shift set WorkHrCalc=3, lunchdeduct=1");
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch("2025-06-03", "09:00", "13:05", "18:00");
-            DateTime d = new DateTime(2025, 6, 3);
             System.Globalization.CultureInfo saved = System.Threading.Thread.CurrentThread.CurrentCulture;
             try
             {
                 System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(culture);
-                if (inOut)
-                {
-                    AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-                    AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
-                }
-                else Day("2025-06-03");
+                Calculated(inOut, "2025-06-03");
             }
             finally
             {
@@ -318,15 +309,9 @@ namespace Zaltezo.Tests
             db.Execute("update Mst_Employee set ShiftStartDate='2022-01-01 00:00:00', DateofJoin='2022-01-01 00:00:00'");
             db.Insert("Mst_MachineType1", new { MachineNo = 1, MachineType = "RB-Series", In_out1 = "In/Out" });
             Punch(punchDay, "09:00", "18:00");
-            DateTime d = DateTime.Parse(offDay);
-            if (inOut)
-            {
-                AttendanceProcess_Access_inOut.GenerateDutyRegisterforMonth(1, d, d, Database._WF_APPLICATION);
-                AttendanceProcess_Access_inOut.CalculateAttendance(1, d, d, Database._WF_APPLICATION, AccessDataBase.GetDataTable("Select * from mst_shift order by shiftcode"));
-            }
-            else Day(offDay);
-            Assert.Equal("OFF", Roster(offDay)["Shift"]);
-            Assert.Equal(status, Roster(offDay)["Status"]);
+            DataRow r = Calculated(inOut, offDay);
+            Assert.Equal("OFF", r["Shift"]);
+            Assert.Equal(status, r["Status"]);
         }
 
         [Fact]
